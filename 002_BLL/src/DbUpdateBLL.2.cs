@@ -1,0 +1,12 @@
+using DAL;
+using Utility;
+
+namespace BLL
+{
+    public partial class DbUpdateBLL : BaseBLL
+    {
+        public DbUpdateBLL()
+        {
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using System.Collections.Generic;
+
+namespace Model
+{
+    // 基础实体
+    public class BaseResult
+    {
+        /// <summary>
+        /// 请求是否成功
+        /// </summary>
+        public bool Success { get; set; } = false;
+        /// <summary>
+        /// 大类
+        /// </summary>
+        public Enums.ErrorLevel Level { get; set; }
+        /// <summary>
+        /// 返回消息
+        /// </summary>
+        public List<string> Message { get; set; } = new List<string>();
+        /// <summary>
+        /// 返回数据
+        /// </summary>
+        public object Data { get; set; } = null;
+    }
+
+}

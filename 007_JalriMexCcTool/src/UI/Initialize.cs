@@ -1,0 +1,53 @@
+using JalriMex.CcTool.Model.Enums;
+using JalriMex.CcTool.UI.Properties;
+using JalriMex.CcTool.Utility;
+using System.Diagnostics;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+
+namespace JalriMex.CcTool.UI
+{
+	public class Initialize
+	{
+
+		/// <summary>
+		/// Keeps one instance. A copy from the same file is brought forward when no arguments are
+		/// given. Any other process with this name is killed.
+		/// </summary>
+		public void Init(string[] args)
+		{
+			Process current = Process.GetCurrentProcess();
+			foreach (Process process in Process.GetProcessesByName(current.ProcessName))
+			{
+				if (process.Id != current.Id)
+				{
+					if (args.Length == 0 && current.MainModule.FileName == process.MainModule.FileName)
+					{
+						WINAPI.ShowWindowAsync(process.MainWindowHandle, 1);
+						WINAPI.SetForegroundWindow(process.MainWindowHandle);
+						return;
+					}
+					process?.Kill();
+				}
+			}
+			// The update dialog runs modally before the main form, except in DLL mode.
+			if (PUtil.TYPE != PTYPE.DLL)
+			{
+				using (FrmUpdate frmUpdate = AutoFac.Resolve<FrmUpdate>())
+				{
+					frmUpdate.ShowDialog();
+				}
+			}
+			// This is not awaited, so SQLite unpacking runs while the main form starts.
+			Task.Run(delegate
+			{
+				string sqliteZip = DirUtil.DllDir + "sqlite.zip";
+				FileUtil.WriteByteToFile(Resources.SQLite, sqliteZip);
+				string sqliteZip2 = DirUtil.DllDir + "sqlite2.zip";
+				FileUtil.WriteByteToFile(Resources.sqlite2, sqliteZip2);
+				SQLiteVerLoad.DeComp(sqliteZip, sqliteZip2);
+			});
+			Application.Run(AutoFac.Resolve<FrmMain>());
+		}
+	}
+}

@@ -1,0 +1,75 @@
+using Newtonsoft.Json;
+using System;
+using System.Xml;
+using System.Xml.Linq;
+
+namespace JalriMex.CcTool.Utility
+{
+    public static class JsonConvert
+    {
+        /// <summary>
+        /// JSON转对象
+        /// 出错返回默认值
+        /// </summary>
+        public static T DeserializeObject<T>(string value, bool notNull = false)
+        {
+            if (string.IsNullOrEmpty(value))
+                return default(T);
+            try
+            {
+                if (notNull)
+                {
+                    JsonSerializerSettings jsonSer = new JsonSerializerSettings
+                    {
+                        DateFormatString = "yyyy-MM-dd HH:mm:ss",
+                        NullValueHandling = NullValueHandling.Ignore,
+                    };
+                    return Newtonsoft.Json.JsonConvert.DeserializeObject<T>(value, jsonSer);
+                }
+                return Newtonsoft.Json.JsonConvert.DeserializeObject<T>(value);
+            }
+            catch (Exception)
+            {
+                return default(T);
+            }
+        }
+
+        /// <summary>
+        /// 对象转JSON
+        /// </summary>
+        public static string SerializeObject(object obj, string dateFormatString = "")
+        {
+            if (string.IsNullOrEmpty(dateFormatString))
+            {
+                dateFormatString = "yyyy-MM-dd HH:mm:ss";
+            }
+            JsonSerializerSettings jsonSer = new JsonSerializerSettings
+            {
+                DateFormatString = dateFormatString
+            };
+            return Newtonsoft.Json.JsonConvert.SerializeObject(obj, jsonSer);
+        }
+
+        public static XDocument DeserializeXNode(string value, string deserializeRootElementName)
+        {
+            return Newtonsoft.Json.JsonConvert.DeserializeXNode(value, deserializeRootElementName);
+        }
+
+        public static string SerializeXmlNode(XmlNode node, Newtonsoft.Json.Formatting formatting = Newtonsoft.Json.Formatting.Indented, bool omitRootObject = true)
+        {
+            return Newtonsoft.Json.JsonConvert.SerializeXmlNode(node, formatting, omitRootObject);
+        }
+
+        public static string SerializeXmlNodes(XmlDocument node)
+        {
+            return Newtonsoft.Json.JsonConvert.SerializeXmlNode(node, Newtonsoft.Json.Formatting.Indented, true);
+        }
+
+        public static T DeserializeAnonymousType<T>(string value, T anonymousTypeObject)
+        {
+            if (string.IsNullOrEmpty(value))
+                return default(T);
+            return Newtonsoft.Json.JsonConvert.DeserializeAnonymousType<T>(value, anonymousTypeObject);
+        }
+    }
+}

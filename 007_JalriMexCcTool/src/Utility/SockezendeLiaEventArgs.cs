@@ -1,0 +1,15 @@
+using System;
+
+namespace JalriMex.CcTool.Utility
+{
+    /// <summary>
+    /// Event data that carries only raw bytes, with no connection reference.
+    /// </summary>
+    public class SockezendeLiaEventArgs : EventArgs
+    {
+        /// <summary>
+        /// 通讯数据
+        /// </summary>
+        public byte[] Data { get; set; }
+    }
+}

@@ -1,0 +1,52 @@
+using System;
+using System.Diagnostics;
+using CsharpLog4Net.Core;
+using CsharpLog4Net.Layout;
+
+namespace CsharpLog4Net.Appender
+{
+    public class TraceAppender : AppenderSkeleton
+    {
+        public TraceAppender()
+        {
+        }
+
+        [Obsolete("Instead use the default constructor and set the Layout property")]
+        public TraceAppender(ILayout layout)
+        {
+            Layout = layout;
+        }
+
+        public bool ImmediateFlush
+        {
+            get
+            {
+                return m_immediateFlush;
+            }
+            set
+            {
+                m_immediateFlush = value;
+            }
+        }
+
+        protected override void Append(LoggingEvent loggingEvent)
+        {
+            Trace.Write(RenderLoggingEvent(loggingEvent), loggingEvent.LoggerName);
+
+            if (m_immediateFlush)
+            {
+                Trace.Flush();
+            }
+        }
+
+        protected override bool RequiresLayout
+        {
+            get
+            {
+                return true;
+            }
+        }
+
+        private bool m_immediateFlush = true;
+    }
+}

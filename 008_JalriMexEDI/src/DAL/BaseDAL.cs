@@ -1,0 +1,8 @@
+using JalriMex.EDI.Utility;
+
+namespace JalriMex.EDI.DAL
+{
+    public class BaseDAL:BaseUtil
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace JalriMex.AI
+{
+    public class SaleModel
+    {
+        public string name { get; set; }
+
+        public DateTime date { get; set; }
+    }
+}
