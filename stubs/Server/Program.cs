@@ -9,6 +9,8 @@
 //     static Reply ShopRegister(Request req, Store db) { ... return Reply.Result(data); }
 // Every static method with [Route] attributes in the assembly is found by reflection at start. Paths match
 // without case; a path ending in "*" takes every path under that prefix (the longest match wins).
+// A static method marked [Startup], taking (Store db, string baseUrl), runs once after the store is opened
+// (e.g. to create a file's own tables with CREATE TABLE IF NOT EXISTS).
 // A handler reads req.Path, req.Method, req.Query, req.Form (form fields of a POST, then query fields),
 // req.Body (raw text), req.Headers, req.BaseUrl ("http://127.0.0.1:18080", for replies that hold URLs),
 // and reaches the store with db.Query<T>/db.Query/db.First<T>/db.Scalar<T>/db.Execute (Dapper, SQL with
@@ -16,6 +18,9 @@
 // Tables: every *.sql file beside the exe is run at each start (Schema.sql first, then the others by name; write
 // CREATE TABLE IF NOT EXISTS); rows of every Seed*.json ({"table": [{column: value}, ...]}) are loaded when the
 // store file is created. Replies: Reply.Result/Reply.Fail (ServiceResult JSON), Reply.Json, Reply.Text, Reply.Xml.
+// Helpers: Sign.VerifyTicket(req, db) checks a form signed with the shop's ticket (Utility.SignUtil.SignRequest);
+// Tenant.Shop / Tenant.CheckShop / Tenant.FindUser look up and judge shops and users. The store's tables carry the
+// programs' table and column names (Schema.sql) plus id_masteruser / id_shop, and nlast (db.NextNlast(conn)).
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -38,6 +43,10 @@ namespace StandInServer
         public RouteAttribute(string path) { Path = path; }
     }
 
+    /// <summary>标记一个在存储打开后执行一次的方法 (Store db, string baseUrl)</summary>
+    [AttributeUsage(AttributeTargets.Method)]
+    public class StartupAttribute : Attribute { }
+
     /// <summary>一次请求</summary>
     public class Request
     {
@@ -50,6 +59,8 @@ namespace StandInServer
         public byte[] RawBody { get; set; }
         public string ContentType { get; set; }
         public NameValueCollection Headers { get; set; }
+        /// <summary>客户端地址</summary>
+        public string RemoteIp { get; set; }
         /// <summary>本服务的地址,例如 http://127.0.0.1:18080</summary>
         public string BaseUrl { get; set; }
 
@@ -107,14 +118,19 @@ namespace StandInServer
             store = new Store(dbFile);
             store.Init(AppDomain.CurrentDomain.BaseDirectory);
 
+            baseUrl = "http://127.0.0.1:" + port;
             foreach (var type in Assembly.GetExecutingAssembly().GetTypes())
                 foreach (var m in type.GetMethods(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+                {
                     foreach (RouteAttribute r in m.GetCustomAttributes(typeof(RouteAttribute), false))
                         Routes.Add(new KeyValuePair<string, MethodInfo>(r.Path, m));
+                    if (m.IsDefined(typeof(StartupAttribute), false))
+                        m.Invoke(null, new object[] { store, baseUrl });
+                }
 
-            baseUrl = "http://127.0.0.1:" + port;
             var listener = new HttpListener();
             listener.Prefixes.Add(baseUrl + "/");
+            listener.Prefixes.Add("http://localhost:" + port + "/");
             listener.Start();
             Console.WriteLine($"StandInServer listening on {baseUrl}/ ({Routes.Count} routes, store {dbFile})");
             while (true)
@@ -164,6 +180,7 @@ namespace StandInServer
                 req.ContentType = hr.ContentType ?? "";
                 req.Headers = hr.Headers;
                 req.BaseUrl = baseUrl;
+                req.RemoteIp = hr.RemoteEndPoint?.Address.ToString() ?? "";
                 req.Form = new NameValueCollection();
                 if (req.ContentType.IndexOf("application/x-www-form-urlencoded", StringComparison.OrdinalIgnoreCase) >= 0
                     || (req.ContentType == "" && req.Body.Contains("=") && !req.Body.TrimStart().StartsWith("<") && !req.Body.TrimStart().StartsWith("{")))
