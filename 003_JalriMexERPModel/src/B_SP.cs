@@ -1,4 +1,3 @@
-using JalriMex.PlugInUI;
 using System.Windows.Forms;
 
 namespace JalriMex.ERP.Model
@@ -712,7 +711,13 @@ namespace JalriMex.ERP.Model
         /// </summary>
         public string view { get; set; } = "查看";
 
-      
+        /// <summary>
+        /// 调价类型（0全部 1零售 2进货 3配送 4批发）、自动更新多单位单价、是否定时生效及生效时间
+        /// </summary>
+        public int flag_tjlx { get; set; }
+        public int auto_updatedwdj { get; set; }
+        public int flag_rqxs { get; set; }
+        public string rq_xs { get; set; }
 
         #endregion
 

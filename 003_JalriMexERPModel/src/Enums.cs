@@ -26,7 +26,10 @@ namespace JalriMex.ERP.Model
             Question,
             Warning,
             Error,
-            Drump
+            Drump,
+            Info,
+            Success,
+            APIInvalid
         }
 
         /// <summary>

@@ -100,6 +100,11 @@ namespace JalriMex.ERP.Model
         /// </summary>
         public bool Import { get; set; } = true;
 
+        /// <summary>
+        /// 查询列
+        /// </summary>
+        public bool IsSearchColumn { get; set; }
+
 
     }
 }

@@ -1,4 +1,3 @@
-using PreferentialParameter.TypeEntity;
 using System;
 using System.Collections.Generic;
 

@@ -21,6 +21,10 @@ namespace Model
         /// 返回数据
         /// </summary>
         public object Data { get; set; } = null;
+        /// <summary>
+        /// 错误编码
+        /// </summary>
+        public int Result { get; set; }
     }
 
 }

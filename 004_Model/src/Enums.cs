@@ -128,6 +128,104 @@ namespace Model
 			毛利查询=700,//新增POS权限
 			瓶盖兑奖=705,//main
 
+			None = Default,
+			修改价格 = 改价,
+			修改单品价格 = 改价,
+			单品折扣 = 单品打折,
+			订单打折 = 整单打折,
+			FRM_ZDDZ = 整单打折,
+			Zddz = 整单打折,
+			FRM_ZDYH = 整单优惠,
+			Zdyh = 整单优惠,
+			修改单品优惠 = 单笔优惠,
+			挂单 = 挂取单,
+			Gd = 挂取单,
+			删除商品 = 单行删除,
+			商品删除 = 单行删除,
+			收银_删除 = 单行删除,
+			减少数量 = 数量由多变少,
+			DECREASE_COUNT = 数量由多变少,
+			商品调减 = 数量由多变少,
+			商品赠送 = 赠送,
+			单品赠送 = 赠送,
+			退货功能 = 退货,
+			单品退货 = 退货,
+			取消整单 = 整单取消,
+			系统设置 = POS配置,
+			修改密码 = 修改用户密码,
+			Nextshift = 交班,
+			会员付费升级 = 付费升级,
+			语言包设置 = 语言包,
+			FuncMemberAdd = 新增会员,
+			BB_CXFXSPMLB_EXPORT = 706,
+			Crm_MemberEdit = 707,
+			CxXsChaXun = 708,
+			DJGL = 709,
+			Export = 710,
+			Find = 711,
+			FunFaceRefreeratio = 712,
+			FunchangeFaceRefreeratio = 713,
+			HY_DH = 714,
+			HY_FDXQDK = 715,
+			HY_JFTZ = 716,
+			HY_T = 717,
+			HxReportExport = 718,
+			HyCzMxCx = 719,
+			JbCapCashDetail = 720,
+			JbChaXun = 721,
+			LSKey = 722,
+			LsMx = 723,
+			LsRb = 724,
+			MlCx = 725,
+			NEWFL = 726,
+			OnlineOrderAccept = 727,
+			PENDING_ORDER = 728,
+			POS230 = 729,
+			POSAPP006 = 730,
+			Report_Agent_Export = 731,
+			SpHz = 732,
+			SpKcChaXun = 733,
+			SpLs = 734,
+			Sy = 735,
+			Sys_saas_HyLevelUpgrade = 736,
+			Virement = 737,
+			XJXF = 738,
+			ZX_HYRZ = 739,
+			jdOrder = 740,
+			ls_jyth = 741,
+			ls_off = 742,
+			临时调价 = 743,
+			付款金额控制 = 744,
+			会员寄存取货_67 = 745,
+			会员提现申请 = 746,
+			会员次卡次卡 = 747,
+			会员资料导出 = 748,
+			会员赠送 = 749,
+			会员选择次卡 = 750,
+			修改单品允许最低折扣价 = 751,
+			单品减菜 = 752,
+			单品补打 = 753,
+			取消会员储值支付 = 754,
+			取消充值 = 755,
+			取消积分兑换 = 756,
+			后台_365_会员 = 757,
+			商品销售报表明细导出 = 758,
+			导出 = 759,
+			导出报表 = 760,
+			导出资料 = 761,
+			小像素切换行 = 762,
+			异常处理作废 = 763,
+			报表导出 = 764,
+			报表打印 = 765,
+			抹零 = 766,
+			数据_导出快捷键 = 767,
+			整单退货 = 768,
+			碧玉掌柜充值 = 769,
+			碧玉掌柜最大赠送次数 = 770,
+			碧玉掌柜最大赠送金额 = 771,
+			自由结账 = 772,
+			退菜 = 773,
+			折扣 = 774,
 		}
 
 		/// <summary>
@@ -153,8 +251,58 @@ namespace Model
 			Error = 4,
 			Drump = 5,
 			NetworkException=6,
-			FatalError = 7
+			FatalError = 7,
 			
+			ClosePage = 8,
+			Confirm = 9,
+			ERROR = 10,
+			ErrorButFlagSuccessToTrue = 11,
+			FAIL = 12,
+			Grant = 13,
+			Hidden = 14,
+			Hint = 15,
+			INFORMATION = 16,
+			NEED_QUERY = 17,
+			NeedNotTip = 18,
+			NoGrant = 19,
+			NoNeed = 20,
+			Nomial = 21,
+			None = 22,
+			Normal = 23,
+			NotGrant = 24,
+			ProgramError = 25,
+			Prohibit = 26,
+			RequestError = 27,
+			SUCCESS = 28,
+			Secondary = 29,
+			Serious = 30,
+			Stop = 31,
+			System = 32,
+			TicketError = 33,
+			TicketExpired = 34,
+			Timeout = 35,
+			TishiError = 36,
+			UserGrant = 37,
+			ViceAdminLogin = 38,
+			WARNING = 39,
+			Warn = 40,
+			WriteFailed = 41,
+			WrongUserOrPassword = 42,
+			cancel = 43,
+			丢弃请求 = 44,
+			人工确认支付 = 45,
+			反复失败 = 46,
+			异常 = 47,
+			授权 = 48,
+			提示 = 49,
+			禁止并提示升权 = 50,
+			系统提示 = 51,
+			网络中断 = 52,
+			网络问题 = 53,
+			警告 = 54,
+			退款 = 55,
+			重新登录 = 56,
+			错误 = 57,
 		};
 
 		public enum FlagBillState
@@ -215,6 +363,28 @@ namespace Model
 			SQLITE_TEMP=3,
 			SQLITE_BASE=4,
 			SQLITE_BAK=5, //备份库
+			sqlite = SQLITE,
+			sqliteyposbill = SQLITE_BILL,
+			tempbase = SQLITE_TEMP,
+			sqlitebase = SQLITE_BASE,
+			yposbillbak = SQLITE_BAK,
+			SQLite = SQLITE_BILL,
+			Sqlite = SQLITE_BILL,
+			SqlLite = SQLITE_BILL,
+			Local = SQLITE_BILL,
+			Pos = SQLITE_BILL,
+			Main = SQLITE_BILL,
+			MySql = SQLITE_BILL,
+			YUN = SQLITE_BILL,
+			Online = SQLITE_BILL,
+			PosManager = SQLITE_BILL,
+			DbFrontMainTable = SQLITE_BILL,
+			Local_Sqlite_Ls = SQLITE_BILL,
+			小票数据库 = SQLITE_BILL,
+			Mssql = SQLITE,
+			Local_Sqlite = SQLITE,
+			All = SQLITE,
+			Server = SQLITE_BASE,
 		}
 
 		/// <summary>
@@ -259,6 +429,76 @@ namespace Model
 			hygzpay = 106,   //福建编码
 			szrmbpay = 66,   //深圳福建编码
 			dycoupon = 44,  //按面额的优惠券
+			NONE = unknown,
+			None = unknown,
+			现金 = cash,
+			现金支付 = cash,
+			rmb = cash,
+			bankcard = bank,
+			储值卡 = czkpay,
+			储值卡支付 = czkpay,
+			会员储值卡 = czkpay,
+			会员储值卡支付 = czkpay,
+			会员卡消费 = czkpay,
+			membercard = czkpay,
+			会员余额 = czkpay,
+			YE = czkpay,
+			Aliypay = alipay,
+			支付宝 = alipay,
+			支付宝扫码 = alipay,
+			支付宝支付 = alipay,
+			Wx = wxpay,
+			wx = wxpay,
+			wepay = wxpay,
+			微信 = wxpay,
+			微信支付 = wxpay,
+			微信扫码 = wxpay,
+			WeChatQrPay = wxpay,
+			优惠抵扣券 = coupon,
+			积分支付 = jfdxpay,
+			CCK = ckpay,
+			Best = bestpay,
+			YUNSHANGFU = ysfpay,
+			UNIONPAY = ysfpay,
+			Union = ysfpay,
+			unionPay = ysfpay,
+			WXFACE = wxfacepay,
+			JD = jdpay,
+			线上支付 = onlinepay,
+			其他类型 = otherpay,
+			第三方 = otherpay,
+			ECNY = szrmbpay,
+			数字人民币 = szrmbpay,
+			new2 = other2pay,
+			new3 = other3pay,
+			new4 = other4pay,
+			new5 = other5pay,
+			new6 = other6pay,
+			new7 = other7pay,
+			new8 = other8pay,
+			new9 = other9pay,
+			new10 = other10pay,
+			new11 = other11pay,
+			new12 = other12pay,
+			CustomPay = 202,
+			HyMemberPay = 203,
+			S2B_MemberPay = 204,
+			SPONWALLET = 205,
+			WXWALLET = 206,
+			WeChatPay10 = 207,
+			adisconto_alipay = 208,
+			adisconto_wx = 209,
+			unionPayJH = 210,
+			得仕 = 211,
+			抖音 = 212,
+			抖音会员 = 213,
+			满天星储值卡 = 214,
+			现金贷 = 215,
+			移动微信 = 216,
+			移动支付宝 = 217,
+			HYQR = 218,
+			vip = 219,
+			Czk = czkpay,
 		}
 
 		/// <summary>
@@ -384,6 +624,9 @@ namespace Model
 			KCBB=66,
 			//报表结束
 
+			商品库存报表 = 67,
+			商品零售明细 = 68,
+			零售单 = 69,
 		}
 
 		public enum FlagDataSourseLang
@@ -522,6 +765,12 @@ namespace Model
 			退货修改单价=14,
 			退货修改金额=15,
 			删除挂单=16,
+			DelGDSpgoods = 17,
+			DelSpgoods = 18,
+			删除单品 = 19,
+			删除赠送单品 = 20,
+			原路退款 = 21,
+			退货改单价 = 22,
 		}
 
 		/// <summary>
@@ -557,6 +806,24 @@ namespace Model
 			HY100,//充值赠送
 			LS030,//积分兑换
 			WD050,//惠有赞
+			Fl = 22,
+			HYLEVEL = 23,
+			JJH = 24,
+			MFU = 25,
+			Refund = 26,
+			Sale = 27,
+			WD021 = 28,
+			会员付费升级 = 29,
+			会员付费升级单 = 30,
+			已接单 = 31,
+			混合消费 = 32,
+			结算 = 33,
+			订单整单退货 = 34,
+			购买次卡 = 35,
+			退单 = 36,
+			退货 = 37,
+			销售 = 38,
+			销售结算 = 39,
 		}
 		/// <summary>
 		/// 商品类型
@@ -592,6 +859,8 @@ namespace Model
 			配送价=9,
 
 		
+			外卖 = 10,
+			零售 = 11,
 		}
 
 		[Flags]
@@ -606,8 +875,9 @@ namespace Model
 			/// HasFlag(ls) is therefore true for lstable, and self | ls reads as lstable.
 			/// </summary>
 			[Description("表格零售")]
-			lstable = 3
+			lstable = 3,
 
+			自助收银 = 4,
 		}
 
 		/// <summary>
@@ -638,6 +908,18 @@ namespace Model
 			积分调整=13,
 			会员退卡=14,
 			订单小票=15,
+			t流水打印热敏 = 501,
+			会员卡消费 = 502,
+			会员开卡 = 503,
+			充值 = 504,
+			卡退卡 = 505,
+			标签 = 506,
+			现金充值 = 507,
+			积分 = 508,
+			结算小票 = 509,
+			计次 = 510,
+			购卡 = 511,
+			退卡 = 512,
 		}
 
 		public enum PrintOrderBm
@@ -686,7 +968,10 @@ namespace Model
 			CODE93 = 12,
 			FULLASCII39 = 13, //增加的枚举
 			PDF417 = 14,
-			QR_CODE = 15
+			QR_CODE = 15,
+			QRCODE = QR_CODE,
+			QRCode = QR_CODE,
+			Qrcode = QR_CODE,
 		}
 		[Flags]
 		public enum Dygroupon_type	// 团购类型
@@ -757,7 +1042,25 @@ namespace Model
 			PaymentReceipt=5,
 			UploadShopPayment=6,
 			AddGoodsPay=7,
-			CancelCoupon=8
+			CancelCoupon=8,
+			BatchAddSPCapCash = 9,
+			Douyin = 10,
+			POS = 11,
+			PosService = 12,
+			Tb_ShopInfoPush = 13,
+			上传限量特价 = 14,
+			交班数据上传 = 15,
+			会员消费送券 = 16,
+			会员消费送券退回 = 17,
+			发券 = 18,
+			抖音取消券 = 19,
+			方法 = 20,
+			核销兑奖 = 21,
+			核销折扣码 = 22,
+			生鲜条码商品 = 23,
+			缴款单上传 = 24,
+			订单 = 25,
+			退款撤销优惠券 = 26,
 		}
 
 		/// <summary>
@@ -788,6 +1091,222 @@ namespace Model
 			passworderror,//密码错误
 			jiedan,//《一定要快速结单，否则无法快速出单》
 
+			BalanceNotEnough = 18,
+			CzkNotFind = 19,
+			DelSp = 20,
+			DelSpAll = 21,
+			DeleteCode = 22,
+			DeleteSuccess = 23,
+			EwmExist = 24,
+			Failure = 25,
+			HyNotFind = 26,
+			InputCzk = 27,
+			InputHy = 28,
+			OnlineOrder = 29,
+			PayCancel = 30,
+			PayFailure = 31,
+			PaySuccess = 32,
+			PayType = 33,
+			SMNotSupport = 34,
+			SMPayNotReady = 35,
+			SMPayReady = 36,
+			ShuaMao = 37,
+			SmsPayOrder = 38,
+			XSDJ = 39,
+			passwordError = 40,
+			使用扣款失败 = 41,
+			支付异常 = 42,
+			结算 = 43,
+		}
+
+		/// <summary>
+		/// 终端来源（source_pos）
+		/// </summary>
+		public enum AppFlag
+		{
+			PosMain = 1,
+		}
+		/// <summary>
+		/// 电子秤条码类型（dzc_type 的取值，取名称字符串用 Values()）
+		/// </summary>
+		public enum EnumStr
+		{
+			je,
+			zl_je,
+			zl_dj,
+			je_zl,
+			dj_zl,
+		}
+		/// <summary>
+		/// 收款标记（flag_sk）
+		/// </summary>
+		public enum FlagSk
+		{
+			收款 = 1,
+			找零 = 2,
+		}
+		/// <summary>
+		/// 收款标记（flag_sk）
+		/// </summary>
+		public enum sktype
+		{
+			收款 = 1,
+			找零 = 2,
+		}
+		/// <summary>
+		/// 称重方式（flag_czfs）
+		/// </summary>
+		public enum FlagCzfs
+		{
+			按重量 = 1,
+		}
+		/// <summary>
+		/// 称重方式（flag_czfs）
+		/// </summary>
+		public enum FlagWeighing
+		{
+			非称重商品 = 0,
+			称重商品 = 1,
+		}
+		/// <summary>
+		/// 改价标记（flag_dj）
+		/// </summary>
+		public enum Flag_Dj
+		{
+			手工改价 = 1,
+		}
+		/// <summary>
+		/// 改价标记（flag_dj），零售价为未改价
+		/// </summary>
+		public enum FlagComboPrice
+		{
+			零售 = 0,
+		}
+		/// <summary>
+		/// 折扣标记（flag_zk）
+		/// </summary>
+		public enum Flag_Zk
+		{
+			手工折扣 = 1,
+		}
+		/// <summary>
+		/// 语言包类型
+		/// </summary>
+		public enum EnumLangType
+		{
+			默认 = 0,
+			自定义 = 1,
+		}
+		/// <summary>
+		/// 付款方式类型（tb_pay.flag_type）
+		/// </summary>
+		public class EnumNew
+		{
+			public enum EnumPayType
+			{
+				储值卡 = PayType.czkpay,
+			}
+		}
+		/// <summary>
+		/// 付款方式类型（tb_pay.flag_type）
+		/// </summary>
+		public enum paystyle
+		{
+			储值卡 = PayType.czkpay,
+		}
+		/// <summary>
+		/// 付款种类（tb_pay.pay_kind）
+		/// </summary>
+		public enum PayKind
+		{
+			CardCash = 20,
+			HYQ = 21,
+		}
+		/// <summary>
+		/// 在线小票模板模块
+		/// </summary>
+		public class EnumPrintModeleCode
+		{
+			public enum 模板类型
+			{
+				订单信息 = 2,
+				促销信息 = 5,
+			}
+		}
+		/// <summary>
+		/// 在线小票模板模块（moduleId）
+		/// </summary>
+		public enum PrintTemplateModuleEnum
+		{
+			Head = 1,
+			Detail = 3,
+			Total = 4,
+			Bottom = 6,
+		}
+		/// <summary>
+		/// 小票模板宽度（毫米）
+		/// </summary>
+		public enum TemplateSizeEnum
+		{
+			Line58 = 58,
+			Line76 = 76,
+			Line80 = 80,
+		}
+		/// <summary>
+		/// 订单类型（flag_type）
+		/// </summary>
+		public enum TableType
+		{
+			Take_Out = OrderSource.TakeOut,
+			Take_Out_Confirmed = 4,
+		}
+		/// <summary>
+		/// 行业（flag_industry）
+		/// </summary>
+		public enum FlagIndustry
+		{
+			服装 = 90,
+		}
+		/// <summary>
+		/// 行业（flag_industry）
+		/// </summary>
+		public enum IndustryEnum
+		{
+			行业版 = 90,
+		}
+		/// <summary>
+		/// 异常单处理状态（ts_exception.flag_solved）
+		/// </summary>
+		public enum ExceptionType
+		{
+			PAYFAIL = 2,
+		}
+		/// <summary>
+		/// 提示框自动关闭秒数
+		/// </summary>
+		public enum SecondsEnum
+		{
+			FIVE = 5,
+		}
+		/// <summary>
+		/// 积分兑换券类型（flag_type_coupon）
+		/// </summary>
+		public enum JfDhQTypeChoose
+		{
+			现金券 = 1,
+			折扣券 = 2,
+			商品券 = 3,
+		}
+		/// <summary>
+		/// 单据来源（datasource）
+		/// </summary>
+		public enum DataSource
+		{
+			qtrk = FlagBill.QTRKD,
+		}
+		public enum YesOrNo
+		{
+			Yes = 1,
 		}
 	}
 }

@@ -7,6 +7,10 @@ namespace Model
     /// </summary>
     public class Line
     {
+        public int Flag_vip_change { get; set; }
+        public string id_pp { get; set; }
+        public decimal nums { get; set; }
+        public decimal nums_dy { get; set; }
         /// <summary>
         /// Sale line; most amounts are decimal to keep currency exact.
         /// </summary>

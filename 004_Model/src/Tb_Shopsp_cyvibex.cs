@@ -1,4 +1,3 @@
-using PreferentialParameter.TypeEntity;
 using System;
 
 namespace Model

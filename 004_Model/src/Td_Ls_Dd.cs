@@ -11,6 +11,7 @@ namespace Model
     [Table("td_ls_dd_1")]
     public class Td_Ls_Dd_1
     {
+        public string taste { get; set; }
         public string id { get; set; } = string.Empty;
         public string dh { get; set; } = string.Empty;
         public DateTime rq { get; set; } = DateTime.Now;

@@ -286,6 +286,7 @@ namespace Model
     /// </summary>
     public class Taste
     {
+        public string bm { get; set; }
         /// <summary>
         /// sp:它用来清楚地标识那些组合在一起的商品。
         /// </summary>

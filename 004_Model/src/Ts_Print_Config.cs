@@ -108,6 +108,7 @@ namespace Model
     /// </summary>
     public class Ts_Print_Config_Query : Ts_Print_Config
     {
+        public int flag_pos { get; set; }
         /// <summary>
 		/// 商品分类
 		/// </summary>

@@ -1,4 +1,3 @@
-using PreferentialParameter.TypeEntity;
 
 namespace Model
 {

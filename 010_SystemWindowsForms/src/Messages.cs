@@ -1,7 +1,7 @@
 using System.Drawing;
-using System.Windows.Forms.Properties;
 namespace System.Windows.Forms
 {
+    using System.Windows.Forms.Properties;
     /// <summary>
     /// 消息提示框
     /// </summary>
@@ -10,18 +10,18 @@ namespace System.Windows.Forms
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>
-        /// simple and off pick the layout. Both true gives the toast, simple alone gives the notice
+        /// isForm and isShow pick the layout. Both true gives the toast, isForm alone gives the notice
         /// with one button, and anything else gives the question with two buttons. A null or empty
-        /// confirm, cancel or tip falls back to the default text.
+        /// okText, cancel or tip falls back to the default text.
         /// </summary>
-        public Messages(string message, bool simple = false, bool off = false, string confirm = null, string cancel = null, int interval = 1, string tips = "", string tip = "")
+        public Messages(string message, bool isForm = false, bool isShow = false, string okText = null, string cancel = null, int waitTimer = 1, string remark = "", string tip = "", bool autoClose = true)
         {
             InitializeComponent();
             Radius = 0;
             string cancelMsg = string.IsNullOrEmpty(cancel) ? "取消(Esc)" : cancel;
-            string lastMsg = string.IsNullOrEmpty(confirm) ? "确定(Enter)" : confirm;
+            string lastMsg = string.IsNullOrEmpty(okText) ? "确定(Enter)" : okText;
             string title = string.IsNullOrEmpty(tip) ? "提示" : tip;
-            if (simple && off)
+            if (isForm && isShow)
             {
                 Background = Resources.msgBox1;
                 BackColor = Color.FromArgb(67, 67, 67);
@@ -49,7 +49,7 @@ namespace System.Windows.Forms
                 this.LostFocus += new EventHandler(Messages_LostFocus);
                 lblss.MouseDown += None_MouseDown;
             }
-            else if (simple && !off)
+            else if (isForm && !isShow)
             {
                 Background = Resources.msgBox2;
                 BackColor = Color.White;
@@ -99,7 +99,7 @@ namespace System.Windows.Forms
                     Font = new Font("微软雅黑", 12F, FontStyle.Regular, GraphicsUnit.Pixel),
                     Location = new Point(125, 95),
                     Size = new Size(303, 40),
-                    Text = tips,
+                    Text = remark,
                     TextAlign = ContentAlignment.TopLeft,
                 };
                 // 330 + 88 = 418 leaves a 10-pixel margin to the 428-pixel width, and 146 + 30 =
@@ -119,7 +119,7 @@ namespace System.Windows.Forms
                     TextAlign = ContentAlignment.MiddleCenter,
                 };
                 MoveControl(lblTitle);
-                if (!string.IsNullOrEmpty(tips))
+                if (!string.IsNullOrEmpty(remark))
                 {
                     // With a detail line, the message is cut to 25 pixels so it spans 70 to 95.
                     // The detail label at 95 then sits right below it.
@@ -191,7 +191,7 @@ namespace System.Windows.Forms
                     Font = new Font("微软雅黑", 12F, FontStyle.Regular, GraphicsUnit.Pixel),
                     Location = new Point(125, 95),
                     Size = new Size(303, 40),
-                    Text = tips,
+                    Text = remark,
                     TextAlign = ContentAlignment.TopLeft,
                 };
                 // Cancel ends at 232 + 88 = 320, leaving a 10-pixel gap before the confirm button
@@ -225,7 +225,7 @@ namespace System.Windows.Forms
                     TextAlign = ContentAlignment.MiddleCenter,
                 };
                 MoveControl(lblTitle);
-                if (!string.IsNullOrEmpty(tips))
+                if (!string.IsNullOrEmpty(remark))
                 {
                     lblp.Height = 25;
                     Controls.Add(lblpp);
@@ -244,18 +244,18 @@ namespace System.Windows.Forms
                 lblBtn2.MouseDown += Confirm_MouseDown;
             }
             // The wait runs on a pool thread so the dialog stays responsive, and the await resumes
-            // on the UI thread, so Close runs there. This check uses off alone, so a question
-            // dialog built with off true and simple false also closes itself.
+            // on the UI thread, so Close runs there. This check uses isShow and autoClose alone, so a
+            // question dialog built with isShow true and isForm false also closes itself.
             Load += async (_o, _e) =>
             {
-                if (off)
+                if (isShow && autoClose)
                 {
                     await System.Threading.Tasks.Task.Run(() =>
                     {
-                        // interval is in seconds and must be from 0 to 2,147,483 so that interval
+                        // waitTimer is in seconds and must be from 0 to 2,147,483 so that waitTimer
                         // * 1000 is a valid Thread.Sleep timeout. Zero closes the form right after
                         // it loads.
-                        System.Threading.Thread.Sleep(interval * 1000);
+                        System.Threading.Thread.Sleep(waitTimer * 1000);
                     });
                     Close();
                 }

@@ -1,0 +1,17 @@
+using System;
+
+namespace Model
+{
+    /// <summary>
+    /// 供应商（tb_gys）
+    /// </summary>
+    [Serializable]
+    [Table("tb_gys")]
+    public class Tb_Gys
+    {
+        [Property(true)]
+        public string id { get; set; }
+        public string bm { get; set; }
+        public string mc { get; set; }
+    }
+}
