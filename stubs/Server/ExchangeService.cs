@@ -205,7 +205,7 @@ namespace StandInServer
         {
             var shop = Tenant.Shop(db, req["id_shop"], req["id_masteruser"]);
             if (shop == null || req["devicesn"] == "") return Reply.Fail("设备参数错误");
-            db.Execute("INSERT OR REPLACE INTO exchange_device (devicesn, id_masteruser, id_shop, rq_register) VALUES (@devicesn, @m, @s, @rq)",
+            db.Execute("INSERT INTO exchange_device (devicesn, id_masteruser, id_shop, rq_register) VALUES (@devicesn, @m, @s, @rq) ON CONFLICT(devicesn) DO UPDATE SET id_masteruser = @m, id_shop = @s, rq_register = @rq",
                 new { devicesn = req["devicesn"], m = shop.id_masteruser, s = shop.id, rq = Tenant.Now });
             return Reply.Result(JsonConvert.SerializeObject(new
             {
@@ -224,9 +224,10 @@ namespace StandInServer
         static Reply UpdateLszdMqttState(Request req, Store db)
         {
             if (!Sign.VerifyTicket(req, db)) return Reply.Fail("签名错误");
-            int n = db.Execute("UPDATE exchange_device SET rq_mqtt = @rq WHERE devicesn = @id_lszd AND id_shop = @id_shop",
-                new { rq = Tenant.Now, id_lszd = req["id_lszd"], id_shop = req["id_shop"] });
-            return n > 0 ? Reply.Result(null) : Reply.Fail("终端未注册");
+            if (req["id_lszd"] == "") return Reply.Fail("缺少终端");
+            db.Execute("INSERT INTO exchange_device (devicesn, id_masteruser, id_shop, rq_mqtt) VALUES (@id_lszd, @m, @s, @rq) ON CONFLICT(devicesn) DO UPDATE SET rq_mqtt = @rq",
+                new { id_lszd = req["id_lszd"], m = req["id_masteruser"], s = req["id_shop"], rq = Tenant.Now });
+            return Reply.Result(null);
         }
 
         #endregion

@@ -1,7 +1,6 @@
 using JalriMex.EDI.DAL;
 using JalriMex.EDI.Model;
 using JalriMex.EDI.Utility;
-using MQDataService;
 using System;
 using System.Collections.Generic;
 using System.IO;

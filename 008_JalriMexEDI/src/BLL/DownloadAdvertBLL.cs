@@ -3,7 +3,6 @@ using JalriMex.EDI.Utility;
 using System;
 using System.IO;
 using System.Linq;
-using Utility;
 
 namespace JalriMex.EDI.BLL
 {

@@ -1,7 +1,5 @@
 using JalriMex.EDI.Model;
 using JalriMex.EDI.Utility;
-using JalriMex.EDI.Utility.Data.SQLite;
-using ini_config;
 using MQTTnet;
 using MQTTnet.Core.Client;
 using MQTTnet.Core.Packets;
@@ -28,7 +26,7 @@ namespace JalriMex.EDI.BLL
 
         private MQTTBLL MQTTBLL = new MQTTBLL();
 
-        private MqtzendeLia mqtzendeLia;
+        private MqttClient mqtzendeLia;
 
         private static object _lock_db = new object();
 
@@ -345,7 +343,7 @@ namespace JalriMex.EDI.BLL
         {
             if (mqtzendeLia == null)
             {
-                mqtzendeLia = new MqtzendeLiaFactory().CreateMqtzendeLia() as MqtzendeLia;
+                mqtzendeLia = new MqttClientFactory().CreateMqttClient() as MqttClient;
                 mqtzendeLia.ApplicationMessageReceived += MqtzendeLia_ApplicationMessageReceived;
                 mqtzendeLia.Connected += MqtzendeLia_Connected;
                 mqtzendeLia.Disconnected += MqtzendeLia_Disconnected;
@@ -381,7 +379,7 @@ namespace JalriMex.EDI.BLL
                     MqttModel model = result.Data as MqttModel;
                     if (model != null)
                     {
-                        var options = new MqtzendeLiaTcpOptions
+                        var options = new MqttClientTcpOptions
                         {
                             Server = model.mqtthost,
                             ClientId = model.client_id,

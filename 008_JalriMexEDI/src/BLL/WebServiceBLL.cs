@@ -417,7 +417,7 @@ namespace JalriMex.EDI.BLL
         {
             // While a server migration is under way, history is not sent until this shop has
             // finished its local init.
-            if ((this.DAL2.GetParm("server_migration_start") == "1") && (this.DAL2.GetLocal("local_init") != "1"))
+            if ((DAL2.GetParm("server_migration_start") == "1") && (DAL2.GetLocal("local_init") != "1"))
             {
                 return false;
             }
@@ -844,7 +844,7 @@ namespace JalriMex.EDI.BLL
                 BaseResult re = new BaseResult(); //发送结果
                 re.Success = true;
                 // This is the same migration gate as Resend and Send.
-                if ((this.DAL2.GetParm("server_migration_start") == "1") && (this.DAL2.GetLocal("local_init") != "1"))
+                if ((DAL2.GetParm("server_migration_start") == "1") && (DAL2.GetLocal("local_init") != "1"))
                 {
                     return false;
                 }

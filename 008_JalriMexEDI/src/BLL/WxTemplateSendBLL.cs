@@ -158,7 +158,7 @@ namespace JalriMex.EDI.BLL
 
 
                 // 生成签名
-                string _sign = JalriMex.EDI.Utility.SignUtil.SignRequestForHySys(_requestdata, appkey);
+                string _sign = JalriMex.EDI.Utility.SignUtil.SignRequestForDalraTro(_requestdata, appkey);
 
                 _requestdata.Add("sign", _sign);
                 string _url = member_url + "/WXMemberCard/SendTpMsg";

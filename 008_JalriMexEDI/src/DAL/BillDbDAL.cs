@@ -11,7 +11,7 @@ namespace JalriMex.EDI.DAL
     public class BillDbDAL : BaseDAL
     {
 
-        private SQLiteDAL DAL = new SQLiteDAL(AppDomain.CurrentDomain.BaseDirectory + "data\\yposbill.db");
+        private SQLiteDAL DAL = new SQLiteDAL(AppDomain.CurrentDomain.BaseDirectory + "Data\\yposbill.db");
 
         #region
 

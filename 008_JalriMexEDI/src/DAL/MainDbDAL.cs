@@ -12,7 +12,7 @@ namespace JalriMex.EDI.DAL
 {
 	public class MainDbDAL : BaseDAL
 	{
-		private SQLiteDAL DAL = new SQLiteDAL(AppDomain.CurrentDomain.BaseDirectory + "data\\yposmain.db");
+		private SQLiteDAL DAL = new SQLiteDAL(AppDomain.CurrentDomain.BaseDirectory + "Data\\yposmain.db");
 
 		#region 中台
 
@@ -223,7 +223,7 @@ namespace JalriMex.EDI.DAL
 				StringBuilder _sbValues = new StringBuilder();
 
 				int RowsAffected = 0;
-				SQLiteConnection sqliteconn = new SQLiteConnection("Data Source=" + AppDomain.CurrentDomain.BaseDirectory + "Data\\yposmain.db;Initial Catalog=sqlite;");
+				SQLiteConnection sqliteconn = new SQLiteConnection("Data Source=" + System.IO.Path.GetFullPath(AppDomain.CurrentDomain.BaseDirectory + "Data\\yposmain.db") + ";Initial Catalog=sqlite;");
 				if (sqliteconn.State == ConnectionState.Closed)
 				{
 					sqliteconn.Open();

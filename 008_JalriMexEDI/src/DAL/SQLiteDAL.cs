@@ -12,7 +12,7 @@ namespace JalriMex.EDI.DAL
         private readonly string _conn;
 
         public SQLiteDAL(string conn) {
-            _conn = "Data Source=" + conn + ";Initial Catalog=sqlite;";
+            _conn = "Data Source=" + System.IO.Path.GetFullPath(conn) + ";Initial Catalog=sqlite;";
         }
 
         /// <summary>
@@ -28,6 +28,7 @@ namespace JalriMex.EDI.DAL
                     try {
                         using (SQLiteCommand cmd = new SQLiteCommand(conn)) {
                             cmd.CommandText = sql;
+                            cmd.Parameters.AddRange(parameters);
                             result = cmd.ExecuteNonQuery();
                         }
                         tran.Commit();
@@ -49,6 +50,7 @@ namespace JalriMex.EDI.DAL
             using (SQLiteConnection conn = new SQLiteConnection(_conn)) {
                 conn.Open();
                 using (SQLiteCommand cmd = new SQLiteCommand(sql, conn)) {
+                    cmd.Parameters.AddRange(parameters);
                     SQLiteDataAdapter sda = new SQLiteDataAdapter(cmd);
                     DataTable dt = new DataTable();
                     sda.Fill(dt);
@@ -87,6 +89,7 @@ namespace JalriMex.EDI.DAL
             using (SQLiteConnection conn = new SQLiteConnection(_conn)) {
                 conn.Open();
                 using (SQLiteCommand cmd = new SQLiteCommand(sql, conn)) {
+                    cmd.Parameters.AddRange(parameters);
                     return cmd.ExecuteScalar();
                 }
             }

@@ -8,7 +8,6 @@ using System.IO.Compression;
 using System.Net;
 using System.Text;
 using System.Web;
-using Utility;
 
 /// <summary>
 /// HTTP 请求辅助类

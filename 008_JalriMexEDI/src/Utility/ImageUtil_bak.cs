@@ -1,6 +1,7 @@
 using System.Drawing.Drawing2D;
 using System.Security.Policy;
 using System.Diagnostics.Contracts;
+using System.Diagnostics;
 
 /// <summary>
 /// 图像操作辅助类
@@ -10,7 +11,7 @@ namespace JalriMex.EDI.Utility
     /// <summary>
     /// 图像操作辅助类
     /// </summary>
-    public class ImageUtil_bak
+    public class ImageConvertUtil
     {
         /// <summary>
         /// 压缩图片
@@ -19,8 +20,11 @@ namespace JalriMex.EDI.Utility
         /// <param name="output">输出文件</param>
         public static void ConvertWithImageMagick(string input, string output)
         {
-
-
+            // 调用 ImageMagick 命令行转换格式(按输出文件的扩展名，如 webp -> jpg)
+            using (Process process = Process.Start(new ProcessStartInfo("convert", "\"" + input + "\" \"" + output + "\"") { UseShellExecute = false, CreateNoWindow = true }))
+            {
+                process.WaitForExit();
+            }
         }
     }
 }

@@ -1,7 +1,7 @@
 using System.IO;
 using System.Text;
-using CsharpLog4Net;
-using CsharpLog4Net.Config;
+using log4net;
+using log4net.Config;
 using System.Diagnostics.Contracts;
 
 namespace JalriMex.EDI.Utility
@@ -125,7 +125,7 @@ namespace JalriMex.EDI.Utility
                                                 <level value = 'ALL' />
                                                 <appender-ref ref='FileAppender' />
                                             </logger>
-                                            <appender name='FileAppender' type='CsharpLog4Net.Appender.RollingFileAppender'>
+                                            <appender name='FileAppender' type='log4net.Appender.RollingFileAppender'>
                                                 <param name='Encoding' value='utf-8' />
                                                 <param name='File' value='log\\'/>
                                                 <param name='AppendToFile' value='true'/>
@@ -133,8 +133,8 @@ namespace JalriMex.EDI.Utility
                                                 <param name='RollingStyle' value='Composite'/>
                                                 <param name='StaticLogFileName' value='false'/>
                                                 <param name='DatePattern' value='&quot;edi&quot;&quot;&quot;yyyyMMdd&quot;.txt&quot;'/>
-                                                <param name='lockingModel' type='CsharpLog4Net.Appender.FileAppender+MinimalLock'/>
-                                                <layout type='CsharpLog4Net.Layout.PatternLayout'>
+                                                <param name='lockingModel' type='log4net.Appender.FileAppender+MinimalLock'/>
+                                                <layout type='log4net.Layout.PatternLayout'>
                                                     <param name='ConversionPattern' value='%d{yyyy-MM-dd HH:mm:ss fff}  %m%n'/>
                                                 </layout>
                                             </appender>
@@ -142,7 +142,7 @@ namespace JalriMex.EDI.Utility
                                                 <level value = 'ALL' />
                                                 <appender-ref ref='FileAppender2' />
                                             </logger>
-                                            <appender name='FileAppender2' type='CsharpLog4Net.Appender.RollingFileAppender'>
+                                            <appender name='FileAppender2' type='log4net.Appender.RollingFileAppender'>
                                                 <param name='Encoding' value='utf-8' />
                                                 <param name='File' value='log\\'/>
                                                 <param name='AppendToFile' value='true'/>
@@ -150,8 +150,8 @@ namespace JalriMex.EDI.Utility
                                                 <param name='RollingStyle' value='Composite'/>
                                                 <param name='StaticLogFileName' value='false'/>
                                                 <param name='DatePattern' value='&quot;mqtt&quot;&quot;&quot;yyyyMMdd&quot;.txt&quot;'/>
-                                                <param name='lockingModel' type='CsharpLog4Net.Appender.FileAppender+MinimalLock'/>
-                                                <layout type='CsharpLog4Net.Layout.PatternLayout'>
+                                                <param name='lockingModel' type='log4net.Appender.FileAppender+MinimalLock'/>
+                                                <layout type='log4net.Layout.PatternLayout'>
                                                     <param name='ConversionPattern' value='%d{yyyy-MM-dd HH:mm:ss fff}  %m%n'/>
                                                 </layout>
                                             </appender>

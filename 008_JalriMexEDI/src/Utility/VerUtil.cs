@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Diagnostics.Contracts;
 
-namespace Utility
+namespace JalriMex.EDI.Utility
 {
     /// <summary>
     /// 获取当前环境程序版本工具类
