@@ -1,6 +1,6 @@
 using Dapper;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -105,7 +105,7 @@ namespace DAL
             }
         }
 
-        protected virtual IEnumerable<T> QueryList<T>(string sql, object param = null)
+        protected virtual List<T> QueryList<T>(string sql, object param = null)
         {
             using (IDbConnection conn = GetConnection())
             {
@@ -134,11 +134,11 @@ namespace DAL
             }
         }
 
-        protected virtual IEnumerable<T> QueryList<T>(object whereObj = null, string orderStr = null, string selectFields = "*")
+        protected virtual IEnumerable<T> QueryList<T>(object whereObj = null, string orderStr = null, string fileds = "*")
         {
             using (IDbConnection conn = GetConnection())
             {
-                return conn.QueryList<T>(whereObj, orderStr, selectFields, null, _commandTimeout);
+                return conn.QueryList<T>(whereObj, orderStr, fileds, null, _commandTimeout);
             }
         }
 

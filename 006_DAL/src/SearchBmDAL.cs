@@ -1,6 +1,6 @@
 using Dapper;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,4 +1,4 @@
-using Model.Enums;
+using static Model.Enums;
 using System.Collections.Generic;
 using System.Linq;
 

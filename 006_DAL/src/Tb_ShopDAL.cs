@@ -1,7 +1,6 @@
 using Dapper;
 using Model;
-using Model.Enums;
-using Model.Tx;
+using static Model.Enums;
 using System.Collections.Generic;
 using System.Linq;
 

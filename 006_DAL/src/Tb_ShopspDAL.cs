@@ -1,7 +1,6 @@
 using Dapper;
 using Model;
-using Model.Enums;
-using Model.Tx;
+using static Model.Enums;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -14,7 +13,7 @@ namespace DAL
     /// </summary>
     public class Tb_ShopspDAL : BaseDAL<Model.Tb_Shopsp>
     {
-        public Tb_ShopspDAL(FlagDbType type) : base(type) { }
+        public Tb_ShopspDAL(FlagDbType type = FlagDbType.sqlite) : base(type) { }
 
         public List<Tb_Shopsp> GetList(object param)
         {

@@ -3,13 +3,10 @@ using System.Collections.Generic;
 
 
 using Dapper;
-using Tools;
-using Model.Enums;
-using Model.Query;
+using static Model.Enums;
 using System.Linq;
 using Model;
 using System.Data.SQLite;
-using Tools.Log;
 namespace DAL
 {
     public class Td_Ls_1DAL : BaseDAL<Td_Ls_1>

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Dapper;
 using System.Data;
-using Tools;
-using Model.Enums;
-using Model.Query;
+using static Model.Enums;
 using Model;
 using System.Data.SQLite;
 

@@ -7,7 +7,7 @@ namespace DAL
 {
     public class Td_Ls_2DAL : BaseDAL<Model.Td_Ls_2>
     {
-        public Td_Ls_2DAL(Model.Enums.FlagDbType type) : base(type)
+        public Td_Ls_2DAL(Model.Enums.FlagDbType type = Model.Enums.FlagDbType.sqliteyposbill) : base(type)
         {
 
         }

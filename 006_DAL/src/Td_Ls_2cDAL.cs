@@ -7,7 +7,7 @@ namespace DAL
 {
     public class Td_Ls_2cDAL : BaseDAL<Model.Td_Ls_2c>
     {
-        public Td_Ls_2cDAL(Model.Enums.FlagDbType type) : base(type)
+        public Td_Ls_2cDAL(Model.Enums.FlagDbType type = Model.Enums.FlagDbType.sqliteyposbill) : base(type)
         {
 
         }

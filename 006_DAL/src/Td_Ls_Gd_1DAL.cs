@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dapper;
-using Tools;
-using Model.Enums;
-using Model.Query;
+using static Model.Enums;
 using Model;
 using System.Data.SQLite;
 

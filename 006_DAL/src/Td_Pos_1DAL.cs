@@ -1,11 +1,9 @@
 using Dapper;
 using Model;
-using Model.Enums;
-using Model.Query;
+using static Model.Enums;
 using System;
 using System.Data;
 using System.Linq;
-using Tools;
 using System.Data.SQLite;
 
 namespace DAL

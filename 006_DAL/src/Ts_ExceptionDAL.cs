@@ -3,12 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using Dapper;
 using System.Data;
-using Tools;
-using Model.Enums;
-using Model.Query;
+using static Model.Enums;
 using Model;
 using System.Data.SQLite;
-using Tools.Log;
 namespace DAL
 {
     public class Ts_ExceptionDAL : BaseDAL<Model.Ts_Exception>

@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Dapper;
-using Tools;
-using Model.Enums;
-using Model.Query;
+using static Model.Enums;
 using Model;
 namespace DAL
 {

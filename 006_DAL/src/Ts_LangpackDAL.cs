@@ -2,10 +2,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using Dapper;
-using Tools;
-using Model.Enums;
+using static Model.Enums;
 using Model;
-using Model.Query;
 namespace DAL
 {
    public  class Ts_LangpackDAL : BaseDAL<Ts_Langpack>

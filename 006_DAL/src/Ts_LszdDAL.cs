@@ -1,6 +1,6 @@
 using System.Collections.Generic; 
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using IDAL;
 using Dapper;
 using System.Linq;

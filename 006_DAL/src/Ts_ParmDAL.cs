@@ -1,7 +1,7 @@
 using Dapper;
 using IDAL;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using System.Collections.Generic;
 using System.Linq;
 

@@ -2,9 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Dapper;
 using Model;
-using Model.Enums;
-using Model.Tx;
-using Model.Db.Sp;
+using static Model.Enums;
 
 namespace DAL
 {

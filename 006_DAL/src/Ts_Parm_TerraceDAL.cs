@@ -1,7 +1,7 @@
 using Dapper;
 using IDAL;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -15,7 +15,7 @@ namespace DAL
         { }	
 		public List<Ts_Parm_Terrace> Get( )
         { 
-            return base.QueryList<Ts_Parm_Terrace>(null, null, "*").ToList(); 
+            return base.QueryList<Ts_Parm_Terrace>(null, null, fileds: "*").ToList(); 
         }  
 		
 		 

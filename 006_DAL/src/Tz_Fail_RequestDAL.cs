@@ -1,6 +1,5 @@
 using Dapper;
 using Model;
-using Model.Tz;
 using System.Collections.Generic;
 using System.Linq;
 

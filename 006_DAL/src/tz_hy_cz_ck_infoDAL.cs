@@ -1,6 +1,5 @@
 using Dapper;
 using Model;
-using Model.tx;
 using System.Collections.Generic;
 using System.Linq;
 

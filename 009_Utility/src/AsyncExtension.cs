@@ -1,6 +1,6 @@
 using log4net;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using System;
 using System.ComponentModel;
 using System.Linq;

@@ -1,4 +1,4 @@
-using Model.Enums;
+using static Model.Enums;
 using System;
 using System.Drawing;
 using System.IO;
@@ -15,7 +15,7 @@ namespace Utility
         /// 生成条码
         /// </summary>
         /// <returns></returns>
-        public static Image Builder(NType type, string barcode, int width, int height, int rotate = 0, int readable = 4, int narrow = 1)
+        public static Image Builder(NType type, string barcode, int width, int height, int rotate = 0, int imgMargin = 4, int scaleFactor = 1)
         {
             // For QR codes only height is used, which gives a square image that ignores width.
             if (type == NType.QRCode)
@@ -35,7 +35,7 @@ namespace Utility
                 // made at the same time can overwrite each other's image.
                 var dst = AppDomain.CurrentDomain.BaseDirectory + "barcode.jpg";
                 int err;
-                var outfile = MakeBarcodeBmpFile(dst, 36, (int)type, barcode, narrow, 1, height, rotate, readable, out err);
+                var outfile = MakeBarcodeBmpFile(dst, 36, (int)type, barcode, scaleFactor, 1, height, rotate, imgMargin, out err);
                 if (File.Exists(dst))
                 {
                     // The bitmap is loaded before the file is deleted; if the DLL produced no

@@ -3,13 +3,13 @@ using System.Collections.Generic;
 
 namespace Utility
 {
-    public class EntityUtil
+    public static class EntityUtil
     {
         /// <summary>
         /// Properties are copied by exact name only. A type mismatch, or a property with no setter,
         /// throws. A null s throws, and D needs a parameterless constructor.
         /// </summary>
-        public static D Mapper<D, S>(S s)
+        public static D Mapper<D, S>(this S s)
         {
             var result = Activator.CreateInstance<D>();
             try
@@ -44,7 +44,7 @@ namespace Utility
         /// <typeparam name="S">实体类型</typeparam>
         /// <param name="s">实体集合</param>
         /// <returns></returns>
-        public static List<D> Mapper<D, S>(List<S> s)
+        public static List<D> Mapper<D, S>(this List<S> s)
         {
             var result = new List<D>();
             foreach (var item in s)

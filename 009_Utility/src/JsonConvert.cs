@@ -11,7 +11,7 @@ namespace Utility
     /// </summary>
     public static class JsonConvert
     {
-        public static T DeserializeObject<T>(string value)
+        public static T DeserializeObject<T>(this string value)
         {
             // Null or empty input returns default(T), which is null for reference types and zero
             // for numbers, and is never passed to the library.

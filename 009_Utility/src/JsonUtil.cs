@@ -96,6 +96,19 @@ namespace Utility
             return dataTable;
         }
 
+        /// <summary>
+        /// 读取程序目录下 filepath + filename 的文本，文件不存在时返回 null
+        /// </summary>
+        public static string Readjson(string filepath, string filename)
+        {
+            string path = AppDomain.CurrentDomain.BaseDirectory + filepath + filename;
+            if (!File.Exists(path))
+            {
+                return null;
+            }
+            return File.ReadAllText(path);
+        }
+
         public static string Readjson_report(string filepath,string filename)
         {
             // The paths are plain concatenation, so filepath must end with a separator. The

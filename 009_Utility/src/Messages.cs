@@ -271,7 +271,7 @@ namespace Utility
         /// </summary>
         /// <param name="message">提示内容</param>
         /// <param name="init">是否是初始化状态</param>
-        public Messages(string message, bool init = false)
+        public Messages(bool init, string message)
         {
             try
             {

@@ -243,6 +243,14 @@ namespace Utility
             }
         }
         /// <summary>
+        /// 打印整行文本
+        /// </summary>
+        public void PrintText(string content, int fontSize, StringAlignment stringAlignment, bool bold)
+        {
+            PrintText(content, fontSize, stringAlignment, 1, 0, bold);
+        }
+
+        /// <summary>
         /// Returns the width in columns, with characters above 127 counted as two.
         /// </summary>
         public int TrueLength(string str)

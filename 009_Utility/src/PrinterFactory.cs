@@ -5,7 +5,7 @@ namespace Utility
 {
     public class PrinterFactory
     {
-        public IPrinter GetPrinter(string printerName, PaperWidth paperWidth, int? pagerHeight = null, string printstyle = "1", string fontName = "宋体")
+        public IPrinter GetPrinter(string printerName, PaperWidth paperWidth, int? pagerHeight = null, string style = "1", string fontFamliy = "宋体")
         {
 
             double width = 48;
@@ -24,10 +24,10 @@ namespace Utility
                 default: throw new ArgumentException("paperWidth");
             }
 
-            switch (printstyle)
+            switch (style)
             {
                 case "1":
-                    return new Printer(printerName, width, pagerHeight ?? 10000, fontName);
+                    return new Printer(printerName, width, pagerHeight ?? 10000, fontFamliy);
                 //串口打印
                 case "2":
                     // The serial printer takes the enum, so the ini override does not apply to it.
@@ -38,7 +38,7 @@ namespace Utility
 
                 // An unknown style falls back to the driver printer.
                 default:
-                    return new Printer(printerName, width, pagerHeight ?? 10000, fontName);
+                    return new Printer(printerName, width, pagerHeight ?? 10000, fontFamliy);
 
             }
 

@@ -52,6 +52,18 @@ namespace Utility
 
 
         /// <summary>
+        /// 去掉字符串中的单引号和双引号，null 返回空串
+        /// </summary>
+        public static string DelQuota(this string str)
+        {
+            if (string.IsNullOrEmpty(str))
+            {
+                return string.Empty;
+            }
+            return str.Replace("'", "").Replace("\"", "");
+        }
+
+        /// <summary>
         /// 避免字符串转化问题
         /// </summary>
         /// <param name="str"></param>

@@ -1,6 +1,6 @@
 using Dapper;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using Model.ViewModel;
 using System.Collections.Generic;
 using System.Linq;

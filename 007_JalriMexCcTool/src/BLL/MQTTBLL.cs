@@ -1,10 +1,8 @@
 using JalriMex.CcTool.IBLL;
 using JalriMex.CcTool.Model;
-using JalriMex.CcTool.Model.Enums;
-using JalriMex.CcTool.Model.RequestModel;
+using static JalriMex.CcTool.Model.Enums;
 using JalriMex.CcTool.Utility;
 using MQTTnet;
-using MQTTnet.Core.Client;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -17,7 +15,7 @@ namespace JalriMex.CcTool.BLL
     public class MQTTBLL : Tb_ShopspBLL, IMQTTBLL
     {
         private bool _stop = false;
-        private MqtzendeLia mqtt;
+        private IMqttClient mqtt;
         public BaseResult Post()
         {
             var result = new BaseResult();
@@ -121,10 +119,10 @@ namespace JalriMex.CcTool.BLL
             //create client instance 
             if (mqtt == null)
             {
-                mqtt = new MqtzendeLiaFactory().CreateMqtzendeLia() as MqtzendeLia;
-                mqtt.ApplicationMessageReceived += MqtzendeLia_ApplicationMessageReceived;
-                mqtt.Connected += MqtzendeLia_Connected;
-                mqtt.Disconnected += MqtzendeLia_Disconnected;
+                mqtt = new MqttClientFactory().CreateMqttClient();
+                mqtt.ApplicationMessageReceivedAsync += e => { MqtzendeLia_ApplicationMessageReceived(mqtt, e); return Task.CompletedTask; };
+                mqtt.ConnectedAsync += e => { MqtzendeLia_Connected(mqtt, e); return Task.CompletedTask; };
+                mqtt.DisconnectedAsync += e => { MqtzendeLia_Disconnected(mqtt, e); return Task.CompletedTask; };
             }
 
             Reconnect();
@@ -157,14 +155,8 @@ namespace JalriMex.CcTool.BLL
                     var json = new { appid = "", client_id = "", mqtthost = "", password = "", timestamp = "", username = "" };
                     json = JsonConvert.DeserializeAnonymousType(result.Data?.ToString() ?? "", json);
 
-                    var options = new MqtzendeLiaTcpOptions
-                    {
-                        Server = json.mqtthost,
-                        ClientId = json.client_id,
-                        UserName = json.username,
-                        Password = json.password,
-                        CleanSession = false
-                    };
+                    var options = new MqttClientOptionsBuilder().WithTcpServer(json.mqtthost).WithClientId(json.client_id)
+                        .WithCredentials(json.username, json.password).WithCleanSession(false).Build();
                     await mqtt.ConnectAsync(options);
 
                     if (!mqtt.IsConnected)
@@ -206,7 +198,7 @@ namespace JalriMex.CcTool.BLL
         /// <param name="e"></param>
         private void MqtzendeLia_ApplicationMessageReceived(object sender, MqttApplicationMessageReceivedEventArgs e)
         {
-            var message = Encoding.UTF8.GetString(e.ApplicationMessage.Payload);
+            var message = e.ApplicationMessage.ConvertPayloadToString();
             Log.Info("MQTT==>" + message);
             UpdateDb(message);
         }

@@ -2,7 +2,6 @@ using System.Collections;
 using JalriMex.CcTool.IBLL;
 using JalriMex.CcTool.Model;
 using JalriMex.CcTool.Utility;
-using System.Windows.Utility;
 using System.Linq;
 
 namespace JalriMex.CcTool.BLL

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Net.NetworkInformation;
 using JalriMex.CcTool.Model;
 using JalriMex.CcTool.Utility;
-using JalriMex.CcTool.Model.Enums;
+using static JalriMex.CcTool.Model.Enums;
 using System.Linq.Expressions;
 using JalriMex.CcTool.IBLL;
 using JalriMex.CcTool.DAL;

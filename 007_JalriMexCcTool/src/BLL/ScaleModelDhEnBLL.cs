@@ -4,7 +4,7 @@ using JalriMex.CcTool.BLL;
 using JalriMex.CcTool.IBLL;
 using JalriMex.CcTool.IDAL;
 using JalriMex.CcTool.Model;
-using JalriMex.CcTool.Model.Enums;
+using static JalriMex.CcTool.Model.Enums;
 using JalriMex.CcTool.Model.RequestModel;
 using JalriMex.CcTool.Model.ResponseModel;
 using JalriMex.CcTool.Utility;

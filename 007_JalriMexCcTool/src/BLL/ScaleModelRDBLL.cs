@@ -5,7 +5,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using JalriMex.CcTool.Utility;
-using System.Windows.Utility;
 using System.Runtime.InteropServices;
 
 namespace JalriMex.CcTool.BLL

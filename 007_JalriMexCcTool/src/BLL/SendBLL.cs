@@ -12,7 +12,6 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using System.Windows.Utility;
 
 namespace JalriMex.CcTool.BLL
 {

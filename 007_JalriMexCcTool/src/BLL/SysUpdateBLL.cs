@@ -8,7 +8,7 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using JalriMex.CcTool.IBLL;
-using JalriMex.CcTool.Model.Enums;
+using static JalriMex.CcTool.Model.Enums;
 using JalriMex.CcTool.DAL;
 using System.ServiceProcess;
 using System.ServiceProcess.Design;

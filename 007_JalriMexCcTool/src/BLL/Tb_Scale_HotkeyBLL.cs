@@ -1,6 +1,6 @@
 using JalriMex.CcTool.BLL;
 using JalriMex.CcTool.Model;
-using JalriMex.CcTool.Model.Enums;
+using static JalriMex.CcTool.Model.Enums;
 using JalriMex.CcTool.DAL;
 using JalriMex.CcTool.Utility;
 using System;
@@ -65,7 +65,7 @@ namespace JalriMex.CcTool.BLL
                     {
                         foreach (var i in updateList)
                         {
-                            conn.Update(i, tran: tran);
+                            conn.Update(i, transaction: tran);
                             countUpdate++;
                         }
                     });
@@ -75,7 +75,7 @@ namespace JalriMex.CcTool.BLL
                 {
                     DAL.ExecTransaction((conn, tran) =>
                     {
-                        countAdd = conn.BatchInsert(addList, tran: tran);
+                        countAdd = conn.BatchInsert(addList, transaction: tran);
                     });
                 }
                 Log.Info($"操作完成：更新 {countUpdate} 条，新增 {countAdd} 条");
@@ -149,7 +149,7 @@ namespace JalriMex.CcTool.BLL
                     {
                         foreach (var i in updateList)
                         {
-                            conn.Update(i, tran: tran);
+                            conn.Update(i, transaction: tran);
                             countsuccess++;
                         }
                     });
@@ -158,7 +158,7 @@ namespace JalriMex.CcTool.BLL
                 {
                     DAL.ExecTransaction((conn, tran) =>
                     {
-                        countsuccess+= conn.BatchInsert(addList, tran: tran);
+                        countsuccess+= conn.BatchInsert(addList, transaction: tran);
                     });
                 }
                 Log.Info($"导入成功：{countsuccess}条数据；导入失败：{countfail}条数据 ");
@@ -190,7 +190,7 @@ namespace JalriMex.CcTool.BLL
                 {
                     foreach (var i in list)
                     {
-                        conn.Delete(i, tran: tran);                    
+                        conn.Delete(i, transaction: tran);                    
                     }
                 });
                 res.Success = true;

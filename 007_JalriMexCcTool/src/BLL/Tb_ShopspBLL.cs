@@ -1,7 +1,7 @@
 using JalriMex.CcTool.DAL;
 using JalriMex.CcTool.IDAL;
 using JalriMex.CcTool.Model;
-using JalriMex.CcTool.Model.Enums;
+using static JalriMex.CcTool.Model.Enums;
 using JalriMex.CcTool.Utility;
 using JalriMex.PinYin;
 using System;
@@ -12,7 +12,6 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using System.Windows.Forms;
-using System.Windows.Utility;
 
 namespace JalriMex.CcTool.BLL
 {

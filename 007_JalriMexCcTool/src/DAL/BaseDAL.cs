@@ -96,7 +96,7 @@ namespace JalriMex.CcTool.DAL
         {
             using (IDbConnection conn = GetConnection())
             {
-                return conn.QueryList<TResult>(sql, commandTimeout: _commandTimeout);
+                return conn.QueryList<TResult>(sql, null, null, _commandTimeout);
             }
         }
 

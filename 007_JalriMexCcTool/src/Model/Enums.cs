@@ -1,4 +1,3 @@
-using JalriMex.CcTool.Controls.ESLCommon;
 using System;
 using System.ComponentModel;
 
@@ -95,6 +94,10 @@ namespace JalriMex.CcTool.Model
         public enum PNAME
         {
             /// <summary>
+            /// 未定，下次从配置文件读取
+            /// </summary>
+            NORMAL = 0,
+            /// <summary>
             /// 传秤
             /// </summary>
             [Description("青禾®电子价签及传秤同步工具")]
@@ -134,7 +137,15 @@ namespace JalriMex.CcTool.Model
             Question,
             Warning,
             Error,
-            Drump
+            Drump,
+            /// <summary>
+            /// 未开通传秤
+            /// </summary>
+            NoCC,
+            /// <summary>
+            /// 需要设置
+            /// </summary>
+            Setting
         }
 
         /// <summary>
@@ -217,6 +228,90 @@ namespace JalriMex.CcTool.Model
             [Description("辉宏")]
             HH = 11,
 
+        }
+            /// <summary>
+        /// 商品来源文件类型
+        /// </summary>
+        public enum DBTYPE
+        {
+            TEXT,
+            FILE,
+            EXCEL
+        }
+
+        /// <summary>
+        /// 商品来源（电子秤导出文件、Excel、数据库），名称对应 Tb_Shopsp_[名称]BLL
+        /// </summary>
+        public enum ScaleType
+        {
+            [Description("顶尖")]
+            Aclas,
+            [Description("顶尖新版")]
+            AclasNew,
+            [Description("碧彩")]
+            Bizerba,
+            [Description("大华")]
+            Dh,
+            [Description("寺冈80/90")]
+            Digi8090,
+            [Description("寺冈100/110")]
+            Digi100110,
+            [Description("寺冈120")]
+            Digi120,
+            [Description("石田")]
+            Ishida,
+            [Description("托利多")]
+            MettlerToledo,
+            [Description("托利多新版")]
+            MettlerToledoNew,
+            [Description("星桥")]
+            CYVIBEX,
+            [Description("数据库")]
+            Database,
+            [Description("Excel")]
+            Excel,
+            [Description("文本")]
+            InnerText
+        }
+
+        /// <summary>
+        /// 数据库类型
+        /// </summary>
+        public enum DbType
+        {
+            MSSQL,
+            MYSQL,
+            ORACLE,
+            SQLITE,
+            FIREBIRD,
+            ODBC,
+            DSN,
+            API,
+            EXCEL,
+            FILE,
+            TEXT
+        }
+
+        /// <summary>
+        /// 商品类型：普通、称重、计件
+        /// </summary>
+        public enum FunType
+        {
+            INT_PT,
+            INT_CZ,
+            INT_BJ
+        }
+
+        public enum DeletedFlag
+        {
+            No,
+            Yes
+        }
+
+        public enum ValidFlag
+        {
+            Invalid,
+            Valid
         }
     }
 }

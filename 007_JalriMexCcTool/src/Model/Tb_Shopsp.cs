@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using JalriMex.Utility;
-using JalriMex.DBUtility;
 using System.Windows.Forms.Model;
 
 namespace JalriMex.CcTool.Model
@@ -118,6 +116,31 @@ namespace JalriMex.CcTool.Model
         public string savemethod { get; set; }
         [Property(Ignore = DbIgnore.InsertAndUpdate)]
         public string storagemethod { get; set; }
+        /// <summary>
+        /// 寺冈秤导出文件的包装天数、特殊信息、成分信息，只在内存中
+        /// </summary>
+        [Property(Ignore = DbIgnore.InsertAndUpdate)]
+        public int packingdays { get; set; }
+        [Property(Ignore = DbIgnore.InsertAndUpdate)]
+        public string specialinfo1 { get; set; }
+        [Property(Ignore = DbIgnore.InsertAndUpdate)]
+        public string specialinfo2 { get; set; }
+        [Property(Ignore = DbIgnore.InsertAndUpdate)]
+        public string specialinfo3 { get; set; }
+        [Property(Ignore = DbIgnore.InsertAndUpdate)]
+        public string specialinfo4 { get; set; }
+        [Property(Ignore = DbIgnore.InsertAndUpdate)]
+        public string specialinfo5 { get; set; }
+        [Property(Ignore = DbIgnore.InsertAndUpdate)]
+        public string componentinfo1 { get; set; }
+        [Property(Ignore = DbIgnore.InsertAndUpdate)]
+        public string componentinfo2 { get; set; }
+        [Property(Ignore = DbIgnore.InsertAndUpdate)]
+        public string componentinfo3 { get; set; }
+        [Property(Ignore = DbIgnore.InsertAndUpdate)]
+        public string componentinfo4 { get; set; }
+        [Property(Ignore = DbIgnore.InsertAndUpdate)]
+        public string componentinfo5 { get; set; }
 
         /// <summary>
         /// Fields without a Property attribute are still persisted. They just have no grid title or

@@ -1,4 +1,4 @@
-using JalriMex.CcTool.Model.Enums;
+using static JalriMex.CcTool.Model.Enums;
 using JalriMex.CcTool.Utility;
 using JalriMex.DBAPI.Utility;
 using MiniExcelLibs;

@@ -471,7 +471,7 @@ namespace JalriMex.CcTool.UI
                             var bat = serviceDir + "\\UNINSTALL.bat";
                             if (File.Exists(bat))
                             {
-                                CmdUtil.Execute(directory: serviceDir, file: bat);
+                                CmdUtil.Execute(null, dir: serviceDir, fileName: bat);
                             }
                         }
                         svc = new ServiceUtil(svcName);
@@ -534,7 +534,7 @@ namespace JalriMex.CcTool.UI
                         var bat = serviceDir + "\\INSTALL.bat";
                         if (File.Exists(bat))
                         {
-                            CmdUtil.Execute(directory: serviceDir, file: bat);
+                            CmdUtil.Execute(null, dir: serviceDir, fileName: bat);
                         }
                     }
                     for (int i = 0; i < 100; i++)
@@ -681,7 +681,7 @@ namespace JalriMex.CcTool.UI
                         var bat = serviceDir + "\\UNINSTALL.bat";
                         if (File.Exists(bat))
                         {
-                            CmdUtil.Execute(directory: serviceDir, file: bat);
+                            CmdUtil.Execute(null, dir: serviceDir, fileName: bat);
                         }
                     }
                     svc = new ServiceUtil(svcName);

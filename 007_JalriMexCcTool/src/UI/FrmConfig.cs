@@ -1,6 +1,6 @@
 using JalriMex.CcTool.IBLL;
 using JalriMex.CcTool.Model;
-using JalriMex.CcTool.Model.Enums;
+using static JalriMex.CcTool.Model.Enums;
 using JalriMex.CcTool.Utility;
 using JalriMex.DBAPI.IBLL;
 using System;
@@ -18,7 +18,6 @@ using System.Threading.Tasks;
 using System.Web;
 using System.Windows;
 using System.Windows.Forms;
-using System.Windows.Utility;
 
 namespace JalriMex.CcTool.UI
 {

@@ -6,7 +6,7 @@ using System.Linq.Expressions;
 using System.Windows.Forms;
 using System.IO;
 using JalriMex.CcTool.Model;
-using JalriMex.CcTool.Model.Enums;
+using static JalriMex.CcTool.Model.Enums;
 using JalriMex.CcTool.Utility;
 using JalriMex.CcTool.IBLL;
 using JalriMex.CcTool.BLL;

@@ -1,7 +1,6 @@
 using JalriMex.CcTool.IBLL;
 using JalriMex.CcTool.Model;
 using JalriMex.CcTool.Utility;
-using JalriMex.CcTool.Utility.Properties;
 using JalriMex.UI;
 using System;
 using System.ComponentModel;

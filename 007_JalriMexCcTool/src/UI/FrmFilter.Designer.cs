@@ -297,7 +297,7 @@ namespace JalriMex.CcTool.UI
 
         private TitleEx lblTitle;
         private Panel UI04;
-        private DataGridViewEx UI03;
+        private JalriMex.UI.DataGridViewEx UI03;
         private Panel UI02;
         private LabelEx btnExit;
         private LabelEx btnConfirm;

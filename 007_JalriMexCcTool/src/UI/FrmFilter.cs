@@ -9,7 +9,6 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using System.Windows.Utility;
 
 namespace JalriMex.CcTool.UI
 {

@@ -9,7 +9,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using JalriMex.CcTool.IBLL;
 using JalriMex.CcTool.Model;
-using JalriMex.CcTool.Model.Enums;
+using static JalriMex.CcTool.Model.Enums;
 using JalriMex.CcTool.Utility;
 using JalriMex.UI;
 
@@ -40,24 +40,24 @@ namespace JalriMex.CcTool.UI
         public FrmItemBill()
         {
             InitializeComponent();
-            base.UI03.dgv.CellClick += new DataGridViewCellEventHandler(DataGridView_CellClick);
-            base.UI03.dgv.ScrollBars = ScrollBars.Vertical;
-            base.UI03.dgv.ClipboardCopyMode = DataGridViewClipboardCopyMode.EnableWithoutHeaderText;
-            base.UI03.dgv.SelectionMode = DataGridViewSelectionMode.CellSelect;
-            base.UI0201.Value = DateTime.Now.AddMonths(-1);
-            base.UI0202.Value = DateTime.Now;
+            this.UI03.dgv.CellClick += new DataGridViewCellEventHandler(DataGridView_CellClick);
+            this.UI03.dgv.ScrollBars = ScrollBars.Vertical;
+            this.UI03.dgv.ClipboardCopyMode = DataGridViewClipboardCopyMode.EnableWithoutHeaderText;
+            this.UI03.dgv.SelectionMode = DataGridViewSelectionMode.CellSelect;
+            this.UI0201.Value = DateTime.Now.AddMonths(-1);
+            this.UI0202.Value = DateTime.Now;
         }
 
         private async void FrmItemBill_Load(object sender, EventArgs e)
         {
             // Pressing on a dh cell copies its number into the number search box.
-            base.UI03.dgv.CellMouseDown += delegate(object _o, DataGridViewCellMouseEventArgs _e)
+            this.UI03.dgv.CellMouseDown += delegate(object _o, DataGridViewCellMouseEventArgs _e)
             {
                 DataGridView dataGridView = (DataGridView)_o;
                 if (_e.RowIndex >= 0 && dataGridView.Columns[_e.ColumnIndex].Name == "dh")
                 {
                     object value = dataGridView.Rows[_e.RowIndex].Cells[_e.ColumnIndex].Value;
-                    TextBoxEx uI = base.UI0208;
+                    TextBoxEx uI = this.UI0208;
                     string text = ((value != null) ? value.ToString() : null);
                     if (text == null)
                     {
@@ -77,7 +77,7 @@ namespace JalriMex.CcTool.UI
                 };
                 var obj = Utility.JsonConvert.DeserializeAnonymousType(string.Format("{0}", menu.Data), new[] { data });
                 int hspace = 5;
-                int padding = base.UI0102.Width - base.UI0102.Padding.Left * 2;
+                int padding = this.UI0102.Width - this.UI0102.Padding.Left * 2;
                 int height = 34;
                 int num = 0;
                 for (int i = 1; i <= obj.Length; i++)
@@ -97,14 +97,14 @@ namespace JalriMex.CcTool.UI
                         Text = d.mc.ToLang(),
                         TextAlign = ContentAlignment.MiddleCenter
                     };
-                    base.UI0102.Controls.Add(labelEx);
+                    this.UI0102.Controls.Add(labelEx);
                     // The text is measured with the form's font, not the label's 12 px font; 7 px
                     // is added as slack.
                     Size size = TextRenderer.MeasureText(labelEx.Text, this.Font);
                     labelEx.Width = size.Width + 7;
                     num += labelEx.Width + hspace;
                     // This per-label height is overwritten by the final height set after the loop.
-                    base.UI01.Height = height + hspace;
+                    this.UI01.Height = height + hspace;
                     labelEx.MouseClick += Btn_MouseClick;
                 }
 
@@ -117,7 +117,7 @@ namespace JalriMex.CcTool.UI
                     num2 = (int)Math.Ceiling(num / (double)padding);
                 }
 
-                base.UI01.Height = (height + hspace) * num2;
+                this.UI01.Height = (height + hspace) * num2;
             }
 
             // This restores the bill type saved by Btn_MouseClick, compared without case. If the
@@ -125,7 +125,7 @@ namespace JalriMex.CcTool.UI
             string BillType = FrmBase.ini.GetValue("PRODUCT", "BILLTYPE");
             if (!string.IsNullOrEmpty(BillType))
             {
-                LabelEx labelEx2 = base.UI0102.Controls.Find<LabelEx>(false).FirstOrDefault((LabelEx t) => t.Name.ToUpper() == BillType.ToUpper());
+                LabelEx labelEx2 = this.UI0102.Controls.Find<LabelEx>(false).FirstOrDefault((LabelEx t) => t.Name.ToUpper() == BillType.ToUpper());
                 if (labelEx2 != null)
                 {
                     Btn_MouseClick(labelEx2, null);
@@ -135,7 +135,7 @@ namespace JalriMex.CcTool.UI
             {
                 // If no labels were created, null is passed; this only clears a highlight and runs
                 // no query.
-                Btn_MouseClick((from t in base.UI0102.Controls.Find<LabelEx>(false)
+                Btn_MouseClick((from t in this.UI0102.Controls.Find<LabelEx>(false)
                                 select t).FirstOrDefault(), null);
             }
 
@@ -150,8 +150,8 @@ namespace JalriMex.CcTool.UI
                 { "生效".ToLang(), "1" },
                 { "未生效".ToLang(), "2" }
             };
-            base.UI0206.Items = dictionary;
-            base.UI0206.Value = "1";
+            this.UI0206.Items = dictionary;
+            this.UI0206.Value = "1";
         }
 
         private void Btn_MouseClick(object sender, MouseEventArgs e)
@@ -159,7 +159,7 @@ namespace JalriMex.CcTool.UI
             // Which type is selected is stored only in the label colours: white text marks the
             // current one. Changing the highlight colours in this method also changes how the
             // selection is found here and in Commit.
-            LabelEx labelEx = base.UI0102.Controls.Find<LabelEx>(false).FirstOrDefault((LabelEx t) => t.ForeColor == Color.White);
+            LabelEx labelEx = this.UI0102.Controls.Find<LabelEx>(false).FirstOrDefault((LabelEx t) => t.ForeColor == Color.White);
             if (labelEx != null)
             {
                 labelEx._Border = 1;
@@ -185,22 +185,22 @@ namespace JalriMex.CcTool.UI
                 }
 
                 UI02.Height = 39;
-                DateTimeEx uI = base.UI0201;
-                DateTimeEx uI2 = base.UI0202;
-                bool flag = (base.UI0208.Visible = (base.UI0209.Visible = true));
+                DateTimeEx uI = this.UI0201;
+                DateTimeEx uI2 = this.UI0202;
+                bool flag = (this.UI0208.Visible = (this.UI0209.Visible = true));
                 uI2.Visible = (uI.Visible = flag);
                 // Bills chosen under another type do not carry over.
                 _selectList.Clear();
                 if (BillType == BILLTYPE.BTNCXD.ToString())
                 {
-                    DateTimeEx uI3 = base.UI0201;
-                    DateTimeEx uI4 = base.UI0202;
-                    flag = (base.UI0208.Visible = (base.UI0209.Visible = true));
+                    DateTimeEx uI3 = this.UI0201;
+                    DateTimeEx uI4 = this.UI0202;
+                    flag = (this.UI0208.Visible = (this.UI0209.Visible = true));
                     uI4.Visible = (uI3.Visible = flag);
                 }
 
-                base.UI02.Visible = true;
-                base.UI0208.Value = String.Empty;
+                this.UI02.Visible = true;
+                this.UI0208.Value = String.Empty;
                 BindData();
             }
         }
@@ -209,13 +209,13 @@ namespace JalriMex.CcTool.UI
         {
             // Control values are read here on the UI thread; only the copies are used inside
             // Task.Run.
-            string dh = base.UI0208.Value;
-            object cxstate = base.UI0206.Value;
+            string dh = this.UI0208.Value;
+            object cxstate = this.UI0206.Value;
             string bm_prog = FrmBase.ini.GetValue("PRODUCT", "BILLTYPE");
             string sp_info = "";
             // Only the dates are kept, so the range covers whole days from 00:00:00 to 23:59:59.
-            string rq_b = base.UI0201.Value.ToString("yyyy-MM-dd 00:00:00");
-            string rq_e = base.UI0202.Value.ToString("yyyy-MM-dd 23:59:59");
+            string rq_b = this.UI0201.Value.ToString("yyyy-MM-dd 00:00:00");
+            string rq_e = this.UI0202.Value.ToString("yyyy-MM-dd 23:59:59");
             Hashtable ht = new Hashtable();
             MaskPanel mask = new MaskPanel(this, 30, isForm: true, "正在刷新数据".ToLang());
             BaseResult a = await Task.Run(delegate
@@ -256,7 +256,7 @@ namespace JalriMex.CcTool.UI
             // ceil(2.3) = 3 pages.
             int.TryParse(a.Message.FirstOrDefault(), out _pagetotal);
             _pagecount = (int)Math.Ceiling((double)_pagetotal / _pagesize);
-            base.UI0403.Text = $"{"总数".ToLang()}：{_pagetotal}   {_pageindex + 1}/{_pagecount}";
+            this.UI0403.Text = $"{"总数".ToLang()}：{_pagetotal}   {_pageindex + 1}/{_pagecount}";
         }
 
         private void BindFill<T>(List<T> list)
@@ -397,8 +397,8 @@ namespace JalriMex.CcTool.UI
 
         private void BtnSearch_Click(object sender, EventArgs e)
         {
-            DateTime value = base.UI0201.Value;
-            DateTime value2 = base.UI0202.Value;
+            DateTime value = this.UI0201.Value;
+            DateTime value2 = this.UI0202.Value;
             // Equal dates are accepted, because the range is expanded to whole days.
             if (value > value2)
             {
@@ -423,8 +423,8 @@ namespace JalriMex.CcTool.UI
         {
             // Any pending cell edit is committed before the checks. An empty current page blocks
             // confirm even if bills on other pages are selected.
-            base.UI03.dgv.EndEdit();
-            if (base.UI03.dgv.Rows.Count == 0)
+            this.UI03.dgv.EndEdit();
+            if (this.UI03.dgv.Rows.Count == 0)
             {
                 using Messages messages = new Messages("未查询到单据", isForm: true, isShow: true);
                 messages.ShowDialog(this);
@@ -453,7 +453,7 @@ namespace JalriMex.CcTool.UI
                     // The bill type is found from the label carrying the highlight back colour, so
                     // Btn_MouseClick and this lookup must use the same colour. If no label
                     // matches, the call is still made with an empty table.
-                    LabelEx labelEx = base.UI0102.Controls.Find<LabelEx>(false).FirstOrDefault((LabelEx t) => t._BackColor == Color.FromArgb(101, 133, 243));
+                    LabelEx labelEx = this.UI0102.Controls.Find<LabelEx>(false).FirstOrDefault((LabelEx t) => t._BackColor == Color.FromArgb(101, 133, 243));
                     if (labelEx != null)
                     {
                         hashtable.Add("bill_type", labelEx.Name);

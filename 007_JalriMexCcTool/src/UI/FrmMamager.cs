@@ -1,12 +1,9 @@
 using JalriMex.CcTool.IBLL;
 using JalriMex.CcTool.Model;
-using JalriMex.CcTool.Model.Enums;
+using static JalriMex.CcTool.Model.Enums;
 using JalriMex.CcTool.Utility;
 using JalriMex.DBAPI.IBLL;
 using JalriMex.DBAPI.Model;
-using JalriMex.DBAPI.Model.Enums;
-using JalriMex.DBAPI.Utility;
-using JalriMex.DBAPI.UtilityUI;
 using JalriMex.UI;
 using System;
 using System.Collections;
@@ -20,7 +17,6 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using System.Windows.Utility;
 
 namespace JalriMex.CcTool.UI
 {
@@ -771,7 +767,7 @@ namespace JalriMex.CcTool.UI
             try
             {
                 string filePath = DirUtil.ItemsDir + "items_cc.json";
-                TextUtil.WriteToFile(filePath, JsonConvert.SerializeObject(list));
+                TextUtil.WriteToFile(filePath, JsonConvert.SerializeObject(list), true);
             }
             catch (Exception)
             {

@@ -7,7 +7,7 @@ using System.Collections.Generic;
 using System.Linq;
 using JalriMex.CcTool.Utility;
 using JalriMex.CcTool.Model;
-using JalriMex.CcTool.Model.Enums;
+using static JalriMex.CcTool.Model.Enums;
 using JalriMex.CcTool.IBLL;
 using JalriMex.CcTool.BLL;
 using System.IO;

@@ -1,6 +1,6 @@
 using JalriMex.CcTool.IBLL;
 using JalriMex.CcTool.Model;
-using JalriMex.CcTool.Model.Enums;
+using static JalriMex.CcTool.Model.Enums;
 using JalriMex.UI;
 using System;
 using System.Collections;

@@ -1,6 +1,5 @@
-using JalriMex.CcTool.Common;
 using JalriMex.CcTool.Model;
-using JalriMex.CcTool.Model.Enums;
+using static JalriMex.CcTool.Model.Enums;
 using JalriMex.CcTool.Utility;
 using System;
 using System.Collections.Generic;

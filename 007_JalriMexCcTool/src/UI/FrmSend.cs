@@ -10,10 +10,9 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using JalriMex.CcTool.IBLL;
 using JalriMex.CcTool.Model;
-using JalriMex.CcTool.Model.Enums;
+using static JalriMex.CcTool.Model.Enums;
 using JalriMex.CcTool.Utility;
 using JalriMex.UI;
-using System.Windows.Utility;
 
 namespace JalriMex.CcTool.UI
 {

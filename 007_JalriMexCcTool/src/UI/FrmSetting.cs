@@ -3,9 +3,7 @@ using JalriMex.CcTool.Utility;
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.Windows.Extension;
 using System.Windows.Forms;
-using System.Windows.Utility;
 
 namespace JalriMex.CcTool.UI
 {

@@ -1,8 +1,5 @@
 using JalriMex.CcTool.IBLL;
-using JalriMex.CcTool.Model.Config;
 using JalriMex.CcTool.Utility;
-using JalriMex.CcTool.Utility.Properties;
-using JalriMex.DBAPI.Utility;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Diagnostics;
 using System.ComponentModel;
 using System.Threading.Tasks;
-using System.Windows.Extension;
 using JalriMex.CcTool.UI.Properties;
 using JalriMex.CcTool.BLL;
 using JalriMex.CcTool.Utility;

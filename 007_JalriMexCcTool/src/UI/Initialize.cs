@@ -1,7 +1,11 @@
-using JalriMex.CcTool.Model.Enums;
+using System;
+using static JalriMex.CcTool.Model.Enums;
 using JalriMex.CcTool.UI.Properties;
 using JalriMex.CcTool.Utility;
 using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
@@ -17,7 +21,7 @@ namespace JalriMex.CcTool.UI
 		public void Init(string[] args)
 		{
 			Process current = Process.GetCurrentProcess();
-			foreach (Process process in Process.GetProcessesByName(current.ProcessName))
+			foreach (Process process in Process.GetProcessesByName(current.ProcessName).Where(IsSameProgram))
 			{
 				if (process.Id != current.Id)
 				{
@@ -48,6 +52,24 @@ namespace JalriMex.CcTool.UI
 				SQLiteVerLoad.DeComp(sqliteZip, sqliteZip2);
 			});
 			Application.Run(AutoFac.Resolve<FrmMain>());
+		}
+
+		/// <summary>
+		/// Under Mono every managed program runs as the process "mono", so a process only counts
+		/// as this program when its command line names this program's file.
+		/// </summary>
+		private static bool IsSameProgram(Process process)
+		{
+			if (Type.GetType("Mono.Runtime") == null) return true;
+			try
+			{
+				string cmdline = File.ReadAllText("/proc/" + process.Id + "/cmdline");
+				return cmdline.Contains(Path.GetFileName(Assembly.GetEntryAssembly().Location));
+			}
+			catch
+			{
+				return false;
+			}
 		}
 	}
 }

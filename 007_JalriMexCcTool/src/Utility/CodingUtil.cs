@@ -6,7 +6,7 @@ namespace JalriMex.CcTool.Utility
     /// <summary>
     /// 转码工具类
     /// </summary>
-    public class CodingUtil
+    public static class CodingUtil
     {
         /// <summary>
         /// 转码转为汉字
@@ -59,7 +59,7 @@ namespace JalriMex.CcTool.Utility
         /// </summary>
         /// <param name="coding">转码</param>
         /// <returns>字节数组</returns>
-        public static byte[] CodingStrToByte(string coding)
+        public static byte[] CodingStrToByte(this string coding)
         {
             // Reads hex digit pairs, so "0A1B" gives {0x0A, 0x1B}. An odd length makes the last
             // Substring throw.
@@ -152,7 +152,7 @@ namespace JalriMex.CcTool.Utility
         /// </summary>
         /// <param name="str">字符串</param>
         /// <returns>字节数组</returns>
-        public static byte[] StringToBytes(string str)
+        public static byte[] StringToBytes(this string str)
         {
             // Characters that GB2312 cannot hold are replaced by the encoder's fallback character.
             Encoding utf8 = Encoding.GetEncoding("UTF-8");

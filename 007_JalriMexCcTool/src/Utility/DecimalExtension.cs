@@ -14,7 +14,7 @@ namespace JalriMex.CcTool.Utility
         /// <param name="value">变量值</param>
         /// <param name="lenght">精度位数</param>
         /// <returns>取整后的值</returns>
-        public static decimal Digit(this decimal value, int lenght)
+        public static decimal Digit(this decimal value, int lenght = 2)
         {
             if (lenght == 0)
             {

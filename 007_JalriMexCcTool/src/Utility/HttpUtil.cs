@@ -10,6 +10,26 @@ namespace JalriMex.CcTool.Utility
 {
     public class HttpUtil : BaseUtil
     {
+        /// <summary>
+        /// 下载文件，成功返回 true
+        /// </summary>
+        public static bool DownLoad(string url, string fileName)
+        {
+            try
+            {
+                using (var client = new WebClient())
+                {
+                    client.DownloadFile(url, fileName);
+                }
+                return File.Exists(fileName);
+            }
+            catch (Exception ex)
+            {
+                Log.Info("DownLoad=>" + ex.Message);
+                return false;
+            }
+        }
+
         public static string HttpWebRequestWithCertificate(string url, string content, string certificatePath, string certPassword)
         {
             GC.Collect();

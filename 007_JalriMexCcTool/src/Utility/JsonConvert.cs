@@ -11,7 +11,7 @@ namespace JalriMex.CcTool.Utility
         /// JSON转对象
         /// 出错返回默认值
         /// </summary>
-        public static T DeserializeObject<T>(string value, bool notNull = false)
+        public static T DeserializeObject<T>(this string value, bool notNull = false)
         {
             if (string.IsNullOrEmpty(value))
                 return default(T);
@@ -37,7 +37,7 @@ namespace JalriMex.CcTool.Utility
         /// <summary>
         /// 对象转JSON
         /// </summary>
-        public static string SerializeObject(object obj, string dateFormatString = "")
+        public static string SerializeObject(this object obj, string dateFormatString = "")
         {
             if (string.IsNullOrEmpty(dateFormatString))
             {

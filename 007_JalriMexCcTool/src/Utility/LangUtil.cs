@@ -1,4 +1,4 @@
-using JalriMex.CcTool.Model.Enums;
+using static JalriMex.CcTool.Model.Enums;
 using System.Configuration;
 
 namespace JalriMex.CcTool.Utility

@@ -11,7 +11,7 @@ namespace JalriMex.CcTool.Utility
         /// <summary>
         /// DataTable转对象
         /// </summary>
-        public static List<T> ToList<T>(DataTable dt) where T : class, new()
+        public static List<T> ToList<T>(this DataTable dt) where T : class, new()
         {
             var list = new List<T>();
             string tempName = string.Empty;

@@ -99,15 +99,15 @@ namespace JalriMex.CcTool.Utility
                 return null;
             switch (cell.CellType)
             {
-                case CellType.BLANK: //BLANK:  
+                case CellType.Blank: //BLANK:  
                     return null;
-                case CellType.BOOLEAN: //BOOLEAN:  
+                case CellType.Boolean: //BOOLEAN:  
                     return cell.BooleanCellValue;
-                case CellType.NUMERIC: //NUMERIC:  
+                case CellType.Numeric: //NUMERIC:  
                     return cell.NumericCellValue;
-                case CellType.STRING: //STRING:  
+                case CellType.String: //STRING:  
                     return cell.StringCellValue;
-                case CellType.ERROR: //ERROR:  
+                case CellType.Error: //ERROR:  
                     return cell.ErrorCellValue;
                 default:
                     // Any other type, such as a formula, yields the formula text with a leading

@@ -1,5 +1,5 @@
 using System;
-using JalriMex.CcTool.Model.Enums;
+using static JalriMex.CcTool.Model.Enums;
 
 namespace JalriMex.CcTool.Utility
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
-using JalriMex.CcTool.Model.Enums;
+using static JalriMex.CcTool.Model.Enums;
 using System.Reflection;
 
 namespace JalriMex.CcTool.Utility
@@ -60,7 +60,7 @@ namespace JalriMex.CcTool.Utility
         /// </summary>
         public static List<Dictionary<string, object>> GetData<T>(List<T> list)
         {
-            List<KeyValuePair<PropertyInfo, System.Windows.Forms.Model.PropertyAttribute>> propertyAttributes = GetModelAttribute<T>();
+            var propertyAttributes = GetModelAttribute<T>();
             DataTable table = ToDataTable(list);
             List<Dictionary<string, object>> data = new List<Dictionary<string, object>>();
 

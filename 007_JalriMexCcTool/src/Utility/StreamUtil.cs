@@ -3,13 +3,13 @@ using System.Text;
 
 namespace JalriMex.CcTool.Utility
 {
-    public class StreamUtil
+    public static class StreamUtil
     {
         /// <summary>
         /// Overwrites by default. Append mode adds the content plus a line break and creates the
         /// file if needed.
         /// </summary>
-        public static void WriteToFile(string fileName, string content, bool cover = true, Encoding encoding = null)
+        public static void WriteToFile(this string fileName, string content, bool cover = true, Encoding encoding = null)
         {
             FileStream fs = null;
             try

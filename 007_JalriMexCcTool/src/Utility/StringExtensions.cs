@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using JalriMex.CcTool.Model.Enums;
+using static JalriMex.CcTool.Model.Enums;
 
 namespace JalriMex.CcTool.Utility
 {
@@ -14,6 +14,14 @@ namespace JalriMex.CcTool.Utility
             if (LangUtil.Lang == MultiLang.en_us)
                 return System.Windows.Utility.LangTranslator.Translator(value, false);
             return value;
+        }
+
+        /// <summary>
+        /// string.Format 的扩展写法
+        /// </summary>
+        public static string FormatWith(this string format, params object[] args)
+        {
+            return string.Format(format, args);
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using JalriMex.CcTool.Model;
+using System.Windows.Forms;
 
 namespace JalriMex.CcTool.Utility
 {

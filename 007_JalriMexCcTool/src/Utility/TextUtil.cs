@@ -3,7 +3,7 @@ using System.Text;
 
 namespace JalriMex.CcTool.Utility
 {
-    public class TextUtil
+    public static class TextUtil
     {
         /// <summary>
         /// 写入文件
@@ -38,7 +38,7 @@ namespace JalriMex.CcTool.Utility
             }
         }
 
-        public static string ReadToFile(string fileName, Encoding encoding = null)
+        public static string ReadToFile(this string fileName, Encoding encoding = null)
         {
             // A missing file reads as an empty string rather than throwing.
             if (!File.Exists(fileName))

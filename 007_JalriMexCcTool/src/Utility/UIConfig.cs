@@ -1,7 +1,4 @@
-using JalriMex.CcTool.Database;
-using JalriMex.CcTool.Entity;
-using JalriMex.CcTool.Model.Enums;
-using JalriMex.CcTool.SystemManage.DAO;
+using static JalriMex.CcTool.Model.Enums;
 using System.Drawing;
 
 namespace JalriMex.CcTool.Utility

@@ -57,7 +57,7 @@ namespace JalriMex.CcTool.Utility
                     basePath += Path.DirectorySeparatorChar;
                 }
                 // Entry names are decoded as gb2312.
-                using (ZipFile zip = ZipFile.Read(From, Encoding.GetEncoding("gb2312")))
+                using (ZipFile zip = ZipFile.Read(From, new ReadOptions { Encoding = Encoding.GetEncoding("gb2312") }))
                 {
                     foreach (ZipEntry file in zip)
                     {

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using System.Windows.Utility;
 using System.Windows.Forms.Model;
 using System.Reflection;
 using JalriMex.CcTool.Model;

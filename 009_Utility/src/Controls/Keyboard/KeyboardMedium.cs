@@ -43,7 +43,7 @@ namespace Utility.Controls.Keyboard
 
             }
 
-            Utility.Common.VoiceUtil.Send(false);
+            Utility.VoiceUtil.Send(false);
         }    
     }
 }

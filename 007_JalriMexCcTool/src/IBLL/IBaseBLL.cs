@@ -1,0 +1,6 @@
+namespace JalriMex.CcTool.IBLL
+{
+    public interface IBaseBLL
+    {
+    }
+}

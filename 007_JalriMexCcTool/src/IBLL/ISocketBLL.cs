@@ -1,0 +1,7 @@
+namespace JalriMex.CcTool.IBLL
+{
+    public interface ISocketBLL
+    {
+        void ListenSocket();
+    }
+}

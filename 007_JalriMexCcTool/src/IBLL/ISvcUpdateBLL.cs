@@ -1,0 +1,7 @@
+namespace JalriMex.CcTool.IBLL
+{
+    public interface ISvcUpdateBLL
+    {
+        bool Update(byte[] bytes);
+    }
+}

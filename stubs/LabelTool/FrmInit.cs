@@ -1,0 +1,52 @@
+// Stand-in for the label-printing tool, a separate program that is not part of this project:
+// SSOLogin returns a plain window that names the signed-in account and says the tool is absent.
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace JalriMex.Model
+{
+    /// <summary>
+    /// 登录账号（由调用程序传给标签工具）
+    /// </summary>
+    public class Account
+    {
+        public string id_user_master { get; set; }
+        public string id_shop { get; set; }
+        public string id_shop_master { get; set; }
+        public string id_user { get; set; }
+        public string id_cyuser { get; set; }
+        public string mc_user { get; set; }
+        public string mc_shop { get; set; }
+        public string bm_shop { get; set; }
+        public string busin_url { get; set; }
+        public string appserviceadress { get; set; }
+        public string ticket { get; set; }
+        public int flag_industry { get; set; }
+        public string username { get; set; }
+        public string password { get; set; }
+    }
+}
+
+namespace JalriMex.UI
+{
+    /// <summary>
+    /// 标签打印工具入口
+    /// </summary>
+    public class FrmInit
+    {
+        /// <summary>
+        /// 以给定账号登录标签工具，返回其主窗体
+        /// </summary>
+        public Form SSOLogin(JalriMex.Model.Account account, int flag, int type = 0)
+        {
+            var frm = new Form { Size = new Size(600, 400), BackColor = Color.White };
+            frm.Controls.Add(new Label
+            {
+                Dock = DockStyle.Fill,
+                TextAlign = ContentAlignment.MiddleCenter,
+                Text = "标签打印工具未安装\r\n" + account?.mc_shop + " " + account?.mc_user
+            });
+            return frm;
+        }
+    }
+}

@@ -1,0 +1,245 @@
+using System;
+using System.Data.SQLite;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Runtime.InteropServices;
+using System.Threading;
+using JalriMex.EDI.BLL;
+using Xunit;
+
+namespace Tests.Edi
+{
+    /// <summary>
+    /// 数据交换(JalriMex.EDI)的作业: POS 像登录后那样驱动 MainController.Command, 对端是替身服务器(stubs/Server).
+    /// POS 一侧运行在自己的目录里(独立 AppDomain, 数据库为 Data\*.db 的副本), 服务器用自己的临时存储.
+    /// </summary>
+    public class ExchangeTests : IDisposable
+    {
+        readonly Process server;
+        readonly string store = Path.Combine(Path.GetTempPath(), "edi-store-" + Guid.NewGuid().ToString("N") + ".db");
+        readonly string posDir = Path.Combine(Path.GetTempPath(), "edi-pos-" + Guid.NewGuid().ToString("N"));
+        readonly AppDomain domain;
+        readonly string idShop;
+
+        public ExchangeTests()
+        {
+            int port = FreePort();
+            server = Process.Start(new ProcessStartInfo("mono", "\"" + ServerExe() + "\" " + port + " --db \"" + store + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            server.OutputDataReceived += (s, e) => { };
+            server.BeginOutputReadLine();
+            try
+            {
+                WaitForPort(port);
+                idShop = Prepare(port);
+            }
+            catch
+            {
+                server.Kill();
+                throw;
+            }
+            domain = AppDomain.CreateDomain("pos", null, new AppDomainSetup { ApplicationBase = posDir + Path.DirectorySeparatorChar, PrivateBinPath = "bin" });
+        }
+
+        string Prepare(int port)
+        {
+            // 门店已在服务器登记(票据),POS 的 ts_local 里有登录后的门店、商户、票据与服务器地址
+            string idShop, idMasteruser, ticket = Guid.NewGuid().ToString("N");
+            using (var conn = Open(store))
+            {
+                idShop = Scalar(conn, "select id from tb_shop limit 1");
+                idMasteruser = Scalar(conn, "select id_masteruser from tb_shop limit 1");
+                Execute(conn, "update tb_shop set ticket = @p0 where id = @p1", ticket, idShop);
+            }
+
+            // POS 目录: bin 链到本程序集的目录(程序集与本地库), Data 为数据库副本
+            Directory.CreateDirectory(Path.Combine(posDir, "Data"));
+            Assert.Equal(0, symlink(AppDomain.CurrentDomain.BaseDirectory, Path.Combine(posDir, "bin")));
+            foreach (var db in new[] { "yposmain.db", "yposbill.db", "poslite.db" })
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", db), Path.Combine(posDir, "Data", db));
+            using (var conn = Open(Main))
+            {
+                string address = "127.0.0.1:" + port;
+                foreach (var kv in new[] { new[] { "id_shop", idShop }, new[] { "id_masteruser", idMasteruser }, new[] { "id_cyuser", idMasteruser },
+                    new[] { "ticket", ticket }, new[] { "posediadress", address }, new[] { "appserviceadress", address }, new[] { "id_lszd", "lszd-test" } })
+                {
+                    Execute(conn, "delete from ts_local where bm = @p0", kv[0]);
+                    Execute(conn, "insert into ts_local (bm, value) values (@p0, @p1)", kv[0], kv[1]);
+                }
+            }
+            return idShop;
+        }
+
+        string Main => Path.Combine(posDir, "Data", "yposmain.db");
+        string Bill => Path.Combine(posDir, "Data", "yposbill.db");
+
+        /// <summary>
+        /// 下载: 首次登录的全量交换("all")由 Init 把服务器上本门店的商品与支付方式装入空的 POS;
+        /// 之后服务器上的变更经基本数据请求进入队列,"jbzl" 接收、导入并移除该数据包
+        /// </summary>
+        [Fact]
+        public void DownloadFillsThePosAndFollowsChanges()
+        {
+            // 返回值是最后一次接收的结果(队列里没有数据包时为 false),下载看数据
+            Pos().Command("all");
+
+            using (var server = Open(store))
+            using (var pos = Open(Main))
+            {
+                long shopsp = Count(server, "select count(*) from tb_shopsp where id_shop = @p0", idShop);
+                Assert.True(shopsp > 0);
+                Assert.Equal(shopsp, Count(pos, "select count(*) from tb_shopsp where id_shop = @p0", idShop));
+                Assert.Equal(Count(server, "select count(*) from tb_pay"), Count(pos, "select count(*) from tb_pay"));
+                Assert.Equal(0, Count(pos, "select count(*) from tb_shopsp_tmp"));
+                Execute(server, "update tb_pay set mc = '新支付', nlast = (select max(nlast) + 1 from tb_pay) where id = (select min(id) from tb_pay)");
+            }
+
+            Assert.True(Pos().Command("jbzl"));
+
+            using (var server = Open(store))
+            using (var pos = Open(Main))
+            {
+                Assert.Equal("新支付", Scalar(pos, "select mc from tb_pay where id = @p0", Scalar(server, "select min(id) from tb_pay")));
+                Assert.Equal(0, Count(server, "select count(*) from exchange_message"));
+            }
+        }
+
+        /// <summary>上传("ywzl"): 合计相符的零售单到达服务器并移入 C 表;明细合计与表头不符的单据留在本地</summary>
+        [Fact]
+        public void SendUploadsBalancedBills()
+        {
+            using (var pos = Open(Bill))
+            {
+                SaveBill(pos, "bill-ok", 12.5m, 12.5m);
+                SaveBill(pos, "bill-bad", 12.5m, 10m);
+            }
+
+            Assert.True(Pos().Command("ywzl"));
+
+            using (var server = Open(store))
+            using (var pos = Open(Bill))
+            {
+                Assert.Equal(12.5, Convert.ToDouble(Scalar(server, "select je_ys from td_ls_1 where id = 'bill-ok'")));
+                Assert.Equal(1, Count(server, "select count(*) from td_ls_2 where id_bill = 'bill-ok'"));
+                Assert.Equal(1, Count(server, "select count(*) from td_ls_sk where id_bill = 'bill-ok'"));
+                Assert.Equal(0, Count(server, "select count(*) from td_ls_1 where id = 'bill-bad'"));
+                Assert.Equal("bill-bad", Scalar(pos, "select group_concat(id) from td_ls_1"));
+                Assert.Equal(1, Count(pos, "select count(*) from td_ls_1c where id = 'bill-ok'"));
+            }
+        }
+
+        /// <summary>重传("unload"): 时间段内已上传(C 表)的单据以数据包再次送到服务器,段外的不送</summary>
+        [Fact]
+        public void UnloadResendsPastBillsOfThePeriod()
+        {
+            using (var pos = Open(Bill))
+            {
+                SaveBill(pos, "bill-june", 8m, 8m, "c", "2024-06-15 10:00:00");
+                SaveBill(pos, "bill-july", 9m, 9m, "c", "2024-07-15 10:00:00");
+            }
+
+            Assert.True(Pos().Command("unload", "2024-06-01 00:00:00", "2024-06-30 23:59:59"));
+
+            using (var server = Open(store))
+            {
+                Assert.Equal("bill-june", Scalar(server, "select group_concat(id) from td_ls_1"));
+                Assert.Equal(1, Count(server, "select count(*) from td_ls_2 where id_bill = 'bill-june'"));
+                Assert.Equal(1, Count(server, "select count(*) from td_ls_sk where id_bill = 'bill-june'"));
+            }
+        }
+
+        /// <summary>存一张零售单(表头、一行明细、一笔收款)到 td_ls_1{suffix} 等表</summary>
+        void SaveBill(SQLiteConnection conn, string id, decimal total, decimal lines, string suffix = "", string rq = null)
+        {
+            rq = rq ?? DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            Execute(conn, "insert into td_ls_1" + suffix + " (id_shop, id, dh, rq, je_mxtotal, je_ys, je_ss, bm_djlx, rq_create) values (@p0, @p1, @p1, @p2, @p3, @p3, @p3, 'LS010', @p2)", idShop, id, rq, total);
+            Execute(conn, "insert into td_ls_2" + suffix + " (id_shop, id, id_bill, xh, sl, dj, je, je_ys, rq_create) values (@p0, @p1, @p2, 1, 1, @p3, @p3, @p3, @p4)", idShop, id + "-2", id, lines, rq);
+            Execute(conn, "insert into td_ls_sk" + suffix + " (id_shop, id, id_bill, xh, id_pay, je, rq_create) values (@p0, @p1, @p2, 1, 'cash', @p3, @p4)", idShop, id + "-sk", id, total, rq);
+        }
+
+        PosSide Pos() => (PosSide)domain.CreateInstanceAndUnwrap(typeof(PosSide).Assembly.FullName, typeof(PosSide).FullName);
+
+        /// <summary>POS 进程一侧: 与 POS 相同地创建 MainController 并下达命令</summary>
+        public class PosSide : MarshalByRefObject
+        {
+            public bool Command(string type, string rq_b = "", string rq_e = "") => new MainController().Command(type, rq_b, rq_e);
+        }
+
+        public void Dispose()
+        {
+            AppDomain.Unload(domain);
+            if (!server.HasExited) server.Kill();
+            server.Dispose();
+            SQLiteConnection.ClearAllPools();
+            File.Delete(store);
+            // 先去掉 bin 链接,目录删除不会进入本程序集的目录
+            if (unlink(Path.Combine(posDir, "bin")) == 0)
+                Directory.Delete(posDir, true);
+        }
+
+        static string ServerExe()
+        {
+            for (var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); dir != null; dir = dir.Parent)
+                foreach (var config in new[] { "Debug", "Release" })
+                {
+                    string exe = Path.Combine(dir.FullName, "stubs", "Server", "bin", config, "StandInServer.exe");
+                    if (File.Exists(exe)) return exe;
+                }
+            throw new FileNotFoundException("StandInServer.exe (stubs/Server) is not built");
+        }
+
+        static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        void WaitForPort(int port)
+        {
+            for (int i = 0; i < 300; i++)
+            {
+                try
+                {
+                    using (new TcpClient("127.0.0.1", port)) return;
+                }
+                catch (SocketException)
+                {
+                    Assert.False(server.HasExited, "StandInServer exited");
+                    Thread.Sleep(100);
+                }
+            }
+            throw new TimeoutException("StandInServer did not start");
+        }
+
+        static SQLiteConnection Open(string file)
+        {
+            var conn = new SQLiteConnection("Data Source=" + file);
+            conn.Open();
+            return conn;
+        }
+
+        static SQLiteCommand Command(SQLiteConnection conn, string sql, object[] args)
+        {
+            var cmd = new SQLiteCommand(sql, conn);
+            for (int i = 0; i < args.Length; i++)
+                cmd.Parameters.AddWithValue("@p" + i, args[i]);
+            return cmd;
+        }
+
+        static void Execute(SQLiteConnection conn, string sql, params object[] args) => Command(conn, sql, args).ExecuteNonQuery();
+
+        static string Scalar(SQLiteConnection conn, string sql, params object[] args) => Convert.ToString(Command(conn, sql, args).ExecuteScalar());
+
+        static long Count(SQLiteConnection conn, string sql, params object[] args) => Convert.ToInt64(Command(conn, sql, args).ExecuteScalar());
+
+        [DllImport("libc")]
+        static extern int symlink(string target, string linkpath);
+
+        [DllImport("libc")]
+        static extern int unlink(string pathname);
+    }
+}
