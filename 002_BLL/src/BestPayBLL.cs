@@ -1,4 +1,5 @@
 using Model;
+using static Model.Enums;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -18,8 +19,8 @@ namespace BLL
             PayLog.Info("开始读取支付配置");
             // Goes through GetPayConfig so that a terminal-level merchant number overrides the
             // shop's value.
-            List<Tb_Pay_Config> payConfigs = GetPayConfig((int)Model.PayType.Best);
-            if (payConfigs == null || payConfigs.Where(d => d.flag_type == (int)Model.PayType.Best).Count() <= 0)
+            List<Tb_Pay_Config> payConfigs = GetPayConfig((int)PayType.Best);
+            if (payConfigs == null || payConfigs.Where(d => d.flag_type == (int)PayType.Best).Count() <= 0)
             {
                 baseResult.Success = false;
                 baseResult.Message.Add(string.Format("商家未设置翼支付，请使用其他支付方式"));
@@ -27,14 +28,14 @@ namespace BLL
                 return baseResult;
             }
             // The provider counts as enabled only when its on/off parameter is exactly "1".
-            if (payConfigs.Where(d => d.flag_type == (int)Model.PayType.Best && d.parmcode == "pay_bestpay_is_use" && d.parmvalue == "1").Count() <= 0)
+            if (payConfigs.Where(d => d.flag_type == (int)PayType.Best && d.parmcode == "pay_bestpay_is_use" && d.parmvalue == "1").Count() <= 0)
             {
                 baseResult.Success = false;
                 baseResult.Message.Add(string.Format("商家未启用翼支付，请使用其他支付方式"));
                 PayLog.Info("     " + baseResult.Message.FirstOrDefault());
                 return baseResult;
             }
-            Tb_Pay_Config parmMch_id = payConfigs.FirstOrDefault(d => d.flag_type == (int)Model.PayType.Best && d.parmcode == "pay_bestpay_partner" && !string.IsNullOrEmpty(d.parmvalue));
+            Tb_Pay_Config parmMch_id = payConfigs.FirstOrDefault(d => d.flag_type == (int)PayType.Best && d.parmcode == "pay_bestpay_partner" && !string.IsNullOrEmpty(d.parmvalue));
             if (parmMch_id == null)
             {
                 baseResult.Success = false;
@@ -50,7 +51,7 @@ namespace BLL
             }
             ht.Add("mch_id", mch_id);
             // A configured store id takes priority over the shop code.
-            Tb_Pay_Config nbParm = payConfigs.FirstOrDefault(d => d.flag_type == (int)Model.PayType.Best && d.parmcode == "pay_bestpay_store_id" && !string.IsNullOrEmpty(d.parmvalue));
+            Tb_Pay_Config nbParm = payConfigs.FirstOrDefault(d => d.flag_type == (int)PayType.Best && d.parmcode == "pay_bestpay_store_id" && !string.IsNullOrEmpty(d.parmvalue));
             if (nbParm != null)
             {
                 // Hashtable.Add throws if the caller already put bm_shop in the table. The same
@@ -75,15 +76,15 @@ namespace BLL
         {
             BaseResult baseResult = new BaseResult() { Success = true };
             PayLog.Info("开始读取支付配置");
-            List<Tb_Pay_Config> payConfigs = GetPayConfig((int)Model.PayType.Best);
-            if (payConfigs == null || payConfigs.Where(d => d.flag_type == (int)Model.PayType.Best).Count() <= 0)
+            List<Tb_Pay_Config> payConfigs = GetPayConfig((int)PayType.Best);
+            if (payConfigs == null || payConfigs.Where(d => d.flag_type == (int)PayType.Best).Count() <= 0)
             {
                 baseResult.Success = false;
                 baseResult.Message.Add(string.Format("商家未设置翼支付，请使用其他支付方式"));
                 PayLog.Info(baseResult.Message.FirstOrDefault());
                 return baseResult;
             }
-            if (payConfigs.Where(d => d.flag_type == (int)Model.PayType.Best && d.parmcode == "pay_bestpay_is_use" && d.parmvalue == "1").Count() <= 0)
+            if (payConfigs.Where(d => d.flag_type == (int)PayType.Best && d.parmcode == "pay_bestpay_is_use" && d.parmvalue == "1").Count() <= 0)
             {
                 baseResult.Success = false;
                 baseResult.Message.Add(string.Format("商家未启用翼支付，请使用其他支付方式"));

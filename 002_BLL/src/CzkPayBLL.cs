@@ -1,6 +1,6 @@
 using BLL;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -375,6 +375,14 @@ namespace BLL
             }
 
             return res;
+        }
+
+        /// <summary>
+        /// 储值卡退款
+        /// </summary>
+        public override BaseResult Refund(System.Collections.Hashtable ht)
+        {
+            return JeConsumeAndJfdx_Refund(ht);
         }
     }
 }

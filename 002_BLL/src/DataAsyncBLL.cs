@@ -61,7 +61,7 @@ namespace BLL
                         {
                             nlast = 0;
                         }
-                        var genericClass = new bf<string, string>($"{item["table_name"]}", $"{nlast}");
+                        var genericClass = new { table = $"{item["table_name"]}", nlast = $"{nlast}" };
                         jsonList.Add(genericClass);
                     }
                 });
@@ -344,7 +344,7 @@ namespace BLL
                     {
                         nlast = 0;
                     }
-                    var genericClass = new bf<string, string>($"{item["table_name"]}", $"{nlast}");
+                    var genericClass = new { table = $"{item["table_name"]}", nlast = $"{nlast}" };
                     jsonList.Add(genericClass);
                 }
             });

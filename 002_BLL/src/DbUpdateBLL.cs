@@ -1,13 +1,13 @@
 using DAL;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using System;
 using System.Data;
 using System.Diagnostics;
 
 namespace BLL
 {
-    public class DbUpdateBLL : BaseBLL
+    public partial class DbUpdateBLL : BaseBLL
     {
         /// <summary>
         /// 自动更新

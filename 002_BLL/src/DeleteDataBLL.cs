@@ -1,7 +1,7 @@
 using DAL;
 using log4net;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using System;
 using System.IO;
 using System.Linq;

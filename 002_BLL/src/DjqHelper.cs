@@ -89,7 +89,7 @@ namespace BLL
             return a;
 
         }
-        public int Send(string szcOsd, int iOsdLen, int iX, int iY)
+        public int Send(string szcOsd, int iOsdLen, int iX = 0, int iY = 0)
         {
             try
             {

@@ -1,6 +1,6 @@
 using DAL;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using System.Collections;
 using System.Collections.Generic;
 using System.Security.Cryptography;

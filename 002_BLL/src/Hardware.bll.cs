@@ -5,7 +5,7 @@ using System.IO.Ports;
 using System.Windows.Forms;
 using Model;
 using System.IO;
-using Model.Enums;
+using static Model.Enums;
 using System.Media;
 using System.Text;
 using System.Collections.Generic;
@@ -13,7 +13,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
-using Model.ERP;
 using System.Threading.Tasks;
 using NAudio.Wave;
 

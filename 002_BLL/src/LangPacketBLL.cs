@@ -7,6 +7,7 @@ using System.Threading.Tasks;
 using DAL;
 using MiniExcelLibs;
 using Model;
+using static Model.Enums;
 using Utility;
 
 namespace BLL

@@ -610,5 +610,29 @@ namespace BLL
             return result;
         }
         #endregion
+
+        /// <summary>
+        /// 支付方式
+        /// </summary>
+        public List<Tb_Pay> GetPayment()
+        {
+            return new Tb_PayBLL().Get();
+        }
+
+        /// <summary>
+        /// 统一支付
+        /// </summary>
+        public override BaseResult Pay(Hashtable ht)
+        {
+            return IntegrationPayment(ht);
+        }
+
+        /// <summary>
+        /// 统一退款
+        /// </summary>
+        public override BaseResult Refund(Hashtable ht)
+        {
+            return IntegrationRefund(ht);
+        }
     }
 }

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Model;
 using Utility;
+using static Model.Enums;
 
 namespace BLL
 {

@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
+using Model;
 using Utility;
+using static Model.Enums;
 
 namespace BLL
 {

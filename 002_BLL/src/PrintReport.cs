@@ -4,7 +4,6 @@ using Newtonsoft.Json;
 using Utility;
 using System.Collections.Generic;
 using Model;
-using Bll;
 using System.Drawing.Printing;
 using System.ComponentModel;
 using System.Net.Sockets;

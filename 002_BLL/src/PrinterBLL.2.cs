@@ -10,7 +10,7 @@ using DAL;
 
 namespace BLL
 {
-    public class PrinterBLL : BaseBLL
+    public partial class PrinterBLL : BaseBLL
     {
         #region 交班打印
 

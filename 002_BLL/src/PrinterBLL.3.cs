@@ -1,6 +1,6 @@
 using DAL;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -35,7 +35,7 @@ namespace BLL
                 var dal = new Ts_Print_TemplateDAL(dbType);
                 // Template "300" is the delivery-order layout; without it there is nothing to
                 // print.
-                var model = dal.Get(new n<string>("300")).FirstOrDefault();
+                var model = dal.Get(new { id = "300" }).FirstOrDefault();
                 if (model == null)
                 {
                     result.Success = false;
@@ -66,7 +66,7 @@ namespace BLL
                 // printer come from template "100" instead.
                 if (string.IsNullOrEmpty(model.PrintName) && model.flag_online == 0)
                 {
-                    model = dal.Get(new n<string>("100")).FirstOrDefault();
+                    model = dal.Get(new { id = "100" }).FirstOrDefault();
                 }
                 // Image output overrides the template: Style "1" keeps the Style "0" check below
                 // from refusing, and the printer name becomes a file path such as "<app
@@ -83,7 +83,7 @@ namespace BLL
                     return result;
                 }
                 var pays = new Tb_PayBLL().Get();
-                var user = new Tb_UserBLL().GetItem(new n<string>(head.id_jbr));
+                var user = new Tb_UserBLL().GetItem(new { id = head.id_jbr });
                 var member = new MemberBLL().GetItem(head.id_hy);
                 bool czktest = false;
                 if (ht.ContainsKey("_czk_test")) czktest = true;
@@ -92,7 +92,7 @@ namespace BLL
                 {
                     try
                     {
-                        new Td_Pos_1DAL(Model.Enums.FlagDbType.YUN).GetItem(new ah<string>(head.dh));
+                        new Td_Pos_1DAL(Model.Enums.FlagDbType.YUN).GetItem(new { dh = head.dh });
                     }
                     catch
                     {

@@ -61,7 +61,7 @@ namespace BLL
 
                 // 获取打印设置表
                 Ts_Print_ConfigBLL printbll = new Ts_Print_ConfigBLL();
-                var config = printbll.Get(new n<string>("100")).FirstOrDefault();
+                var config = printbll.Get(new { id = "100" }).FirstOrDefault();
                 if (config == null)
                 {
                     result.Success = false;
@@ -71,7 +71,7 @@ namespace BLL
                 }
 
                 // 获取打印模板表
-                var template = new Ts_Print_TemplateDAL(dbType).Get(new n<string>(config.id_template)).FirstOrDefault();
+                var template = new Ts_Print_TemplateDAL(dbType).Get(new { id = config.id_template }).FirstOrDefault();
                 if (template == null)
                 {
                     result.Success = false;
@@ -164,7 +164,7 @@ namespace BLL
                 List<Tb_Pay> pays = new Tb_PayBLL().Get();
 
                 Tb_UserBLL userBLL = new Tb_UserBLL();
-                var jbr = userBLL.GetItem(new n<string>(head.id_jbr));
+                var jbr = userBLL.GetItem(new { id = head.id_jbr });
 
                 // Member balance and points are loaded only when the bill has a member and the
                 // caller supplied no balance.

@@ -1,7 +1,7 @@
 using DAL;
 using IBLL;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using Promote;
 using System;
 using System.Collections;
@@ -18,7 +18,7 @@ namespace BLL
     /// <summary>
     /// 打印机营业类
     /// </summary>
-    public class PrinterBLL:BaseBLL
+    public partial class PrinterBLL:BaseBLL
     {
 
         /// <summary>
@@ -79,7 +79,7 @@ namespace BLL
                 Ts_Print_ConfigBLL configBLL = new Ts_Print_ConfigBLL();
                 // The receipt print configuration is stored under the key 100; without it there is
                 // no template id to load, so the method stops here.
-                var signle_config = configBLL.Get(Py.n("100")).FirstOrDefault();
+                var signle_config = configBLL.Get(new { id = "100" }).FirstOrDefault();
                 if (signle_config == null)
                 {
                     result.Success = false;
@@ -89,7 +89,7 @@ namespace BLL
                 }
                 Printtype lab = Printtype.结算小票;
                 //读取小票模板
-                Model.Ts_Print_Template template = new Ts_Print_TemplateDAL(dbType).Get(Py.n(lab)).FirstOrDefault();
+                Model.Ts_Print_Template template = new Ts_Print_TemplateDAL(dbType).Get(new { type = lab }).FirstOrDefault();
                 // A checkout template flagged online hands the whole job to the online printer
                 // before the configured template is even looked at.
                 if (template!=null && template?.flag_online==1)
@@ -99,7 +99,7 @@ namespace BLL
 
                 // The template is loaded a second time by the id held in the print configuration,
                 // replacing the checkout template read above.
-                template = new Ts_Print_TemplateDAL(dbType).Get(Py.n(signle_config.id_template)).FirstOrDefault();
+                template = new Ts_Print_TemplateDAL(dbType).Get(new { id = signle_config.id_template }).FirstOrDefault();
                 if (template==null)
                 {
                     result.Success = false;
@@ -195,7 +195,7 @@ namespace BLL
 
                 // _head.id_jbr is read even when no "_head" entry was passed, in which case the
                 // default Td_Pos_1 is used.
-                Tb_User user_jbr = new Tb_UserBLL().GetItem(Py.n(_head.id_jbr));//经办人
+                Tb_User user_jbr = new Tb_UserBLL().GetItem(new { id = _head.id_jbr });//经办人
 
 
                 Baseinfo baseinfo = null;

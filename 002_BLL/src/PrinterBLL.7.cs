@@ -1,5 +1,6 @@
 using DAL;
 using Model;
+using static Model.Enums;
 using System;
 using System.Collections;
 using System.Collections.Generic;

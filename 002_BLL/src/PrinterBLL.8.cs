@@ -8,7 +8,7 @@ using System.Runtime.CompilerServices;
 using System.Text;
 using System.Threading.Tasks;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using Utility;
 using static Promote.DialogResultEx;
 using static Promote.FrmAssistant;

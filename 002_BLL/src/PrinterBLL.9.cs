@@ -34,7 +34,7 @@ namespace BLL
             {
                 // Settings are always read from the config keyed "100"; without it, or without its
                 // template, nothing is printed and the failure is returned.
-                Ts_Print_Config config = new Ts_Print_ConfigBLL().Get(new n<string>("100")).FirstOrDefault();
+                Ts_Print_Config config = new Ts_Print_ConfigBLL().Get(new { id = "100" }).FirstOrDefault();
                 if (config == null)
                 {
                     r.Success = false;
@@ -42,7 +42,7 @@ namespace BLL
                     Log.Info("请先进行小票打印设置");
                     return r;
                 }
-                Ts_Print_Template template = new DAL.Ts_Print_TemplateDAL(dbType).Get(new n<string>(config.id_template)).FirstOrDefault();
+                Ts_Print_Template template = new DAL.Ts_Print_TemplateDAL(dbType).Get(new { id = config.id_template }).FirstOrDefault();
                 if (template == null)
                 {
                     r.Success = false;
@@ -60,7 +60,7 @@ namespace BLL
                 List<Tb_Pay> pays = ht["pays"] as List<Tb_Pay>;
                 string begin = ht["datebegin"].ToString();
                 string end = ht["dateend"].ToString();
-                Tb_User user = new Tb_UserBLL().GetItem(new n<string>(id_user));
+                Tb_User user = new Tb_UserBLL().GetItem(new { id = id_user });
 
                 //打印宽度 58
                 PrintDocument pp = new PrintDocument();
@@ -173,7 +173,7 @@ namespace BLL
             BaseResult r = new BaseResult();
             try
             {
-                Ts_Print_Config config = new Ts_Print_ConfigBLL().Get(new n<string>("100")).FirstOrDefault();
+                Ts_Print_Config config = new Ts_Print_ConfigBLL().Get(new { id = "100" }).FirstOrDefault();
                 if (config == null)
                 {
                     r.Success = false;
@@ -181,7 +181,7 @@ namespace BLL
                     Log.Info("请先进行小票打印设置".Tolang());
                     return r;
                 }
-                Ts_Print_Template template = new DAL.Ts_Print_TemplateDAL(dbType).Get(new n<string>(config.id_template)).FirstOrDefault();
+                Ts_Print_Template template = new DAL.Ts_Print_TemplateDAL(dbType).Get(new { id = config.id_template }).FirstOrDefault();
                 if (template == null)
                 {
                     r.Success = false;
@@ -196,7 +196,7 @@ namespace BLL
                 string datetime = ht["date"].ToString();
                 string begin = ht["datebegin"].ToString();
                 string end = ht["dateend"].ToString();
-                Tb_User user = new Tb_UserBLL().GetItem(new n<string>(id_user));
+                Tb_User user = new Tb_UserBLL().GetItem(new { id = id_user });
 
                 //打印宽度 58
                 PrintDocument pp = new PrintDocument();
@@ -270,7 +270,7 @@ namespace BLL
             r.Success = true;
             try
             {
-                Ts_Print_Config config = new Ts_Print_ConfigBLL().Get(new n<string>("100")).FirstOrDefault();
+                Ts_Print_Config config = new Ts_Print_ConfigBLL().Get(new { id = "100" }).FirstOrDefault();
                 if (config == null)
                 {
                     Log.Info("请先进行小票打印设置");
@@ -279,7 +279,7 @@ namespace BLL
                     Log.Info("请先进行小票打印设置");
                     return r;
                 }
-                Ts_Print_Template template = new DAL.Ts_Print_TemplateDAL(dbType).Get(new n<string>(config.id_template)).FirstOrDefault();
+                Ts_Print_Template template = new DAL.Ts_Print_TemplateDAL(dbType).Get(new { id = config.id_template }).FirstOrDefault();
                 if (template == null)
                 {
                     Log.Info("未找到小票打印模板");

@@ -1,6 +1,6 @@
 using DAL;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
@@ -23,7 +23,7 @@ namespace BLL
         /// one bad field never stops the whole receipt.
         /// </summary>
         public string GetTemplateTextValue(Td_Pos_1 head, List<Line> lines, List<Td_Pos_Sk> _sks,
-            TemplateAttribute attr, Member member, bool isTest, bool isbuda = false, decimal czkye = 0)
+            TemplateAttribute attr, Member member, bool isTest = false, bool isbuda = false, decimal czkye = 0)
         {
             // Discount threshold. A member discount of 1 or more is treated as no discount and
             // prints nothing.

@@ -6,11 +6,9 @@ using System.Linq;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using Utility;
-using Utility.ShopException;
-using Utility.BarCodeDyeing;
 using System.Drawing.Text;
 using System.Drawing.Drawing2D;
-using Model.Enums;
+using static Model.Enums;
 
 namespace BLL
 {

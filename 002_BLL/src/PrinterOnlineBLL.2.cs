@@ -1,5 +1,6 @@
 using DAL;
 using Model;
+using static Model.Enums;
 using Model.Other;
 using System;
 using System.Collections;
@@ -12,7 +13,7 @@ using Utility;
 
 namespace BLL
 {
-    public class PrinterOnlineBLL : BaseBLL
+    public partial class PrinterOnlineBLL : BaseBLL
     {
         /// <summary>
         /// 门店打印

@@ -6,6 +6,8 @@ using System.Text;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using Model;
+using Model.Other;
+using static Model.Enums;
 using System.Threading;
 using Utility;
 using System.Drawing;
@@ -57,7 +59,7 @@ namespace BLL
                 {
                     title = ht["_title"].ToString();
                 }
-                int? id_pay = payList.FirstOrDefault(t => t.flag_type == (int)paystyle.储值卡)?.id;
+                string id_pay = payList.FirstOrDefault(t => t.flag_type == (int)paystyle.储值卡)?.id;
 
 
                 string printName = template.PrintName;
@@ -473,7 +475,7 @@ namespace BLL
                 {
                     title = ht["_title"].ToString();
                 }
-                int? id_pay = payList.FirstOrDefault(t => t.flag_type == (int)paystyle.储值卡)?.id;
+                string id_pay = payList.FirstOrDefault(t => t.flag_type == (int)paystyle.储值卡)?.id;
                 List<Td_Pos_Sk> sks = null;
                 if (ht.ContainsKey("sks"))
                 {

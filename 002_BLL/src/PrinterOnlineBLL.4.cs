@@ -1,6 +1,6 @@
 using DAL;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using Model.Other;
 using Newtonsoft.Json;
 using System;
@@ -582,7 +582,7 @@ namespace BLL
 
                 // The configs are filtered in this order so the message says whether no printer is
                 // set up or every one is stopped.
-                print_Configs = print_Configs.Where(theConfigIsCan).ToList();
+                print_Configs = print_Configs.Where(t => t.printtype == printtype).ToList();
 
                 if (print_Configs == null || print_Configs.Count <= 0)
                 {

@@ -5,9 +5,7 @@ using System.Text;
 using Utility;
 using System.Drawing.Printing;
 using System.Drawing;
-using Utility.opensource;
 using Model.Other;
-using Utility.utils;
 
 namespace BLL
 {

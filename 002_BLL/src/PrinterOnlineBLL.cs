@@ -1,10 +1,7 @@
 using DAL;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using Model.Other;
-using Model.Other.SalesStatistic;
-using Model.Pdt.Up;
-using Model.Server;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -13,7 +10,6 @@ using System.Linq.Expressions;
 using System.Text;
 using System.Windows.Forms;
 using Utility;
-using Utility.Printer;
 namespace BLL
 {
     public partial class PrinterOnlineBLL : BaseBLL

@@ -1,6 +1,6 @@
 using System;
 using System.Collections;
-using Model.Enums;
+using static Model.Enums;
 
 namespace BLL
 {

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Text;
 using Utility;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using System.IO;
 using DbType = Model.Enums.FlagDbType;
 using System.Data;

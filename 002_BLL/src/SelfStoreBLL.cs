@@ -167,7 +167,7 @@ namespace BLL
                 string fixedValue = HttpUtility.UrlEncode(localList.FirstOrDefault(t => t.bm == "open_door_fixedValue")?.value, Encoding.UTF8);
                 string key = localList.FirstOrDefault(t => t.bm == "open_door_key")?.value;
                 string time = DateTimeUtil.GetTimeStamp();
-                z<string> encryption = new z<string>("away");
+                var encryption = new { type = "away" };
                 prams.Add("storelogo", logo);
                 prams.Add("stime", time);
                 prams.Add("encryption", Utility.JsonConvert.SerializeObject(encryption));

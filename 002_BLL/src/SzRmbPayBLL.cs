@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using Utility;
 using Model;
 using DAL;
-using Model.Enums;
+using static Model.Enums;
 
 namespace BLL
 {

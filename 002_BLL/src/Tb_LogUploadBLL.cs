@@ -1,6 +1,6 @@
 using DAL;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using System.Collections.Generic;
 using log4net.Core;
 using System.Linq;

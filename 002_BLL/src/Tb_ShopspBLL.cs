@@ -937,5 +937,43 @@ namespace BLL
         {
             return DAL.getSpDabao(id_shop, id_kcsp);
         }
+
+        /// <summary>
+        /// 带签名上传文件到业务接口，返回接口结果（Data 为文件地址）
+        /// </summary>
+        private BaseResult UploadFilesWithTokenAPI(string url, string flag_slt, string type, string filepath)
+        {
+            var br = new BaseResult();
+            try
+            {
+                var param = new Dictionary<string, string>
+                {
+                    { "id_masteruser", id_masteruser },
+                    { "id_shop", id_shop },
+                    { "type", type },
+                    { "flag_slt", flag_slt },
+                };
+                param.Add("sign", SignUtil.SignRequest(param, ticket));
+                using (var client = new System.Net.WebClient())
+                {
+                    foreach (var item in param)
+                    {
+                        client.QueryString.Add(item.Key, item.Value);
+                    }
+                    var response = System.Text.Encoding.UTF8.GetString(client.UploadFile(busin_url + url, "POST", filepath));
+                    Log.Info("上传文件返回报文：" + response);
+                    var sr = JsonConvert.DeserializeObject<ServiceResult>(response) ?? new ServiceResult();
+                    br.Success = sr.State == ServiceState.Done;
+                    br.Message.Add(sr.Message);
+                    br.Data = sr.Data;
+                }
+            }
+            catch (Exception ex)
+            {
+                Log.Error("上传文件异常：" + ex.Message);
+                br.Message.Add(ex.Message);
+            }
+            return br;
+        }
     }
 }

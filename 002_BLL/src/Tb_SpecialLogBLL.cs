@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using DAL;
-using Model.Enums;
+using static Model.Enums;
 using Utility;
 
 namespace BLL

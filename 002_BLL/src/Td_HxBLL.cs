@@ -1,8 +1,6 @@
-using BLL.Print;
 using DAL;
 using Model;
 using Utility;
-using Utility.Helper;
 using d = DAL;
 
 namespace BLL

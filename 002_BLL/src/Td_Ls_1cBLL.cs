@@ -6,10 +6,8 @@ using System.Linq;
 using Utility;
 using DAL;
 using Model;
-using DAL.Base;
 using System.Data.SqlClient;
-using Model.Enums;
-using Model.Data;
+using static Model.Enums;
 namespace BLL
 {
     public class Td_Ls_1cBLL : BaseBLL
@@ -757,8 +755,8 @@ namespace BLL
                         result = new SaveBillBLL().Pay(order, orderItems, null,
                        CzkPayItems.Sum(t => t.je),
                        Model.Enums.PayType.YE,
-                       flag_sk: "1",
-                       dh: order.dh);
+                       auth_code: "",
+                       dh_pay: order.dh);
                         if(result.Success)
                         {
                             Model.hyPayResult hypayresult = Utility.JsonConvert.DeserializeObject<Model.hyPayResult>(result.Data.ToString());

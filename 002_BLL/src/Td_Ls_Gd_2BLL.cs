@@ -1,6 +1,7 @@
 using DAL;
 using Model;
-using Model.Enums;
+using Utility;
+using static Model.Enums;
 using System.Collections.Generic;
 using System.Linq;
 

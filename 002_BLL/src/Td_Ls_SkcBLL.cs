@@ -3,7 +3,7 @@ using Model;
 using System.Linq;
 using System.Collections.Generic;
 using System.Data;
-using Model.Enums;
+using static Model.Enums;
 using System;
 
 namespace BLL

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using Utility;
 using DAL;
 

@@ -18,6 +18,13 @@ namespace BLL
             return DAL.Get(pram);
         }
         /// <summary>
+        /// 按条件查询
+        /// </summary>
+        public List<Ts_Print_Config> Get(System.Func<Ts_Print_Config, bool> predicate)
+        {
+            return System.Linq.Enumerable.ToList(System.Linq.Enumerable.Where(DAL.Get(null), predicate));
+        }
+        /// <summary>
         /// Returns the query model used by listing screens, not the table model.
         /// </summary>
         public List<Ts_Print_Config_Query> GetList()

@@ -94,7 +94,7 @@ namespace BLL
             plain.amount = je.ToString();
 
 
-            aa<string> result = new aa<string>(RSAUtil.RsaEncryptPublic(JsonConvert.SerializeObject(plain), YktBLLFactory.param.ykt_secret));
+            var result = new { data = RSAUtil.RsaEncryptPublic(JsonConvert.SerializeObject(plain), YktBLLFactory.param.ykt_secret) };
 
             var jsonResult = JsonConvert.SerializeObject(result);
 
@@ -162,7 +162,7 @@ namespace BLL
 
 
             string iString = JsonConvert.SerializeObject(plain);
-            aa<string> result = new aa<string>(RSAUtil.RsaEncryptPublic(iString, YktBLLFactory.param.ykt_secret));
+            var result = new { data = RSAUtil.RsaEncryptPublic(iString, YktBLLFactory.param.ykt_secret) };
 
             string jsonResult = JsonConvert.SerializeObject(result);
 

@@ -226,6 +226,10 @@ namespace Model
 			自由结账 = 772,
 			退菜 = 773,
 			折扣 = 774,
+			unkown = Default,
+			退卡 = 会员退卡,
+			ExportData = 775,
+			会员兑换 = 776,
 		}
 
 		/// <summary>
@@ -303,6 +307,9 @@ namespace Model
 			退款 = 55,
 			重新登录 = 56,
 			错误 = 57,
+			DataError = 58,
+			会员短期异常 = 59,
+			权限提示 = 60,
 		};
 
 		public enum FlagBillState
@@ -368,13 +375,14 @@ namespace Model
 			tempbase = SQLITE_TEMP,
 			sqlitebase = SQLITE_BASE,
 			yposbillbak = SQLITE_BAK,
+			// 业务层按所用的表取库：单据表在小票库（SQLITE_BILL），资料表在主库（SQLITE），数据交换表在基础库（SQLITE_BASE）
 			SQLite = SQLITE_BILL,
 			Sqlite = SQLITE_BILL,
 			SqlLite = SQLITE_BILL,
 			Local = SQLITE_BILL,
 			Pos = SQLITE_BILL,
 			Main = SQLITE_BILL,
-			MySql = SQLITE_BILL,
+			MySql = SQLITE,
 			YUN = SQLITE_BILL,
 			Online = SQLITE_BILL,
 			PosManager = SQLITE_BILL,
@@ -499,6 +507,7 @@ namespace Model
 			HYQR = 218,
 			vip = 219,
 			Czk = czkpay,
+			储值卡付款 = czkpay,
 		}
 
 		/// <summary>
@@ -1061,6 +1070,7 @@ namespace Model
 			缴款单上传 = 24,
 			订单 = 25,
 			退款撤销优惠券 = 26,
+			posnet = 27,
 		}
 
 		/// <summary>
@@ -1307,6 +1317,25 @@ namespace Model
 		public enum YesOrNo
 		{
 			Yes = 1,
+		}
+		/// <summary>
+		/// 付款方式类型（tb_pay.flag_type）
+		/// </summary>
+		public enum flag_PayType
+		{
+			xj = PayType.cash,
+			czk = PayType.czkpay,
+			ye = PayType.YE,
+			qt = PayType.otherpay,
+		}
+		/// <summary>
+		/// 称重方式（flag_czfs）：普通、称重、计件
+		/// </summary>
+		public enum flag_czfs
+		{
+			pt = 0,
+			zz = 1,
+			fz = 2,
 		}
 	}
 }

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 using JalriMex.ERP.Model;
-using JalriMex.ERP.Model.Enums;
+using static JalriMex.ERP.Model.Enums;
 
 namespace JalriMex.ERP.UI
 {

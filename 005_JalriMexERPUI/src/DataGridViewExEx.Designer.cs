@@ -1,6 +1,6 @@
 namespace JalriMex.ERP.UI
 {
-    partial class DataGridViewExEx
+    partial class DataGridViewEx
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -119,7 +119,7 @@ namespace JalriMex.ERP.UI
             this.pl_footer.Size = new System.Drawing.Size(800, 39);
             this.pl_footer.TabIndex = 1;
             // 
-            // DataGridViewExEx
+            // DataGridViewEx
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.White;
@@ -127,7 +127,7 @@ namespace JalriMex.ERP.UI
             this.Controls.Add(this.pl_footer);
             this.Controls.Add(this.NotData);
             this.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
-            this.Name = "DataGridViewExEx";
+            this.Name = "DataGridViewEx";
             this.Size = new System.Drawing.Size(800, 450);
             this.NotData.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dgv)).EndInit();

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DataGridViewProgressColumn = JalriMex.CcTool.Utility.DataGridViewProgressColumn;
 using JalriMex.ERP.Model;
 using JalriMex.ERP.Utility;
 
@@ -14,7 +15,7 @@ namespace JalriMex.ERP.UI
     /// <summary>
     /// DataGridView 用户控件
     /// </summary>
-    public partial class DataGridViewExEx : UserControl
+    public partial class DataGridViewEx : UserControl
     {
         public delegate void CellEndEditHandle(object obj);
         public event CellEndEditHandle CellEndEdit;
@@ -77,7 +78,7 @@ namespace JalriMex.ERP.UI
         /// </summary>
         public Func<int, string> CreateAction;
 
-        public DataGridViewExEx()
+        public DataGridViewEx()
         {
             InitializeComponent();
             // The empty handler suppresses the default DataError dialog, so cell format and parse

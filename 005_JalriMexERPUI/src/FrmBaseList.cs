@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using JalriMex.IBLL;
 using JalriMex.Model;
 using JalriMex.Utility;
 

@@ -646,7 +646,7 @@ namespace JalriMex.ERP.UI
             {
                 // The order body arrives as JSON text and is parsed into the order model before
                 // each line is mapped to a receipt line.
-                var orderDatas = JalriMex.Utility.JsonConvert.DeserializeObject<Td_jh_dd_model>(result.Data.ToString()).body;
+                var orderDatas = JalriMex.ERP.Utility.JsonConvert.DeserializeObject<Td_jh_dd_model>(result.Data.ToString()).body;
                 List<Td_CgBody> bodyDatas = new List<Td_CgBody>();
                 int i = 0;
                 foreach (var item in orderDatas)

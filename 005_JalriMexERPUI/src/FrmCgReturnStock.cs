@@ -1,7 +1,6 @@
 using JalriMex.ERP.IBLL;
 using JalriMex.ERP.Model;
 using JalriMex.ERP.Properties;
-using JalriMex.ERP.UI.Common;
 using JalriMex.ERP.Utility;
 using MiniExcelLibs;
 using System;
@@ -528,7 +527,7 @@ namespace JalriMex.ERP.UI
                 {
                     // The receipt body is converted into return lines. xh starts at 0 here, but
                     // BindData renumbers it from 1.
-                    var m_td_jh_list = JalriMex.Utility.JsonConvert.DeserializeObject<Td_jh_dd_model>(res.Data.ToString()).body;
+                    var m_td_jh_list = JalriMex.ERP.Utility.JsonConvert.DeserializeObject<Td_jh_dd_model>(res.Data.ToString()).body;
                     var _list = new List<Td_CgReturnBody>();
                     var i = 0;
                     foreach (var item in m_td_jh_list)
@@ -1752,15 +1751,15 @@ namespace JalriMex.ERP.UI
         private void InitializeComponent()
         {
             this.M2_2_2 = new System.Windows.Forms.FlowLayoutPanel();
-            this.txtRQ = new JalriMex.ERP.Utility.DateTimeEx();
-            this.txtDH = new JalriMex.ERP.Utility.TextBoxEx();
-            this.txtDHDH = new JalriMex.ERP.Utility.TextBoxEx();
-            this.txtDHMD = new JalriMex.ERP.Utility.UCSearch();
-            this.txtGYS = new JalriMex.ERP.Utility.TextBoxEx();
-            this.txtJBR = new JalriMex.ERP.Utility.UCSearch();
-            this.txtZJE = new JalriMex.ERP.Utility.NumericEx();
-            this.txtSFJE = new JalriMex.ERP.Utility.NumericEx();
-            this.txtBZ = new JalriMex.ERP.Utility.TextBoxEx();
+            this.txtRQ = new JalriMex.ERP.UI.DateTimeEx();
+            this.txtDH = new JalriMex.ERP.UI.TextBoxEx();
+            this.txtDHDH = new JalriMex.ERP.UI.TextBoxEx();
+            this.txtDHMD = new JalriMex.ERP.UI.UCSearch();
+            this.txtGYS = new JalriMex.ERP.UI.TextBoxEx();
+            this.txtJBR = new JalriMex.ERP.UI.UCSearch();
+            this.txtZJE = new JalriMex.ERP.UI.NumericEx();
+            this.txtSFJE = new JalriMex.ERP.UI.NumericEx();
+            this.txtBZ = new JalriMex.ERP.UI.TextBoxEx();
             ((System.ComponentModel.ISupportInitialize)(this.M1)).BeginInit();
             this.M1.Panel1.SuspendLayout();
             this.M1.Panel2.SuspendLayout();
@@ -1875,7 +1874,7 @@ namespace JalriMex.ERP.UI
             this.txtDHDH.TitleAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.txtDHDH.TitleWidth = 80;
             this.txtDHDH.Value = "";
-            this.txtDHDH.ButtonClick += new JalriMex.ERP.Utility.TextBoxEx.ButtonClickHandle(this.txtDHDH_ButtonClick);
+            this.txtDHDH.ButtonClick += new JalriMex.ERP.UI.TextBoxEx.ButtonClickHandle(this.txtDHDH_ButtonClick);
             // 
             // txtDHMD
             // 
@@ -1920,7 +1919,7 @@ namespace JalriMex.ERP.UI
             this.txtGYS.TitleAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.txtGYS.TitleWidth = 80;
             this.txtGYS.Value = "";
-            this.txtGYS.ButtonClick += new JalriMex.ERP.Utility.TextBoxEx.ButtonClickHandle(this.txtGYS_ButtonClick);
+            this.txtGYS.ButtonClick += new JalriMex.ERP.UI.TextBoxEx.ButtonClickHandle(this.txtGYS_ButtonClick);
             // 
             // txtJBR
             // 

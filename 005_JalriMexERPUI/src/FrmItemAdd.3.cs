@@ -3,16 +3,11 @@ using System.Linq;
 using JalriMex.ERP.Model;
 using JalriMex.ERP.Utility;
 using System.Windows.Forms;
-using GrapeCity.ActiveReports;
 using System.Data;
 using System.Threading.Tasks;
-using JalriMex.ERP.Utility.Messages;
 using System.Collections;
-using JalriMex.ERP.UI.Common;
 using System.Collections.Generic;
-using JalriMex.ERP.UI.Common.Control;
 using JalriMex.ERP.IBLL;
-using JalriMex.ERP.UI.Common.Report;
 using JalriMex.PinYin;
 
 namespace JalriMex.ERP.UI
@@ -475,7 +470,7 @@ namespace JalriMex.ERP.UI
         }
         #endregion
         /// <summary>
-        /// Adds an "all" root named "0" and hangs top-level categories, those whose id_up is "0",
+        /// Adds an "all" root named "0" and hangs top-level categories, those whose id_father is "0",
         /// beneath it.
         /// </summary>
         private void Buildspfl(List<Tb_Spfl> list, TreeView treeView)
@@ -487,12 +482,12 @@ namespace JalriMex.ERP.UI
             treeView.Nodes[0].EnsureVisible();
         }
         /// <summary>
-        /// Recursive by id_up; a category whose parent chain loops back on itself recurses without
+        /// Recursive by id_father; a category whose parent chain loops back on itself recurses without
         /// end, and one whose parent is missing is never shown.
         /// </summary>
         private void Bind(TreeNode parNode, List<Tb_Spfl> list, string nodeId)
         {
-            var smc = list.FindAll(t => t.id_up == nodeId);
+            var smc = list.FindAll(t => t.id_father == nodeId);
             foreach (Model.Tb_Spfl item in smc)
             {
                 TreeNode newNode = new TreeNode() { Name = item.id.ToString(), Text = item.mc };

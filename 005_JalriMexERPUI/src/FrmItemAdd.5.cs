@@ -4,14 +4,12 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using JalriMex.ERP.Model;
-using JalriMex.ERP.UI.Shop.ShopSp;
 using JalriMex.ERP.Utility;
 using JsonConvert = JalriMex.ERP.Utility.JsonConvert;
 using Newtonsoft.Json;
 using Autofac;
 using JalriMex.ERP.IBLL;
 using System.Collections.Generic;
-using JalriMex.ERP.Model.Base;
 
 namespace JalriMex.ERP.UI
 {

@@ -5,8 +5,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using JalriMex.ERP.Model;
-using JalriMex.ERP.Model.Enum;
-using JalriMex.ERP.UI.DatafrmSelect;
 using JalriMex.ERP.Utility;
 using JalriMex.PinYin;
 using JalriMex.ERP.IBLL;

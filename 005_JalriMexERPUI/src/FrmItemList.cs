@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using JalriMex.ERP.Model;
-using JalriMex.ERP.UI.UCBase;
 using JalriMex.ERP.Utility;
 using System;
 using System.Data;

@@ -8,7 +8,7 @@ using System.Threading;
 using System.Windows.Forms;
 using JalriMex.ERP.Utility;
 using JalriMex.ERP.IBLL;
-using JalriMex.ERP.Model.Enums;
+using static JalriMex.ERP.Model.Enums;
 using JalriMex.ERP.Model;
 using System.Drawing.Imaging;
 

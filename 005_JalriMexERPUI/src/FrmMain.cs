@@ -1,7 +1,6 @@
 using Autofac;
 using JalriMex.ERP.IBLL;
 using JalriMex.ERP.Model;
-using JalriMex.ERP.UI.BMP;
 using JalriMex.ERP.Properties;
 using JalriMex.ERP.Utility;
 using System;

@@ -73,7 +73,7 @@ namespace JalriMex.ERP.UI
             // written back into that row's id_father and dw cells.
             this.M2_4.SelectAction = index =>
             {
-                using (var frm = this.AutoFac.Resolve<FrmSPFL_Find>())
+                using (var frm = AutoFac.Resolve<FrmSPFL_Find>())
                 {
                     frm.LbAdd.Visible = false;
                     frm.SelectChanged += (model) =>
@@ -141,7 +141,7 @@ namespace JalriMex.ERP.UI
                 switch (btn.Name)
                 {
                     case "btnAdd":
-                        using (var frmSPFL_Add = this.AutoFac.Resolve<FrmSPFL_Add>())
+                        using (var frmSPFL_Add = AutoFac.Resolve<FrmSPFL_Add>())
                         {
                             frmSPFL_Add.ShowDialog(this);
                         }
@@ -475,7 +475,7 @@ namespace JalriMex.ERP.UI
             var btn = sender as Control;
             if (btn != null && btn.Name == "btnImport")
             {
-                using (var frmSPFL_Import = this.AutoFac.Resolve<FrmSPFL_Import>())
+                using (var frmSPFL_Import = AutoFac.Resolve<FrmSPFL_Import>())
                 {
                     frmSPFL_Import.ShowDialog(this);
                 }

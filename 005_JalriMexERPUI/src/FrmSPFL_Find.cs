@@ -1,6 +1,5 @@
 using JalriMex.ERP.IBLL;
 using JalriMex.ERP.Model;
-using JalriMex.ERP.UI.Helper;
 using JalriMex.Utility;
 using System;
 using System.Collections.Generic;

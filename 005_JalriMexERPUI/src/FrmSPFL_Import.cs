@@ -1,4 +1,3 @@
-using JalriMex.ERP.UI.Helper;
 using JalriMex.Utility;
 using System;
 using System.Windows.Forms;

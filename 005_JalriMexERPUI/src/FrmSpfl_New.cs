@@ -14,7 +14,6 @@ using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using JalriMex.ERP.Common;
 using MiniExcelLibs.OpenXml;
 
 namespace JalriMex.ERP.UI

@@ -235,7 +235,8 @@ create table tb_hy_timecard (
     flag_delete varchar(200),
     flag_nosale varchar(200),
     sl decimal(28, 7),
-    id_shop varchar(40)
+    id_shop varchar(40),
+    nlast bigint
 );
 
 create table tb_promote (
@@ -385,72 +386,3 @@ create table tablelist (
     field varchar(200),
     val varchar(200)
 );
-
-create table if not exists tb_hy_timecard_tmp ( 
- id varchar(40) NOT NULL, 
- mc varchar(40) NULL,
- sort_id int NULL,
- id_sp varchar(40) NULL,
- dj_xs decimal(28,7),
- times int NULL,
- flag_use tinyint NULL,
- use_ts int NULL,
- day_b varchar(30) NULL,
- day_e varchar(30) NULL,
- rq_create varchar(30) NULL,
- flag_delete tinyint null,
- nlast bigint,
- flag_nosale int,
- constraint PK_TB_HOTSHOPSP primary key (id));
-
-create table if not exists tb_promote_zkm
-( 
-id varchar(40) not null primary key,
-id_bill varchar(40) null,
-id_billmx varchar(40) null,
-zkm varchar(20) null,
-sort_id int null,
-day_b datetime null, 
-day_e datetime null , 
-time_b varchar(8) null, 
-time_e varchar(8) null, 
-weeks varchar(30) null, 
-days varchar(100) null, 
-rule_name nvarchar(200) null,
-dh varchar(30) null ,
-bm_djlx varchar(20) null,
-id_object varchar(40) null, 
-style varchar(30) null, 
-strategy varchar(30) null, 
-result_1 decimal(28, 7) null, 
-flag_zsz int null, 
-flag_reuse int null, 
-id_create varchar(40) null, 
-rq_create datetime null , 
-flag_delete int null, 
-flag_state int null,
-rq_lock varchar(40) null,
-id_shop_use varchar(40) null,
-rq_use varchar(40) null,
-id_user_use varchar(40) null,
-dh_ls varchar(30) null,
-id_lszd varchar(40) null, 
-nlast bigint null,
-printcount int null
-);
-
-create table if not exists tb_pos_pay_config
- (
- id varchar(40) not null,
- id_shop varchar(40) not null,
- flag_type tinyint,
- id_lszd varchar(40) not null,
- mch_id varchar(100) not null,
- flag_delete tinyint,
- id_create varchar(40) not null,
- rq_create datetime not null,
- id_edit varchar(40),
- rq_edit datetime,
- nlast bigint,
- primary key(id));
-

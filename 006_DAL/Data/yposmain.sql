@@ -439,6 +439,44 @@ create table tb_hy_jfrule_tmp (
     nlast bigint
 );
 
+create table tb_hy_timecard (
+    id varchar(40),
+    mc varchar(200),
+    sort_id varchar(200),
+    id_sp varchar(40),
+    dj_xs decimal(28, 7),
+    times varchar(200),
+    flag_use varchar(200),
+    use_ts varchar(200),
+    day_b varchar(40),
+    day_e varchar(40),
+    rq_create varchar(40),
+    flag_delete varchar(200),
+    flag_nosale varchar(200),
+    sl decimal(28, 7),
+    id_shop varchar(40),
+    nlast bigint
+);
+
+create table tb_hy_timecard_tmp (
+    id varchar(40),
+    mc varchar(200),
+    sort_id varchar(200),
+    id_sp varchar(40),
+    dj_xs decimal(28, 7),
+    times varchar(200),
+    flag_use varchar(200),
+    use_ts varchar(200),
+    day_b varchar(40),
+    day_e varchar(40),
+    rq_create varchar(40),
+    flag_delete varchar(200),
+    flag_nosale varchar(200),
+    sl decimal(28, 7),
+    id_shop varchar(40),
+    nlast bigint
+);
+
 create table tb_promote (
     id_bill varchar(40),
     dh varchar(40),
@@ -517,24 +555,6 @@ create table tb_promote_tmp (
     sl_shopxl decimal(28, 7),
     hy_xllx int,
     nlast bigint
-);
-
-create table tb_hy_timecard (
-    id varchar(40),
-    mc varchar(200),
-    sort_id varchar(200),
-    id_sp varchar(40),
-    dj_xs decimal(28, 7),
-    times varchar(200),
-    flag_use varchar(200),
-    use_ts varchar(200),
-    day_b varchar(40),
-    day_e varchar(40),
-    rq_create varchar(40),
-    flag_delete varchar(200),
-    flag_nosale varchar(200),
-    sl decimal(28, 7),
-    id_shop varchar(40)
 );
 
 create table tb_promote_shop (
@@ -985,7 +1005,8 @@ insert into ts_project_receive (table_name, table_mc, ex_sql, im_column, im_from
 insert into ts_project_receive (table_name, table_mc, ex_sql, im_column, im_from, im_filter, link_table, update_table, sort_id) values ('tb_hyfl', '会员等级', 'select @table.* from @DataBase..tb_hyfl as tb_hyfl where @table.nlast>@n_last', '*', 'tb_hyfl_tmp', 'tb_hyfl.id=tb_hyfl_tmp.id', 'tb_hyfl', 'tb_hyfl', '70');
 insert into ts_project_receive (table_name, table_mc, ex_sql, im_column, im_from, im_filter, link_table, update_table, sort_id) values ('tb_hy', '会员', 'select @table.* from @DataBase..tb_hy as tb_hy where @table.nlast>@n_last', '*', 'tb_hy_tmp', 'tb_hy.id=tb_hy_tmp.id and tb_hy.id_shop=tb_hy_tmp.id_shop', 'tb_hy', 'tb_hy', '80');
 insert into ts_project_receive (table_name, table_mc, ex_sql, im_column, im_from, im_filter, link_table, update_table, sort_id) values ('tb_hy_jfrule', '会员积分规则', 'select @table.* from @DataBase..tb_hy_jfrule as tb_hy_jfrule where @table.nlast>@n_last', '*', 'tb_hy_jfrule_tmp', 'tb_hy_jfrule.id=tb_hy_jfrule_tmp.id', 'tb_hy_jfrule', 'tb_hy_jfrule', '90');
-insert into ts_project_receive (table_name, table_mc, ex_sql, im_column, im_from, im_filter, link_table, update_table, sort_id) values ('tb_promote', '促销', 'select @table.* from @DataBase..tb_promote as tb_promote where @table.nlast>@n_last', '*', 'tb_promote_tmp', 'tb_promote.id=tb_promote_tmp.id', 'tb_promote', 'tb_promote', '100');
+insert into ts_project_receive (table_name, table_mc, ex_sql, im_column, im_from, im_filter, link_table, update_table, sort_id) values ('tb_hy_timecard', '次卡', 'select @table.* from @DataBase..tb_hy_timecard as tb_hy_timecard where @table.nlast>@n_last', '*', 'tb_hy_timecard_tmp', 'tb_hy_timecard.id=tb_hy_timecard_tmp.id', 'tb_hy_timecard', 'tb_hy_timecard', '100');
+insert into ts_project_receive (table_name, table_mc, ex_sql, im_column, im_from, im_filter, link_table, update_table, sort_id) values ('tb_promote', '促销', 'select @table.* from @DataBase..tb_promote as tb_promote where @table.nlast>@n_last', '*', 'tb_promote_tmp', 'tb_promote.id=tb_promote_tmp.id', 'tb_promote', 'tb_promote', '110');
 
 -- 上传登记：数据交换按此上传小票库 _tmp 表中的单据
 insert into ts_project_send (table_name) values ('td_ls_1');

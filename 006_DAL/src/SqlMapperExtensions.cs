@@ -245,8 +245,16 @@ namespace DAL
         /// </summary>
         public static DataTable GetDataTable(this IDbConnection connection, string sql, int? commandTimeout = null)
         {
+            return connection.GetDataTable(sql, null, commandTimeout);
+        }
+
+        /// <summary>
+        /// 带参数查询为 DataTable
+        /// </summary>
+        public static DataTable GetDataTable(this IDbConnection connection, string sql, object param, int? commandTimeout = null)
+        {
             var dt = new DataTable();
-            using (var reader = SqlMapper.ExecuteReader(connection, sql, null, null, commandTimeout))
+            using (var reader = SqlMapper.ExecuteReader(connection, sql, param, null, commandTimeout))
             {
                 dt.Load(reader);
             }
@@ -331,6 +339,14 @@ namespace DAL
         public static int Execute(this IDbConnection connection, string sql, object param = null, IDbTransaction transaction = null, int? commandTimeout = null)
         {
             return SqlMapper.Execute(connection, sql, param, transaction, commandTimeout);
+        }
+
+        /// <summary>
+        /// 在事务中执行语句，返回影响行数
+        /// </summary>
+        public static int ExecuteNonQuery(this IDbConnection connection, string sql, IDbTransaction transaction = null)
+        {
+            return SqlMapper.Execute(connection, sql, null, transaction);
         }
 
         /// <summary>

@@ -36,18 +36,5 @@ namespace Utility
                 if (c.Controls.Count > 0 & searchAllChildren) _Find<TChild>(c.Controls, ref children, searchAllChildren);
             }
         }
-
-        /// <summary>
-        /// 移除并释放控件的全部子控件
-        /// </summary>
-        public static void RemoveControls(this Control control)
-        {
-            while (control.Controls.Count > 0)
-            {
-                Control c = control.Controls[control.Controls.Count - 1];
-                control.Controls.Remove(c);
-                c.Dispose();
-            }
-        }
     }
 }

@@ -19,6 +19,19 @@ namespace Utility
 
         }
 
+        /// <summary>
+        /// 移除并释放控件的全部子控件
+        /// </summary>
+        public static void RemoveControls(this Control control)
+        {
+            while (control.Controls.Count > 0)
+            {
+                Control c = control.Controls[control.Controls.Count - 1];
+                control.Controls.Remove(c);
+                c.Dispose();
+            }
+        }
+
 
     }
 }

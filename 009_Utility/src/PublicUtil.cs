@@ -23,7 +23,7 @@ namespace Utility
         /// <summary>
         /// These three are plain concatenation and rely on BaseDirectory ending with a separator.
         /// </summary>
-        public static readonly String DbPath = AppDomain.CurrentDomain.BaseDirectory + "Data\\yposmain.db";
+        public static readonly String DbPath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data\\yposmain.db");
         public static readonly String PicPath = AppDomain.CurrentDomain.BaseDirectory + "SPPic";
         public static readonly String LibDLL = AppDomain.CurrentDomain.BaseDirectory + "Lib.dll";
         /// <summary>

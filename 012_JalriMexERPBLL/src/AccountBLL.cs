@@ -161,7 +161,7 @@ namespace JalriMex.ERP.BLL
             lszd.Add("sign", SignUtil.SignRequest(lszd, "YOUR_TERMINAL_SIGN_KEY"));
 
             Log.Info("     开始验证零售终端");
-            var resp = DoPost(ApiUrl.LszdRegister, lszd);
+            var resp = DoPost(ApiUrl.LszdRegister, lszd, false);
             if (resp.Success && !string.IsNullOrEmpty(resp.Data?.ToString() ?? ""))
             {
                 var anonymousTypeObject = new { id = "", name = "" };

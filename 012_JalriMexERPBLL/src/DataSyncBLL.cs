@@ -1,6 +1,6 @@
 using JalriMex.ERP.IBLL;
 using JalriMex.ERP.Model;
-using JalriMex.ERP.Model.Enums;
+using static JalriMex.ERP.Model.Enums;
 using JalriMex.ERP.Utility;
 using Newtonsoft.Json.Linq;
 using System;

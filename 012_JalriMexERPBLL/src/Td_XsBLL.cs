@@ -216,5 +216,82 @@ namespace JalriMex.ERP.BLL
 
             return br;
         }
+
+        /// <summary>
+        /// 修改销售订单：单号、经办人、备注、日期、门店与有条码的明细行
+        /// </summary>
+        public BaseResult Modify(Hashtable ht)
+        {
+            BaseResult br = new BaseResult();
+            try
+            {
+                var shopspList = (ht["shopspList"] as System.Collections.IEnumerable)?.Cast<object>().ToList() ?? new List<object>();
+                Dictionary<string, string> dicParas = new Dictionary<string, string>();
+                dicParas.Add("softversion", VersionUtil.upversion);
+                dicParas.Add("id_masteruser", Id_masteruser);
+                dicParas.Add("id_user", Id_user);
+                dicParas.Add("id", string.Format("{0}", ht["id"]));
+                dicParas.Add("dh", string.Format("{0}", ht["dh"]));
+                dicParas.Add("id_jbr", string.Format("{0}", ht["id_jbr"]));
+                dicParas.Add("remark", string.Format("{0}", ht["remark"]));
+                dicParas.Add("rq", string.Format("{0}", ht["rq"]));
+                dicParas.Add("id_shop", string.Format("{0}", ht["id_shop"]));
+                dicParas.Add("shopspList", JsonConvert.SerializeObject(shopspList));
+                br = DoPostForWsc(ApiUrl.MircoXsService_EditXs, dicParas, true);
+                if (string.IsNullOrEmpty(br.Message.FirstOrDefault()))
+                {
+                    br.Message.Clear();
+                    br.Message.Add("提交失败");
+                }
+            }
+            catch (Exception exc)
+            {
+                br.Success = false;
+                br.Message.Clear();
+                br.Message.Add("Exception=>" + exc.Message);
+            }
+            return br;
+        }
+
+        /// <summary>
+        /// 审核销售订单（id）
+        /// </summary>
+        public BaseResult Verify(Hashtable ht)
+        {
+            return PostById(ApiUrl.MircoXsService_ShXs, ht);
+        }
+
+        /// <summary>
+        /// 作废销售订单（id）
+        /// </summary>
+        public BaseResult Invalid(Hashtable ht)
+        {
+            return PostById(ApiUrl.MircoXsService_StopXs, ht);
+        }
+
+        private BaseResult PostById(string url, Hashtable ht)
+        {
+            BaseResult br = new BaseResult();
+            try
+            {
+                var postdata = new Dictionary<string, string>
+                {
+                    {"id_masteruser",Id_masteruser },{"id_user", Id_user},{"id_shop", Id_shop},{"id", string.Format("{0}", ht["id"])},{"id_shop_master", Id_shop},
+                };
+                br = DoPostForWsc(url, postdata, true);
+                if (string.IsNullOrEmpty(br.Message.FirstOrDefault()))
+                {
+                    br.Message.Clear();
+                    br.Message.Add("提交失败");
+                }
+            }
+            catch (Exception exc)
+            {
+                br.Success = false;
+                br.Message.Clear();
+                br.Message.Add("Exception=>" + exc.Message);
+            }
+            return br;
+        }
     }
 }

@@ -187,6 +187,9 @@ long WritePrivateProfileString(const char *section, const char *key, const char 
 /* ---------- kernel32, the rest ---------- */
 int SetSystemTime(void *st) { (void)st; return 1; }
 int SetProcessWorkingSetSize(void *p, int a, int b) { (void)p; (void)a; (void)b; return 1; }
+int Beep(int freq, int ms) { (void)freq; (void)ms; return 1; }
+int GetCurrentThreadId(void) { return 0; }
+void *GetModuleHandle(const char *name) { (void)name; return (void *)0; }
 
 /* ---------- wininet ---------- */
 int InternetGetConnectedState(int *flags, int reserved)
@@ -229,7 +232,39 @@ int GetDeviceCaps(void *hdc, int index)
     }
 }
 
+/* ---------- gdi32: no device contexts here; creators answer 0, the rest success ---------- */
+void *CreateCompatibleDC() { return (void *)0; }
+void *CreateDIBSection() { return (void *)0; }
+void *CreateRoundRectRgn() { return (void *)0; }
+void *SelectObject() { return (void *)0; }
+int DeleteObject() { return 1; }
+int DeleteDC() { return 1; }
+
 /* ---------- user32: window calls do nothing here ---------- */
+int AnimateWindow() { return 1; }
+long CallWindowProc() { return 0; }
+int ClientToScreen() { return 1; }
+void *CreateWindowEx() { return (void *)0; }
+long DefWindowProc() { return 0; }
+int DestroyWindow() { return 1; }
+void *GetDC() { return (void *)0; }
+int GetGUIThreadInfo() { return 0; }
+void *GetParent() { return (void *)0; }
+long GetWindowLong() { return 0; }
+int IsWindow() { return 0; }
+int MessageBeep() { return 1; }
+int MoveWindow() { return 1; }
+unsigned short RegisterClassEx() { return 0; }
+int ReleaseCapture() { return 1; }
+int ScreenToClient() { return 1; }
+int SetForegroundWindow() { return 1; }
+long SetWindowLong() { return 0; }
+int SetWindowRgn() { return 1; }
+int ShowWindow() { return 1; }
+int ShowWindowAsync() { return 1; }
+int UnregisterClass() { return 1; }
+int UpdateLayeredWindow() { return 1; }
+void keybd_event() { }
 void *GetWindowDC(void *h) { (void)h; return (void *)0; }
 int ReleaseDC(void *h, void *dc) { (void)h; (void)dc; return 1; }
 void *SetActiveWindow(void *h) { return h; }

@@ -1,0 +1,24 @@
+namespace JalriMex.ERP.UI
+{
+    // The ERP's forms name these controls in their own namespace (JalriMex.ERP.UI.LabelEx, ...);
+    // they are the control family of 010_SystemWindowsForms.
+
+    public class LabelEx : System.Windows.Forms.LabelEx { }
+
+    public class NumericEx : System.Windows.Forms.NumericEx { }
+
+    public class DateTimeEx : System.Windows.Forms.DateTimeEx { }
+
+    public class DateTimeExEx : System.Windows.Forms.DateTimeExEx { }
+
+    public class PanelEx : System.Windows.Forms.PanelEx { }
+
+    public class RadioButtonEx : System.Windows.Forms.RadioButtonEx { }
+
+    public class RadioButtonGroup : System.Windows.Forms.RadioButtonGroup { }
+
+    /// <summary>
+    /// 商品编辑页的选项卡（普通 TabControl）
+    /// </summary>
+    public class TabControlEx : System.Windows.Forms.TabControl { }
+}
