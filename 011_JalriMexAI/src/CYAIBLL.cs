@@ -336,7 +336,7 @@ namespace JalriMex.AI
 
             try
             {
-                string _dbFile = @"D:\JALDETEC\files\sqlite\ailenz_3.db";
+                string _dbFile = Global.JaldeTecDbFileName;
                 DbContext.dbType =Enums.DbType.SQLITE;
                 DbContext.connStr = "Data Source=" + _dbFile + ";Version=3;Initial Catalog=sqlite;";
                
@@ -391,7 +391,7 @@ namespace JalriMex.AI
                     if (c_result == "1")
                     {
                         // 删除数据
-                        string DbFile = @"D:\JALDETEC\files\sqlite\ailenz_3.db";
+                        string DbFile = Global.JaldeTecDbFileName;
                         DbContext.dbType = Enums.DbType.SQLITE;
                         DbContext.connStr = "Data Source=" + DbFile + ";Version=3;Initial Catalog=sqlite;";
                         if (Convert.ToInt32(DBContext.ExecuteScalar("SELECT COUNT(1) from feature_list where ( substr( (substr( id, (instr(id,'♪')+1) )) ,1 ,(instr( (substr(id,(instr(id,'♪')+1))), '_' ) -1)))='" + id.Replace("'", "''") + "';"))>0)
@@ -518,7 +518,7 @@ namespace JalriMex.AI
 
                     // 解压
                     ZipFileUtil.ExeAllDeComp(zipFile, DirectoryUtil.TempDir);
-                    string dbfile = DirectoryUtil.TempDir + "ailenz_3.db";
+                    string dbfile = Path.Combine(DirectoryUtil.TempDir, "ailenz_3.db");
                     if (!File.Exists(dbfile))
                     {
                         r.Success = false;
@@ -835,8 +835,8 @@ namespace JalriMex.AI
             }
             bw?.ReportProgress(10, "正在还原数据库，请稍等...");
             string ai_file = "ailenz_3.db";
-            string backup_file = temp_dir + ai_file;
-            string ai_file_dir = Global.JaldeTecDbDir + "\\" + ai_file;
+            string backup_file = Path.Combine(temp_dir, ai_file);
+            string ai_file_dir = Path.Combine(Global.JaldeTecDbDir, ai_file);
             if (rec_cover)
             {
                 try
@@ -902,7 +902,7 @@ namespace JalriMex.AI
                     return r;
                 }
                 // 导入正式表
-                int c = DBContext.ExecuteNonQuery("insert into feature_list select * from feature_list_tmp where feature_id not in (select feature_id from feature_list);");
+                int c = DBContext.ExecuteNonQuery("insert into feature_list select * from feature_list_tmp where id not in (select id from feature_list);");
                 if (c < 0)
                 {
                     r.Success = false;
@@ -1145,7 +1145,7 @@ namespace JalriMex.AI
                 {                    
                     Newtonsoft.Json.Linq.JObject jRegistration = new Newtonsoft.Json.Linq.JObject();
 
-                    IniUtil initemp = new IniUtil(@"D:\JALDETEC\config\check.ini");
+                    IniUtil initemp = new IniUtil(Global.JaldeTecDir + "\\config\\check.ini");
                     string SN = initemp.GetValue("Machine", "SN");
                     if (!string.IsNullOrEmpty(sn))
                     {

@@ -19,7 +19,7 @@ namespace JalriMex.AI
         /// 日志
         /// <para>LogManager.GetLogger("SYSLOG")</para>
         /// </summary>
-        public static minilog4net.ILog Log = minilog4net.LogManager.GetLogger("SYSLOG");
+        public static log4net.ILog Log = log4net.LogManager.GetLogger("SYSLOG");
 
 
         /// <summary>

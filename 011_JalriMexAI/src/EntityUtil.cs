@@ -4,7 +4,7 @@ using System.Reflection;
 
 namespace JalriMex.AI
 {
-    public class EntityUtil
+    public static class EntityUtil
     {
         /// <summary>
         /// 复制实体
@@ -13,7 +13,7 @@ namespace JalriMex.AI
         /// <typeparam name="S"></typeparam>
         /// <param name="s"></param>
         /// <returns></returns>
-        public static D Mapper<D, S>(S s)
+        public static D Mapper<D, S>(this S s)
         {
             D t = Activator.CreateInstance<D>();
             try

@@ -545,7 +545,7 @@ namespace JalriMex.AI
                 if (bmp != null)
                 {
                     fileName = $"{DirectoryUtil.ImagesTempDir}{DateTime.Now:yyyyMMddHHmmssfff}.jpg";
-                    bmp.Save(fileName, ImageFormat.Jpeg);
+                    using (var fs = File.Create(fileName)) bmp.Save(fs, ImageFormat.Jpeg);
                     bmp.Dispose();
                 }
             }
@@ -1882,7 +1882,7 @@ namespace JalriMex.AI
 
             Log.Info($"开始对【{name}】进行AI学习");
 
-            frm._Query = new AICommon.Models.GoodsModel
+            frm._Query = new GoodsModel
             {
                 mc = name
             };
@@ -1992,7 +1992,7 @@ namespace JalriMex.AI
                 br.Data = fileName;
             };
 
-            frmPictures._Query = new AICommon.Models.GoodsModel
+            frmPictures._Query = new GoodsModel
             {
                 mc = name
             };

@@ -1,15 +1,10 @@
-using JalriMex.DAL;
-using JalriMex.Model;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.IO.Ports;
 using System.IO;
-using JalriMex.Utility;
 using System.Data.SqlClient;
-using JalriMex.BLL;
-using JalriMex.Api;
 using AForge.Video.DirectShow;
 
 namespace JalriMex.AI

@@ -1,4 +1,4 @@
-using minilog4net;
+using log4net;
 
 namespace JalriMex.AI
 {
@@ -16,7 +16,7 @@ namespace JalriMex.AI
         {
             if (_ILOG == null)
             { 
-                _ILOG = minilog4net.LogManager.GetLogger("SYSLOG");
+                _ILOG = log4net.LogManager.GetLogger("SYSLOG");
             }
 
             Log4netConfigurator.Config();

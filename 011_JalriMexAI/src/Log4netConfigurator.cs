@@ -1,11 +1,11 @@
 using System.IO;
 using System.Text;
-using minilog4net.Config;
+using log4net.Config;
 
 namespace JalriMex.AI
 {
     /// <summary>
-    /// Configures the minilog4net logger named SYSLOG once per process from an inline XML string,
+    /// Configures the log4net logger named SYSLOG once per process from an inline XML string,
     /// so no config file has to ship with the application.
     /// </summary>
     internal static class Log4netConfigurator
@@ -37,8 +37,8 @@ namespace JalriMex.AI
                                                 <param name='OutDateDays' value='15'/>
                                                 <param name='StaticLogFileName' value='false'/>
                                                 <param name='DatePattern' value='&quot;&quot;yyyy-MM-dd&quot;.txt&quot;' />    
-                                                <param name='lockingModel' type='minilog4net.Appender.FileAppender+MinimalLock' />           
-                                                <layout type='minilog4net.Layout.PatternLayout'>
+                                                <param name='lockingModel' type='log4net.Appender.FileAppender+MinimalLock' />           
+                                                <layout type='log4net.Layout.PatternLayout'>
                                                     <param name='ConversionPattern' value='%d{yyyy-MM-dd HH:mm:ss fff}  %m%n'/>
                                                 </layout>
                                             </appender>

@@ -1,4 +1,3 @@
-using JalriMex.AI.Service;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -219,8 +218,8 @@ namespace JalriMex.AI
                 var list = JsonConvert.DeserializeObject<List<GoodsModel>>(TextUtil.ReadToFile(Global.AIDataFileName, System.Text.Encoding.UTF8));
                 foreach (var item in dlist)
                 {
-                    var temp = list.FirstOrDefault(t => item.mc.Equals(t.mc));
-                    item.count = temp?.count ?? 0;
+                    var data = list.FirstOrDefault(t => item.mc.Equals(t.mc));
+                    item.count = data?.count ?? 0;
                 }
             }
             foreach (var item in dlist)

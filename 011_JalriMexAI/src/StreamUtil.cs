@@ -7,14 +7,14 @@ using System.Net;
 
 namespace JalriMex.AI
 {
-    public class StreamUtil
+    public static class StreamUtil
     {
         /// <summary>
         /// 图片处理
         /// </summary>
         /// <param name="bitmap"></param>
         /// <returns></returns>
-        public static byte[] BitmapByte(Bitmap bitmap)
+        public static byte[] BitmapByte(this Bitmap bitmap)
         {
             using (MemoryStream ms = new MemoryStream())
             {
@@ -43,7 +43,7 @@ namespace JalriMex.AI
         /// </summary>
         /// <param name="url"></param>
         /// <returns></returns>
-        public static Bitmap UrlToBitmap(String url)
+        public static Bitmap UrlToBitmap(this String url)
         {
             // On any failure the method returns this 1x1 placeholder instead of null.
             Bitmap bitmap = new Bitmap(1, 1);

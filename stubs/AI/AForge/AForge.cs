@@ -106,7 +106,12 @@ namespace AForge.Video.DirectShow
         {
             if (IsRunning)
             {
-                return;
+                if (!stopEvent.WaitOne(0))
+                {
+                    return;
+                }
+                // 正在停：等它停了再开
+                thread.Join();
             }
             stopEvent = new ManualResetEvent(false);
             thread = new Thread(WorkerThread) { IsBackground = true, Name = Source };

@@ -2,7 +2,7 @@
  * Native stand-in for the AI scale's vendor DLLs, built by the build with gcc into libaistubs.so and mapped by
  * Mono dllmap entries in JalriMex.AI.dll.config (and NAudio.dll.config):
  *  - the recogniser "D:\JALDETEC\AiLENZCDLL.dll": it keeps its learned samples in the engine's feature table
- *    (feature_list in <root>/files/sqlite/ailenz_3.db, the table the program reads, backs up and syncs). The
+ *    (feature_list in <root>files/sqlite/ailenz_3.db, the table the program reads, backs up and syncs). The
  *    features of a picture are a 4x4x4 colour histogram of the decoded JPEG; recognise answers the learned items
  *    whose stored samples are nearest (cosine), best first; add and confirm store a sample; the counts come from
  *    the table. Registration (the licence side) always refuses, and without a licence recognise, add and confirm
@@ -26,7 +26,6 @@
 
 typedef struct {
     char root[4096];
-    char db[4096];
 } Alz;
 
 /* licence state: refused unless a test has switched it on */
@@ -62,11 +61,32 @@ static void make_dirs(const char *path)
     }
 }
 
+/*
+ * The engine's table, <root>files/sqlite/ailenz_3.db, named the way the program's own paths resolve here: folders
+ * when <root>files is a folder on this machine; else, for a root like "D:/JALDETEC/" that has no such folder, the
+ * Windows name as one name ("D:\JALDETEC\files\sqlite\ailenz_3.db"), as the program's file calls keep it.
+ */
+static void db_path(Alz *a, char *out, size_t n)
+{
+    char dir[4096], *p;
+    struct stat st;
+    snprintf(dir, sizeof dir, "%sfiles", a->root);
+    if (stat(dir, &st) == 0 || a->root[0] == '/') {
+        snprintf(out, n, "%sfiles/sqlite/ailenz_3.db", a->root);
+        make_dirs(out);
+        return;
+    }
+    snprintf(out, n, "%sfiles/sqlite/ailenz_3.db", a->root);
+    for (p = out; *p; p++)
+        if (*p == '/') *p = '\\';
+}
+
 static sqlite3 *open_db(Alz *a)
 {
     sqlite3 *db = NULL;
-    make_dirs(a->db);
-    if (sqlite3_open(a->db, &db) != SQLITE_OK) {
+    char path[4096];
+    db_path(a, path, sizeof path);
+    if (sqlite3_open(path, &db) != SQLITE_OK) {
         sqlite3_close(db);
         return NULL;
     }
@@ -83,7 +103,6 @@ void *CreateAlz(const char *path)
     snprintf(a->root, sizeof a->root, "%s", path ? path : "");
     to_local(a->root);
     if (a->root[0] && a->root[strlen(a->root) - 1] != '/') strcat(a->root, "/");
-    snprintf(a->db, sizeof a->db, "%sfiles/sqlite/ailenz_3.db", a->root);
     return a;
 }
 
