@@ -3,6 +3,7 @@ using JalriMex.CcTool.Model;
 using static JalriMex.CcTool.Model.Enums;
 using JalriMex.CcTool.Utility;
 using MQTTnet;
+using MQTTnet.Core.Client;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -15,7 +16,7 @@ namespace JalriMex.CcTool.BLL
     public class MQTTBLL : Tb_ShopspBLL, IMQTTBLL
     {
         private bool _stop = false;
-        private IMqttClient mqtt;
+        private MqttClient mqtt;
         public BaseResult Post()
         {
             var result = new BaseResult();
@@ -119,10 +120,10 @@ namespace JalriMex.CcTool.BLL
             //create client instance 
             if (mqtt == null)
             {
-                mqtt = new MqttClientFactory().CreateMqttClient();
-                mqtt.ApplicationMessageReceivedAsync += e => { MqtzendeLia_ApplicationMessageReceived(mqtt, e); return Task.CompletedTask; };
-                mqtt.ConnectedAsync += e => { MqtzendeLia_Connected(mqtt, e); return Task.CompletedTask; };
-                mqtt.DisconnectedAsync += e => { MqtzendeLia_Disconnected(mqtt, e); return Task.CompletedTask; };
+                mqtt = new MqttClientFactory().CreateMqttClient() as MqttClient;
+                mqtt.ApplicationMessageReceived += MqtzendeLia_ApplicationMessageReceived;
+                mqtt.Connected += MqtzendeLia_Connected;
+                mqtt.Disconnected += MqtzendeLia_Disconnected;
             }
 
             Reconnect();
@@ -155,8 +156,14 @@ namespace JalriMex.CcTool.BLL
                     var json = new { appid = "", client_id = "", mqtthost = "", password = "", timestamp = "", username = "" };
                     json = JsonConvert.DeserializeAnonymousType(result.Data?.ToString() ?? "", json);
 
-                    var options = new MqttClientOptionsBuilder().WithTcpServer(json.mqtthost).WithClientId(json.client_id)
-                        .WithCredentials(json.username, json.password).WithCleanSession(false).Build();
+                    var options = new MqttClientTcpOptions
+                    {
+                        Server = json.mqtthost,
+                        ClientId = json.client_id,
+                        UserName = json.username,
+                        Password = json.password,
+                        CleanSession = false
+                    };
                     await mqtt.ConnectAsync(options);
 
                     if (!mqtt.IsConnected)
@@ -198,7 +205,7 @@ namespace JalriMex.CcTool.BLL
         /// <param name="e"></param>
         private void MqtzendeLia_ApplicationMessageReceived(object sender, MqttApplicationMessageReceivedEventArgs e)
         {
-            var message = e.ApplicationMessage.ConvertPayloadToString();
+            var message = Encoding.UTF8.GetString(e.ApplicationMessage.Payload);
             Log.Info("MQTT==>" + message);
             UpdateDb(message);
         }

@@ -27,7 +27,7 @@ namespace JalriMex.CcTool.DAL
         private static String _dbmain;
         #region 数据库路径
         /// <summary>
-        /// Lookup order: data\yposmain.db, then data\dbmain.db, then cache\data\dbmain.db under the
+        /// Lookup order: Data\yposmain.db (the POS's), then data\dbmain.db, then cache\data\dbmain.db under the
         /// application folder. The first one that exists wins.
         /// </summary>
         private String DBMain
@@ -39,7 +39,7 @@ namespace JalriMex.CcTool.DAL
                 if (_dbmain == null)
                 {
                     String appdir = AppDomain.CurrentDomain.BaseDirectory;
-                    String dir = Path.Combine(appdir, "data\\yposmain.db");
+                    String dir = Path.Combine(appdir, "Data\\yposmain.db");
                     if (File.Exists(dir))
                     {
                         // Finding either file under the data folder also sets the global

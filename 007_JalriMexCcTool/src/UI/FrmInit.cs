@@ -43,9 +43,9 @@ namespace JalriMex.CcTool.UI
         /// <summary>
         /// 把传秤商品下传到所有已设置的电子秤。没有设置电子秤时 Level 为 Setting，没有传秤商品时为 NoCC
         /// </summary>
-        public async Task<BaseResult> FastSend()
+        public Task<BaseResult> FastSend()
         {
-            return await Task.Run(() =>
+            return Task.Run(() =>
             {
                 var result = new BaseResult();
                 SettingBLL.SetNetPosInitData();
