@@ -814,7 +814,7 @@ namespace BLL
                         }
                     }
 
-                }, FlagDbType.Sqlite);
+                }, dbType);
 
                 // Pictures are initialised after every successful download, even an empty one.
                 new Tb_Sp_Pic_InitBLL().InitPicture();

@@ -178,7 +178,7 @@ namespace BLL
             {
                 conn.Insert(head, tran);                
                 conn.BatchInsert(body, 500, tran);
-            });
+            }, FlagDbType.SQLite);
             br.Data = head;
             // Cleared only after a successful insert; if the insert throws, the creation time is
             // kept for the next attempt.

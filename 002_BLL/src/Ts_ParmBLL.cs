@@ -88,7 +88,7 @@ namespace BLL
                         ExecuteSql(conn, tran, "delete from Ts_Parm where id=@p0;", info.id);
                         conn.Insert<Ts_Parm>(info, tran);
                     }
-                }, FlagDbType.Local, IsolationLevel.ReadCommitted);
+                }, dbType, IsolationLevel.ReadCommitted);
                 // This runs after the commit so ServerMigrationBLL reads the migration flags that
                 // were just saved.
                 if (list.Any(a => a.parmcode == "server_migration_start" || a.parmcode == "server_migration_completed"))
@@ -156,7 +156,7 @@ namespace BLL
                             ExecuteSql(conn, tran, "delete from ts_parm_pos where id=@p0;", info.id);
                             conn.Insert<Ts_Parm_Pos>(info, tran);
                         }
-                    }, FlagDbType.Local, IsolationLevel.ReadCommitted); 
+                    }, dbType, IsolationLevel.ReadCommitted); 
 
                 // User functions are handed on only after the parameter tables have committed.
                 new GrantBLL().GetPosUserFunction(parmquery.PosUserFunction);
@@ -178,7 +178,7 @@ namespace BLL
             Transaction((conn, tran) =>
             {
                 ExecuteSql(conn, tran, "update Ts_Parm set parmvalue =@p0 where parmcode=@p1;", val, code);
-            }, FlagDbType.Local, IsolationLevel.ReadCommitted);
+            }, dbType, IsolationLevel.ReadCommitted);
 
             return true;
         }

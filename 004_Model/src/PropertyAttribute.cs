@@ -14,7 +14,10 @@ namespace Model
 
         public bool Import { get; set; } = true;
 
-        public PropertyAttribute(bool _isPKey = false, bool _isInc = false, DbIgnore _ignore = DbIgnore.No)
+        /// <summary>
+        /// 实体按 [Property(false, true)] 标出主键：第一个参数为自增，第二个为主键
+        /// </summary>
+        public PropertyAttribute(bool _isInc = false, bool _isPKey = false, DbIgnore _ignore = DbIgnore.No)
         {
             this.IsPKey = _isPKey;
             this.IsInc = _isInc;

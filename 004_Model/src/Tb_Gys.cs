@@ -9,7 +9,7 @@ namespace Model
     [Table("tb_gys")]
     public class Tb_Gys
     {
-        [Property(true)]
+        [Property(false, true)]
         public string id { get; set; }
         public string bm { get; set; }
         public string mc { get; set; }

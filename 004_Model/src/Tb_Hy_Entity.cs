@@ -9,7 +9,7 @@ namespace Model
     [Table("tb_hy")]
     public class Tb_Hy
     {
-        [Property(true)]
+        [Property(false, true)]
         public string id { get; set; }
         public string id_shop { get; set; }
         public string id_shop_create { get; set; }

@@ -14,7 +14,7 @@ namespace Model
         public string style { get; set; }
         public string rule_name { get; set; }
         public decimal sl_billxl { get; set; }
-        [Property(true)]
+        [Property(false, true)]
         public string id { get; set; }
         /// <summary>
         /// 促销对象（商品 id_sp）

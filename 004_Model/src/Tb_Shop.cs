@@ -10,7 +10,7 @@ namespace Model
     public class Tb_Shop
     {
         public string bz { get; set; }
-        [Property(true)]
+        [Property(false, true)]
         public string id { get; set; }
         public string bm { get; set; }
         public string mc { get; set; }

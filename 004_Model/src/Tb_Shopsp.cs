@@ -24,7 +24,7 @@ namespace Model
             Weight = 1
         }
 
-        [Property(true)]
+        [Property(false, true)]
         public string id { get; set; }
         public string id_shop { get; set; }
         public string id_sp { get; set; }
@@ -111,7 +111,7 @@ namespace Model
         public int flag_czfs { get; set; }
         public int flag_state { get; set; }
         public int flag_delete { get; set; }
-        public int flag_type { get; set; }
+        public byte flag_type { get; set; }
         /// <summary>
         /// 不打折
         /// </summary>

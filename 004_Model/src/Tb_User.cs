@@ -9,7 +9,7 @@ namespace Model
     [Table("tb_user")]
     public class Tb_User
     {
-        [Property(true)]
+        [Property(false, true)]
         public string id { get; set; }
         public string id_shop { get; set; }
         /// <summary>

@@ -10,7 +10,7 @@ namespace Model
     public class Td_Ls_1
     {
         public string id_shop { get; set; }
-        [Property(true)]
+        [Property(false, true)]
         public string id { get; set; }
         public string dh { get; set; }
         public string rq { get; set; }

@@ -10,7 +10,7 @@ namespace Model
     public class Td_Ls_2
     {
         public string id_shop { get; set; }
-        [Property(true)]
+        [Property(false, true)]
         public string id { get; set; }
         public string id_bill { get; set; }
         public int xh { get; set; }

@@ -10,7 +10,7 @@ namespace Model
     public class Ts_Lszd
     {
         public string computer_alias { get; set; }
-        [Property(true)]
+        [Property(false, true)]
         public string id { get; set; }
         public string id_shop { get; set; }
         /// <summary>

@@ -115,9 +115,9 @@ namespace DAL
         /// <summary>
         /// 执行删除语句
         /// </summary>
-        public static bool Delete(this IDbConnection connection, string sql, object param = null, int? commandTimeout = null)
+        public static bool Delete(this IDbConnection connection, string sql, IDbTransaction transaction = null, int? commandTimeout = null)
         {
-            return SqlMapper.Execute(connection, sql, param, null, commandTimeout) > 0;
+            return SqlMapper.Execute(connection, sql, null, transaction, commandTimeout) > 0;
         }
 
         /// <summary>

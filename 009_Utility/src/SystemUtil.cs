@@ -42,6 +42,11 @@ namespace Utility {
                     Arguments = param                                             //启动参数
                 }
             };
+            // Mono 下主模块是 mono 本身：入口程序集作为第一个参数
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                p.StartInfo.Arguments = "\"" + System.Reflection.Assembly.GetEntryAssembly().Location + "\" " + param;
+            }
 
             p.Start();
             Process.GetCurrentProcess().Kill();//关闭自己

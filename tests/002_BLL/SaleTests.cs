@@ -1,0 +1,207 @@
+using BLL;
+using Model;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using Utility;
+using Xunit;
+using static Model.Enums;
+
+namespace Tests.Bll
+{
+    /// <summary>
+    /// The sale job as the sale and payment screens join the BLL: goods found by barcode and by name, lines priced
+    /// with a promotion, cash taken with change, the bill saved (td_pos_* then td_ls_*) and the receipt printed
+    /// through the ticket template to the stand-in serial printer (stubs/Printer).
+    /// </summary>
+    [Collection("BLL database")]
+    public class SaleTests : IDisposable
+    {
+        private static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory;
+
+        public SaleTests()
+        {
+            new DbUpdateBLL().Update();
+            Sql("yposmain.db", @"delete from tb_shopsp where id like 'S-%'; delete from tb_pay where id = 'S-CASH';
+ delete from tb_promote where id_bill like 'S-%'; delete from tb_promote_shop where id_bill like 'S-%';
+ delete from ts_parm where parmcode = 'hy_cx_select'; insert into ts_parm(id, parmcode, parmvalue) values('S-P', 'hy_cx_select', '3');
+ insert into tb_shopsp(id, id_shop, id_sp, id_kcsp, id_spfl, barcode, bm, mc, zjm, dw, dj_ls, dj_hy, dj_pf, flag_czfs, flag_state, flag_delete)
+ values('S-1', 'S', 'S-SP1', 'S-SP1', 'F1', '6900000000011', 'S1001', '可乐', 'KL', '瓶', 3.5, 3.5, 2, 0, 1, 0),
+       ('S-2', 'S', 'S-SP2', 'S-SP2', 'F1', '6900000000028', 'S1002', '薯片', 'SP', '袋', 8, 8, 5, 0, 1, 0);
+ insert into tb_pay(id, mc, flag_type, flag_stop) values('S-CASH', '现金', 1, 0);
+ insert into tb_promote(id, id_bill, sort_id, day_b, day_e, time_b, time_e, yxj, rule_name, id_object, style, examine, preferential, strategy, result_1, sl_billxl, flag_stop, flag_delete, zh_group)
+ values('S-TJ', 'S-TJ', 1, '2000-01-01 00:00:00', '2099-12-31 23:59:59', '00:00:00', '23:59:59', 1, '可乐特价', 'S-SP1', 'dp', 'je', 'tj', '', '3', 0, 0, 0, 'A');
+ insert into tb_promote_shop(id_bill, id_shop, flag_delete) values('S-TJ', '0', 0);");
+            BaseBLL.ts_locals = null;
+        }
+
+        public void Dispose()
+        {
+            Sql("yposmain.db", @"delete from tb_shopsp where id like 'S-%'; delete from tb_pay where id = 'S-CASH'; delete from ts_parm where id = 'S-P';
+ delete from tb_promote where id_bill like 'S-%'; delete from tb_promote_shop where id_bill like 'S-%'");
+        }
+
+        private static void Sql(string db, string sql)
+        {
+            using (var conn = new SQLiteConnection("Data Source=" + Path.Combine(Dir, "Data", db)))
+            {
+                conn.Open();
+                using (var cmd = conn.CreateCommand())
+                {
+                    cmd.CommandText = sql;
+                    cmd.ExecuteNonQuery();
+                }
+            }
+        }
+
+        private static List<object[]> Rows(string sql)
+        {
+            var rows = new List<object[]>();
+            using (var conn = new SQLiteConnection("Data Source=" + Path.Combine(Dir, "Data", "yposbill.db")))
+            {
+                conn.Open();
+                using (var cmd = conn.CreateCommand())
+                {
+                    cmd.CommandText = sql;
+                    using (var r = cmd.ExecuteReader())
+                    {
+                        while (r.Read())
+                        {
+                            var row = new object[r.FieldCount];
+                            r.GetValues(row);
+                            rows.Add(row);
+                        }
+                    }
+                }
+            }
+            return rows;
+        }
+
+        /// <summary>
+        /// FrmLs: 3 × the barcode item, 1 × the item found by name at 80% (FrmDiscount), priced twice by PriceFactory.
+        /// </summary>
+        private static List<Line> Sell()
+        {
+            var search = new SearchGoodsBLL();
+            var lines = new List<Line>();
+            foreach (var keyword in new[] { "6900000000011", "薯片" })
+            {
+                var found = search.Search(keyword);
+                Assert.True(found.Success, keyword);
+                var sp = ((List<Tb_Shopsp>)found.Data).Single();
+                var line = sp.Mapper<Line, Tb_Shopsp>();
+                line.id = Guid.NewGuid().ToString();
+                line.sl = 1;
+                line.zk = 1;
+                line.dj = line.dj_ls = sp.dj_ls;
+                line.id_shopsp = sp.id;
+                line.je = line.je_ys = line.je_zk = line.dj;
+                line.xh = lines.Count + 1;
+                lines.Add(line);
+            }
+            lines[0].sl = 3;
+            lines[1].zk = 0.8m;
+            lines[1].flag_zk = 1;
+            var price = new PriceFactory();
+            price.Create().Execute(null, ref lines, false);
+            price.Create().Execute(null, ref lines, true);
+            return lines;
+        }
+
+        /// <summary>
+        /// BillController.Process and FrmPayment: the head and body of the bill, cash tendered through Td_Pos_SkBLL.
+        /// </summary>
+        private static (Td_Pos_1, List<Td_Pos_2>, List<Td_Pos_Sk>) Pay(List<Line> lines, decimal cash)
+        {
+            var head = new Td_Pos_1
+            {
+                id = Guid.NewGuid().ToString(), dh = new Td_Pos_1BLL().BuildBillDhNumber, bm_djlx = FlagDjlx.Sale.ToString(), bm_djlx_origin = "", zk = 1,
+                rq = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), je_mxtotal = lines.Sum(a => a.je), je_ys = lines.Sum(a => a.je_ys), je_ys_mxtotal = lines.Sum(a => a.je_ys),
+                je_yh_mxtotal = lines.Sum(a => a.je_yh_total), je_yh_total = lines.Sum(a => a.je_yh_total),
+            };
+            var body = lines.Select(a => new Td_Pos_2
+            {
+                id = Guid.NewGuid().ToString(), id_bill = head.id, xh = a.xh, id_sp = a.id_sp, id_shopsp = a.id_shopsp, sl = a.sl, dj = a.dj, dj_ls = a.dj_ls, dj_tj = a.dj_tj, zk = a.zk,
+                je = a.je, je_zk = a.je_zk, je_yh = a.je_yh, je_yh_cx = a.je_yh_cx, je_yh_total = a.je_yh_total, je_ys = a.je_ys, id_billcx = a.id_billcx, sl_cx = a.sl_cx, rq_create = head.rq,
+            }).ToList();
+            var sks = new List<Td_Pos_Sk>();
+            string dh_pay = "";
+            decimal yishou = 0;
+            var pay = new Tb_PayBLL().Get().First(a => a.id == "S-CASH");
+            Assert.True(new Td_Pos_SkBLL().Update(sks, head, pay, cash, ref dh_pay, ref yishou, 0, null, "", "", null).Success);
+            return (head, body, sks);
+        }
+
+        [Fact]
+        public void Goods_found_by_barcode_and_name_are_priced_with_the_promotion()
+        {
+            var lines = Sell();
+
+            // 3 × 3.50 at the special price 3.00; 8.00 at 80%.
+            Assert.Equal("S-TJ", lines[0].id_billcx);
+            Assert.Equal(3, lines[0].dj_tj);
+            Assert.Equal(9, lines[0].je_ys);
+            Assert.Equal(6.4m, lines[1].je_ys);
+            Assert.Contains("未查询", new SearchGoodsBLL().Search("6999999999999").Message.Single());
+        }
+
+        [Fact]
+        public void Cash_payment_saves_the_bill_in_the_retail_tables_with_change()
+        {
+            var (head, body, sks) = Pay(Sell(), 50);
+            Assert.Equal(34.6m, head.je_zh);
+
+            Assert.True(new SaveBillBLL().Save(head, body, sks).Success);
+            Assert.True(new SaveBillBLL().Transfer(head.id).Success);
+
+            var ls1 = Rows($"select je_ys, je_ss, je_zh, dh from td_ls_1 where id = '{head.id}'").Single();
+            Assert.Equal(new object[] { 15.4m, 50m, 34.6m, head.dh }, ls1.Select(a => a is string ? a : (object)Convert.ToDecimal(a)));
+            Assert.Equal(new[] { 9m, 6.4m }, Rows($"select je_ys, id from td_ls_2 where id_bill = '{head.id}' and id is not null order by xh").Select(a => Convert.ToDecimal(a[0])));
+            Assert.Equal(new[] { 50m, -34.6m }, Rows($"select je from td_ls_sk where id_bill = '{head.id}' and id is not null order by xh").Select(a => Convert.ToDecimal(a[0])));
+            Assert.Empty(Rows($"select 1 from ts_exception where id_bill = '{head.id}'"));
+        }
+
+        [Fact]
+        public void Held_sale_is_kept_with_its_lines_and_removed_when_recalled()
+        {
+            var held = new Td_Ls_Gd_1BLL();
+            var saved = held.Save(Sell(), null, new Tb_User { id = "S-U" }, "", 1, "", "", "");
+
+            Assert.True(saved.Success);
+            var head = held.GetList().Single(a => a.id == ((Td_Ls_Gd_1)saved.Data).id);
+            Assert.Equal(new[] { "S-SP1", "S-SP2" }, new Td_Ls_Gd_2BLL().GetList(head.id).OrderBy(a => a.xh).Select(a => a.id_sp));
+            Assert.True(held.Delete(head));
+            Assert.DoesNotContain(held.GetList(), a => a.id == head.id);
+        }
+
+        [Fact]
+        public void Receipt_shows_the_lines_and_totals_on_the_stand_in_printer()
+        {
+            var lines = Sell();
+            var (head, _, sks) = Pay(lines, 20);
+            new Ts_LocalBLL().Add(new Ts_Local { bm = "print", value = "1" });
+            Sql("yposmain.db", "delete from ts_print_template where id = '100'");
+            // The checkout template as the ticket settings save it, printed driverless (style 2) to COM1.
+            TemplateAttribute A(string field, string data, string text) => new TemplateAttribute { Field = field, Data = data, Text = text, Visible = true, FontSize = 9, textalign = "0" };
+            var attributes = new List<TemplateAttribute> { A("head_title", "head", "前台售货系统"), A("head_dh", "head", "单号"), A("", "detail", "------"), A("detail_mc", "detail", "品名"),
+                A("detail_sl", "detail", "数量"), A("detail_dj", "detail", "单价"), A("detail_je", "detail", "金额"), A("detail_mc1", "detail", "臻浓牛奶"), A("", "total", "------"),
+                A("total_ys", "total", "应收"), A("total_pay", "total", "现金") };
+            new Ts_Print_TemplateBLL().Insert(new Ts_Print_Template { Id = "100", Name = "结账单模板", Type = 1, Size = 58, Style = "2", Port = "COM1", Count = 1, Blank = 1, Attribute = JsonConvert.SerializeObject(attributes) });
+            string printed = Path.Combine(Dir, "Printer", "COM1.txt");
+            File.Delete(printed);
+
+            var result = new PrinterBLL().Print_Jzd(new Hashtable { { "_head", head }, { "_lines", lines }, { "_sks", sks }, { "_payResult", null } });
+
+            Assert.True(result.Success, string.Join(",", result.Message));
+            var text = File.ReadAllText(printed).Replace("\n\r", "\n").Split('\n').Select(a => string.Join(" ", a.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))).ToList();
+            Assert.Contains("单号:" + head.dh, text);
+            Assert.Contains("(特)可乐 3 3.00 9.00", text);
+            Assert.Contains("薯片 1 8.00 6.40", text);
+            Assert.Contains("应收:15.40", text);
+            Assert.Contains("找零 4.60", text);
+        }
+    }
+}
