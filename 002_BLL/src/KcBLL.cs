@@ -106,10 +106,15 @@ namespace BLL
              { "shopspList",ht["shopspList"].ToString()},
              { "softversion",VersionUtil.APIVERSION},
              {"datasource",((int)Model.Enums.DataSource.qtrk).ToString()},
-             { "id_ck",ht["id_ck"].ToString()}
+             { "id_ck",ht["id_ck"]?.ToString() ?? ""}
 
             };
 
+            //单据类型：退货为 JH030
+            if (ht.ContainsKey("bm_djlx"))
+            {
+                dic_param.Add("bm_djlx", ht["bm_djlx"].ToString());
+            }
             //如果为单据公共扫码进库
             if (ht.ContainsKey("bm_djlx_origin"))
             {

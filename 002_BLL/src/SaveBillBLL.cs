@@ -755,7 +755,8 @@ from td_pos_1 where id ='" + SqlStr(id_bill) + "';", tran);
 
             // The payment handler is created by reflection from the enum name, so each PayType
             // name must match a BasePayBLL implementation.
-            br = ReflectUtil.Create<BasePayBLL>(pay_type.ToString()).Pay(ht);
+            // 同值的别名里 ToString 取哪个不定：按首个声明的名称找支付类
+            br = ReflectUtil.Create<BasePayBLL>(typeof(PayType).GetFields().First(f => f.IsLiteral && pay_type.Equals(f.GetValue(null))).Name).Pay(ht);
 
 
             return br;

@@ -78,7 +78,7 @@ namespace BLL
                 string sql = @"select * from Td_Ls_2 where id_bill = @id_bill union all select * from Td_Ls_2c where id_bill = @id_bill ";
                 list = conn.QueryList<Td_Ls_2c>(sql, param: new { id_bill = id_bill }, transaction: tran).ToList();
 
-            });
+            }, Model.Enums.FlagDbType.SQLite);
 
 
             return list;
@@ -160,7 +160,7 @@ where id_sp in (
 and dj<=2 ";
                 list = conn.QueryList<Td_Ls_2c>(sql, param: null, transaction: tran).ToList();
 
-            });
+            }, Model.Enums.FlagDbType.SQLite);
 
 
             return list;

@@ -141,7 +141,7 @@ namespace BLL
 
 
 
-                });
+                }, Model.Enums.FlagDbType.SQLite);
 
 
             }

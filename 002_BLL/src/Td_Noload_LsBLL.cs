@@ -9,7 +9,7 @@ namespace BLL
     /// </summary>
     public class Td_Noload_LsBLL : BaseBLL
     {
-        private readonly Td_Noload_LsDAL DAL = new Td_Noload_LsDAL(dbType);
+        private readonly Td_Noload_LsDAL DAL = new Td_Noload_LsDAL(Model.Enums.FlagDbType.SQLite);
 
         /// <summary>
         /// 单据是否已记入不结帐流水，大于0为已记入

@@ -141,7 +141,7 @@ namespace BLL
                 // All lines are inserted, including ones already stored, because the old lines
                 // were deleted just above; 500 is the batch size.
                 conn.BatchInsert(pos2, 500, tran);
-            });
+            }, FlagDbType.SQLite);
             return rt_pos2;
         }
 

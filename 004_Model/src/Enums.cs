@@ -785,54 +785,56 @@ namespace Model
 		/// <summary>
 		/// 单据类别枚举
 		/// </summary>
-		public enum FlagDjlx
+		public sealed class FlagDjlx
 		{
 			/// <summary>
-			/// No explicit values: LS010 is 0 and each later member is one more, so LS030 is 20 and
-			/// WD050 is 21. Inserting or moving a member renumbers everything after it. ToString
-			/// gives the code text, but ht_FlagDjlx has no key for HY100 or WD050, so looking those
-			/// up returns null.
+			/// 单据类型编码：ToString 给出编码文本（LS010 …），同一单据类型的别名（Sale、销售 …）给出同一编码
 			/// </summary>
-			LS010,//零售单
-			LS020,//零售退单
-			LS040,//换货
-			JH020,//收货单
-			XS020,//销售出货单
-			PS120,//配送出货单
-			HY030,//次卡卖出去
-			HY060,//次卡退回来
-			WD001,//订货易
-			WD002,//有赞
-			WD003,//饿了么
-			WD004,//美团
-			WD005,//口碑
-			WD006,//百度
-			WD020,//微商城退货
-			WD007,//微商城
-			WD008,//微商城线上订单
-			WD009,//自助点餐
-			WD030,//积分商城
-			HY100,//充值赠送
-			LS030,//积分兑换
-			WD050,//惠有赞
-			Fl = 22,
-			HYLEVEL = 23,
-			JJH = 24,
-			MFU = 25,
-			Refund = 26,
-			Sale = 27,
-			WD021 = 28,
-			会员付费升级 = 29,
-			会员付费升级单 = 30,
-			已接单 = 31,
-			混合消费 = 32,
-			结算 = 33,
-			订单整单退货 = 34,
-			购买次卡 = 35,
-			退单 = 36,
-			退货 = 37,
-			销售 = 38,
-			销售结算 = 39,
+			private readonly string code;
+			private FlagDjlx(string code) { this.code = code; }
+			public override string ToString() { return code; }
+
+			public static readonly FlagDjlx LS010 = new FlagDjlx("LS010");//零售单
+			public static readonly FlagDjlx LS020 = new FlagDjlx("LS020");//零售退单
+			public static readonly FlagDjlx LS040 = new FlagDjlx("LS040");//换货
+			public static readonly FlagDjlx JH020 = new FlagDjlx("JH020");//收货单
+			public static readonly FlagDjlx XS020 = new FlagDjlx("XS020");//销售出货单
+			public static readonly FlagDjlx PS120 = new FlagDjlx("PS120");//配送出货单
+			public static readonly FlagDjlx HY030 = new FlagDjlx("HY030");//次卡卖出去
+			public static readonly FlagDjlx HY060 = new FlagDjlx("HY060");//次卡退回来
+			public static readonly FlagDjlx WD001 = new FlagDjlx("WD001");//订货易
+			public static readonly FlagDjlx WD002 = new FlagDjlx("WD002");//有赞
+			public static readonly FlagDjlx WD003 = new FlagDjlx("WD003");//饿了么
+			public static readonly FlagDjlx WD004 = new FlagDjlx("WD004");//美团
+			public static readonly FlagDjlx WD005 = new FlagDjlx("WD005");//口碑
+			public static readonly FlagDjlx WD006 = new FlagDjlx("WD006");//百度
+			public static readonly FlagDjlx WD020 = new FlagDjlx("WD020");//微商城退货
+			public static readonly FlagDjlx WD007 = new FlagDjlx("WD007");//微商城
+			public static readonly FlagDjlx WD008 = new FlagDjlx("WD008");//微商城线上订单
+			public static readonly FlagDjlx WD009 = new FlagDjlx("WD009");//自助点餐
+			public static readonly FlagDjlx WD030 = new FlagDjlx("WD030");//积分商城
+			public static readonly FlagDjlx HY100 = new FlagDjlx("HY100");//充值赠送
+			public static readonly FlagDjlx LS030 = new FlagDjlx("LS030");//积分兑换
+			public static readonly FlagDjlx WD050 = new FlagDjlx("WD050");//惠有赞
+			public static readonly FlagDjlx Fl = new FlagDjlx("Fl");
+			public static readonly FlagDjlx HYLEVEL = new FlagDjlx("HYLEVEL");
+			public static readonly FlagDjlx MFU = new FlagDjlx("MFU");
+			public static readonly FlagDjlx WD021 = new FlagDjlx("WD021");
+			public static readonly FlagDjlx 已接单 = new FlagDjlx("已接单");
+			public static readonly FlagDjlx 混合消费 = new FlagDjlx("混合消费");
+			public static readonly FlagDjlx 结算 = new FlagDjlx("结算");
+			public static readonly FlagDjlx 订单整单退货 = new FlagDjlx("订单整单退货");
+			public static readonly FlagDjlx Sale = LS010;
+			public static readonly FlagDjlx 销售 = LS010;
+			public static readonly FlagDjlx 销售单 = LS010;
+			public static readonly FlagDjlx 销售结算 = LS010;
+			public static readonly FlagDjlx Refund = LS020;
+			public static readonly FlagDjlx 退货 = LS020;
+			public static readonly FlagDjlx 退单 = LS020;
+			public static readonly FlagDjlx 购买次卡 = HY030;
+			public static readonly FlagDjlx JJH = LS030;
+			public static readonly FlagDjlx 会员付费升级 = HYLEVEL;
+			public static readonly FlagDjlx 会员付费升级单 = HYLEVEL;
 		}
 		/// <summary>
 		/// 商品类型

@@ -28,6 +28,10 @@ namespace Model
         public string id { get; set; }
         public string id_shop { get; set; }
         public string id_sp { get; set; }
+        /// <summary>
+        /// 品牌
+        /// </summary>
+        public string id_pp { get; set; }
         public string id_kcsp { get; set; }
         public string id_xtsp { get; set; }
         public string id_spfl { get; set; }

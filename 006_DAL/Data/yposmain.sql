@@ -180,6 +180,7 @@ create table tb_shopsp (
     id_kcsp varchar(40),
     id_xtsp varchar(40),
     id_spfl varchar(40),
+    id_pp varchar(40),
     id_gys varchar(40),
     id_shop_create varchar(40),
     barcode varchar(40),
@@ -237,6 +238,7 @@ create table tb_shopsp_tmp (
     id_kcsp varchar(40),
     id_xtsp varchar(40),
     id_spfl varchar(40),
+    id_pp varchar(40),
     id_gys varchar(40),
     id_shop_create varchar(40),
     barcode varchar(40),
@@ -606,7 +608,16 @@ create table tb_gys (
     id varchar(40),
     bm varchar(40),
     mc varchar(200),
-    flag_delete int
+    flag_delete int,
+    nlast bigint
+);
+
+create table tb_gys_tmp (
+    id varchar(40),
+    bm varchar(40),
+    mc varchar(200),
+    flag_delete int,
+    nlast bigint
 );
 
 create table tb_kh (
@@ -731,6 +742,7 @@ create table tb_advert (
 
 create table tb_print_template (
     id varchar(40),
+    id_masteruser varchar(40),
     name varchar(200),
     size int,
     attribute varchar(200),
@@ -809,7 +821,16 @@ create table ts_parm_terrace (
     id varchar(40),
     parmcode varchar(40),
     parmname varchar(200),
-    parmvalue varchar(200)
+    parmvalue varchar(200),
+    nlast bigint
+);
+
+create table ts_parm_terrace_tmp (
+    id varchar(40),
+    parmcode varchar(40),
+    parmname varchar(200),
+    parmvalue varchar(200),
+    nlast bigint
 );
 
 create table ts_project_receive (
@@ -867,7 +888,17 @@ create table tb_pay_config (
     id_shop varchar(40),
     flag_type int,
     parmcode varchar(40),
-    parmvalue varchar(200)
+    parmvalue varchar(200),
+    nlast bigint
+);
+
+create table tb_pay_config_tmp (
+    id varchar(40),
+    id_shop varchar(40),
+    flag_type int,
+    parmcode varchar(40),
+    parmvalue varchar(200),
+    nlast bigint
 );
 
 create table tb_sjzd (
@@ -1007,6 +1038,9 @@ insert into ts_project_receive (table_name, table_mc, ex_sql, im_column, im_from
 insert into ts_project_receive (table_name, table_mc, ex_sql, im_column, im_from, im_filter, link_table, update_table, sort_id) values ('tb_hy_jfrule', '会员积分规则', 'select @table.* from @DataBase..tb_hy_jfrule as tb_hy_jfrule where @table.nlast>@n_last', '*', 'tb_hy_jfrule_tmp', 'tb_hy_jfrule.id=tb_hy_jfrule_tmp.id', 'tb_hy_jfrule', 'tb_hy_jfrule', '90');
 insert into ts_project_receive (table_name, table_mc, ex_sql, im_column, im_from, im_filter, link_table, update_table, sort_id) values ('tb_hy_timecard', '次卡', 'select @table.* from @DataBase..tb_hy_timecard as tb_hy_timecard where @table.nlast>@n_last', '*', 'tb_hy_timecard_tmp', 'tb_hy_timecard.id=tb_hy_timecard_tmp.id', 'tb_hy_timecard', 'tb_hy_timecard', '100');
 insert into ts_project_receive (table_name, table_mc, ex_sql, im_column, im_from, im_filter, link_table, update_table, sort_id) values ('tb_promote', '促销', 'select @table.* from @DataBase..tb_promote as tb_promote where @table.nlast>@n_last', '*', 'tb_promote_tmp', 'tb_promote.id=tb_promote_tmp.id', 'tb_promote', 'tb_promote', '110');
+insert into ts_project_receive (table_name, table_mc, ex_sql, im_column, im_from, im_filter, link_table, update_table, sort_id) values ('ts_parm_terrace', '平台参数', 'select @table.* from @DataBase..ts_parm_terrace as ts_parm_terrace where @table.nlast>@n_last', '*', 'ts_parm_terrace_tmp', 'ts_parm_terrace.id=ts_parm_terrace_tmp.id', 'ts_parm_terrace', 'ts_parm_terrace', '120');
+insert into ts_project_receive (table_name, table_mc, ex_sql, im_column, im_from, im_filter, link_table, update_table, sort_id) values ('tb_pay_config', '支付配置', 'select @table.* from @DataBase..tb_pay_config as tb_pay_config where @table.nlast>@n_last', '*', 'tb_pay_config_tmp', 'tb_pay_config.id=tb_pay_config_tmp.id', 'tb_pay_config', 'tb_pay_config', '130');
+insert into ts_project_receive (table_name, table_mc, ex_sql, im_column, im_from, im_filter, link_table, update_table, sort_id) values ('tb_gys', '供应商', 'select @table.* from @DataBase..tb_gys as tb_gys where @table.nlast>@n_last', '*', 'tb_gys_tmp', 'tb_gys.id=tb_gys_tmp.id', 'tb_gys', 'tb_gys', '140');
 
 -- 上传登记：数据交换按此上传小票库 _tmp 表中的单据
 insert into ts_project_send (table_name) values ('td_ls_1');

@@ -104,7 +104,7 @@ namespace DAL
         {
             var sql = @"update tb_shopsp set dj_ls = @dj_ls,
                                                      dj_hy = @dj_hy
-                                                   where  id =@id_sp  ";
+                                                   where  id =@id_shopsp  ";
 
             return ExecTransaction(sql, param);
         }

@@ -45,7 +45,7 @@ CREATE TABLE IF NOT EXISTS tb_hy_czrule (
 CREATE TABLE IF NOT EXISTS tb_hy_timecard (
     id TEXT PRIMARY KEY, mc TEXT, sort_id TEXT, id_sp TEXT, dj_xs REAL DEFAULT 0, times TEXT, flag_use TEXT, use_ts TEXT,
     day_b TEXT, day_e TEXT, rq_create TEXT, flag_delete TEXT DEFAULT '0', flag_nosale TEXT DEFAULT '0', sl REAL DEFAULT 1,
-    id_shop TEXT, id_masteruser TEXT);
+    id_shop TEXT, id_masteruser TEXT, nlast INTEGER DEFAULT 0);
 CREATE TABLE IF NOT EXISTS tz_hy_timecard (
     id TEXT PRIMARY KEY, id_masteruser TEXT, id_hy TEXT, id_timecard TEXT, id_shop_xs TEXT, id_sp TEXT,
     times_in REAL DEFAULT 0, times_out REAL DEFAULT 0, dj_xs REAL DEFAULT 0, je REAL DEFAULT 0, day_b TEXT, day_e TEXT,
@@ -160,7 +160,8 @@ CREATE TABLE IF NOT EXISTS td_ls_dd_2 (
     id_kcsp TEXT, zhl REAL DEFAULT 1, sl REAL DEFAULT 0, sl_total REAL DEFAULT 0, mc_sp TEXT, dw TEXT, dj REAL DEFAULT 0,
     je REAL DEFAULT 0, je_yh_fp REAL DEFAULT 0, je_yh_fp_wsc REAL DEFAULT 0, bz TEXT, zk REAL DEFAULT 1,
     dj_dabao REAL DEFAULT 0, je_dabao REAL DEFAULT 0, je_payyh_fp REAL DEFAULT 0, taste TEXT, taocan TEXT,
-    je_total REAL DEFAULT 0, th_type INTEGER DEFAULT 0);
+    je_total REAL DEFAULT 0, th_type INTEGER DEFAULT 0, je_yh_cx REAL DEFAULT 0, je_yh_cx_zsz REAL DEFAULT 0, sl_cx REAL DEFAULT 0,
+    sl_cx_zsz REAL DEFAULT 0, id_billcx TEXT, id_billcx_zsz TEXT, rulename_cx TEXT, rulename_cx_zsz TEXT);
 
 -- 零售单(数据交换上传的小票存入同名表; the columns the reports read are made here)
 CREATE TABLE IF NOT EXISTS td_ls_1 (
@@ -201,4 +202,5 @@ CREATE TABLE IF NOT EXISTS tb_print_template_cloud (
 
 -- 扫码支付的商户参数(门店, 付款方式种类 flag_type, parmcode 如 pay_alipay_partner)
 CREATE TABLE IF NOT EXISTS tb_pay_config (
-    id TEXT PRIMARY KEY, id_shop TEXT, flag_type INTEGER, parmcode TEXT, parmvalue TEXT, id_masteruser TEXT);
+    id TEXT PRIMARY KEY, id_shop TEXT, flag_type INTEGER, parmcode TEXT, parmvalue TEXT, id_masteruser TEXT,
+    nlast INTEGER DEFAULT 0);

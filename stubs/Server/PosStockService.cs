@@ -364,7 +364,7 @@ namespace StandInServer
             });
         }
 
-        /// <summary>下一个商品编码与店内条码(称重商品不生成条码): {bm, barcode}</summary>
+        /// <summary>下一个商品编码与店内条码(称重商品 flag_czfs 1 不生成条码; 0 普通, 2 计件): {bm, barcode}</summary>
         [Route("/ShopspService/CreateBarcodeAndBm")]
         static Reply CreateBarcodeAndBm(Request req, Store db)
         {
@@ -372,7 +372,7 @@ namespace StandInServer
             if (fail != null) return fail;
             return db.Run(conn =>
             {
-                var (bm, barcode) = NewCodes(conn, shop, req["flag_czfs"] == "2");
+                var (bm, barcode) = NewCodes(conn, shop, req["flag_czfs"] == "1");
                 return Reply.Result(new { bm, barcode, zjm = "" });
             });
         }
@@ -413,7 +413,7 @@ namespace StandInServer
                     ["id"] = id, ["id_masteruser"] = shop.id_masteruser, ["id_shop"] = shop.id, ["id_sp"] = id_sp, ["id_kcsp"] = id_sp, ["id_xtsp"] = "",
                     ["id_spfl"] = req["id_spfl"], ["id_gys"] = req["id_gys"], ["id_shop_create"] = shop.id, ["barcode"] = barcode, ["bm"] = bm, ["mc"] = mc,
                     ["zjm"] = "", ["gg"] = req["gg"], ["dw"] = req["dw"], ["cd"] = req["cd"], ["yxq"] = Pos.Int(req["yxq"]), ["zhl"] = 1,
-                    ["dj_ls"] = Pos.Dec(req["dj_ls"]), ["dj_hy"] = Pos.Dec(req["dj_hy"]), ["dj_jh"] = Pos.Dec(req["dj_jh"]), ["flag_czfs"] = Pos.Int(req["flag_czfs"], 1),
+                    ["dj_ls"] = Pos.Dec(req["dj_ls"]), ["dj_hy"] = Pos.Dec(req["dj_hy"]), ["dj_jh"] = Pos.Dec(req["dj_jh"]), ["flag_czfs"] = Pos.Int(req["flag_czfs"]),
                     ["flag_state"] = 1, ["flag_delete"] = 0, ["flag_type"] = 1, ["bz"] = req["bz"], ["rq_create"] = Pos.Now, ["rq_edit"] = Pos.Now, ["nlast"] = db.NextNlast(conn),
                 });
                 decimal sl_qc = Pos.Dec(req["sl_qc"]);

@@ -18,7 +18,7 @@ namespace Tests.Bll
     /// through the ticket template to the stand-in serial printer (stubs/Printer).
     /// </summary>
     [Collection("BLL database")]
-    public class SaleTests : IDisposable
+    public class SaleTests : IDisposable, IClassFixture<Databases>
     {
         private static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory;
 

@@ -2,6 +2,9 @@ using DAL;
 using Model;
 using System;
 using System.Collections;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.IO;
 using System.Linq;
 using Xunit;
 using static Model.Enums;
@@ -49,6 +52,43 @@ namespace Tests.DAL
 
             Assert.Equal("A", dal.getSp_queryList(Query()).Single().mc);
             Assert.Equal(1, dal.getSp_queryCount(Query()));
+            using (var conn = Open())
+                new SQLiteCommand($"delete from tb_shopsp where id in ('{run}1','{run}2')", conn).ExecuteNonQuery();
+        }
+
+        /// <summary>
+        /// The data exchange stages each registered download table in its im_from table and then runs
+        /// "insert into table select * from im_from", asking the server for rows newer than max(nlast): every
+        /// registered table, including the platform parameters, pay settings, suppliers and times cards the
+        /// member, payment and stock jobs read, needs a staging table with the same columns and an nlast.
+        /// </summary>
+        [Fact]
+        public void DownloadRegistrationsHaveStagingTablesWithTheSameColumns()
+        {
+            var receive = new Ts_Project_ReceiveDAL(FlagDbType.sqlite).GetList();
+            Assert.Subset(new HashSet<string>(receive.Select(a => a.table_name)), new HashSet<string> { "ts_parm_terrace", "tb_pay_config", "tb_gys", "tb_hy_timecard" });
+            using (var conn = Open())
+            {
+                List<string> Columns(string table)
+                {
+                    var names = new List<string>();
+                    using (var r = new SQLiteCommand("pragma table_info(" + table + ")", conn).ExecuteReader())
+                        while (r.Read()) names.Add((string)r["name"]);
+                    return names;
+                }
+                foreach (var row in receive.Where(a => a.table_name.StartsWith("t") && a.im_from == a.table_name + "_tmp"))
+                {
+                    Assert.Contains("nlast", Columns(row.table_name));
+                    Assert.Equal(Columns(row.table_name), Columns(row.im_from));
+                }
+            }
+        }
+
+        static SQLiteConnection Open()
+        {
+            var conn = new SQLiteConnection("Data Source=" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "yposmain.db"));
+            conn.Open();
+            return conn;
         }
     }
 }

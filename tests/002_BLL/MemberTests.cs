@@ -1,0 +1,153 @@
+using BLL;
+using Model;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using Utility;
+using Xunit;
+using static Model.Enums;
+
+namespace Tests.Bll
+{
+    /// <summary>
+    /// 会员(FrmMemberAdd, FrmMember, FrmMemberJeCz, FrmMemberCKBuy/CKCK, FrmMemberDH, 收银时的会员), 经 MemberBLL 等到替身服务器.
+    /// </summary>
+    [Collection("BLL database")]
+    public class MemberTests : IClassFixture<StandIn>
+    {
+        const string Cash = "52bad4d4-da4d-5a63-92ae-c2c1257fa353", Water = "7cb9bfe1-b282-5003-980a-54b14dc5ac18", WaterCard = "28911d10-ea23-57ec-ab11-3a4571f5187f";
+        readonly StandIn server;
+        readonly MemberBLL bll = new MemberBLL();
+
+        public MemberTests(StandIn server)
+        {
+            this.server = server;
+        }
+
+        Member Find(string phone, string id_hy = "")
+        {
+            var br = bll.GetMemberByPhone(phone, id_hy);
+            Assert.True(br.Success, string.Join(",", br.Message));
+            return (Member)br.Data;
+        }
+
+        static Td_Pos_1 Head(Member member) => new Td_Pos_1
+        {
+            id = Guid.NewGuid().ToString(), dh = new Td_Pos_1BLL().BuildBillDhNumber, bm_djlx = FlagDjlx.Sale.ToString(), bm_djlx_origin = "", zk = 1, id_hy = member.baseinfo.id,
+            rq = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
+        };
+
+        /// <summary>FrmMemberAdd 新增, 按手机号找回, FrmMemberJeCz 充值 100 (规则送 10): 服务器上的余额增加</summary>
+        [Fact]
+        public void Added_member_is_found_by_phone_and_topped_up()
+        {
+            var add = bll.Add(new Hashtable { { "membercard", "" }, { "phone", "13912340001" }, { "name", "王新" }, { "id_hyfl", "2e4713f4-aa32-5f12-a507-622410fa41aa" }, { "birthday", "1900-01-01" },
+                { "flag_nl", 0 }, { "flag_sex", 1 }, { "password", "654321" }, { "jf_qc", "" }, { "je_qc", 0m }, { "rq_b", DateTime.Now.ToString("yyyy-MM-dd") + " 00:00:00" },
+                { "rq_e", "2099-12-31 23:59:59" }, { "credentialno", "" }, { "address", "" }, { "falg_jf", (byte)1 }, { "falg_cz", (byte)1 }, { "zk", 1m } });
+            Assert.True(add.Success, string.Join(",", add.Message));
+
+            var member = Find("13912340001");
+            Assert.Equal(add.Data.ToString(), member.baseinfo.id);
+            Assert.Equal("王新", member.baseinfo.name);
+            var given = bll.GivenQuery(new Hashtable { { "id_hy", member.baseinfo.id }, { "je", 100m } });
+            Assert.True(given.Success, string.Join(",", given.Message));
+            string dh = new Td_Pos_1BLL().BuildBillNumber;
+            var cz = bll.MemberJeCz(new Hashtable { { "id_hy", member.baseinfo.id }, { "je", 100m }, { "je_zs", 10m }, { "id_pay", Cash }, { "flag_alloweditzsje", 0 }, { "dh", dh }, { "id_jbr", null },
+                { "skList", JsonConvert.SerializeObject(new List<pay_info> { new pay_info { dh_pay = dh, id_pay = Cash, flag_type = 1, je = 100 } }, "") } });
+            Assert.True(cz.Success, string.Join(",", cz.Message));
+            member = Find("", member.baseinfo.id);
+            Assert.Equal(110, member.je.je_qm + member.je.je_qm_zs);
+        }
+
+        /// <summary>FrmMemberCKBuy 买一张 10 次的次卡, FrmPayment 用次卡付一瓶水(ckxf): 服务器上剩 9 次</summary>
+        [Fact]
+        public void Times_card_is_bought_and_one_time_used()
+        {
+            var member = Find("13800000001");
+            string dh = new Td_Pos_1BLL().BuildBillNumber;
+            var buy = new Tb_Hy_TimeCardBLL().TimeCardBuy(new Hashtable
+            {
+                { "data", JsonConvert.SerializeObject(new List<Tb_Hy_TimeCard_Buy> { new Tb_Hy_TimeCard_Buy { id_hy = member.baseinfo.id, id_timecard = WaterCard, times = "10",
+                    day_b = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), day_e = DateTime.Now.AddYears(70).ToString("yyyy-MM-dd HH:mm:ss"), je = "15", sl = "1", password = EncryptUtil.Md5("123456") } }, "") },
+                { "flag_paytype", 1 }, { "id_pay", Cash }, { "je_pay", 15m }, { "dh", dh }, { "id_jbr", null }, { "flag_notcheck_hypwd", "0" },
+                { "sk_data", JsonConvert.SerializeObject(new List<Tb_Hy_TimeCard_sk> { new Tb_Hy_TimeCard_sk { flag_paytype = 1, id_pay = Cash, je_pay = 15, sort_id = 1 } }, "") },
+            });
+            Assert.True(buy.Success, string.Join(",", buy.Message));
+            member = Find("", member.baseinfo.id);
+            Assert.Equal(10, member.timescard.Single(a => a.id_timecard == WaterCard).times_qm);
+
+            var head = Head(member);
+            var timescard = new List<Timescard_Query>();
+            var used = new Tb_Hy_TimeCardBLL().ckxf(member, head, new List<Td_Pos_2> { new Td_Pos_2 { id = Guid.NewGuid().ToString(), id_bill = head.id, id_sp = Water, id_timecard = WaterCard, sl = 1 } }, ref timescard);
+
+            Assert.True(used.Success, string.Join(",", used.Message));
+            Assert.Equal(9, timescard.Single().times_qm_total);
+            Assert.Equal(9, Find("", member.baseinfo.id).timescard.Single(a => a.id_timecard == WaterCard).times_qm);
+        }
+
+        /// <summary>FrmMemberDH: 积分兑换商品(矿泉水 200 积分), JfEdit 扣掉积分</summary>
+        [Fact]
+        public void Points_are_exchanged_for_goods()
+        {
+            var member = Find("13800000002");
+            var offer = bll.JfConvertSpQuery(member.baseinfo.id);
+            Assert.True(offer.Success, string.Join(",", offer.Message));
+            var sp = JsonConvert.DeserializeObject<JfConvertSp>(offer.Data.ToString()).rList.Single(a => a.id_sp == Water);
+            decimal before = member.jf.jf_qm ?? 0;
+            var head = Head(member);
+
+            var br = bll.JfEdit(new Hashtable { { "bm_djlx", "LS030" }, { "dh", head.dh }, { "id_bill", head.id }, { "id_hy", member.baseinfo.id }, { "jf", -sp.jf },
+                { "json_param", JsonConvert.SerializeObject(new List<jfDhSp> { new jfDhSp { sort_id = "1", id_jfconvertsp = sp.id_jfconvertsp, sl = "1", jf = sp.jf.ToString(), day_b = sp.day_b, day_e = sp.day_e } }) } });
+
+            Assert.True(br.Success, string.Join(",", br.Message));
+            Assert.Equal(before - 200, Convert.ToDecimal(JsonConvert.DeserializeObject<hyPay_Jf_dx>(br.Data.ToString()).jf_qm));
+            Assert.Equal(before - 200, Find("13800000002").jf.jf_qm);
+        }
+
+        /// <summary>
+        /// 收银时指定会员(银卡: 会员价, 95 折): 商品按会员价计价, 结账时按积分规则(1 元 1 分)算出积分; 单据存下后会员的积分含本单(未上传)
+        /// </summary>
+        [Fact]
+        public void Sale_with_the_member_gets_member_prices_and_earns_points()
+        {
+            var member = Find("13800000002");
+            decimal before = member.jf.jf_qm ?? 0;
+            StandIn.Execute("update tb_shopsp set id_pp = 'PP1' where barcode = '6901234567893'");
+            var sp = ((List<Tb_Shopsp>)new SearchGoodsBLL().Search("6901234567893").Data).Single();
+            var line = sp.Mapper<Line, Tb_Shopsp>();
+            line.id = Guid.NewGuid().ToString();
+            line.xh = 1;
+            line.id_shopsp = sp.id;
+            line.sl = 2;
+            line.zk = 1;
+            line.dj = line.dj_ls = sp.dj_ls;
+            line.je = line.je_ys = line.je_zk = line.sl * line.dj;
+            var lines = new List<Line> { line };
+            var price = new PriceFactory();
+            price.Create().Execute(member, ref lines, false);
+            price.Create().Execute(member, ref lines, true);
+
+            Assert.Equal(12, lines[0].dj);
+            Assert.Equal(2, lines[0].is_dj_hy);
+            decimal jf = 0;
+            Assert.True(bll.CalculationIntegral(member, null, null, ref lines, ref jf).Success);
+            var head = Head(member);
+            head.je_mxtotal = lines.Sum(a => a.je);
+            head.je_ys = head.je_ys_mxtotal = lines.Sum(a => a.je_ys);
+            head.je_yh_mxtotal = head.je_yh_total = lines.Sum(a => a.je_yh_total);
+            head.jf_yd_mxtotal = lines.Sum(a => a.jf_sp) + jf;
+            Assert.Equal(Math.Floor(head.je_ys), head.jf_yd_mxtotal);
+            var sks = new List<Td_Pos_Sk>();
+            string dh_pay = "";
+            decimal yishou = 0;
+            new Td_Pos_SkBLL().Update(sks, head, new Tb_PayBLL().Get().Single(a => a.id == Cash), head.je_ys, ref dh_pay, ref yishou, 0, null, "", "", member.baseinfo.id);
+            var body = lines.Select(a => new Td_Pos_2 { id = a.id, id_bill = head.id, xh = a.xh, id_sp = a.id_sp, id_shopsp = a.id_shopsp, sl = a.sl, dj = a.dj, dj_ls = a.dj_ls, dj_hy = a.dj_hy, zk = a.zk,
+                je = a.je, je_zk = a.je_zk, je_ys = a.je_ys, je_yh = a.je_yh, je_yh_total = a.je_yh_total, jf_sp = a.jf_sp, rq_create = head.rq }).ToList();
+            var saved = new SaveBillBLL().Save(head, body, sks);
+            Assert.True(saved.Success, string.Join(",", saved.Message));
+            Assert.True(new SaveBillBLL().Transfer(head.id, head, body, sks).Success);
+            Assert.Equal(before + head.jf_yd_mxtotal, Find("13800000002").jf.jf_qm);
+        }
+    }
+}

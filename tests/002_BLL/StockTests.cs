@@ -1,0 +1,118 @@
+using BLL;
+using Model;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using Utility;
+using Xunit;
+
+namespace Tests.Bll
+{
+    /// <summary>
+    /// 库存(FrmKCSH 收货, FrmKCTH 退货, FrmKCPD 盘点), 网上订单(FrmOrderList) 与调价(FrmTj), 经 POS 的 BLL 到替身服务器.
+    /// </summary>
+    [Collection("BLL database")]
+    public class StockTests : IClassFixture<StandIn>
+    {
+        // 服务器种子数据里的两种商品(原味薯片, 苏打饼干)与供应商
+        const string Chips = "a0e45b84-f0c5-5393-9b6e-f93c9b976c0d", ChipsKc = "93e0587d-561e-5831-9336-36b7828f4ce4";
+        const string Biscuit = "df63400c-83be-5952-ad22-7217b829e155", BiscuitKc = "f0be2db0-8ba8-5a45-8fc9-4bc4bb8f1f30", Gys = "f88b0623-b40c-5559-9848-d0d9fbb324a4";
+        readonly StandIn server;
+        readonly KcBLL kc = new KcBLL();
+
+        public StockTests(StandIn server)
+        {
+            this.server = server;
+        }
+
+        decimal[] Stock()
+        {
+            var br = kc.QuerySpKcForPOS(JsonConvert.SerializeObject(new[] { ChipsKc, BiscuitKc }));
+            Assert.True(br.Success, string.Join(",", br.Message));
+            var rows = JsonConvert.DeserializeObject<List<kcsp_result>>(br.Data.ToString());
+            return new[] { rows.Single(a => a.id_kcsp == ChipsKc).sl_qm, rows.Single(a => a.id_kcsp == BiscuitKc).sl_qm };
+        }
+
+        static string Goods(decimal chips, decimal biscuit) => JsonConvert.SerializeObject(new List<cgsh_sp>
+        {
+            new cgsh_sp { id_shopsp = Chips, id_kcsp = ChipsKc, id_sp = ChipsKc, zhl = 1, sl = chips, dj = 4.2m, je = chips * 4.2m, sl_total = chips },
+            new cgsh_sp { id_shopsp = Biscuit, id_kcsp = BiscuitKc, id_sp = BiscuitKc, zhl = 1, sl = biscuit, dj = 8.5m, je = biscuit * 8.5m, sl_total = biscuit },
+        });
+
+        /// <summary>FrmKCSH 收货两种商品, 服务器上的库存增加; FrmKCTH 退货(JH030, 不带仓库)减少; 没有商品的收货被拒</summary>
+        [Fact]
+        public void Purchase_receipt_raises_and_return_lowers_the_stock_on_the_server()
+        {
+            var before = Stock();
+
+            var receipt = kc.PurchaseReceipt(new Hashtable { { "id_gys", Gys }, { "je_sf", 0 }, { "remark", "" }, { "shopspList", Goods(5, 3) }, { "id_ck", "" } });
+
+            Assert.True(receipt.Success, string.Join(",", receipt.Message));
+            Assert.Equal(new[] { before[0] + 5, before[1] + 3 }, Stock());
+            var back = kc.PurchaseReceipt(new Hashtable { { "id_gys", Gys }, { "je_sf", 0 }, { "remark", "" }, { "shopspList", Goods(2, 1) }, { "bm_djlx", "JH030" } });
+            Assert.True(back.Success, string.Join(",", back.Message));
+            Assert.Equal(new[] { before[0] + 3, before[1] + 2 }, Stock());
+            Assert.False(kc.PurchaseReceipt(new Hashtable { { "id_gys", Gys }, { "je_sf", 0 }, { "remark", "" }, { "shopspList", "[]" }, { "id_ck", "" } }).Success);
+        }
+
+        /// <summary>FrmKCPD: 选盘点批次(QueryPdBatch), 录入实盘数量(PdEntry): 服务器记下数量与当时的账面库存</summary>
+        [Fact]
+        public void Stocktake_records_the_counted_quantity()
+        {
+            var batches = kc.QueryPdBatch();
+            Assert.True(batches.Success, string.Join(",", batches.Message));
+            var batch = JsonConvert.DeserializeObject<List<QueryPdBatchResult>>(batches.Data.ToString()).First();
+            decimal book = Stock()[0];
+            var list = new List<kspd_sp> { new kspd_sp { sort_id = 1, id_shopsp = Chips, id_kcsp = ChipsKc, id_sp = ChipsKc, zhl = 1, sl = 7, sl_kc = book, sl_yk = 7 - book, sl_total = 7 } };
+
+            var br = kc.PdEntry(new Hashtable { { "bm_djlx_origin", batch.bm_djlx }, { "dh_origin", batch.dh }, { "id_bill_origin", batch.id }, { "pdcs", "1" },
+                { "shopspList", JsonConvert.SerializeObject(list, "") }, { "bz", "" }, { "id_ck", batch.id_ck ?? "" } });
+
+            Assert.True(br.Success, string.Join(",", br.Message));
+            var row = server.ServerScalar("select d.sl || '|' || d.sl_kc from td_pd_2 d join td_pd_1 h on h.id = d.id_bill where h.id_bill_origin = @p0", batch.id).Split('|');
+            Assert.Equal(new[] { 7, book }, row.Select(decimal.Parse));
+        }
+
+        /// <summary>FrmOrderList: 服务器上未接的网上订单列出; 接单(SaveOnline, Update, Transfer) 后成为本地零售单, 不再列在未接单里, 本机的接单记录移入已上传表</summary>
+        [Fact]
+        public void Online_order_is_listed_and_accepted()
+        {
+            var dd = new Td_Ls_Dd_1BLL();
+            Td_Ls_Dd_Query Open()
+            {
+                var br = dd.GetList("", "", "nojd");
+                Assert.True(br.Success, string.Join(",", br.Message));
+                return JsonConvert.DeserializeObject<Td_Ls_Dd_Query>(br.Data + "");
+            }
+            var orders = Open();
+            var head = orders.head.Single(a => a.dh == "WD0012406010001");
+            var body = orders.body.Where(a => a.id_bill == head.id).ToList();
+            string id = Guid.NewGuid().ToString();
+
+            var saved = new SaveBillBLL().SaveOnline(head, body, id, true);
+            Assert.True(saved.Success, string.Join(",", saved.Message));
+            new Td_Ls_Dd_UpdateBLL().Add(head.id);
+            var accepted = dd.Update(head.id, head.pay_type, "completed");
+            Assert.True(accepted.Success, string.Join(",", accepted.Message));
+            Assert.True(new SaveBillBLL().Transfer(id, null).Success);
+
+            Assert.DoesNotContain(Open().head, a => a.id == head.id);
+            Assert.Equal("19.3", StandIn.BillScalar("select cast(je_ys as real) from td_ls_1 where id_bill_origin = @p0", head.id));
+            Assert.Equal("0|1", StandIn.BillScalar("select (select count(*) from td_ls_dd_update where id_bill = @p0) || '|' || (select count(*) from td_ls_dd_updatec where id_bill = @p0)", head.id));
+        }
+
+        /// <summary>FrmTj: 新零售价与会员价存到服务器与本地, 再卖时按新价</summary>
+        [Fact]
+        public void Price_change_is_saved_on_the_server_and_sold_at_the_new_price()
+        {
+            var br = new Tb_ShopspBLL().UpdateShopSpPrice(new List<tb_shopsp_tj> { new tb_shopsp_tj { id_shopsp = Chips, dj_ls = 7.2m, dj_hy = 6.8m } });
+
+            Assert.True(br.Success, string.Join(",", br.Message));
+            Assert.Equal("7.2|6.8", server.ServerScalar("select cast(dj_ls as real) || '|' || cast(dj_hy as real) from tb_shopsp where id = @p0", Chips));
+            var sp = ((List<Tb_Shopsp>)new SearchGoodsBLL().Search("6901234567892").Data).Single();
+            Assert.Equal(7.2m, sp.dj_ls);
+            Assert.Equal(6.8m, sp.dj_hy);
+        }
+    }
+}
