@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Linq;
 using static Model.Enums;
 
 namespace BLL
@@ -79,7 +80,7 @@ namespace BLL
             }
             // The refund handler is created by name from the enum member, so the PayType member
             // name must match a BasePayBLL subclass.
-            sendRq = Utility.ReflectUtil.Create<BasePayBLL>(((PayType)(payType)).ToString()).Refund(ht);
+            sendRq = Utility.ReflectUtil.Create<BasePayBLL>(typeof(PayType).GetFields().First(f => f.IsLiteral && ((PayType)payType).Equals(f.GetValue(null))).Name).Refund(ht);
             // The receipt is only updated for type LS020 when the handler returned a
             // PayResultQuery; a failed or differently shaped result leaves the receipt untouched.
             if (sendRq.Success && sk != null && (sendRq.Data as Model.PayResultQuery) != null && djlx == "LS020")

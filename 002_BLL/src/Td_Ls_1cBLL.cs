@@ -607,7 +607,7 @@ namespace BLL
                                     Model.PayResultQuery prQuery = result.Data as Model.PayResultQuery;
                                     //非可重试个过程直接退出
                                     if (!result.Success && 
-                                        (prQuery.trade_state == null || prQuery.trade_state == "FAIL" || prQuery.state == "FAIL"))
+                                        (prQuery?.trade_state == null || prQuery.trade_state == "FAIL" || prQuery.state == "FAIL"))
                                     {
                                         break;
                                     }

@@ -7,6 +7,9 @@ namespace JalriMex.ERP.Model
     /// </summary>
     public class Td_SpTj_Body
     {
+        [Property(Name = "全选", Width = 50, Alignment = DataGridViewContentAlignment.MiddleCenter)]
+        public bool check { get; set; }
+
         [Property(Name = "序号", Width = 50, Alignment = DataGridViewContentAlignment.MiddleCenter)]
         public string xh { get; set; }
 

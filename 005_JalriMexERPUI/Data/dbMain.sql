@@ -183,7 +183,7 @@ create table if not exists tb_gys (
     id_gysfl varchar(200),
     id_shop varchar(200),
     flag_state int,
-    flag_delete int,
+    flag_delete int default 0,
     nlast bigint
 );
 create table if not exists tb_gys_tmp as select * from tb_gys where 0;
@@ -219,6 +219,7 @@ create table if not exists ts_parm_tmp as select * from ts_parm where 0;
 
 create table if not exists ts_parm_shop (
     id varchar(200),
+    id_shop varchar(200),
     version varchar(200),
     parmcode varchar(200),
     parmname varchar(200),

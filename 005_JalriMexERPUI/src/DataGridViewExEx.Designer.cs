@@ -22,7 +22,7 @@ namespace JalriMex.ERP.UI
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle5 = new System.Windows.Forms.DataGridViewCellStyle();
             this.NotData = new System.Windows.Forms.Panel();
             this.NotDataTips = new System.Windows.Forms.Label();
-            this.dgv = new System.Windows.Forms.DataGridView();
+            this.dgv = new GridViewEx();
             this.pl_footer = new System.Windows.Forms.Panel();
             this.NotData.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgv)).BeginInit();
@@ -136,7 +136,7 @@ namespace JalriMex.ERP.UI
         }
 
         private System.Windows.Forms.Label NotDataTips;
-        public System.Windows.Forms.DataGridView dgv;
+        public GridViewEx dgv;
         public System.Windows.Forms.Panel NotData;
         private System.Windows.Forms.Panel pl_footer;
     }

@@ -103,6 +103,9 @@ namespace JalriMex.ERP.UI
             {
                 var rowIndex = e.RowIndex;
                 var columnIndex = dgvView.Columns["xh"].Index;
+                // A row already showing its number is left alone: setting a cell value repaints
+                // the row, which would raise this event again.
+                if (Equals(dgvView[columnIndex, rowIndex].Value, (e.RowIndex + 1).ToString())) return;
                 if (SumField != null && SumField.Length > 0)
                 {
                     // Both branches write the same 1-based row number, so the first row shows "1"
@@ -665,6 +668,22 @@ namespace JalriMex.ERP.UI
                     return base.ProcessCmdKey(ref msg, keyData);
                 }
             }
+        }
+    }
+
+    /// <summary>
+    /// 表格: 当前单元格处于没有编辑控件的编辑状态（如复选框单元格）时, RefreshEdit 只重绘该单元格
+    /// </summary>
+    public class GridViewEx : DataGridView
+    {
+        public new bool RefreshEdit()
+        {
+            if (IsCurrentCellInEditMode && EditingControl == null)
+            {
+                InvalidateCell(CurrentCell);
+                return true;
+            }
+            return base.RefreshEdit();
         }
     }
 }

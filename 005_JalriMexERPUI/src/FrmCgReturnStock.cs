@@ -476,9 +476,9 @@ namespace JalriMex.ERP.UI
             _querys.Clear();
             if (res.Success)
             {
-                if (res.Data is List<Td_CgReturnBody> list)
+                if (res.Data is List<Td_CgBody> list)
                 {
-                    this._querys = list;
+                    this._querys = JsonConvert.DeserializeObject<List<Td_CgReturnBody>>(JsonConvert.SerializeObject(list));
                 }
             }
             BindData(false);
@@ -1275,7 +1275,7 @@ namespace JalriMex.ERP.UI
                     var mask = new MaskPanel(this, 30, true, "正在提交订单...");
                     res = await Task.Run(() =>
                     {
-                        return Td_CgBLL.Add(ht);
+                        return Td_CgReturnBLL.Add(ht);
                     });
                     mask.Dispose();
                     //保存成功 直接更新当前单据的各种BTN状态 不需要刷新整个表头
@@ -1328,7 +1328,7 @@ namespace JalriMex.ERP.UI
                     var mask = new MaskPanel(this, 30, true, "正在提交订单...");
                     res = await Task.Run(() =>
                     {
-                        return Td_CgBLL.Modify(ht);
+                        return Td_CgReturnBLL.Modify(ht);
                     });
                     mask.Dispose();
                     using (Messages ms = new Messages(res.Message.FirstOrDefault(), true, false))

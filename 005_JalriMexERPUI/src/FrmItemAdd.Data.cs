@@ -9,7 +9,6 @@ namespace JalriMex.ERP.UI
         /// </summary>
         private static readonly Dictionary<string, object> Data_JLFS = new Dictionary<string, object>()
         {
-            {"全部",-1},
             {"普通",  0},
             {"称重",  1},
             {"计件",  2}
@@ -20,7 +19,6 @@ namespace JalriMex.ERP.UI
         /// </summary>
         private static readonly Dictionary<string, object> Data_SPStatus = new Dictionary<string, object>()
         {
-            {"全部",-1},
             {"正常",  1},
             {"停用",  2}
         };
@@ -30,7 +28,6 @@ namespace JalriMex.ERP.UI
         /// </summary>
         private static readonly Dictionary<string, object> Data_SPType = new Dictionary<string, object>()
         {
-            {"全部",-1},
             {"普通商品",  1},
             {"服务商品",  2}
         };

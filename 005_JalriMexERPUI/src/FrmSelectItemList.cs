@@ -409,6 +409,7 @@ namespace JalriMex.ERP.UI
                         dw = model.dw,
                         dj_jh = model.dj_jh.Digit(Global.dj_digit),
                         dj_ls = model.dj_ls.Digit(Global.dj_digit),
+                        dj_hy = model.dj_hy.Digit(Global.dj_digit),
                         dj_pf = model.dj_pf.Digit(Global.dj_digit),
                         dj_ps = model.dj_ps.Digit(Global.dj_digit),
                         gg = model.gg,

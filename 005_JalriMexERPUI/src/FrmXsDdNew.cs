@@ -1052,6 +1052,9 @@ namespace JalriMex.ERP.UI
                             { "remark",txtBZ.Value},
                             { "rq",txtRQ.Value},
                             { "id_shop",txtSHMD.Tag?.ToString() ?? ""},
+                            { "sh_id_shop",txtSHMD.Tag?.ToString() ?? ""}, { "id_kh",txtKH.Tag?.ToString() ?? ""}, { "pay_type",txtSKFS.Value?.ToString() ?? ""},
+                            { "je_mxtotal",txtZJE.Value}, { "je_yh",txtYHJE.Value}, { "je_pay",txtSSJE.Value}, { "je_ys",txtYSJE.Value},
+                            { "shr",txtSHR.Value}, { "shr_phone",txtSHDH.Value}, { "shr_address",txtSHDZ.Value},
                         { "shopspList", dgvList}
                     };
                     // Blocks saving a line that has a barcode, a zero price and no gift flag.

@@ -59,6 +59,7 @@ namespace JalriMex.ERP.UI
             panelBottom.Controls.Add(btnAdd);
             panelBottom.Controls.Add(btnRefresh);
             tbLayout = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 1, RowCount = 2 };
+            tbLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
             tbLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
             tbLayout.RowStyles.Add(new RowStyle(SizeType.Absolute, 36F));
             tbLayout.Controls.Add(Dgv, 0, 0);

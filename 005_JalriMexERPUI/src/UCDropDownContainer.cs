@@ -39,7 +39,7 @@ namespace JalriMex.ERP.UI
         public UCDropDownContainer()
         {
             _DropDown = new UCDropDown();
-            CtrHost = new ToolStripControlHost(_DropDown) { AutoSize = true, Margin = Padding.Empty, Padding = Padding.Empty };
+            CtrHost = new ToolStripControlHost(_DropDown) { AutoSize = false, Size = _DropDown.Size, ControlAlign = ContentAlignment.TopLeft, Margin = Padding.Empty, Padding = Padding.Empty };
             Menu = new JalrimexToolStripDropDown { AutoClose = false };
             Menu.Items.Add(CtrHost);
             TextChanged += (o, e) => SearchByKeyword(Text);
@@ -98,10 +98,22 @@ namespace JalriMex.ERP.UI
                 return;
             }
             SearchByKeyword(keyword);
-            CtrHost.AutoSize = false;
-            CtrHost.Width = MenuWidth > 0 ? MenuWidth : Width;
+            // 宿主与下拉表格取同一大小（宿主不自动调整时按自身大小排布所含控件）
+            var size = new Size(MenuWidth > 0 ? MenuWidth : Width, _DropDown.Height);
+            CtrHost.Size = size;
+            _DropDown.Size = size;
             Menu.AutoClose = false;
+            // 弹出时表格会重新生成列，调用方隐藏的列在弹出后再次隐藏
+            var hidden = new System.Collections.Generic.List<string>();
+            foreach (DataGridViewColumn c in Dgv.Columns)
+            {
+                if (!c.Visible) hidden.Add(c.Name);
+            }
             Menu.Show(this, -2, Height + ShowOffSetY);
+            foreach (DataGridViewColumn c in Dgv.Columns)
+            {
+                if (hidden.Contains(c.Name)) c.Visible = false;
+            }
             Menu.AutoClose = true;
         }
 

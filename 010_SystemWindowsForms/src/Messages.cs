@@ -282,6 +282,7 @@ namespace System.Windows.Forms
         
         private void Messages_LostFocus(object sender, EventArgs e)
         {
+            LostFocus -= Messages_LostFocus;
             DialogResult = DialogResult.None;
             Close();
         }

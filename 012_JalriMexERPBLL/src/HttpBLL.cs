@@ -13,7 +13,8 @@ namespace JalriMex.ERP.BLL
     public class HttpBLL : BaseBLL, IHttpBLL
     {
         /// <summary>
-        /// Blocks the calling thread forever once started, so it has to run on its own thread.
+        /// Starts the listener and serves it on a pool thread of its own, so the call returns once
+        /// the listener is up.
         /// </summary>
         public void HttpListener(string ip)
         {
@@ -37,6 +38,8 @@ namespace JalriMex.ERP.BLL
             Log.Info("HTTP服务器已启动" + url + ".....\n");
             // Requests are handled one at a time; an exception here ends the loop and the listener
             // is not stopped.
+            System.Threading.Tasks.Task.Run(() =>
+            {
             while (true)
             {
                 // 获取要侦听的请求
@@ -61,6 +64,7 @@ namespace JalriMex.ERP.BLL
                 output.Write(buffer, 0, buffer.Length);
                 output.Close();
             }
+            });
         }
 
         /// <summary>

@@ -1,15 +1,19 @@
 using JalriMex.ERP.IBLL;
 using JalriMex.ERP.Model;
+using JalriMex.ERP.Utility;
 using System;
+using System.Collections.Generic;
 using System.Linq;
 
 namespace JalriMex.ERP.BLL
 {
     /// <summary>
-    /// 商品单位（本地 tb_dw）
+    /// 商品单位：读本地 tb_dw，新增与删除经后台
     /// </summary>
     public class Tb_ShopSpDwBLL : BaseBLL, ITb_ShopSpDwBLL
     {
+        public IDataSyncBLL ServiceBLL { get; set; }
+
         /// <summary>
         /// 全部有效单位
         /// </summary>
@@ -30,40 +34,40 @@ namespace JalriMex.ERP.BLL
         }
 
         /// <summary>
-        /// 新增单位
+        /// 新增单位：保存到后台，成功后下载单位表
         /// </summary>
         public BaseResult Save_dw(Tb_Spdw model)
         {
-            BaseResult result = new BaseResult();
-            try
+            var parameters = new Dictionary<string, string>
             {
-                model.id_create = Id_user;
-                model.rq_create = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-                result.Success = DAL.Insert(model) > 0;
-                if (!result.Success)
-                {
-                    result.Message.Add("保存失败");
-                }
-            }
-            catch (Exception ex)
-            {
-                result.Success = false;
-                result.Message.Add("Exception=>" + ex.Message);
-            }
-            return result;
+                { "id_masteruser", Id_masteruser }, { "id_shop", Id_shop }, { "id_user", Id_user }, { "id", model.id }, { "dw", model.dw }
+            };
+            return PostAndDownload(ApiUrl.ShopspService_SaveDw, parameters, "保存失败");
         }
 
         /// <summary>
-        /// 删除单位（置删除标志）
+        /// 删除单位：后台置删除标志（已被商品引用的不能删除），成功后下载单位表
         /// </summary>
         public BaseResult Delete_dw(Tb_Spdw model)
         {
-            BaseResult result = new BaseResult();
-            result.Success = DAL.Execute("update tb_dw set flag_delete = 1, id_edit = @id_edit, rq_edit = @rq_edit where id = @id",
-                new { id = model.id, id_edit = Id_user, rq_edit = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") }) > 0;
-            if (!result.Success)
+            var parameters = new Dictionary<string, string>
             {
-                result.Message.Add("删除失败");
+                { "id_masteruser", Id_masteruser }, { "id_shop", Id_shop }, { "id_user", Id_user }, { "id", model.id }
+            };
+            return PostAndDownload(ApiUrl.ShopspService_DelDw, parameters, "删除失败");
+        }
+
+        private BaseResult PostAndDownload(string url, Dictionary<string, string> parameters, string failMessage)
+        {
+            BaseResult result = DoPost(url, parameters);
+            if (result.Success)
+            {
+                ServiceBLL.Get(null, null, "tb_dw");
+            }
+            else if (string.IsNullOrEmpty(result.Message.FirstOrDefault()))
+            {
+                result.Message.Clear();
+                result.Message.Add(failMessage);
             }
             return result;
         }

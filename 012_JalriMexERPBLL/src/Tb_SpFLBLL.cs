@@ -1,5 +1,6 @@
 using JalriMex.ERP.IBLL;
 using JalriMex.ERP.Model;
+using JalriMex.ERP.Utility;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -7,10 +8,12 @@ using System.Linq;
 namespace JalriMex.ERP.BLL
 {
     /// <summary>
-    /// 商品分类（本地 tb_spfl）
+    /// 商品分类：读本地 tb_spfl，保存与删除经后台
     /// </summary>
     public class Tb_SpFLBLL : BaseBLL, ITb_SpFLBLL
     {
+        public IDataSyncBLL ServiceBLL { get; set; }
+
         /// <summary>
         /// 全部分类（含已删除，按排序号）
         /// </summary>
@@ -58,54 +61,40 @@ namespace JalriMex.ERP.BLL
         }
 
         /// <summary>
-        /// 保存分类：没有 id 的新增，已有的修改
+        /// 保存分类到后台：没有 id 的新增，已有的修改；成功后下载分类表
         /// </summary>
         public BaseResult SaveData(List<Tb_Spfl> list)
         {
-            BaseResult result = new BaseResult { Success = true };
-            try
+            var parameters = new Dictionary<string, string>
             {
-                foreach (var item in list)
-                {
-                    if (string.IsNullOrEmpty(item.id_father))
-                    {
-                        item.id_father = "0";
-                    }
-                    var father = item.id_father == "0" ? null : DAL.GetItem<Tb_Spfl>(new { id = item.id_father });
-                    if (string.IsNullOrEmpty(item.id) || DAL.GetItem<Tb_Spfl>(new { id = item.id }) == null)
-                    {
-                        if (string.IsNullOrEmpty(item.id))
-                        {
-                            item.id = Guid.NewGuid().ToString();
-                        }
-                        item.path = (father?.path ?? "0") + "," + item.id;
-                        DAL.Insert(item);
-                    }
-                    else
-                    {
-                        item.path = (father?.path ?? "0") + "," + item.id;
-                        DAL.Update(item);
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                result.Success = false;
-                result.Message.Add("Exception=>" + ex.Message);
-            }
-            return result;
+                { "id_masteruser", Id_masteruser }, { "id_shop", Id_shop }, { "id_user", Id_user }, { "json_param", JsonConvert.SerializeObject(list, "") }
+            };
+            return PostAndDownload(ApiUrl.ShopspService_SaveSpfl, parameters, "保存失败");
         }
 
         /// <summary>
-        /// 删除分类（置删除标志）
+        /// 删除分类：后台置删除标志（有下级或被商品引用的不能删除），成功后下载分类表
         /// </summary>
         public BaseResult DeleteData(Tb_Spfl model)
         {
-            BaseResult result = new BaseResult();
-            result.Success = DAL.Execute("update tb_spfl set flag_delete = 1 where id = @id", new { id = model.id }) > 0;
-            if (!result.Success)
+            var parameters = new Dictionary<string, string>
             {
-                result.Message.Add("删除失败");
+                { "id_masteruser", Id_masteruser }, { "id_shop", Id_shop }, { "id_user", Id_user }, { "id", model.id }
+            };
+            return PostAndDownload(ApiUrl.ShopspService_DelSpfl, parameters, "删除失败");
+        }
+
+        private BaseResult PostAndDownload(string url, Dictionary<string, string> parameters, string failMessage)
+        {
+            BaseResult result = DoPost(url, parameters);
+            if (result.Success)
+            {
+                ServiceBLL.Get(null, null, "tb_spfl");
+            }
+            else if (string.IsNullOrEmpty(result.Message.FirstOrDefault()))
+            {
+                result.Message.Clear();
+                result.Message.Add(failMessage);
             }
             return result;
         }

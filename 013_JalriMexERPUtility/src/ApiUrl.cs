@@ -261,19 +261,19 @@ namespace JalriMex.ERP.Utility
         public static readonly string ShopRegister = "/SystemService/ShopRegister";
 
         /// <summary>
-        /// 商品新增
+        /// 商品新增（微商城）
         /// </summary>
-        public static readonly string ShopspAdd = "/ShopspService/Add";
+        public static readonly string ShopspAdd = "/MircoSpService/AddSp";
 
         /// <summary>
-        /// 商品删除
+        /// 商品删除（微商城）
         /// </summary>
-        public static readonly string ShopspDelete = "/ShopspService/Delete";
+        public static readonly string ShopspDelete = "/MircoSpService/DelSp";
 
         /// <summary>
-        /// 商品修改
+        /// 商品修改（微商城）
         /// </summary>
-        public static readonly string ShopspModify = "/ShopspService/Modify";
+        public static readonly string ShopspModify = "/MircoSpService/EditSp";
 
         /// <summary>
         /// 商品改价
@@ -299,5 +299,25 @@ namespace JalriMex.ERP.Utility
         /// 销售订单作废
         /// </summary>
         public static readonly string MircoXsService_StopXs = "/MircoXsService/StopXs";
+
+        /// <summary>
+        /// 商品分类保存
+        /// </summary>
+        public static readonly string ShopspService_SaveSpfl = "/ShopspService/SaveSpfl";
+
+        /// <summary>
+        /// 商品分类删除
+        /// </summary>
+        public static readonly string ShopspService_DelSpfl = "/ShopspService/DelSpfl";
+
+        /// <summary>
+        /// 商品单位新增
+        /// </summary>
+        public static readonly string ShopspService_SaveDw = "/ShopspService/SaveDw";
+
+        /// <summary>
+        /// 商品单位删除
+        /// </summary>
+        public static readonly string ShopspService_DelDw = "/ShopspService/DelDw";
     }
 }

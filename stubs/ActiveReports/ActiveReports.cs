@@ -1,5 +1,6 @@
 // Stand-in for the GrapeCity ActiveReports 12 viewer (a report renderer that no registry serves):
-// it shows the print data the ERP hands it as a plain table, without the template's layout.
+// it shows the print data the ERP hands it (rows of dictionaries or of entities) as a plain table, without the
+// template's layout.
 using GrapeCity.ActiveReports12.Viewer.Model;
 using System.Collections;
 using System.Collections.Generic;
@@ -37,7 +38,10 @@ namespace GrapeCity.ActiveReports12.Viewer
         {
             var table = new DataTable();
             var hide = model.hideColumnsList ?? new List<string>();
-            foreach (var row in (model.data as IEnumerable)?.OfType<IDictionary<string, object>>() ?? Enumerable.Empty<IDictionary<string, object>>())
+            // 每行为字典, 或为实体(取其公共属性)
+            var rows = ((model.data as IEnumerable)?.Cast<object>() ?? Enumerable.Empty<object>())
+                .Select(o => o as IDictionary<string, object> ?? o.GetType().GetProperties().Where(p => p.GetIndexParameters().Length == 0).ToDictionary(p => p.Name, p => p.GetValue(o)));
+            foreach (var row in rows)
             {
                 foreach (var key in row.Keys.Where(k => !hide.Contains(k) && !table.Columns.Contains(k)))
                 {

@@ -232,6 +232,9 @@ namespace StandInServer
             var (name, parameter) = Procedure(req["json_param"]);
             return db.Run(conn =>
             {
+                // 后台(ERP)的单据查询走同一个服务
+                var erp = ErpProcedures.Run(conn, shop, name, parameter);
+                if (erp != null) return Reply.Result(erp);
                 switch (name)
                 {
                     case "p_query_spkc": return Reply.Result(QuerySpkc(conn, shop, parameter));

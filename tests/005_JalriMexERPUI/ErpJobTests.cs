@@ -1,0 +1,251 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Net;
+using JalriMex.ERP.BLL;
+using JalriMex.ERP.IBLL;
+using JalriMex.ERP.Model;
+using JalriMex.ERP.UI;
+using JalriMex.ERP.Utility;
+using Xunit;
+
+namespace Tests.Erp
+{
+    /// <summary>
+    /// The ERP's jobs through its own business classes, against the stand-in server on 127.0.0.1:18080 (started by
+    /// the test run): one signed-in session and a first data download, then each job's save, list and state changes.
+    /// </summary>
+    public class ErpJobTests
+    {
+        static readonly object gate = new object();
+        static bool open;
+        static readonly string Tag = DateTime.Now.ToString("HHmmssfff");
+
+        static T Bll<T>()
+        {
+            lock (gate)
+            {
+                if (!open)
+                {
+                    BaseBLL._SSOURL = "http://127.0.0.1:18080";
+                    AutoFac.Resolve<IDbUpdateBLL>().Update();
+                    var login = AutoFac.Resolve<IAccountBLL>().Login(new Hashtable { { "username", "admin" }, { "password", EncryptUtil.Md5("admin123") } });
+                    Assert.True(login.Success, string.Join(";", login.Message));
+                    AutoFac.Resolve<IDataSyncBLL>().GetOne(new BackgroundWorker { WorkerReportsProgress = true });
+                    open = true;
+                }
+            }
+            return AutoFac.Resolve<T>();
+        }
+
+        static Tb_Shopsp Goods(string barcode) => Bll<ITb_ShopspBLL>().GetList(new Hashtable { { "barcode", barcode } }).Data is List<Tb_Shopsp> l ? l.FirstOrDefault() : null;
+
+        static string Supplier() => ((IEnumerable<Tb_Gys>)Bll<ITb_GysBLL>().GetList(new Hashtable { { "flag_delete", 0 } }).Data).First().id;
+
+        static decimal Stock(Tb_Shopsp sp) => Convert.ToDecimal(Bll<ITb_ShopspBLL>().GetKC(new Hashtable { { "id_sp", sp.id } }).Data);
+
+        static void Ok(BaseResult r) => Assert.True(r.Success, string.Join(";", r.Message));
+
+        [Fact]
+        public void Item_is_added_changed_listed_and_deleted_on_the_server()
+        {
+            var sp = Bll<ITb_ShopspBLL>();
+            string code = "29" + Tag;
+            var fl = ((List<Tb_Spfl>)sp.Get_Spfl().Data).First();
+            var vo = new Tb_Shopsp_Add_Temp_1 { barcode = code, bm = "T" + Tag, mc = "测试饼干" + Tag, zjm = "CSBG", id_spfl = fl.id, dw = "袋", dj_ls = 8.8m, dj_jh = 5.5m, flag_czfs = 0, flag_state = 1, flag_type = 1 };
+            Ok(sp.AddShopsp(vo, new List<Tb_Shopsp_DBZ>(), null, null, new List<Tb_Sp_BarcodeList>()));
+            var item = ((List<Tb_ShopSPList>)sp.GetItemList(new Hashtable { { "barcode", code } }).Data).Single();
+            Assert.Equal(fl.mc, item.spfl_name);
+
+            var again = sp.AddShopsp(vo, new List<Tb_Shopsp_DBZ>(), null, null, new List<Tb_Sp_BarcodeList>());
+            Assert.False(again.Success);
+            Assert.Equal("条码[" + code + "]已存在", again.Message[0]);
+
+            vo.id = item.id;
+            vo.mc += "改";
+            Ok(sp.ModifyShopsp(vo, new List<Tb_Shopsp_DBZ>(), null, null, new List<Tb_Sp_BarcodeList>()));
+            Assert.Equal(vo.mc, Goods(code).mc);
+
+            Ok(sp.DeleteShopsp(new Tb_Shopsp { id = item.id, id_kcsp = item.id_kcsp, flag_delete = 1 }));
+            Assert.Empty((List<Tb_ShopSPList>)sp.GetItemList(new Hashtable { { "barcode", code } }).Data);
+        }
+
+        [Fact]
+        public void Bulk_add_saves_the_rows_with_a_barcode()
+        {
+            var rows = new SortableBindingList<Tb_ShopSPAddMult>
+            {
+                new Tb_ShopSPAddMult { barcode = "28" + Tag, bm = "M" + Tag, mc = "批量商品" + Tag, dw = "个", dj_ls = 3m, dj_jh = 2m, flag_czfs = "0", spfl_name = "饮料" },
+                new Tb_ShopSPAddMult { barcode = "", mc = "无条码", flag_czfs = "0" },
+            };
+            Ok(Bll<ITb_ShopspBLL>().MultAddShopsp(new Hashtable { { "shopspList", rows } }));
+            Assert.Equal("批量商品" + Tag, Goods("28" + Tag).mc);
+        }
+
+        [Fact]
+        public void Units_and_categories_are_kept_on_the_server()
+        {
+            var dw = Bll<ITb_ShopSpDwBLL>();
+            Ok(dw.Save_dw(new Tb_Spdw { id = Guid.NewGuid().ToString(), dw = "单" + Tag }));
+            var unit = ((List<tb_dw>)dw.Get_dw().Data).Single(t => t.dw == "单" + Tag);
+            Ok(dw.Delete_dw(new Tb_Spdw { id = unit.id }));
+            Assert.DoesNotContain((List<tb_dw>)dw.Get_dw().Data, t => t.dw == "单" + Tag);
+            var used = dw.Delete_dw(new Tb_Spdw { id = ((List<tb_dw>)dw.Get_dw().Data).Single(t => t.dw == "袋").id });
+            Assert.Equal("单位[袋]已被商品引用,不能删除", used.Message[0]);
+
+            var fl = Bll<ITb_SpFLBLL>();
+            Ok(fl.SaveData(new List<Tb_Spfl> { new Tb_Spfl { mc = "类" + Tag, bm = "99", id_father = "0" } }));
+            var added = fl.GetModel("类" + Tag);
+            Assert.Equal("/" + added.id, added.path);
+            Ok(fl.DeleteData(added));
+            Assert.Null(fl.GetModel("类" + Tag));
+            Assert.Equal("分类[食品]已被商品引用,不能删除", fl.DeleteData(fl.GetModel("食品")).Message[0]);
+        }
+
+        [Fact]
+        public void Supplier_is_added_edited_and_deleted()
+        {
+            var gys = Bll<ITb_GysBLL>();
+            var fl = JsonConvert.DeserializeObject<List<TbGysflVo>>(gys.GetFlList(null).Data.ToString());
+            var model = new TbGysDto { mc = "供应商" + Tag, zjm = "GYS", id_gysfl = fl[0].id, id_shop = "0", flag_state = 1, lxr = "王" };
+            var added = gys.Add(model);
+            Ok(added);
+            model.id = JsonConvert.DeserializeObject<TbGysDto>(added.Data.ToString()).id;
+            model.tel = "020-1";
+            Ok(gys.Edit(model));
+            Assert.Equal("020-1", ((TbGysDto)gys.GetItem(model.id).Data).tel);
+            Ok(gys.Delete(model));
+            Assert.Null(gys.GetItem(model.id).Data);
+        }
+
+        /// <summary>一张采购/申请类单据的表头与一行明细</summary>
+        static Hashtable Sheet<T>(string dh, Tb_Shopsp sp, decimal sl, string id_gys = "") where T : new()
+        {
+            var line = new T();
+            foreach (var (name, value) in new (string, object)[] { ("barcode", sp.barcode), ("id_sp", sp.id), ("id_shopsp", sp.id), ("id_kcsp", sp.id_kcsp), ("sl", sl), ("dj", 4m), ("je", sl * 4m) })
+                typeof(T).GetProperty(name).SetValue(line, value);
+            return new Hashtable
+            {
+                { "dh", dh }, { "id_gys", id_gys }, { "id_jbr", Global.LoginInfo.id_user }, { "id_shop", Global.LoginInfo.id_shop }, { "rq", DateTime.Now },
+                { "remark", "测试" + Tag }, { "je_sf", 0m }, { "shopspList", new SortableBindingList<T> { line } },
+            };
+        }
+
+        static Hashtable Range(string keyword = "") => new Hashtable
+        {
+            { "start_time", DateTime.Today.ToString("yyyy-MM-dd") + " 00:00:00" }, { "start_time_end", DateTime.Today.ToString("yyyy-MM-dd") + " 23:59:59" },
+            { "s_flag_sh", "" }, { "flag_sh", "" }, { "keyword", keyword }, { "rq_b", DateTime.Today.ToString("yyyy-MM-dd") + " 00:00:00" },
+            { "rq_e", DateTime.Today.ToString("yyyy-MM-dd") + " 23:59:59" }, { "dh", keyword },
+        };
+
+        [Fact]
+        public void Purchase_order_receipt_and_return_move_the_bills_and_the_stock()
+        {
+            var sp = Goods("6901234567894");
+            string gys = Supplier();
+            var order = Bll<ITd_CgOrderBll>();
+            string dh = order.CreateDH().Data.ToString();
+            Ok(order.Add(Sheet<Td_CgOrderBody>(dh, sp, 10m, gys)));
+            var head = ((List<Td_CgOrderHead>)order.GetHead(Range(dh)).Data).Single();
+            Assert.Equal(40m, head.je_mxtotal);
+            Assert.Single(((Td_CgOrderModel)order.GetBody(new Hashtable { { "id", head.id } }).Data).body);
+            Ok(order.Verify(new Hashtable { { "id", head.id } }));
+            Assert.Equal("单据已审核,不能修改", order.Modify(new Hashtable(Sheet<Td_CgOrderBody>(dh, sp, 5m, gys)) { { "id", head.id } }).Message[0]);
+
+            var cg = Bll<ITd_CgBLL>();
+            Assert.Equal("请选择供应商", cg.Add(Sheet<Td_CgBody>("", sp, 6m)).Message[0]);
+            decimal before = Stock(sp);
+            var receipt = new Hashtable(Sheet<Td_CgBody>("", sp, 6m, gys)) { { "id_bill_origin", head.id }, { "dh_origin", dh } };
+            Ok(cg.Add(receipt));
+            Assert.Equal(before + 6m, Stock(sp));
+            var received = ((List<Td_CgHead>)cg.GetHead(Range()).Data).First(t => t.id_bill_origin == head.id);
+            Ok(cg.Verify(new Hashtable { { "id", received.id } }));
+
+            var th = Bll<ITd_CgReturnBLL>();
+            Ok(th.Add(Sheet<Td_CgReturnBody>(th.CreateDH().Data.ToString(), sp, 2m, gys)));
+            Assert.Equal(before + 4m, Stock(sp));
+            var back = ((List<Td_CgReturnHead>)th.GetHead(Range()).Data).First(t => t.bz == "测试" + Tag);
+            Ok(th.Verify(new Hashtable { { "id", back.id } }));
+            Ok(cg.Invalid(new Hashtable { { "id", back.id } }));
+            Assert.Equal(before + 6m, Stock(sp));
+        }
+
+        [Fact]
+        public void Stock_request_is_saved_audited_and_copied()
+        {
+            var bh = Bll<ITd_PsBhSqBLL>();
+            string dh = bh.CreateDH().Data.ToString();
+            Ok(bh.Add(Sheet<Td_BhSqBody>(dh, Goods("6901234567895"), 3m)));
+            var head = ((List<Td_BhSqHead>)bh.GetHead(Range(dh)).Data).Single();
+            Assert.Single(((Td_BhSqModel)bh.GetBody(new Hashtable { { "id", head.id } }).Data).Pssq2List);
+            Ok(bh.Verify(new Hashtable { { "id", head.id } }));
+            Assert.Equal("单据已审核,不能删除", bh.Delete(new Hashtable { { "id", head.id } }).Message[0]);
+            Ok(bh.Copy(new Hashtable { { "id", head.id } }));
+            Ok(bh.Invalid(new Hashtable { { "id", head.id } }));
+        }
+
+        [Fact]
+        public void Price_adjustment_sets_the_new_prices_of_the_shop()
+        {
+            var tj = Bll<ITd_SpTjBLL>();
+            var sp = Goods("6901234567896");
+            var line = new Td_SpTj_Body { xh = "1", barcode = sp.barcode, id_sp = sp.id, id_shopsp = sp.id, dj_ls = sp.dj_ls, new_dj_ls = sp.dj_ls + 1m, dj_hy = sp.dj_hy, new_dj_hy = sp.dj_hy };
+            var ht = new Hashtable { { "dh", tj.CreateDH().Data.ToString() }, { "flag_tjlx", "1" }, { "auto_updatedwdj", "0" }, { "flag_rqxs", "0" }, { "rq_xs", "" }, { "remark", "" }, { "shopspList", new SortableBindingList<Td_SpTj_Body> { line } } };
+            Assert.Equal("请选择门店", tj.AddForWsc(ht).Message[0]);
+            ht["id_shops"] = Global.LoginInfo.id_shop;
+            var saved = tj.AddForWsc(ht);
+            Ok(saved);
+            Bll<IDataSyncBLL>().Get(null, null, "tb_shopsp");
+            Assert.Equal(line.new_dj_ls, Goods(sp.barcode).dj_ls);
+            Assert.Contains((List<Td_SpTj_Head>)tj.GetHead(Range(ht["dh"].ToString())).Data, t => t.dh == ht["dh"].ToString());
+            var sheet = (Td_SpTjOneSheet)tj.GetBodyForWsc(new Hashtable { { "id", JsonConvert.DeserializeObject<SheetOperModel>(saved.Data.ToString()).id } }).Data;
+            Assert.Equal(sp.dj_ls, sheet.body.Single().dj_ls_old);
+        }
+
+        [Fact]
+        public void Sales_order_needs_a_customer_and_is_audited_and_voided()
+        {
+            var xs = Bll<ITd_XsBLL>();
+            var sp = Goods("6901234567893");
+            var line = new Td_XsBody { barcode = sp.barcode, id_sp = sp.id, id_shopsp = sp.id, sl = 2m, dj = sp.dj_ls, je = 2m * sp.dj_ls };
+            var ht = new Hashtable
+            {
+                { "id_jbr", Global.LoginInfo.id_user }, { "id_kh", "" }, { "pay_type", "现金" }, { "sh_id_shop", Global.LoginInfo.id_shop }, { "rq", DateTime.Now },
+                { "remark", "销售" + Tag }, { "shopspList", new SortableBindingList<Td_XsBody> { line } },
+            };
+            Assert.Equal("请选择客户", xs.Add(ht).Message[0]);
+            ht["id_kh"] = ((IEnumerable<Tb_KH>)Bll<ITb_KHBLL>().GetList(null).Data).First().id;
+            Ok(xs.Add(ht));
+            var head = ((List<Td_XsHead>)xs.GetHead(Range("销售" + Tag)).Data).Single();
+            Assert.Equal(2m * sp.dj_ls, head.je_mxtotal);
+            Assert.Single((List<Td_XsBody>)xs.GetBody(new Hashtable { { "id", head.id } }).Data);
+            Ok(xs.Verify(new Hashtable { { "id", head.id } }));
+            Assert.Equal("单据已审核,不能修改", xs.Modify(new Hashtable(ht) { { "id", head.id } }).Message[0]);
+            Ok(xs.Invalid(new Hashtable { { "id", head.id } }));
+        }
+
+        [Fact]
+        public void Print_templates_are_listed_and_downloaded()
+        {
+            var pub = Bll<IpubSyncServBLL>();
+            var list = JsonConvert.DeserializeObject<List<PrintTemplate>>(pub.GetPrintTemplate(2).Data.ToString());
+            string file = Path.Combine(Path.GetTempPath(), "erp-template-" + Tag + ".rdlx");
+            Assert.True(pub.DownPaintTemplate(list.First(), file));
+            Assert.Contains("采购收货单", File.ReadAllText(file));
+        }
+
+        [Fact]
+        public void Item_feed_on_port_5980_serves_the_local_items()
+        {
+            Bll<IHttpBLL>().HttpListener("127.0.0.1");
+            using (var web = new WebClient())
+            {
+                Assert.Contains("6901234567892", web.DownloadString("http://127.0.0.1:5980/?type=1"));
+                Assert.Equal("Request Error", web.DownloadString("http://127.0.0.1:5980/?type=2"));
+            }
+        }
+    }
+}
