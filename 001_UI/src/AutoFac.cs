@@ -1,3 +1,4 @@
+using Autofac;
 using System;
 using System.Linq;
 using System.Reflection;

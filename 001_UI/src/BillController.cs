@@ -8,12 +8,12 @@ using Model;
 using System.Security.Policy;
 using BLL;
 using IBLL;
-using Model.Enums;
+using static Model.Enums;
 using Utility;
 
 namespace UI
 {
-    public class BillController : ParamController
+    public partial class BillController : ParamController
     {
         public static string id = Guid.NewGuid().ToString();
         public static string dh = new BLL.Td_Pos_1BLL().BuildBillDhNumber;

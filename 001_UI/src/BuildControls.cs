@@ -1,6 +1,6 @@
 using BLL;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -481,7 +481,7 @@ namespace UI
             var ress = new GrantBLL().IsGrant(BmFunction.商品调减);
             if (!ress.Success && ress.Level == ErrorLevel.错误)
             {
-                using (var f = new FrmAuthority(BmFunction.商品调减))
+                using (var f = new FrmGrant(BmFunction.商品调减))
                 {
                     var res2 = f.ShowDialog();
                     if (res2 != DialogResult.OK)
@@ -520,7 +520,7 @@ namespace UI
             var ress = new GrantBLL().IsGrant(BmFunction.删除商品);
             if (!ress.Success && ress.Level == ErrorLevel.错误)
             {
-                using (var f = new FrmAuthority(BmFunction.删除商品))
+                using (var f = new FrmGrant(BmFunction.删除商品))
                 {
                     var res2 = f.ShowDialog();
                     if (res2 != DialogResult.OK)
@@ -534,7 +534,7 @@ namespace UI
 
             // The confirmation shows the item name and returns a result after 5 seconds. Only OK
             // removes the item.
-            var res = new Utility.MessagePrompt(msg: "确定要从购物车移除该商品吗？", show_x: false, isSystem: false, buttonconfirm: "确定", buttoncancel: "再想想", timeout: 5, text3: line.mc).ShowDialog(_FrmSelf);
+            var res = new Utility.MessagePrompt(message: "确定要从购物车移除该商品吗？", confirm: "确定", cancel: "再想想", stay_seconds: 5, custom_str: line.mc).ShowDialog(_FrmSelf);
             if (res == DialogResult.OK)
             {
                 FlowLayoutPanel container = (FlowLayoutPanel)((Label)sender).Parent.Parent;

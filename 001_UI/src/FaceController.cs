@@ -1,5 +1,6 @@
+using ArcFaceSDK;
 using BLL;
-using Model.Enums;
+using static Model.Enums;
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -102,7 +103,7 @@ namespace UI
                         if (String.IsNullOrWhiteSpace(appId) || String.IsNullOrWhiteSpace(Environment.Is64BitProcess ? sdkKey64 : sdkKey32) || String.IsNullOrWhiteSpace(Environment.Is64BitProcess ? activeKey64 : activeKey))
                         {
                             Log.Info($"请在App.config配置文件中先配置APP_ID和SDKKEY{(Environment.Is64BitProcess ? "64" : "32")}、ACTIVEKEY{(Environment.Is64BitProcess ? "64" : "32")}!");
-                            using (var m = new Utility.Messages(msg: $"请完善人脸相关配置", show_x: true, isSystem: false, buttonconfirm: null, buttoncancel: null, timeout: 5, cancelclosed: true))
+                            using (var m = new Utility.Messages(message: $"请完善人脸相关配置", single_button: true))
                             {
                                 m.ShowDialog();
                                 return false;
@@ -115,7 +116,7 @@ namespace UI
                     if (res != (int)ErrorCode.MOK && res != (int)ErrorCode.ASF_RETCODE_ALREADY_ACTIVATED)
                     {
                         Log.Info("激活SDK失败, 错误码: " + res);
-                        using (var m = new Utility.Messages(msg: $"激活SDK失败, 错误码: " + res, show_x: true, isSystem: false, buttonconfirm: null, buttoncancel: null, timeout: 5, cancelclosed: true))
+                        using (var m = new Utility.Messages(message: $"激活SDK失败, 错误码: " + res, single_button: true))
                         {
                             m.ShowDialog();
                             return false;
@@ -128,7 +129,7 @@ namespace UI
                     // depends on the runtime's message language.
                     if (ex.Message.Contains("无法加载 DLL"))
                     {
-                        using (var m = new Utility.Messages(msg: "请将SDK相关DLL放入bin对应的x86或x64下的文件夹中", show_x: true, isSystem: false, buttonconfirm: null, buttoncancel: null, timeout: 5, cancelclosed: true))
+                        using (var m = new Utility.Messages(message: "请将SDK相关DLL放入bin对应的x86或x64下的文件夹中", single_button: true))
                         {
                             m.ShowDialog();
                             return false;
@@ -137,7 +138,7 @@ namespace UI
                     }
                     else
                     {
-                        using (var m = new Utility.Messages(msg: $"激活SDK失败,请先检查依赖环境及SDK的平台、版本是否正确!", show_x: true, isSystem: false, buttonconfirm: null, buttoncancel: null, timeout: 5, cancelclosed: true))
+                        using (var m = new Utility.Messages(message: $"激活SDK失败,请先检查依赖环境及SDK的平台、版本是否正确!", single_button: true))
                         {
                             m.ShowDialog();
                             return false;
@@ -192,7 +193,7 @@ namespace UI
             catch (Exception ex)
             {
                 Log.Info(ex.Message);
-                using (var m = new Utility.Messages(msg: $"程序初始化异常,请在App.config中修改日志配置,根据日志查找原因!", show_x: true, isSystem: false, buttonconfirm: null, buttoncancel: null, timeout: 5, cancelclosed: true))
+                using (var m = new Utility.Messages(message: $"程序初始化异常,请在App.config中修改日志配置,根据日志查找原因!", single_button: true))
                 {
                     m.ShowDialog();
                     return false;

@@ -12,8 +12,6 @@ using System.Drawing.Printing;
 using System.Drawing.Drawing2D;
 using System.IO.Ports;
 using System.Net.Sockets;
-using JalriMex.LabelTool.LBL;
-using AI;
 using Newtonsoft.Json;
 
 namespace UI

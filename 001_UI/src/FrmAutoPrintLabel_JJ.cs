@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using JalriMex.UI;
 
 namespace UI
 {
@@ -28,9 +27,9 @@ namespace UI
         /// </summary>
         decimal sp_sl_old = 1;
         Utility.FrmKeyboardNew frmKeyboard;
-        Form frm1 = JalriMex.UI.MainController.FrmLabelPrint_dtk;
+        Form frm1 = MainController.FrmLabelPrint_dtk;
 
-        JalriMex.UI.FrmInit frm = JalriMex.UI.MainController.FrmLabelBLL;
+        JalriMex.UI.FrmInit frm = MainController.FrmLabelBLL;
         bool first = true;
 
         bool _cb_wz_print = true;

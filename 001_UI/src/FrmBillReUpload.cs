@@ -127,7 +127,7 @@ namespace UI
                         this.progressBarUpload.Maximum = num;
                         this.progressBarUpload.Value = 0;
                         this._isUpload = true;
-                        this.DoWorkAsync<BaseResult>((BaseResult br) =>
+                        this.DoWorkAsync((BaseResult br) =>
                         {
                             // A single bill goes through "unload_api" and several go through
                             // "unload". Both calls pass the picker texts as the range, and the id
@@ -267,7 +267,7 @@ namespace UI
             this.pageline = new Label();
             this.bodyNext = new Label();
             this.bodyPrevious = new Label();
-            this.progressBarUpload = new ProgressBar();
+            this.progressBarUpload = new Utility.ProgressBar();
             this.panelProgress = new Panel();
             this.lblUploadMsg = new Label();
             this.btnCancelUpload = new XLabel();
@@ -577,7 +577,7 @@ namespace UI
 
         private Label bodyPrevious;
 
-        private ProgressBar progressBarUpload;
+        private Utility.ProgressBar progressBarUpload;
 
         private Panel panelProgress;
 

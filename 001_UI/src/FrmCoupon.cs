@@ -167,7 +167,7 @@ namespace UI
                     Messages msg = new Messages("券号不存在", true, false,null,null,5,true);
                     msg.ShowDialog();
                 }
-            }, isLoading: true);
+            }, loading: true);
 
 
         }
@@ -251,7 +251,7 @@ namespace UI
                     _coupons = couponModels.Skip(_pageindex * _pagesize).Take(_pagesize).ToList();
                     Fill();
                 }
-            }, isLoading: false);
+            }, loading: false);
         }
         /// <summary>
         /// Creates _pagesize fixed panels once. Paging only swaps their contents in Fill, so no

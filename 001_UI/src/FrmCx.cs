@@ -3,7 +3,7 @@ namespace UI
     using BLL;
     using log4net;
     using Model;
-    using Model.Enums;
+    using static Model.Enums;
     using System;
     using System.Collections;
     using System.Collections.Generic;

@@ -1,7 +1,7 @@
 using BLL;
 using log4net.Repository.Hierarchy;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -10,6 +10,7 @@ using System.Runtime.InteropServices;
 using Utility;
 using Utility.Controls.Keyboard;
 using Model;
+using static Model.Enums;
 using BLL;
 
 namespace UI

@@ -7,7 +7,7 @@ using UI.Properties;
 using Utility;
 using BLL;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using Utility.Controls.Keyboard;
 
 namespace UI

@@ -8,7 +8,7 @@ using System.Text;
 using System.Windows.Forms;
 using Utility;
 using System.Drawing;
-using Model.Enums;
+using static Model.Enums;
 using UI.Properties;
 using IBLL;
 using MiniExcelLibs.Attributes;
@@ -1757,7 +1757,7 @@ namespace UI
                     string fxksh = "";
                     decimal fxksl = 0;
                     List<Model.Td_Pos_Sk> tlist = new List<Td_Pos_Sk>();
-                    var result = new Td_Pos_SkBLL().Update(tlist, _head, pay, _head.je_ys, ref fxksh, ref fxksl, 0);
+                    var result = new Td_Pos_SkBLL().Update(tlist, _head, pay, _head.je_ys, ref fxksh, ref fxksl, 0, "", "", "", _head.id_hy);
                     StringBuilder sb = new StringBuilder();
                     foreach (var item in _sks)
                     {

@@ -7,7 +7,7 @@ using System.Text;
 using System.Windows.Forms;
 using BLL;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using Utility;
 using Utility.Common;
 using static Utility.PublicUtil;

@@ -8,20 +8,10 @@ using System.Diagnostics;
 using BLL;
 using Utility;
 using Model;
-using Utility.Plus;
-using Model.Enums;
-using EDI.BLL;
-using UI.SellForms;
+using static Model.Enums;
 using System.Web;
 using Newtonsoft.Json;
 using System.ServiceProcess;
-using UI.Plus;
-using DBHelp;
-using AiTableEditor.UI;
-using AiServer;
-using Utility.Ext;
-using AiMetaMac.WebAPI;
-using UI.Abnormal;
 
 namespace UI
 {

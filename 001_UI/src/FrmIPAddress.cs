@@ -999,7 +999,7 @@ namespace UI
                                                     {
                                                         // Every Initialize is paired with a Finalize, both
                                                         // after the tasks and in the catch below.
-                                                        DZCAPI.AclasSDK_Initialize(null);
+                                                        DZCAPI.AclasSDK_Initialize(IntPtr.Zero);
                                                         uint unIP = MakeHostToDWord(ip);
                                                         DZCAPI.TASSDKDeviceInfo sDevInfo = new DZCAPI.TASSDKDeviceInfo();
                                                         if (DZCAPI.AclasSDK_GetDevicesInfo(unIP, 0, 0, ref sDevInfo))

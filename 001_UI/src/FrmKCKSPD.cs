@@ -243,7 +243,7 @@ namespace UI
                     br =>
                     {
                         // A shop with no id sends an empty parameter rather than null.
-                        string par = new { procedure = "p_rep_shopck", parameter = LogonModel.shop.id ?? "" }.SerializeObject();
+                        string par = JsonConvert.SerializeObject(new { procedure = "p_rep_shopck", parameter = LogonModel.shop.id ?? "" });
                         br = _kcBll.ProcedureQuery(par);
                         return br;
                     },
@@ -852,7 +852,7 @@ namespace UI
                 // empty string.
                 Hashtable ht = new Hashtable
                 {
-                    {"shopspList",spList.SerializeObject()},
+                    {"shopspList",JsonConvert.SerializeObject(spList)},
                     {"bz", txt_bz.Text },
                     {"id_ck", cb_ck.SelectedValue ?? "" }
                 };
@@ -1197,7 +1197,7 @@ namespace UI
                 }
                 // Removes the trailing comma left by the loop above.
                 checkStr = checkStr.Substring(0, checkStr.Length - 1);
-                string par = new { procedure = "p_query_spkc", parameter = checkStr + "|||" + id_ck }.SerializeObject();
+                string par = JsonConvert.SerializeObject(new { procedure = "p_query_spkc", parameter = checkStr + "|||" + id_ck });
                 // br now holds the procedure result. A failed query is returned to the caller as a
                 // failed check.
                 br = _kcBll.ProcedureQuery(par);

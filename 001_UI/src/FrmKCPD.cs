@@ -294,7 +294,7 @@ namespace UI
                             var barcodeErrorList = new List<Tb_Shopsp_Query>();
                                 ViewLine(temp);
                             }
-                        }, isLoading: true);
+                        }, loading: true);
                                 
                     }
                 }
@@ -739,7 +739,7 @@ namespace UI
                                         msg.ShowDialog(this);
                                     }
                                 }
-                            }, isLoading: true
+                            }, loading: true
             );
 
                             // The form is reset right after the template lookup is started,
@@ -766,7 +766,7 @@ namespace UI
                             _body = null;
                         }
                     }
-                }, isLoading: true
+                }, loading: true
                 );
             }
             catch (Exception ex)
@@ -841,7 +841,7 @@ namespace UI
                     cb_submit_print.Checked = false;
                 }
 
-            }, isLoading: true
+            }, loading: true
 );
         }
 
@@ -882,7 +882,7 @@ namespace UI
                         }
                     }
 
-                }, isLoading: true
+                }, loading: true
 );
 
             }
@@ -972,7 +972,7 @@ namespace UI
                                 ViewLine(list_sp);
                         }
                         
-                    },isLoading:true);
+                    },loading: true);
                };
                 form.ShowDialog(this);
             }

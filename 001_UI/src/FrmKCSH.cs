@@ -413,7 +413,7 @@ namespace UI
             // leaves the picker empty.
             this.DoWorkAsync(br =>
             {
-                string str = JsonConvert.SerializeObject(new ah<string, string>("p_rep_shopck", LogonModel.shop.id ?? ""));
+                string str = JsonConvert.SerializeObject(new { procedure = "p_rep_shopck", parameter = LogonModel.shop.id ?? "" });
                 br = _kcBll.ProcedureQuery(str);
                 return br;
             }, br =>
@@ -508,7 +508,7 @@ namespace UI
             var local_lableprint = new Ts_LocalBLL().GettUIIni("local_lableprint");
             if (string.IsNullOrEmpty(local_lableprint) || local_lableprint == "0")
             {
-                FrmLabelPrint_dtk _frmLablePrint = MainController.FrmLabelPrint_dtk;
+                Form _frmLablePrint = MainController.FrmLabelPrint_dtk;
                 JalriMex.UI.FrmInit bLL = MainController.FrmLabelBLL;
                 foreach (Tb_Shopsp_Kc item in _list)
                 {
@@ -1442,7 +1442,7 @@ namespace UI
                 }
                 // Drops the trailing comma added after the last id.
                 id_shop = id_shop.Substring(0, id_shop.Length - 1);
-                string str = JsonConvert.SerializeObject(new ah<string, string>("p_query_spkc", id_shop + "|||" + id_ck));
+                string str = JsonConvert.SerializeObject(new { procedure = "p_query_spkc", parameter = id_shop + "|||" + id_ck });
                 br = _kcBll.ProcedureQuery(str);
                 // A "[]" reply means no stock rows exist, and sl_kc is left as it was. Each
                 // returned row is matched to a line by id_kcsp.
@@ -1707,7 +1707,7 @@ namespace UI
             var local_lableprint = new Ts_LocalBLL().GettUIIni("local_lableprint");
             if (string.IsNullOrEmpty(local_lableprint) || local_lableprint == "0")
             {
-                FrmLabelPrint_dtk _frmLablePrint = MainController.FrmLabelPrint_dtk;
+                Form _frmLablePrint = MainController.FrmLabelPrint_dtk;
                 JalriMex.UI.FrmInit bll = MainController.FrmLabelBLL;
                 List<Tb_Shopsp_Print> _listPrint = new List<Tb_Shopsp_Print>();
 
@@ -1769,7 +1769,7 @@ namespace UI
         /// </summary>
         public void printlable_xm(string dh, decimal total_sl, decimal total_je, string bz, string cgshprintlabel_mc)
         {
-            FrmLabelPrint_dtk _frmLablePrint = MainController.FrmLabelPrint_dtk;
+            Form _frmLablePrint = MainController.FrmLabelPrint_dtk;
             JalriMex.UI.FrmInit bll = MainController.FrmLabelBLL;
             List<Tb_Shopsp_Print> _listPrint = new List<Tb_Shopsp_Print>();
 

@@ -1,7 +1,6 @@
 using BLL;
-using JalriMex.CcTool.LED.Client;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

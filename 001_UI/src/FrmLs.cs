@@ -1,10 +1,7 @@
 using BLL;
-using JalriMex.AI;
 using JalriMex.EDI.BLL;
-using GrapeCity.ActiveReports.Diagnostics.Document.Printing;
-using Labelpages;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using Model.Other;
 using Newtonsoft.Json.Linq;
 using System;
@@ -408,7 +405,7 @@ namespace UI
                                 priceFactory.Create().Execute(_member, ref _lines, true);
                             }
                             List<Line> limits = _lines.Skip<Line>(_pageindex * _pagesize).Take<Line>(_pagesize).ToList<Line>();
-                            buildLine.Fill(panel_ticket_area, flpCart, _lines, limits, _pagesize, _pageindex, line: _line, true, true, flag_type: _flag_type);
+                            buildLine.Fill(panel_ticket_area, flpCart, _lines, limits, _pagesize, _pageindex, line: _line, true, true, flagType: _flag_type);
                         }
                     };
                     _frmScale.TransfEventAI += (val, b, msg, log_count, milli_second) =>
@@ -1090,7 +1087,7 @@ namespace UI
                                 // The default image is shown first. The real picture is loaded
                                 // asynchronously and applied only if the tile still shows the same
                                 // product.
-                                downpic(files, model.id, model.id_sp, model.mc, model.flag_czfs);
+                                downpic(files, model.id, model.id_sp, model.mc, (byte)model.flag_czfs);
                             }
                             catch (Exception ee)
                             {
@@ -1443,7 +1440,7 @@ namespace UI
                             {
                                 return new BaseResult() { Success = false, Level = ErrorLevel.cancel };
                             }
-                            var val = searchGoodsBLL.Search(str, base_only_seach_cz, isthis: isthis, ss: autosearch == 1, issaomaqiang: issaomaqiang);
+                            var val = searchGoodsBLL.Search(str, base_only_seach_cz, isthis: isthis, autosearch: autosearch == 1, issaomaqiang: issaomaqiang);
                             if (token.IsCancellationRequested)
                             {
                                 return new BaseResult() { Success = false, Level = ErrorLevel.cancel };
@@ -1557,7 +1554,7 @@ namespace UI
                         // is shown and returned.
                         if (br.Message.FirstOrDefault()?.Contains("未录入此条码") == true || br.Message.FirstOrDefault()?.Contains("未查询") == true || br.Message.FirstOrDefault()?.Contains("不存在") == true)
                         {
-                            using (Utility.Messages ms = new("没有找到匹配的商品，是否要新增商品？", okcancle: true))
+                            using (Utility.Messages ms = new("没有找到匹配的商品，是否要新增商品？", single_button: false))
                             {
                                 if (ms.ShowDialog(this) == DialogResult.OK)
                                 {
@@ -1573,7 +1570,7 @@ namespace UI
                         }
                         else
                         {
-                            using (Messages ms = new(br.Message.FirstOrDefault(), war: true))
+                            using (Messages ms = new(br.Message.FirstOrDefault(), single_button: true))
                             {
                                 ms.ShowDialog();
                             }
@@ -1629,7 +1626,7 @@ namespace UI
                 // In scan-order mode the packing price of the stock item is copied onto the model
                 // before the line is built.
                 List<Tb_Sp_Dabao> lst_dabao = shopspBLL.getSpDabao(model.id_kcsp);
-                if (lst_dabao.Count > 0) model.dj_dabao = lst_dabao.FirstOrDefault()?.dj_dabao;
+                if (lst_dabao.Count > 0) model.dj_dabao = lst_dabao.FirstOrDefault()?.dj_dabao ?? 0;
             }
             
             // Items with taste groups in scan-order mode are built by FrmTaste. Cancelling it adds
@@ -1689,7 +1686,7 @@ namespace UI
                 var zkm = new Tb_Promote_ZkmBLL().GetZkm(model.zkm).FirstOrDefault();
                 if (zkm?.flag_reuse == 0)
                 {
-                    using (Messages mes = new("折扣码" + model.zkm + "已存在购物车,不允许重复使用!", war: true)) { mes.ShowDialog(); }
+                    using (Messages mes = new("折扣码" + model.zkm + "已存在购物车,不允许重复使用!", single_button: true)) { mes.ShowDialog(); }
                     br.Success = false;
                     return br;
                 }
@@ -1752,7 +1749,7 @@ namespace UI
                             // has not been zeroed, so it is checked before the parsed weight.
                             if (_frmScale.lblWeight.Text == "未归零")
                             {
-                                using (Messages ss = new("未归零, 不允许销售!!\n请先清空秤盘, 点归零按钮", war: true)) { ss.ShowDialog(); }
+                                using (Messages ss = new("未归零, 不允许销售!!\n请先清空秤盘, 点归零按钮", single_button: true)) { ss.ShowDialog(); }
                                 br.Success = false;
                                 return br;
                             }
@@ -2472,7 +2469,7 @@ namespace UI
                 }
                 if (sb.Length > 1)
                 {
-                    using Messages frm = new(sb.ToString(), war: true);
+                    using Messages frm = new(sb.ToString(), single_button: true);
                     frm.ShowDialog(this);
                 }
                 if (searchText != null)
@@ -2531,7 +2528,7 @@ namespace UI
                 }
                 if (_member != null)
                 {
-                    using Messages frm1 = new("当前已选择会员,是否切换会员？", okcancle: true);
+                    using Messages frm1 = new("当前已选择会员,是否切换会员？", single_button: false);
                     if (frm1.ShowDialog(this) != DialogResult.OK) return;
                 }
                 Member_Search(keyword);
@@ -2622,7 +2619,7 @@ namespace UI
             {
                 if (_lines.Sum(t => t.je) > max)
                 {
-                    using Messages war = new("超过系统最大值" + string.Format("{0:N}", max), war: true);
+                    using Messages war = new("超过系统最大值" + string.Format("{0:N}", max), single_button: true);
                     war.ShowDialog(this);
                     return false;
                 }
@@ -2640,7 +2637,7 @@ namespace UI
             {
                 if (item.sl < item.sl_minxs)
                 {
-                    using Messages war = new(string.Format("{0} 最低{1}份起", item.mc, item.sl_minxs), war: true);
+                    using Messages war = new(string.Format("{0} 最低{1}份起", item.mc, item.sl_minxs), single_button: true);
                     war.ShowDialog(this);
                     return false;
                 }
@@ -3033,7 +3030,7 @@ namespace UI
                 bool yes = false;
                 for (int i = 0; i < undone.Count(); i++)
                 {
-                    using (Messages war = new(undone[i].msg, war: true))
+                    using (Messages war = new(undone[i].msg, single_button: true))
                     {
                         war.ShowDialog(this);
                     }
@@ -3147,7 +3144,7 @@ namespace UI
                 // refused after the warning, before the scale is shown.
                 if (_sl_digit < 2)
                 {
-                    using Messages war = new("使用称重功能,请到后台设置数量小数位大于2", war: true);
+                    using Messages war = new("使用称重功能,请到后台设置数量小数位大于2", single_button: true);
                     war.ShowDialog();
                     return;    
                 }
@@ -3192,7 +3189,7 @@ namespace UI
 
                 if (sp == null)
                 {
-                    using Messages war = new("未找该商品", war: true);
+                    using Messages war = new("未找该商品", single_button: true);
                     war.ShowDialog();
                     return;
                 }
@@ -3584,7 +3581,7 @@ namespace UI
                                     BaseResult br1 = memberBLL.CheckMember(frm.member.baseinfo);
                                     if (!br1.Success == true)
                                     {
-                                        using Messages ts = new(br1.Message.FirstOrDefault(), war: true);
+                                        using Messages ts = new(br1.Message.FirstOrDefault(), single_button: true);
                                         ts.ShowDialog();
                                         return;
                                     }
@@ -3595,7 +3592,7 @@ namespace UI
                             return;
                         }
                     }
-                    using Messages ms = new(br.Message.FirstOrDefault(), war: true);
+                    using Messages ms = new(br.Message.FirstOrDefault(), single_button: true);
                     ms.ShowDialog();
                 }
                 else if (br.Success == true && br.Data != null)
@@ -3606,7 +3603,7 @@ namespace UI
                     // unchanged.
                     if (!br1.Success == true)
                     {
-                        using Messages ts = new(br1.Message.FirstOrDefault(), war: true);
+                        using Messages ts = new(br1.Message.FirstOrDefault(), single_button: true);
                         ts.ShowDialog();
                         return;
                     }
@@ -3616,13 +3613,13 @@ namespace UI
                 }
                 else if (br.Success == false && br.Message.Count() > 0)
                 {
-                    using Messages ms = new(br.Message.FirstOrDefault(), war: true);
+                    using Messages ms = new(br.Message.FirstOrDefault(), single_button: true);
                     ms.ShowDialog(this);
                     return;
                 }
                 else
                 {
-                    using Messages ms = new("会员手机号不存在，请检查!", war: true);
+                    using Messages ms = new("会员手机号不存在，请检查!", single_button: true);
                     ms.ShowDialog(this);
                 }
             }, true, 5,null,true);

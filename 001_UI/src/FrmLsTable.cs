@@ -1,6 +1,6 @@
 using BLL;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using Model.Other;
 using System;
 using System.Collections.Generic;
@@ -8,7 +8,6 @@ using System.Text;
 using System.Windows.Forms;
 using Utility;
 using AForge.Video.DirectShow;
-using Model.Constant;
 using System.Linq;
 using System.IO;
 using System.Drawing;
@@ -1812,7 +1811,7 @@ namespace UI
                 // A null sl_minxs makes the comparison false, so the line passes.
                 if (item.sl < item.sl_minxs)
                 {
-                    using (Messages ms = new Messages(string.Format("{0} 最低{1}份起", item.mc, item.sl_minxs ?? 0), true, false, null, null, 5, true))
+                    using (Messages ms = new Messages(string.Format("{0} 最低{1}份起", item.mc, item.sl_minxs), true, false, null, null, 5, true))
                     {
                         ms.ShowDialog(this);
                         return false;

@@ -14,7 +14,7 @@ using BLL;
 using Utility;
 using UI.Properties;
 using Utility.Common;
-using Model.Enums;
+using static Model.Enums;
 
 namespace UI
 {
@@ -858,7 +858,7 @@ namespace UI
         {
             // Nothing is saved on close unless a layout was loaded or recorded earlier and a user
             // change set isupdatelayout.
-            if (_reportColDetails == null || _reportColDetails.Count() <= 0)
+            if (this._reportColDetails == null || this._reportColDetails.Count() <= 0)
             {
                 return;
             }

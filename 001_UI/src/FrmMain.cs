@@ -1,6 +1,6 @@
 using BLL;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using Model.Other;
 using System;
 using System.Collections;
@@ -1837,7 +1837,7 @@ namespace UI
                 FrmOrderList FrmOrderList = con as FrmOrderList;
                 if (FrmOrderList != null)
                 {
-                    FrmOrderList.BindData(isCheck: true);
+                    FrmOrderList.BindData(ischeckserver: true);
                     return;
                 }
             }

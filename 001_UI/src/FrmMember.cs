@@ -1,6 +1,6 @@
 using BLL;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -8,7 +8,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using UI.FormStock_new;
 using Utility;
 
 namespace UI
@@ -769,7 +768,7 @@ namespace UI
                 }
                 #region 1.0.10 会员等级特权
 
-                ad<int> status = new ad<int>(0);
+                var status = new { flag_delete = 0 };
 
                 var lstHyfl = new Tb_HyflBLL().GetList(status);
 
@@ -826,8 +825,8 @@ namespace UI
                 // Points are rounded to 2 decimals. With no points data the label becomes null.
                 jf.Text = member.jf?.jf_qm.Digit(2).ToString();    //积分显示为保留两位小数
                 lbl_ck.Text = (member.timescard == null ? "0" : member.timescard.Count.ToString());
-                memberZc.Text = "{0}".F(member.je?.je_qm.Digit(_je_digit));
-                memberZs.Text = "{0}".F(member.je?.je_qm_zs.Digit(_je_digit));
+                memberZc.Text = string.Format("{0}", member.je?.je_qm.Digit(_je_digit));
+                memberZs.Text = string.Format("{0}", member.je?.je_qm_zs.Digit(_je_digit));
                 fpl_member_zs.Visible = true;
                 hysr();
             }

@@ -1,6 +1,6 @@
 using BLL;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -831,9 +831,9 @@ namespace UI
             #endregion
 
             var parameter = new Hashtable();
-            parameter.Add("data", list_TimeCard_CardConsume.SerializeObject());
+            parameter.Add("data", JsonConvert.SerializeObject(list_TimeCard_CardConsume));
 
-            this.DoWorkAsync<BaseResult, BaseResult>(br =>
+            this.DoWorkAsync(br =>
             {
                 var id_shop = new Ts_LocalBLL().Get().FirstOrDefault(t => t.bm == "id_shop")?.value;
 
@@ -1141,7 +1141,7 @@ namespace UI
             {
                 if (frm.ShowDialog(this) == DialogResult.OK)
                 {
-                    this.DoWorkAsync<BaseResult, BaseResult>(br =>
+                    this.DoWorkAsync(br =>
                     {
                         br = new MemberBLL().GetMemberByPhone(this._member.baseinfo.phone, "");
                         return br;
@@ -1347,7 +1347,7 @@ namespace UI
             {
                 if (frm.ShowDialog(this) == DialogResult.OK)
                 {
-                    this.DoWorkAsync<BaseResult, BaseResult>(br =>
+                    this.DoWorkAsync(br =>
                     {
                         br = new MemberBLL().GetMemberByPhone("", _member.baseinfo.id);
                         return br;

@@ -162,7 +162,7 @@ namespace UI
                 Text = "条码",
                 TextAlign = System.Drawing.ContentAlignment.MiddleCenter,
             };
-            Label cell2 = new Label
+            Label headcell2 = new Label
             {
                 Margin = new Padding(0),
                 BackColor = Color.Transparent,
@@ -172,7 +172,7 @@ namespace UI
                 Text = "品名",
                 TextAlign = System.Drawing.ContentAlignment.MiddleLeft,
             };
-            Label cell3 = new Label
+            Label headcell3 = new Label
             {
                 Margin = new Padding(0),
                 BackColor = Color.Transparent,
@@ -192,7 +192,7 @@ namespace UI
                 Text = "规格",
                 TextAlign = System.Drawing.ContentAlignment.MiddleCenter,
             };
-            Label cell6 = new Label
+            Label headcell6 = new Label
             {
                 Margin = new Padding(0),
                 BackColor = Color.Transparent,
@@ -202,7 +202,7 @@ namespace UI
                 Text = "零售价",
                 TextAlign = System.Drawing.ContentAlignment.MiddleCenter,
             };
-            Label cell7 = new Label
+            Label headcell7 = new Label
             {
                 Margin = new Padding(0),
                 BackColor = Color.Transparent,
@@ -229,11 +229,11 @@ namespace UI
                 BackColor = Color.FromArgb(215, 215, 215)
             };
             rowhead.Controls.Add(cellhead);
-            rowhead.Controls.Add(cell2);
-            rowhead.Controls.Add(cell3);
+            rowhead.Controls.Add(headcell2);
+            rowhead.Controls.Add(headcell3);
             rowhead.Controls.Add(cell4);
-            rowhead.Controls.Add(cell6);
-            rowhead.Controls.Add(cell7);
+            rowhead.Controls.Add(headcell6);
+            rowhead.Controls.Add(headcell7);
             rowhead.Controls.Add(cell8);
             rowhead.Controls.Add(line);
 

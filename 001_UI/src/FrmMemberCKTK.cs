@@ -109,7 +109,7 @@ namespace UI {
                      return s;
                  },
                  s => {
-                 }, isShadeForm: true
+                 }
           );
         }
 
@@ -650,7 +650,7 @@ namespace UI {
                              this.DialogResult = DialogResult.OK;
                              Close();
                          }
-                     }, isShadeForm: true
+                     }
               );
         }
 

@@ -1072,7 +1072,7 @@ namespace UI
         /// <param name="e"></param>
         private void btn_clear_Click(object sender, EventArgs e)
         {
-            using (Messages msg = new Messages("是否清空当前数据？", false, confrim_button_txt: "确定", cancel_button_txt: "取消"))
+            using (Messages msg = new Messages("是否清空当前数据？", false, confirm: "确定", cancel: "取消"))
             {
                 if (msg.ShowDialog(this) != DialogResult.OK)
                 {
@@ -1100,7 +1100,7 @@ namespace UI
             {
                 return;
             }
-            using (Messages msg = new Messages("是否确认进行积分兑换？", false, confrim_button_txt: "确定", cancel_button_txt: "取消"))
+            using (Messages msg = new Messages("是否确认进行积分兑换？", false, confirm: "确定", cancel: "取消"))
             {
                 if (msg.ShowDialog(this) != DialogResult.OK)
                 {
@@ -1150,7 +1150,7 @@ namespace UI
             }
 
             // 当需要补差额时,弹窗支付
-            using (FrmPaymentNew frm = new FrmPaymentNew(head, _member, null, zje.Digit(_je_digit), isIntegralConvert: true))
+            using (FrmPaymentNew frm = new FrmPaymentNew(head, _member, null, zje.Digit(_je_digit), true))
             {
                 // Saving only happens when the payment dialog reports the receipts. Closing it
                 // without paying saves nothing.
@@ -1327,7 +1327,7 @@ namespace UI
                 // quantities.
                 if (br.Success)
                 {
-                    using (Messages msg = new Messages("兑换成功", false, confrim_button_txt: "确定", cancel_button_txt: "继续兑换"))
+                    using (Messages msg = new Messages("兑换成功", false, confirm: "确定", cancel: "继续兑换"))
                     {
                         if (msg.ShowDialog(this) == DialogResult.OK)
                         {

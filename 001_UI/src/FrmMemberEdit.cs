@@ -1,13 +1,12 @@
 using BLL;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using UI.Common;
 using Utility;
 using Utility.Common;
 
@@ -115,7 +114,7 @@ namespace UI
             id_shop_create = member.baseinfo.id_shop_create;
             id_shop = member.baseinfo.id_shop;
 
-            EQ<int> e = new EQ<int>(0);
+            var e = new { flag_delete = 0 };
 
 
             _member = member;
@@ -440,7 +439,7 @@ namespace UI
                 {
                     if (id_hyfl != hyfl_id)
                     {
-                        var item = new Tb_HyflBLL().GetItem(new EQ<string>(hyfl_id));
+                        var item = new Tb_HyflBLL().GetItem(new { id = hyfl_id });
                         if (item != null)
                         {
                             using (Messages mes = new Messages("请选择等级为" + item.mc, false))

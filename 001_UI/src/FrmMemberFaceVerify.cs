@@ -1,3 +1,4 @@
+using ArcFaceSDK;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,3 +1,4 @@
+using ArcFaceSDK;
 using AForge.Video;
 using AForge.Video.DirectShow;
 using System;
@@ -338,7 +339,7 @@ namespace UI
                                             // and the form is not closed here.
                                             if (frm == null)
                                             {
-                                                using (UI.Utility.Messages m = new UI.Utility.Messages("未找到匹配的会员信息!", true))
+                                                using (Utility.Messages m = new Utility.Messages("未找到匹配的会员信息!", true))
                                                 {
                                                     m.ShowDialog();
                                                 }
@@ -433,7 +434,7 @@ namespace UI
                 if (FaceController.filterInfoCollection.Count == 0)
                 {
                     Log.Info("未检测到摄像头，请确保已安装摄像头或驱动!");
-                    using (UI.Utility.Messages m = new UI.Utility.Messages("未检测到摄像头，请确保已安装摄像头或驱动!", true))
+                    using (Utility.Messages m = new Utility.Messages("未检测到摄像头，请确保已安装摄像头或驱动!", true))
                     {
                         m.ShowDialog(this);
                         // Close is called while the message box is still being disposed; after
@@ -453,7 +454,7 @@ namespace UI
                 if (string.IsNullOrEmpty(cameraname))
                 {
                     Log.Info("请先设置摄像头");
-                    using (UI.Utility.Messages m = new UI.Utility.Messages("请先设置摄像头", true))
+                    using (Utility.Messages m = new Utility.Messages("请先设置摄像头", true))
                     {
                         m.ShowDialog(this);
                         return false;
@@ -471,7 +472,7 @@ namespace UI
                 if (tVideoDevice == -1)
                 {
                     Log.Info("未找到配置的摄像头");
-                    using (UI.Utility.Messages m = new Utility.Messages("未找到配置的摄像头", true))
+                    using (Utility.Messages m = new Utility.Messages("未找到配置的摄像头", true))
                     {
                         m.ShowDialog();
                         return false;

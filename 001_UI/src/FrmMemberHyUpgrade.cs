@@ -1,7 +1,7 @@
 using BLL;
 using log4net;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -65,7 +65,7 @@ namespace UI
             };
 
             _list = new Tb_PayBLL().Get();
-            this.label1.Text = Utility.ParamController._money_symbol;
+            this.label1.Text = ParamController._money_symbol;
         }
 
         /// <summary>

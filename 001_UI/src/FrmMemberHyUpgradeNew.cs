@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using Model;
 using Utility;
 using BLL;
-using Model.Enums;
+using static Model.Enums;
 using System.Linq;
 using System.Threading.Tasks;
 using Utility;

@@ -2,7 +2,7 @@ namespace UI
 {
     using BLL;
     using Model;
-    using Model.Enums;
+    using static Model.Enums;
     using System;
     using System.Collections;
     using System.Collections.Generic;
@@ -538,7 +538,7 @@ namespace UI
 
                                     this._member = model;
                                     this.notdetail.Visible = false;
-                                    var _parm=new ad<int>(0);
+                                    var _parm=new { flag_delete = 0 };
                                     // The member gets the paid-level icon when its level id
                                     // matches a level with flag_jezf equal to 1.
                                     var hylist =  new Tb_HyflBLL().GetList(_parm).Where(a => a.flag_jezf == 1 && _member.baseinfo.id_hyfl==a.id).Any();
@@ -600,7 +600,7 @@ namespace UI
                                                // image unchanged.
                                                if (hyFeature.pic_path!=null && hyFeature.pic_path!="")
                                                {
-                                                   this._hypic = hyFeature.pic_path.ConvertBitmap();
+                                                   this._hypic = StreamUtil.ConvertBitmap(hyFeature.pic_path);
                                                    this.hyPic.BackgroundImage=this._hypic;
 
                                                }
@@ -614,7 +614,7 @@ namespace UI
 
 
                                     //查询寄存列表
-                                    DoWorkAsync(
+                                    this.DoWorkAsync(
                                     (br1) =>
                                     {
                                         br1 = this.Td_Ls_Jc_2BLL.GetLsjcZb(this._member.baseinfo.id);

@@ -1,3 +1,4 @@
+using ArcFaceSDK;
 using AForge.Video;
 using AForge.Video.DirectShow;
 using BLL;

@@ -62,7 +62,7 @@ namespace UI
         private void FrmFunctionCptj_Load(object sender, System.EventArgs e)
         {
             Buildspfl(_listmember);
-            flowLayoutPanel1.InitializePanelScroll();
+            Utility.Common.PanelScrollHelper.InitializePanelScroll(flowLayoutPanel1);
         }
 
         private void Buildspfl(List<Baseinfo> list)

@@ -98,7 +98,7 @@ namespace UI
                 // Passing cb_fl as the sender opens the grid on the subcategory view. This
                 // overrides the designer, which starts with cb_sp checked.
                 this.cb_sp_Click(cb_fl, null);
-            }, isshowmask: true);
+            }, isShowMask: true);
 
         }
 
@@ -363,7 +363,7 @@ namespace UI
         {
             // Printing goes ahead only when the dialog returns OK. Any other result returns
             // without printing.
-            using (var dialog = new Messages("确定打印商品销售报表?", false, false, "是", "否", width: 5))
+            using (var dialog = new Messages("确定打印商品销售报表?", false, false, "是", "否", 5))
             {
                 if (dialog.ShowDialog(this) != DialogResult.OK)
                 {

@@ -61,7 +61,7 @@ namespace UI
             btn_item_gonggao.Controls.Add(gonggaoCount);
 
             //list
-            this.DoWorkAsync<BaseResult>(br =>
+            this.DoWorkAsync(br =>
             {
                 br = notificationbll.GetNotification("0");
                 return br;

@@ -1,6 +1,6 @@
 using BLL;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -422,12 +422,12 @@ namespace UI
 			// height of 572 that gives 572 / 55 - 2 = 8 detail rows.
 			_bodysize = body.Height / cellHeight - 2;
 			// Column widths are fractions of body width. For 693 px: 346, 69, 138 and 138.
-			ai<string, string, int>[] columns = new ai<string, string, int>[4]
+			var columns = new[]
 			{
-				new ai<string, string, int>(LangUtil.GetLanguageText("商品"), "body01", width / 2),
-				new ai<string, string, int>(LangUtil.GetLanguageText("数量"), "body02", width / 10),
-				new ai<string, string, int>(LangUtil.GetLanguageText("单价"), "body04", width / 5),
-				new ai<string, string, int>(LangUtil.GetLanguageText("小计"), "body03", width / 5)
+				new { key = LangUtil.GetLanguageText("商品"), val = "body01", width = width / 2 },
+				new { key = LangUtil.GetLanguageText("数量"), val = "body02", width = width / 10 },
+				new { key = LangUtil.GetLanguageText("单价"), val = "body04", width = width / 5 },
+				new { key = LangUtil.GetLanguageText("小计"), val = "body03", width = width / 5 }
 			};
 			FlowLayoutPanel headerPanel = new FlowLayoutPanel
 			{
@@ -436,7 +436,7 @@ namespace UI
 				Location = new Point(0, 1),
 				Size = new Size(width, panelHeight)
 			};
-			foreach (ai<string, string, int> column in columns)
+			foreach (var column in columns)
 			{
 				Label headerLabel = new Label
 				{
@@ -469,7 +469,7 @@ namespace UI
 					Size = new Size(body.Width, panelHeight),
 					Visible = false
 				};
-				foreach (ai<string, string, int> column in columns)
+				foreach (var column in columns)
 				{
 					Label cellLabel = new Label
 					{
@@ -493,7 +493,7 @@ namespace UI
 				}
 				// A second line of labels, named with "bz", sits under each cell. FillBody shows
 				// it only when the first one has text.
-				foreach (ai<string, string, int> column in columns)
+				foreach (var column in columns)
 				{
 					Label bzLabel = new Label
 					{
@@ -527,7 +527,7 @@ namespace UI
 				Location = new Point(0, 1),
 				Size = new Size(width, panelHeight)
 			};
-			foreach (ai<string, string, int> column in columns)
+			foreach (var column in columns)
 			{
 				Label footerLabel = new Label
 				{
@@ -661,13 +661,13 @@ namespace UI
 			}
 			else if (!baseResult.Success)
 			{
-				new Messages(baseResult.Message.FirstOrDefault(), isCancel: false).ShowDialog();
+				new Messages(baseResult.Message.FirstOrDefault(), single_button: true).ShowDialog();
 				return;
 			}
 			Td_Ls_Gd_1 order = (sender as Control).Tag as Td_Ls_Gd_1;
 			if (order != null)
 			{
-				using (Messages messages = new Messages("删除挂单后不能找回，确定要删除吗？", isCancel: false, stay: false, "确定", "取消", 5, hasTips: true))
+				using (Messages messages = new Messages("删除挂单后不能找回，确定要删除吗？", false, false, "确定", "取消", 5))
 				{
 					if (messages.ShowDialog(this) == DialogResult.OK)
 					{
@@ -677,7 +677,7 @@ namespace UI
 						foreach (Td_Ls_Gd_2 item in details)
 						{
 							Line line = lines.FirstOrDefault((Line t) => t.id == item.id);
-							Tb_Shopsp shopsp = new Tb_ShopspBLL().GetItem(new k<string>(item.id_shopsp));
+							Tb_Shopsp shopsp = new Tb_ShopspBLL().GetItem(new { id = item.id_shopsp });
 							if (shopsp != null)
 							{
 								line.flag_czfs = (int)shopsp.flag_czfs;
@@ -695,7 +695,7 @@ namespace UI
 				}
 				return;
 			}
-			using (Messages messages2 = new Messages("请选择删除的单据", isCancel: false))
+			using (Messages messages2 = new Messages("请选择删除的单据", single_button: true))
 			{
 				messages2.ShowDialog();
 			}
@@ -724,7 +724,7 @@ namespace UI
 				foreach (Td_Ls_Gd_2 item in _body)
 				{
 					Line line = _lines.FirstOrDefault((Line t) => t.id == item.id);
-					Tb_Shopsp shopsp = new Tb_ShopspBLL().GetItem(new k<string>(item.id_shopsp));
+					Tb_Shopsp shopsp = new Tb_ShopspBLL().GetItem(new { id = item.id_shopsp });
 					line.mc = shopsp?.mc;
 					line.id_spfl = shopsp?.id_spfl;
 					line.id_shopsp = shopsp?.id;
@@ -774,7 +774,7 @@ namespace UI
 					}
 				}
 				Member _member = null;
-				Tb_User _user = new Tb_UserBLL().GetItem(new k<string>(_head.id_jbr));
+				Tb_User _user = new Tb_UserBLL().GetItem(new { id = _head.id_jbr });
 				this.DoWorkAsync((Func<BaseResult, BaseResult>)delegate (BaseResult br)
 				{
 					if (!string.IsNullOrEmpty(_head.id_hy))
@@ -871,10 +871,10 @@ namespace UI
 							}
 						}
 					}
-				}, focusToBegin: true);
+				});
 				return;
 			}
-			using (Messages selectMessages = new Messages("请选择单据", isCancel: false))
+			using (Messages selectMessages = new Messages("请选择单据", single_button: true))
 			{
 				selectMessages.ShowDialog();
 			}
@@ -900,7 +900,7 @@ namespace UI
 				foreach (Td_Ls_Gd_2 item in _body)
 				{
 					Line line = _lines.FirstOrDefault((Line t) => t.id == item.id);
-					Tb_Shopsp shopsp = new Tb_ShopspBLL().GetItem(new k<string>(item.id_shopsp));
+					Tb_Shopsp shopsp = new Tb_ShopspBLL().GetItem(new { id = item.id_shopsp });
 					line.mc = shopsp?.mc;
 					line.id_spfl = shopsp?.id_spfl;
 					line.id_shopsp = shopsp?.id;
@@ -964,7 +964,7 @@ namespace UI
 					}
 					if (!string.IsNullOrEmpty(_head.id_jbr))
 					{
-						_user = new Tb_UserBLL().GetItem(new k<string>(_head.id_jbr));
+						_user = new Tb_UserBLL().GetItem(new { id = _head.id_jbr });
 					}
 					return br;
 				}, delegate (BaseResult br)
@@ -984,10 +984,10 @@ namespace UI
 					// itself is deleted.
 					Td_Ls_Gd_1BLL.gd_rq_create_temp = _head.rq_create;
 					Close();
-				}, focusToBegin: true);
+				});
 				return;
 			}
-			using (Messages messages = new Messages("请选择单据", isCancel: false))
+			using (Messages messages = new Messages("请选择单据", single_button: true))
 			{
 				messages.ShowDialog();
 			}
@@ -1083,7 +1083,7 @@ namespace UI
 			foreach (Td_Ls_Gd_2 item in _body)
 			{
 				Line line = lines.FirstOrDefault((Line t) => t.id == item.id);
-				Tb_Shopsp shopsp = new Tb_ShopspBLL().GetItem(new k<string>(item.id_shopsp));
+				Tb_Shopsp shopsp = new Tb_ShopspBLL().GetItem(new { id = item.id_shopsp });
 				line.mc = shopsp?.mc;
 				line.id_spfl = shopsp?.id_spfl;
 				line.id_shopsp = shopsp?.id;
@@ -1210,13 +1210,13 @@ namespace UI
 				return false;
 			}
 			Td_Pos_SkBLL td_Pos_SkBLL = new Td_Pos_SkBLL();
-			List<Td_Pos_Sk> skList = td_Pos_SkBLL.GetList(new al<string>(id));
+			List<Td_Pos_Sk> skList = td_Pos_SkBLL.GetList(new { id_bill = id });
 			if (skList.Count <= 0)
 			{
 				return false;
 			}
 			Td_Pos_2BLL td_Pos_2BLL = new Td_Pos_2BLL();
-			List<Td_Pos_2> posLines = td_Pos_2BLL.GetList(new al<string>(id));
+			List<Td_Pos_2> posLines = td_Pos_2BLL.GetList(new { id_bill = id });
 			if (posLines.Count <= 0)
 			{
 				return false;
@@ -1374,20 +1374,20 @@ namespace UI
 				Log.Info((object)("取单-零售单 " + _head.dh + "自动补单成功"));
 				if (baseResult.Success)
 				{
-					using (Messages messages2 = new Messages("单据已经生成!", isCancel: false))
+					using (Messages messages2 = new Messages("单据已经生成!", single_button: true))
 					{
 						messages2.ShowDialog(this);
 					}
 				}
 				else
 				{
-					using (Messages messages3 = new Messages("单据生成失败!", isCancel: false))
+					using (Messages messages3 = new Messages("单据生成失败!", single_button: true))
 					{
 						messages3.ShowDialog(this);
 					}
 					return false;
 				}
-				Td_Ls_1c bill = new Td_Ls_1cBLL().GetList(new k<string>(_head.id)).FirstOrDefault();
+				Td_Ls_1c bill = new Td_Ls_1cBLL().GetList(new { id = _head.id }).FirstOrDefault();
 				List<Td_Ls_Skc> skcList = new Td_Ls_SkcBLL().GetList(_head.id);
 				List<Td_Ls_2c> details = new Td_Ls_2cBLL().GetList(_head.id);
 				Tb_ShopspBLL tb_ShopspBLL = new Tb_ShopspBLL();
@@ -1420,7 +1420,7 @@ namespace UI
 						line.dw = "个";
 						continue;
 					}
-					Tb_Shopsp shopsp = tb_ShopspBLL.GetItem(new k<string>(line.id_shopsp));
+					Tb_Shopsp shopsp = tb_ShopspBLL.GetItem(new { id = line.id_shopsp });
 					line.mc = shopsp?.mc;
 					line.id_spfl = shopsp?.id_spfl;
 					line.gg = shopsp?.gg;

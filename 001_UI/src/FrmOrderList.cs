@@ -10,7 +10,7 @@ using Utility;
 using  BLL;
 using System.Threading;
 using System.Threading.Tasks;
-using Model.Enums;
+using static Model.Enums;
 
 namespace UI
 {

@@ -6,7 +6,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using BLL;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using Utility;
 using LangUtil = Utility.LangUtil;
 

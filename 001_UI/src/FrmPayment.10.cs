@@ -9,7 +9,7 @@ using Utility;
 using BLL;
 using MiniExcelLibs;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using IBLL;
 
 namespace UI
@@ -203,7 +203,7 @@ namespace UI
                         this._pay_t = this._list.Where(a => a.flag_type == this._pay_key).FirstOrDefault();
                         if (this._pay_t != null)
                         { this._pay = this._pay_t; }
-                        this.BindPayType(isinit_je: false, isBindPayInfo: true);
+                        this.BindPayType(false, true);
                         return;
                     }
                 }

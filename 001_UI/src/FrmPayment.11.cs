@@ -1,8 +1,6 @@
   using BLL;
-  using GrapeCity.ActiveReports;
-  using GrapeCity.ActiveReports.Viewer;
   using Model;
-  using Model.Enums;
+  using static Model.Enums;
   using System;
   using System.Collections;
   using System.Collections.Concurrent;
@@ -12,7 +10,6 @@
   using System.IO.Ports;
   using System.Linq;
   using System.Windows.Forms;
-  using UI.Struct;
   using Utility;
   
   namespace UI
@@ -527,10 +524,10 @@
                             barcode = item.barcode,
                             mc = item.mc,
                             xh = item.xh,
-                            je = item.je,
-                            sl = item.sl,
+                            je = item.je.ToString(),
+                            sl = item.sl.ToString(),
                             id_sp = item.id_sp,
-                            dj = item.dj,
+                            dj = item.dj.ToString(),
                             je_ys = item.je_ys
                         };
 

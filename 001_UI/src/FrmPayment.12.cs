@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using BLL;
 using Utility;
 using Member = Model.Member;

@@ -502,7 +502,7 @@ namespace UI
                             // continues.
                             _member.baseinfo.mc_zk = "无折扣";
                             this.memberZk.Text = "无折扣";
-                            MessageBox.Show(string.Join("\r\n", result.Message), "会员信息函数计算失败，请运维排查调整后再继续业务", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            System.Windows.Forms.MessageBox.Show(string.Join("\r\n", result.Message), "会员信息函数计算失败，请运维排查调整后再继续业务", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                     }
                     else
@@ -513,7 +513,7 @@ namespace UI
                     }
                     _is_exec_hy_bind = false;
                     this.BindControls(true, init, false);
-                }, true, param: null);
+                }, true);
             }
 
         }

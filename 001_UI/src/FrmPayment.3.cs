@@ -46,11 +46,11 @@ namespace UI
 
             // These column widths (200 + 80 + 92 = 372) size the header and both lines of every
             // row. The val names are what FillBody searches for with Controls.Find.
-            var headlist = new List<ai<string, string, int>>()
+            var headlist = new[]
             {
-                new ai<string, string, int>("商品", "body01", 200),
-                new ai<string, string, int>("数量", "body02", 80),
-                new ai<string, string, int>("小计", "body03", 92)
+                new { key = "商品", val = "body01", width = 200 },
+                new { key = "数量", val = "body02", width = 80 },
+                new { key = "小计", val = "body03", width = 92 }
             };
 
             flphead.BackColor = Color.FromArgb(228, 228, 228);

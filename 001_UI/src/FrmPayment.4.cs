@@ -158,7 +158,7 @@ namespace UI
                         BindMember(false);
                         BindControls(true, false, false);
                     }
-                }, waitControlEnable: true);
+                });
             }
         }
         private void btnZDYH_Click(object sender, EventArgs e)
@@ -434,7 +434,7 @@ namespace UI
                                     messages4.ShowDialog(this);
                                 }
                             }
-                        }, waitControlEnable: true);
+                        });
                     });
                     frm.ShowDialog(this);
                 }
@@ -696,7 +696,7 @@ namespace UI
                             coupon.flag_type = Convert.ToInt32(((DataTable)cm.subtotal).Rows[0]["flag_type"]);
                             // While live voucher checking is switched on, count-card coupons are
                             // refused.
-                            if (ParamController.Instance().Paramshops.queryDYQCheckoutStatus == 1)
+                            if (new ParamController().GetParamShop("queryDYQCheckoutStatus") == "1")
                             {
                                 if (coupon.flag_type == 0)//优惠券类型：0，次卡；1，现金券；2，折扣券；
                                 {
@@ -709,7 +709,7 @@ namespace UI
                     }
                     // Live checking asks the provider whether the code is still UNUSED. A failure
                     // only sets a negative Data code and does not stop the steps below.
-                    if (ParamController.Instance().Paramshops.queryDYQCheckoutStatus == 1)
+                    if (new ParamController().GetParamShop("queryDYQCheckoutStatus") == "1")
                     {
                         if (coupon != null)
                         {
@@ -969,7 +969,7 @@ namespace UI
                         this._lines.ForEach(a =>
                         {
                             //! 当没有使用合并使用的时候，将所有的优惠券合计减免金额设置为0，不参与后续的计算公式
-                            if (useSameMerge == 0)
+                            if (_coupon?.useSameMerge == 0)
                             {
                                 a.je_yhq_ml = 0;
                             }
@@ -980,7 +980,7 @@ namespace UI
                     ResetPayBtn();
                     #endregion
                 }
-            }, waitControlEnable: false);
+            });
         }
         private void SetSelectedCoupon(CouponModel coupon, bool IsSelectCoupon = false)
         {

@@ -13,7 +13,6 @@ using AForge.Video.DirectShow;
 using AForge.Video;
 using System.Drawing.Drawing2D;
 using Newtonsoft.Json;
-using EDI;
 
 namespace UI
 {
@@ -550,7 +549,7 @@ namespace UI
             if (_pay == null) return;
             if (_head == null || _body == null) return;
             if (_isPay)
-                pay();
+                btnOk_Click(sender, e);
             else
                 refund();
         }

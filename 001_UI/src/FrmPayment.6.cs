@@ -2,7 +2,7 @@ using AForge.Video.DirectShow;
 using BLL;
 using IBLL;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections;
@@ -16,8 +16,6 @@ using System.Runtime.InteropServices;
 using System.Threading.Tasks;
 using System.Web.UI.WebControls;
 using System.Windows.Forms;
-using UI.Controllers;
-using UI.Entity;
 using Utility;
 using Color = System.Drawing.Color;
 using MessageBox = System.Windows.Forms.MessageBox;
@@ -142,7 +140,7 @@ namespace UI
                         }
                     }
                     Log.Info("选择" + _pay.mc + "[一卡通]支付退款");
-                    BaseResult br_czk_payment = new BLL.Td_Pos_SkBLL().Update(_sks, _head, _pay, shishou, out dh_pay, out yishou, pay_czk_je_ye, membercard, "", "", _member?.baseinfo?.id);
+                    BaseResult br_czk_payment = new BLL.Td_Pos_SkBLL().Update(_sks, _head, _pay, shishou, ref dh_pay, ref yishou, pay_czk_je_ye, membercard, "", "", _member?.baseinfo?.id);
                     // Remembers which payment id was used for the card. A second stored-value
                     // refund on the same bill is detected by this id.
                     _id_pay_czk = _pay.id;
@@ -251,7 +249,7 @@ namespace UI
                 Log.Info("选择" + _pay.mc + "退款");
                 // The collection line is booked before the online refund dialog opens. The
                 // dialog's result is then reported through RefundResult.
-                new BLL.Td_Pos_SkBLL().Update(_sks, _head, _pay, shishou, out  dh_pay, out yishou, pay_czk_je_ye, membercard, "", "", _member?.baseinfo?.id);
+                new BLL.Td_Pos_SkBLL().Update(_sks, _head, _pay, shishou, ref dh_pay, ref yishou, pay_czk_je_ye, membercard, "", "", _member?.baseinfo?.id);
                 Log.Info("弹出移动退款页面");
                 using (FrmRefundOnline refund = new FrmRefundOnline(_pay, _head, _body, _sks))
                 {
@@ -351,7 +349,7 @@ namespace UI
                 Log.Info("原路" + pay.mc + "退款,金额");
                 // This books against the original payment type, not the selected type -1.
                 // sk.dh_pay is passed so the online refund can refer to the original transaction.
-                new BLL.Td_Pos_SkBLL().Update(_sks, _head, pay, shishou, out dh_pay, out yishou, pay_czk_je_ye, membercard, "", "", _member?.baseinfo?.id);
+                new BLL.Td_Pos_SkBLL().Update(_sks, _head, pay, shishou, ref dh_pay, ref yishou, pay_czk_je_ye, membercard, "", "", _member?.baseinfo?.id);
                 Log.Info("弹出移动退款页面");
                 using (FrmRefundOnline refund = new FrmRefundOnline(pay, _head, _body, _sks, sk.dh_pay))
                 {
@@ -374,7 +372,7 @@ namespace UI
                     }
                     else
                     {
-                        br = new Td_Pos_SkBLL().Update(_sks, _head, _pay, shishou, out dh_pay, out yishou, pay_czk_je_ye, membercard, "", "", _member?.baseinfo?.id);
+                        br = new Td_Pos_SkBLL().Update(_sks, _head, _pay, shishou, ref dh_pay, ref yishou, pay_czk_je_ye, membercard, "", "", _member?.baseinfo?.id);
                     }
                     // Remembers the payment id used for this type, keyed by type. The form checks
                     // these ids elsewhere.
@@ -382,7 +380,7 @@ namespace UI
                     {
                         _id_pay_cash = _pay.id;
                     }
-                    else if (_pay.flag_type == (int)PayType.银行卡)
+                    else if (_pay.flag_type == (int)PayType.bank)
                     {
                         _id_pay_yhk = _pay.id;
                     }

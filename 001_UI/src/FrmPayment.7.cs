@@ -1,5 +1,4 @@
 using BLL;
-using BLL.FuncPrint;
 using Model;
 using System;
 using System.Linq;

@@ -9,7 +9,6 @@ using BLL;
 using Utility;
 using log4net;
 using System.Collections;
-using Utility.Js;
 
 namespace UI
 {
@@ -18,6 +17,8 @@ namespace UI
     /// </summary>
     public partial class FrmPayment : FormBase
     {
+        // 另一版本的 BindMember：FrmPayment.2.cs 的 BindMember(bool init = false) 适合所有调用，此版本不编译
+#if FRMPAYMENT_BINDMEMBER_V2
         /// <summary>
         /// 绑定会员并且调整支付方式显示
         /// </summary>
@@ -196,6 +197,7 @@ namespace UI
                 }
             });
         }
+#endif
 
         /// <summary>
         /// 锁定优惠券

@@ -1,5 +1,4 @@
 using BLL;
-using JalriMex.HyHelper;
 using Model;
 using System;
 using System.Collections;
@@ -10,8 +9,6 @@ using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Utility;
-using Utility.Core;
-using Utility.Modle;
 
 namespace UI
 {

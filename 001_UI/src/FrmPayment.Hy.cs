@@ -340,7 +340,7 @@ namespace UI
             }
             if ((p_jedx % _JfdxQuery.hy_jfdx_je) != 0)
             {
-                using (Messages mf = new Messages($"{(Utility.LanguageHelper.GetLanguageText("只能使用金额"))}{_JfdxQuery.hy_jfdx_je}{(Utility.LanguageHelper.GetLanguageText("的倍数消费"))}!", true, false, null, null, 5, false))
+                using (Messages mf = new Messages($"{(LangUtil.GetLanguageText("只能使用金额"))}{_JfdxQuery.hy_jfdx_je}{(LangUtil.GetLanguageText("的倍数消费"))}!", true, false, null, null, 5, false))
                 {
                     mf.ShowDialog(this);
                     this.txt_jfdx_je.Focus();
@@ -418,6 +418,8 @@ namespace UI
             txtShishou.Text = DecimalExtension.Digit(daishou, _je_digit) + "";
         }
 
+        // 另一版本的 hy_pay/hy_refund（按消费明细 _xfmxs 结算）：FrmPayment.11.cs/.12.cs 的版本与本窗体其余部分一致，此版本不编译
+#if FRMPAYMENT_HY_XF
         //会员缴费
         private Task<BaseResult> hy_pay()
         {
@@ -522,6 +524,7 @@ namespace UI
                 return br;
             });
         }
+#endif
 
         /// <summary>
         /// Gift selection is offered only on a payment, not a refund; after it, prices and formulas

@@ -7,12 +7,10 @@ using Utility;
 using Model;
 using BLL;
 using System.Drawing;
-using JalriMex.EDI.Modle;
 using JalriMex.EDI.BLL;
 using Newtonsoft.Json;
 using Utility.Controls.Keyboard;
 using IBLL;
-using UI.Class;
 
 namespace UI
 {
@@ -230,7 +228,7 @@ namespace UI
 
         private int _flag_type = 1;
 
-        private MainController EDIBLL = new MainController();
+        private JalriMex.EDI.BLL.MainController EDIBLL = new JalriMex.EDI.BLL.MainController();
 
         /// <summary>
         /// -1 means not yet calculated, which is different from a real ratio of 0.

@@ -378,7 +378,7 @@ namespace UI
             this.TotalAmount_TextChanged(null, null);
 
             //客显屏显示当前金额
-            new BLL.Hardware().Send(BLL.CustomerDispiayType.CurtMonty, this.yingshou.Digit(_je_digit).ToString());
+            new BLL.Hardware().Send(BLL.CustomerDispiayType.Total, this.yingshou.Digit(_je_digit).ToString());
 
             if (this._sks == null || this._sks.Count == 0)
             {
@@ -1349,7 +1349,7 @@ namespace UI
                         new BLL.Td_Pos_1BLL().BuildBillDhNumber = this._head.dh;
                         this.Log.Info("调用客显找零");
                         //客显屏显示找零金额和当前金额
-                        new BLL.Hardware().Send(BLL.CustomerDispiayType.CalculatedChange, zhaoling.Digit(_je_digit).ToString());
+                        new BLL.Hardware().Send(BLL.CustomerDispiayType.Change, zhaoling.Digit(_je_digit).ToString());
                         //语音模块
                         new BLL.Hardware().AsyncCall(Model.Enums.VoiceType.PayType, this._head.je_ys, "支付", -1, false);
                         this.DialogResult = DialogResult.OK;
@@ -1359,7 +1359,7 @@ namespace UI
                     {
                         this.Log.Info(string.Format("部分收款  总金额:{0}元 已收金额：{1}元 ", this._head.je_ys, this._sks.Sum(t => t.je).Digit(_je_digit)) + (zhaoling > 0 ? "找零：" + this.zhaoling + "元" : ""));
                         //客显屏显示已收的金额
-                        new BLL.Hardware().Send(BLL.CustomerDispiayType.MoneyDeducted, this._sks.Sum(t => t.je).Digit(_je_digit).ToString());
+                        new BLL.Hardware().Send(BLL.CustomerDispiayType.Recive, this._sks.Sum(t => t.je).Digit(_je_digit).ToString());
                     }
                 }
                 else
@@ -1603,7 +1603,7 @@ namespace UI
                         new BLL.Td_Pos_1BLL().BuildBillDhNumber = this._head.dh;
                         this.Log.Info("调用客显找零");
                         //客显屏显示找零金额和当前金额
-                        new BLL.Hardware().Send(BLL.CustomerDispiayType.CalculatedChange, zhaoling.Digit(_je_digit).ToString());
+                        new BLL.Hardware().Send(BLL.CustomerDispiayType.Change, zhaoling.Digit(_je_digit).ToString());
                         this.DialogResult = DialogResult.OK;
                         this.Close();
                     }
@@ -1611,7 +1611,7 @@ namespace UI
                     {
                         this.Log.Info(string.Format("部分退款  总金额:{0}元 已收金额：{1}元 ", this._head.je_ys, this._sks.Sum(t => t.je).Digit(_je_digit)) + (zhaoling > 0 ? "找零：" + this.zhaoling + "元" : ""));
                         //客显屏显示已收的金额
-                        new BLL.Hardware().Send(BLL.CustomerDispiayType.MoneyDeducted, this._sks.Sum(t => t.je).Digit(_je_digit).ToString());
+                        new BLL.Hardware().Send(BLL.CustomerDispiayType.Recive, this._sks.Sum(t => t.je).Digit(_je_digit).ToString());
                     }
                 }
                 else

@@ -8,7 +8,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using Utility;
 
 namespace UI
@@ -572,7 +572,7 @@ namespace UI
 
                             // Receipt data for the wallet payment is kept only when
                             // wechatbillprint is "1". It is passed to the caller on success.
-                            if (_pay.flag_type == (int)PayType.WEIXIN && new Ts_ParmBLL().Get("wechatbillprint") == "1")
+                            if (_pay.flag_type == (int)PayType.wxpay && new Ts_ParmBLL().Get("wechatbillprint") == "1")
                             {
                                 wxpayResult = new WxPayResult()
                                 {
@@ -634,8 +634,8 @@ namespace UI
                 {
                     if (pqr?.trade_state == "FAIL" || pqr?.state == "FAIL")
                     {
-                        new Hardware().AsyncCall(VoiceType.FAIL, 0, "支付");
-                        using (var frm = new MessagesPayResult(PayResultType.FAIL, "支付失败!", br.Message.FirstOrDefault()))
+                        new Hardware().AsyncCall(VoiceType.PayFailure, 0, "支付");
+                        using (var frm = new MessagesPayResult(PayResultType.失败, "支付失败!", br.Message.FirstOrDefault()))
                         {
                             frm.ShowDialog(this);
                             br.Message.Clear();

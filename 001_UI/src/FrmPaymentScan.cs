@@ -1,7 +1,7 @@
 using Autofac.Builder;
 using BLL;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -356,7 +356,7 @@ namespace UI
             // Adds the scanned method's line to _sks for the remaining amount and moves yishou
             // forward. _je_pay is worked out before this, so it excludes any stored-value part
             // booked in Process().
-            var result = new BLL.Td_Pos_SkBLL().Update(_sks, _head, tb_pay, _je_pay, out dh_pay, out yishou, 0, string.Empty, string.Empty, string.Empty, _member?.baseinfo?.id);
+            var result = new BLL.Td_Pos_SkBLL().Update(_sks, _head, tb_pay, _je_pay, ref dh_pay, ref yishou, 0, string.Empty, string.Empty, string.Empty, _member?.baseinfo?.id);
             if (_sks == null)
             {
                 using (Utility.Messages box = new Utility.Messages("生成收款记录失败", false))
@@ -379,7 +379,7 @@ namespace UI
                     {
                         decimal jf_total = 0;
                         var jf_sks = _sks.Where(t => _pays.Any(h => h.id.Equals(t.id_pay) && h.flag_nojf == 0)).ToList();
-                        new BLL.MemberBLL().CalculationIntegral(_member, jf_sks, no_jf_sks, ref _lines, out jf_total);
+                        new BLL.MemberBLL().CalculationIntegral(_member, jf_sks, no_jf_sks, ref _lines, ref jf_total);
                         FormBaseShowDlalog.Log.Info($"存在不允许积分的支付方式 重新计算积分 会员id:{_member?.baseinfo?.id} 应得积分:{_lines.Sum(t => t.jf_sp) + jf_total}");
                         _head.jf_sp_mxtotal = _lines.Sum(t => t.jf_sp);
                         _head.jf_yd_mxtotal = _lines.Sum(t => t.jf_sp) + jf_total;
@@ -396,7 +396,7 @@ namespace UI
                 else
                 {
                     decimal jf_total = 0;
-                    new BLL.MemberBLL().CalculationIntegral(_member, null, null, ref _lines, out jf_total);
+                    new BLL.MemberBLL().CalculationIntegral(_member, null, null, ref _lines, ref jf_total);
                     // A negative point total is logged and treated as 0, so a member's balance is
                     // not reduced.
                     if (jf_total < 0)
@@ -528,7 +528,7 @@ namespace UI
                             {
                                 return;
                             }
-                            using (Messages box = new Messages($"由于网络异常或链接不到服务器导致支付超时,请选择一下操作:\r\n1、重试(继续当前操作)\r\n2、取消支付(记录当前订单为异常订单,进入异常单据处理)", false, false, btnOk: "重试", btnCancel: "取消支付"))
+                            using (Messages box = new Messages($"由于网络异常或链接不到服务器导致支付超时,请选择一下操作:\r\n1、重试(继续当前操作)\r\n2、取消支付(记录当前订单为异常订单,进入异常单据处理)", false, false, confirm: "重试", cancel: "取消支付"))
                             {
                                 box.ShowDialog(this);
                                 if (box.DialogResult == DialogResult.Cancel)
@@ -828,7 +828,7 @@ namespace UI
                     {
                         FormBaseShowDlalog.Log.Info($"开始聚合支付,支付单号:{dh_pay}");
                         br = BLL.Pay(_head, _body, _lines, _je_pay, flag_type, auth_code,
-                       dh_pay, isQuery: false, member: _member, thirdPartyHy: _thirdPartyHy);
+                       dh_pay, member: _member, _thirdPartyHy: _thirdPartyHy);
                         if (br.Data is Hashtable d)
                         {
                             _ht = d;
@@ -886,7 +886,7 @@ namespace UI
                             if (i == 1 && !br.Success && result.code == "20004")//20004防止账号不合法导致撤销失败
                             {
                                 br = BLL.Pay(_head, _body, _lines, _je_pay, flag_type, auth_code,
-                                      dh_pay, isQuery: false, member: _member, thirdPartyHy: _thirdPartyHy);
+                                      dh_pay, member: _member, _thirdPartyHy: _thirdPartyHy);
                                 if (br.Success)
                                 {
                                     break;
@@ -1064,7 +1064,7 @@ namespace UI
                     // yishou is reset so that only this one card line counts as already paid
                     // before the scan amount is worked out.
                     yishou = 0;//充许一只储值卡付款
-                    new Td_Pos_SkBLL().Update(_sks, _head, czk, _cx_pay, out dh_pay, out yishou, 0, _member?.baseinfo?.membercard, string.Empty, string.Empty, _member?.baseinfo?.id);
+                    new Td_Pos_SkBLL().Update(_sks, _head, czk, _cx_pay, ref dh_pay, ref yishou, 0, _member?.baseinfo?.membercard, string.Empty, string.Empty, _member?.baseinfo?.id);
                     Log.Info($"单号:{_head.dh} 应收金额:{_head.je_ys} 储值卡部分可付金额:{_cx_pay}");
                     #endregion
                     // Shown amount = the lines' due minus the card share, plus the packing fee.

@@ -10,7 +10,7 @@ using System.Windows.Forms;
 using BLL;
 using log4net;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using Utility;
 
 namespace UI
@@ -294,7 +294,7 @@ namespace UI
                     }
                     BindControls(true);
 
-                    res = new Td_Pos_SkBLL().Update(this._sks, this._head, couponPay, je, out dh, out yishou, je, this._member?.baseinfo?.membercard, sk.id_yhq, sk.bm_yhq, this._member?.baseinfo?.id);
+                    res = new Td_Pos_SkBLL().Update(this._sks, this._head, couponPay, je, ref dh, ref yishou, je, this._member?.baseinfo?.membercard, sk.id_yhq, sk.bm_yhq, this._member?.baseinfo?.id);
 
                     this._coupon = new CouponModel();
                 }
@@ -305,7 +305,7 @@ namespace UI
                         this._sks = new List<Td_Pos_Sk>();
                     }
                     BindControls(true);
-                    res = new Td_Pos_SkBLL().Update(this._sks, this._head, dycouponPay, je, out dh, out yishou, je, this._member?.baseinfo?.membercard, sk.id_yhq, sk.bm_yhq, this._member?.baseinfo?.id);
+                    res = new Td_Pos_SkBLL().Update(this._sks, this._head, dycouponPay, je, ref dh, ref yishou, je, this._member?.baseinfo?.membercard, sk.id_yhq, sk.bm_yhq, this._member?.baseinfo?.id);
                     this._coupon = new CouponModel();
                 }
 
@@ -316,7 +316,7 @@ namespace UI
                         this._sks = new List<Td_Pos_Sk>();
                     }
                     BindControls(true);
-                    res = new Td_Pos_SkBLL().Update(this._sks, this._head, ckPay, je, out dh, out yishou, je, this._member?.baseinfo?.membercard, String.Empty, String.Empty, this._member?.baseinfo?.id);
+                    res = new Td_Pos_SkBLL().Update(this._sks, this._head, ckPay, je, ref dh, ref yishou, je, this._member?.baseinfo?.membercard, String.Empty, String.Empty, this._member?.baseinfo?.id);
                 }
                 if (this._sks == null)
                 {
@@ -940,7 +940,7 @@ namespace UI
 
                             string dh_pay = string.Empty;
                             this.BindControls(false);
-                            br = new Td_Pos_SkBLL().Update(this._sks, this._head, couponPay, je_use, out dh_pay, out yishou, je_use, this._member?.baseinfo?.membercard, this._coupon.id_coupon, this._coupon.couponId, this._member?.baseinfo?.id);
+                            br = new Td_Pos_SkBLL().Update(this._sks, this._head, couponPay, je_use, ref dh_pay, ref yishou, je_use, this._member?.baseinfo?.membercard, this._coupon.id_coupon, this._coupon.couponId, this._member?.baseinfo?.id);
                             if (!br.Success)
                             {
                                 using (var msg = new Utility.Messages(br.Message.FirstOrDefault(), true))
@@ -966,9 +966,9 @@ namespace UI
                             }
                             Log.Info("优惠券支付错误:" + br.Message.FirstOrDefault());
                         }
-                    }, isExceptionMsgBox: true);
+                    });
                 }
-            }, isExceptionMsgBox: false);
+            });
 
         }
 
@@ -1012,7 +1012,7 @@ namespace UI
                 }
                 return;
             }
-            using (var yhqfrm = new FrmDouyinCoupon(_head, _lines))
+            using (var yhqfrm = new FrmDouyinCoupon(_head, _lines, _member, _user))
             {
                 this.BindControls(false, true, true);
                 yhqfrm._coupons = this._douyincoupon;
@@ -1093,7 +1093,7 @@ namespace UI
 
             string dh_pay = string.Empty;
             this.BindControls(dyq_hyjshare != "1" && _member != null,true,true);
-            br = new Td_Pos_SkBLL().Update(this._sks, this._head, couponPay, je_use, out dh_pay, out yishou, je_use, this._member?.baseinfo?.membercard, _douyincoupon.object_id ?? string.Empty, _douyincoupon.object_id ?? string.Empty, this._member?.baseinfo?.id);
+            br = new Td_Pos_SkBLL().Update(this._sks, this._head, couponPay, je_use, ref dh_pay, ref yishou, je_use, this._member?.baseinfo?.membercard, _douyincoupon.object_id ?? string.Empty, _douyincoupon.object_id ?? string.Empty, this._member?.baseinfo?.id);
             if (!br.Success) {
                 using (var msg = new Utility.Messages(br.Message.FirstOrDefault(), true)) {
                     msg.ShowDialog(this);
@@ -1183,7 +1183,7 @@ namespace UI
                 {
                     Log.Info("FrmPayment.BindMember" + ex.Message + ex.StackTrace);
                 }
-            }, isExceptionMsgBox: true);
+            });
 
         }
 
@@ -1301,7 +1301,7 @@ namespace UI
                 {
                     _sks.Remove(sk_jfSingle);
                 }
-                br = new Td_Pos_SkBLL().Update(this._sks, this._head, this._pay, je_temp, out dh, out yishou, je_temp, this._member?.baseinfo?.membercard, String.Empty, String.Empty, this._member?.baseinfo?.id);
+                br = new Td_Pos_SkBLL().Update(this._sks, this._head, this._pay, je_temp, ref dh, ref yishou, je_temp, this._member?.baseinfo?.membercard, String.Empty, String.Empty, this._member?.baseinfo?.id);
                 if (!br.Success)
                 {
                     return br;
@@ -1472,7 +1472,7 @@ namespace UI
                     {
                         Log.Info("FrmPayment.BindMember" + ex.Message + ex.StackTrace);
                     }
-                },isExceptionMsgBox:true);
+                });
             }
         }
 
@@ -1791,7 +1791,7 @@ namespace UI
 
                 #region 在线支付
                 Log.Info("选择" + this._pay.mc + "支付");
-                new Td_Pos_SkBLL().Update(this._sks, this._head, this._pay, this.shishou, out dh_pay, out yishou, pay_czk_je_ye, membercard, String.Empty, String.Empty, this._member?.baseinfo?.id);
+                new Td_Pos_SkBLL().Update(this._sks, this._head, this._pay, this.shishou, ref dh_pay, ref yishou, pay_czk_je_ye, membercard, String.Empty, String.Empty, this._member?.baseinfo?.id);
                 Log.Info("弹出移动支付页面");
                 using (var frm = new FrmPaymentProcess(new Hashtable
                  {
@@ -1841,7 +1841,7 @@ namespace UI
                 res.Success = true;
                 if (this._sks.Count == 0 || (this._sks.Count > 0 && this.shishou != 0))
                 {
-                    res = new Td_Pos_SkBLL().Update(this._sks, this._head, this._pay, this.shishou, out dh_pay, out yishou, this._member_mores.LastOrDefault() == null ? 0 : this._member_mores.LastOrDefault().czkye, this._member_mores.LastOrDefault()?.membercard, String.Empty, String.Empty, this._member_mores.LastOrDefault()?.id_hy);
+                    res = new Td_Pos_SkBLL().Update(this._sks, this._head, this._pay, this.shishou, ref dh_pay, ref yishou, this._member_mores.LastOrDefault() == null ? 0 : this._member_mores.LastOrDefault().czkye, this._member_mores.LastOrDefault()?.membercard, String.Empty, String.Empty, this._member_mores.LastOrDefault()?.id_hy);
                 }
                 return res;
             });
@@ -2072,7 +2072,7 @@ namespace UI
 
                 #region 在线支付
                 Log.Info("选择" + this._pay.mc + "退款");
-                new Td_Pos_SkBLL().Update(this._sks, this._head, this._pay, this.shishou, out dh_pay, out yishou, pay_czk_je_ye, membercard, String.Empty, String.Empty, this._member?.baseinfo?.id);
+                new Td_Pos_SkBLL().Update(this._sks, this._head, this._pay, this.shishou, ref dh_pay, ref yishou, pay_czk_je_ye, membercard, String.Empty, String.Empty, this._member?.baseinfo?.id);
                 Log.Info("弹出移动退款页面");
                 using (var frm = new FrmRefundOnline(this._pay, this._head, this._body, this._sks))
                 {
@@ -2098,7 +2098,7 @@ namespace UI
                 }
                 else
                 {
-                    res = new Td_Pos_SkBLL().Update(this._sks, this._head, this._pay, this.shishou, out dh_pay, out yishou, pay_czk_je_ye, membercard, String.Empty, String.Empty, this._member?.baseinfo?.id);
+                    res = new Td_Pos_SkBLL().Update(this._sks, this._head, this._pay, this.shishou, ref dh_pay, ref yishou, pay_czk_je_ye, membercard, String.Empty, String.Empty, this._member?.baseinfo?.id);
                 }
                 return res;
             });
@@ -2319,7 +2319,7 @@ namespace UI
             ht.Add("_je_yhzd", this._je_yhzd);
             ht.Add("_orderRefund", this._orderRefund);
 
-            var br = new BillController().Process(ht, ref this._lines, out this._head, out this._body);
+            var br = new BillController().Process(ht, ref this._lines, ref this._head, ref this._body);
             if (!br.Success)
             {
                 using (Messages msg = new Messages("生成单据异常 " + br.Message.FirstOrDefault() ?? "", true))
@@ -2340,7 +2340,7 @@ namespace UI
                 Tb_Pay payczk = this._allpays.FirstOrDefault(t => t.flag_type == 8);
                 if (payczk != null)
                 {
-                    br = new Td_Pos_SkBLL().Update(this._sks, this._head, payczk, shishou_temp, out dh_temp, out yishou, 0, this._member?.baseinfo?.membercard, String.Empty, String.Empty, this._member?.baseinfo?.id);
+                    br = new Td_Pos_SkBLL().Update(this._sks, this._head, payczk, shishou_temp, ref dh_temp, ref yishou, 0, this._member?.baseinfo?.membercard, String.Empty, String.Empty, this._member?.baseinfo?.id);
                 }
                 else
                 {
@@ -2390,7 +2390,7 @@ namespace UI
             this.lbl_daishou.Text = $"{this.daishou.Digit(this._je_digit)}";
             this.txt_shishou.Text = $"{this.daishou.Digit(this._je_digit)}";
             this.lbl_zdzr.Text = $"{zdzk.Digit(this._je_digit)}";
-            new Hardware().Send(CustomerDispiayType.CustomerDispiayType_JE, this.yingshou.Digit(this._je_digit).ToString());
+            new Hardware().Send(CustomerDispiayType.Total, this.yingshou.Digit(this._je_digit).ToString());
 
             if (_sks == null || this._sks.Count == 0)
             {
@@ -2543,7 +2543,7 @@ namespace UI
                         }
                         this.txt_shishou.Text = Utility.DecimalExtension.Digit(hyye, this._je_digit).ToString();
                         decimal.TryParse(this.txt_shishou.Text, out shishou);
-                    }, isExceptionMsgBox: true);
+                    });
                 }
             }
 

@@ -11,8 +11,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Utility;
-using testgol.VideoOCX;
-using Utility.Extension;
 
 namespace UI
 {

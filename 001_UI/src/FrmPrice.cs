@@ -8,7 +8,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using Model.Enums;
+using static Model.Enums;
 
 namespace UI
 {

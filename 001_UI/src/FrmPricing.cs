@@ -118,18 +118,18 @@ namespace UI
             _bodysize = body.Height / body_head_height - 1;
             int body_width = body.Width;
 
-            aa<string, string>[] head = new aa<string, string>[]{
-                new aa<string,string>("编码","body01"),
-                new aa<string,string>("商品名称","body02"),
-                new aa<string,string>("单位","body03"),
-                new aa<string,string>("规格","body04"),
-                new aa<string,string>("销售价","body05"),
-                new aa<string,string>("新销售价","body06"),
-                new aa<string,string>("销售价差价","body07"),
-                new aa<string,string>("会员价","body08"),
-                new aa<string,string>("新会员价","body09"),
-                new aa<string,string>("会员价差价","body10"),
-                new aa<string,string>("操作","body11"),
+            var head = new[]{
+                new { key = "编码", val = "body01" },
+                new { key = "商品名称", val = "body02" },
+                new { key = "单位", val = "body03" },
+                new { key = "规格", val = "body04" },
+                new { key = "销售价", val = "body05" },
+                new { key = "新销售价", val = "body06" },
+                new { key = "销售价差价", val = "body07" },
+                new { key = "会员价", val = "body08" },
+                new { key = "新会员价", val = "body09" },
+                new { key = "会员价差价", val = "body10" },
+                new { key = "操作", val = "body11" },
             };
             FlowLayoutPanel flromBody = new FlowLayoutPanel()
             {
@@ -400,7 +400,7 @@ namespace UI
         /// <param name="e"></param>
         private void btnConfirm_Click(object sender, EventArgs e)
         {
-            this.DoWorkAsync<BaseResult>(br => {
+            this.DoWorkAsync(br => {
                 System.Threading.Thread.Sleep(5000);
                 return br;
             }, res => {

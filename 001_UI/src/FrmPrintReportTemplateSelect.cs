@@ -1,7 +1,7 @@
 using BLL;
 using GrapeCity.ActiveReports12.Viewer.Model;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -92,7 +92,7 @@ namespace UI
                         }
                         else
                         {
-                            using (Messages frm = new Messages(item.name + "下载失败", true, useCustomButton: true))
+                            using (Messages frm = new Messages(item.name + "下载失败", true))
                             {
                                 frm.ShowDialog();
                             }

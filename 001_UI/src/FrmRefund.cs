@@ -1,6 +1,6 @@
 using BLL;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using System;
 using System.Collections;
 using System.Collections.Concurrent;
@@ -2038,7 +2038,7 @@ namespace UI
                                 }
                             }
 
-                            using (var frm = new FrmYH(_line, _lines))
+                            using (var frm = new FrmYH(_line, _lines, _head?.id, _head?.dh))
                             {
                                 frm.TransfEvent += (Line res1) =>
                                 {
@@ -2158,7 +2158,7 @@ namespace UI
                             {
                                 return false;
                             }
-                            using (var frm = new FrmDiscount(_line, _lines))
+                            using (var frm = new FrmDiscount(_line, _lines, _head?.id, _head?.dh))
                             {
                                 frm.TransfEvent += (Line res1) =>
                                 {
@@ -2303,7 +2303,7 @@ namespace UI
 
             if (ls.id_jbr != null && ls.id_jbr != "")
             {
-                Tb_User user = _tb_userBLL.GetItem(new k<string>(ls.id_jbr));
+                Tb_User user = _tb_userBLL.GetItem(new { id = ls.id_jbr });
                 this.btn_yyy.Text = user.name.Length > 7 ? user.name.Substring(0, 5) + "..." : user.name;
                 this.btn_yyy.Tag = user;
                 _user = user;
@@ -3088,7 +3088,7 @@ namespace UI
                             }
                             else
                             {
-                                var shopsp = new Tb_ShopspBLL().GetItem(new k<string>(line.id_shopsp));
+                                var shopsp = new Tb_ShopspBLL().GetItem(new { id = line.id_shopsp });
                                 line.mc = shopsp?.mc;
                                 line.id_spfl = shopsp?.id_spfl;
                                 line.gg = shopsp?.gg;

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Model.Enums;
+using static Model.Enums;
 using BLL;
 using Model;
 using Utility;

@@ -1,8 +1,6 @@
 using AForge.Video;
 using AForge.Video.DirectShow;
 using Autofac;
-using JalriMex.AI;
-using GrapeCity.ActiveReports;
 using Model;
 using Newtonsoft.Json;
 using System;
@@ -17,7 +15,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Utility;
-using Utility.Config;
 using Utility.Controls.Keyboard;
 using Utility.Scale;
 
@@ -1458,7 +1455,7 @@ namespace UI
             {
                 AIBLL.Show();
 
-                AIBLL.AIReceived += delegate (BaseResult br)
+                AIBLL.AIReceived += delegate (JalriMex.AI.BaseResult br)
                 {
 
                     Logscale.Info(Utility.JsonConvert.SerializeObject(br, ""));

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
 using Utility;
-using Model.Enums;
+using static Model.Enums;
 using Model;
 using BLL;
 using IBLL;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Model;
 using BLL;
 using Utility;
-using JalriMex.LabelTool.LBL;
 
 namespace UI
 {

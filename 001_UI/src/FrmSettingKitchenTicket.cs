@@ -1190,11 +1190,11 @@ namespace UI
             {
                 if (cb_printtype_ticket.Checked)
                 {
-                    br = this._tb_templateBll.GetOnlineTemplate(3);
+                    br = this._tb_templateBll.GetOnlineTemplate(3, null);
                 }
                 else
                 {
-                    br = this._tb_templateBll.GetOnlineTemplate(4);
+                    br = this._tb_templateBll.GetOnlineTemplate(4, null);
                 }
 
                 return br;

@@ -1,7 +1,7 @@
 using BLL;
 using IBLL;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,7 +1,5 @@
 using BLL;
 using Model;
-using UI.CustomerUserControl;
-using UI.Referenced;
 using Utility;
 using log4net;
 using System;

@@ -72,7 +72,7 @@ namespace UI
             //设置字体设置下拉列表  
             Dictionary<string, string> dicfont = new Dictionary<string, string>();
             // The font list holds a single entry.
-            dicfont.Add(LangUtil.GetLanguageText(new[] { "微软雅黑" }), "微软雅黑");
+            dicfont.Add(LangUtil.GetLanguageText("微软雅黑"), "微软雅黑");
             cb_ticket_font.DataSource = new BindingSource(dicfont, null);
             cb_ticket_font.DisplayMember = "Key";
             cb_ticket_font.ValueMember = "Value";
@@ -84,15 +84,15 @@ namespace UI
             builderUI();
             //设置字体设置下拉列表  
             Dictionary<string, string> dic = new Dictionary<string, string>();
-            dic.Add(LangUtil.GetLanguageText(new[] { "商品图片" }), "goods_pic");
-            dic.Add(LangUtil.GetLanguageText(new[] { "商品名称" }), "goods_name");
-            dic.Add(LangUtil.GetLanguageText(new[] { "条码" }), "barcode");
-            dic.Add(LangUtil.GetLanguageText(new[] { "编码" }), "bm");
-            dic.Add(LangUtil.GetLanguageText(new[] { "单位" }), "unit");
-            dic.Add(LangUtil.GetLanguageText(new[] { "单价" }), "dj");
-            dic.Add(LangUtil.GetLanguageText(new[] { "规格" }), "gg");
-            dic.Add(LangUtil.GetLanguageText(new[] { "计量方式" }), "flag_czfs");
-            dic.Add(LangUtil.GetLanguageText(new[] { "库存" }), "kc");
+            dic.Add(LangUtil.GetLanguageText("商品图片"), "goods_pic");
+            dic.Add(LangUtil.GetLanguageText("商品名称"), "goods_name");
+            dic.Add(LangUtil.GetLanguageText("条码"), "barcode");
+            dic.Add(LangUtil.GetLanguageText("编码"), "bm");
+            dic.Add(LangUtil.GetLanguageText("单位"), "unit");
+            dic.Add(LangUtil.GetLanguageText("单价"), "dj");
+            dic.Add(LangUtil.GetLanguageText("规格"), "gg");
+            dic.Add(LangUtil.GetLanguageText("计量方式"), "flag_czfs");
+            dic.Add(LangUtil.GetLanguageText("库存"), "kc");
             // Binding the list selects its first entry. Through SelectedValueChanged that selects
             // the matching element on the tile, so _control is set before any button is used.
             cb_goods_item.DataSource = new BindingSource(dic, null);

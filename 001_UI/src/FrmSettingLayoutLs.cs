@@ -1,9 +1,7 @@
 using Autofac;
 using BLL;
 using JalriMex.CcTool;
-using EDI.Model;
 using Model.Other;
-using Model.System.Order;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
@@ -14,11 +12,7 @@ using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms; 
-using UI.Tools.Select; 
-using UI.Tools.Test;
-using UI.Tools.Ticket;
 using Utility;
-using Utility.Model;
  
 namespace UI
 {

@@ -1,6 +1,5 @@
 using BLL;
 using Model;
-using Model.Base;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,6 +1,6 @@
 using BLL;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -963,7 +963,7 @@ namespace UI
                 if (list_sp == null)
                 {
                   
-                    var spkey = ts_keybll.Ts_Sp_Key;
+                    var spkey = ts_keybll.get_Ts_Sp_Key();
 
                     if (spkey.Count <= 0)
                     {

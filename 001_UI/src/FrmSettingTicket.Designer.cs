@@ -3,7 +3,6 @@ using System;
 using System.Drawing;
 using System.Printing;
 using System.Windows.Forms;
-using UI.CashierPages;
 using Model;
 using Utility;
 using BLL;

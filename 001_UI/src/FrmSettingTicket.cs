@@ -7,7 +7,6 @@ using System.Printing;
 using System.Runtime.InteropServices;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using UI.CashierPages;
 using Model;
 using Utility;
 using BLL;
@@ -1206,7 +1205,7 @@ namespace UI
             Utility.AsyncExtension.DoWorkAsync(this,
                 br =>
                 {
-                    _tb_templateBll.GetOnlineTemplate(type_online);
+                    _tb_templateBll.GetOnlineTemplate(type_online, null);
                     return br;
                 },
                 br =>
@@ -1561,7 +1560,7 @@ namespace UI
             Utility.AsyncExtension.DoWorkAsync(this,
                 br =>
                 {
-                    br = _tb_templateBll.GetOnlineTemplate(type_online);
+                    br = _tb_templateBll.GetOnlineTemplate(type_online, null);
                     if (br.Success)
                     {
                         // This runs on the worker thread. The fetched online version replaces the

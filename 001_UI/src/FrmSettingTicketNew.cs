@@ -782,7 +782,7 @@ namespace UI
                     headpicLabel.Visible = true;
                     // Pictures are stored as URL-token Base64 of the original file bytes, as
                     // written by AddPicture_Click.
-                    headpicLabel.Image = HttpServerUtility.UrlTokenDecode(headpic.Text).ToImage();
+                    headpicLabel.Image = ConvertUtil.ToImage(HttpServerUtility.UrlTokenDecode(headpic.Text));
                     headpicLabel.TextAlign = headpic.textalign == "1" ? ContentAlignment.MiddleCenter : ContentAlignment.MiddleLeft;
                     headpicLabel.Size = new System.Drawing.Size(headpic.Width, headpic.Height);
                     PICHEAD_WIDTH.Text = headpic.Width.ToString();
@@ -806,7 +806,7 @@ namespace UI
                 {
                     footpicLabel.Tag = footpic.Text;
                     footpicLabel.Visible = true;
-                    footpicLabel.Image = HttpServerUtility.UrlTokenDecode(footpic.Text).ToImage();
+                    footpicLabel.Image = ConvertUtil.ToImage(HttpServerUtility.UrlTokenDecode(footpic.Text));
                     footpicLabel.TextAlign = footpic.textalign == "1" ? ContentAlignment.MiddleCenter : ContentAlignment.MiddleLeft;
                     footpicLabel.Size = new System.Drawing.Size(footpic.Width, footpic.Height);
                     PICFOOT_WIDTH.Text = footpic.Width.ToString();
@@ -1515,7 +1515,7 @@ namespace UI
                     zk = bs
                 }
             };
-            IDictionary ht = new Hashtable { { "_head", _head }, { "_lines", _lines }, { "_sks", _sks }, { "_czk_test", _member } };
+            Hashtable ht = new Hashtable { { "_head", _head }, { "_lines", _lines }, { "_sks", _sks }, { "_czk_test", _member } };
             var template = cmbTemplate.SelectedItem as Model.Ts_Print_Template;
             Utility.AsyncExtension.DoWorkAsync(this, (br) =>
             {
@@ -1534,7 +1534,7 @@ namespace UI
                     else if (templateType == 5)
                     {
                         _head.bm_djlx_origin = "WD004";
-                        IDictionary ht2 = new Hashtable { { "_head", _head }, { "_lines", _lines }, { "_sks", _sks }, { "_czk_test", _member } };
+                        Hashtable ht2 = new Hashtable { { "_head", _head }, { "_lines", _lines }, { "_sks", _sks }, { "_czk_test", _member } };
                         br = printBLL.Print_Wmd(ht2);
                         Log.Info("外卖单打印 " + br.Message.FirstOrDefault());
                     }
@@ -1549,13 +1549,13 @@ namespace UI
                         // This throws if no payment types are configured, because FirstOrDefault
                         // returns null.
                         jb_2.Add(new Model.Td_Ls_Jb_2() { flag_type = 1, je = 0, bs = 0, id_pay = pays.FirstOrDefault().id });
-                        IDictionary jbHt = new Hashtable { { "_head", jb_1 }, { "_body", jb_2 } };
+                        Hashtable jbHt = new Hashtable { { "_head", jb_1 }, { "_body", jb_2 } };
                         br = printBLL.Print_Jb(jbHt);
                         Log.Info("交班单打印 " + br.Message.FirstOrDefault());
                     }
                     else if (templateType == 50)
                     {
-                        IDictionary czkht = new Hashtable { { "member", _member }, { "dh", "1000210918101013044194" }, { "je_pre", 4.00 }, { "je_cz", 20.00 }, { "je_zs", 0.00 }, { "je_qm", 24.00 }, { "pay_type", "现金" } };
+                        Hashtable czkht = new Hashtable { { "member", _member }, { "dh", "1000210918101013044194" }, { "je_pre", 4.00 }, { "je_cz", 20.00 }, { "je_zs", 0.00 }, { "je_qm", 24.00 }, { "pay_type", "现金" } };
                         br = printBLL.Print_Hycz(czkht, false);
                         Log.Info("会员充值单打印 " + br.Message.FirstOrDefault());
                     }
@@ -1585,7 +1585,7 @@ namespace UI
                         _head.bm_djlx_origin = "WD004"; _head.bz = "{\"orderTypeName\": \"外卖\",\"thirdSn\": \"2\",\"userNote\": \"不要放葱\", \"extOrderNo\":\"118288460728392286\",\"discounts\": [\"满50-15元\",\"配送费减3元\"], \"shr\": \"李四\", \"shr_phone\": \"156XXXX6666\", \"shr_address\": \"XX区XX街XX小区XX室\",\"sendTime\": \"MM-DD HH:mm 送达\"}";
                         _head.flag_type = 3;
 
-                        IDictionary ht2 = new Hashtable();
+                        Hashtable ht2 = new Hashtable();
                         ht2.Add("_head", _head);
                         ht2.Add("_lines", _lines);
                         ht2.Add("_sks", _sks);
@@ -1601,7 +1601,7 @@ namespace UI
                 if (!br.Success)
                 {
                     // Only failures are reported; a successful test print shows nothing.
-                    using (var win = new Messages(br.Message.FirstOrDefault(), true, isUseHight: false, width: 5, isOpenLinearGradient: true))
+                    using (var win = new Messages(br.Message.FirstOrDefault(), true))
                     {
                         win.ShowDialog(this);
                     }

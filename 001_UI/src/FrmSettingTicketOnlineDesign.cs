@@ -527,7 +527,7 @@ namespace UI
 
             // Only the backoffice list is saved. The system template is never written here.
             _template_bak.attribute = JsonConvert.SerializeObject(_onlineTempAttrs_bak, "");
-            var flag_temp = new Tb_Print_TemplateBLL().InsertOrUpdate_bak(_template_bak);
+            new Tb_Print_TemplateBLL().InsertOrUpdate_bak(_template_bak);
             using (Messages messages = new Messages("保存成功", false))
             {
                 messages.ShowDialog();

@@ -181,7 +181,7 @@ public class FrmSkhz_Adl : FormBase
 
 	private void PageControls(int count)
 	{
-		FrmBaseExtension.RemoveControls(aspNetPager);
+		Utility.FrmBaseExtension.RemoveControls(aspNetPager);
 		// If Previous survives RemoveControls, the existing pager is left untouched and the page
 		// index is not reset.
 		if (aspNetPager.Controls.Find("Previous", false).FirstOrDefault() != null)
@@ -554,7 +554,7 @@ public class FrmSkhz_Adl : FormBase
 		// back to a fixed message when the result carries none.
 		if (baseResult.Success)
 		{
-			using (Utility.Messages messages = new Utility.Messages((string.IsNullOrEmpty(baseResult.Message.FirstOrDefault()) || baseResult.Message.FirstOrDefault() == "") ? "您没有导出资料的权限" : baseResult.Message.FirstOrDefault(), isShow: false))
+			using (Utility.Messages messages = new Utility.Messages((string.IsNullOrEmpty(baseResult.Message.FirstOrDefault()) || baseResult.Message.FirstOrDefault() == "") ? "您没有导出资料的权限" : baseResult.Message.FirstOrDefault(), single_button: true))
 			{
 				messages.ShowDialog();
 			}
@@ -628,7 +628,7 @@ public class FrmSkhz_Adl : FormBase
 			streamWriter.Close();
 			stream.Close();
 		}
-		((Form)new Utility.Messages("导出成功！", isShow: false)).ShowDialog();
+		((Form)new Utility.Messages("导出成功！", single_button: true)).ShowDialog();
 	}
 
 	private void ExportExcelNPOI(DataGridView myGrid, string title = "")
@@ -642,7 +642,7 @@ public class FrmSkhz_Adl : FormBase
 		if (saveFileDialog.ShowDialog() == DialogResult.OK)
 		{
 			Utility.Common.ExcelHelperForCs.ExportToExcel(myGrid, title, saveFileDialog.FileName);
-			((Form)new Utility.Messages("导出成功！", isShow: false)).ShowDialog();
+			((Form)new Utility.Messages("导出成功！", single_button: true)).ShowDialog();
 		}
 	}
 
@@ -679,7 +679,7 @@ public class FrmSkhz_Adl : FormBase
 		if (saveFileDialog.ShowDialog() == DialogResult.OK)
 		{
 			Utility.Common.ExcelHelperForCs.ExportToExcel(data, dictionary.ToList(), title, saveFileDialog.FileName);
-			((Form)new Utility.Messages("导出成功！", isShow: false)).ShowDialog();
+			((Form)new Utility.Messages("导出成功！", single_button: true)).ShowDialog();
 		}
 	}
 
@@ -742,7 +742,7 @@ public class FrmSkhz_Adl : FormBase
 					list.Add(item);
 				}
 				_reportColDetails = list;
-				new Utility.Messages("保存成功！", isShow: false).ShowDialog();
+				new Utility.Messages("保存成功！", single_button: true).ShowDialog();
 			}
 			catch (Exception ex)
 			{

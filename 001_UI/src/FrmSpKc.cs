@@ -1,7 +1,7 @@
 using BLL;
 using IBLL;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -532,7 +532,7 @@ namespace UI
                 {
                     PageControls(_pagetotal);
                 }
-            }, showError: true);
+            });
         }
         /// <summary>
         /// Columns are set up only on the first bind. Later binds only swap the data source, so

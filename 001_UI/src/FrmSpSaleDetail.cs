@@ -13,7 +13,7 @@ using BLL;
 using Utility;
 using Utility.Common;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 
 namespace UI
 {

@@ -11,7 +11,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using BLL;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using Utility;
 using Utility.Common;
 
@@ -123,8 +123,8 @@ namespace UI
             cb_djlx.DataSource = new BindingSource(dictionary, null);
             cb_djlx.DisplayMember = "Key";
             cb_djlx.ValueMember = "Value";
-            _role_Dataauthoritie_jh = new GrantBLL().Dataauthority("authority_dj_jh", null, null, null).FirstOrDefault<Tb_Role_Dataauthority>();
-            _role_Dataauthoritie_ml = new GrantBLL().Dataauthority("authority_ml", null, null, null).FirstOrDefault<Tb_Role_Dataauthority>();
+            _role_Dataauthoritie_jh = new GrantBLL().Dataauthority("authority_dj_jh").FirstOrDefault<Tb_Role_Dataauthority>();
+            _role_Dataauthoritie_ml = new GrantBLL().Dataauthority("authority_ml").FirstOrDefault<Tb_Role_Dataauthority>();
 
             string res_layout = JsonUtil.Readjson_report("ReportLayout\\", Text + ".json");
 

@@ -101,7 +101,7 @@ namespace UI
             _lineLast = EntityUtil.Mapper<Line, Line>(line);
             if (string.IsNullOrEmpty(line?.id_kcsp))
             {
-                Tb_Shopsp _detail = new Tb_ShopspBLL().GetItem(new k<string>(line.id_shopsp));
+                Tb_Shopsp _detail = new Tb_ShopspBLL().GetItem(new { id = line.id_shopsp });
                 line.id_kcsp = _detail?.id_kcsp;
             }
 

@@ -1,6 +1,6 @@
 using BLL;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -1613,8 +1613,8 @@ namespace UI
                             //如果是行内添加 需要为其添加序号
                             line.xh = xh++;
                             line.sl = 1;
-                            line.dj_ls_new = (m.dj_ls ?? 0).Digit(_dj_digit);
-                            line.dj_hy_new = (m.dj_hy ?? 0).Digit(_dj_digit);
+                            line.dj_ls_new = m.dj_ls.Digit(_dj_digit);
+                            line.dj_hy_new = m.dj_hy.Digit(_dj_digit);
                             line.rq = DateTime.Now;
                             line.dj_ml = line.dj_ls_new - line.dj_jh;
                             _lines.Add(line);

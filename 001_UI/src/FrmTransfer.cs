@@ -655,7 +655,7 @@ namespace UI
             string zh = cmbGroupNo.SelectedValue.ToString();
             // The whole grid, checked or not, is saved as the contents of the selected group
             // number.
-            List<Tb_Dzc> dzcList = (dataGridView1.DataSource as DataTable).ToList<Tb_Dzc>();
+            List<Tb_Dzc> dzcList = ListUtil.ToList<Tb_Dzc>(dataGridView1.DataSource as DataTable);
             if (dzcBLL.Save(dzcList, zh).Success)
             {
                 new Messages("保存成功!", true).ShowDialog(this);
@@ -1424,7 +1424,7 @@ namespace UI
             }
             catch (Exception ex)
             {
-                Utility.Log.Info(ex.Message);
+                Log.Info(ex.Message);
                 return false;
             }
         }

@@ -252,7 +252,7 @@ namespace UI
                             Log.Error("FrmViceScreen.FrmViceScreen_Load.wmplayer.BeginInvoke" + ex.Message + ex.StackTrace);
                         }
                     }
-                }, isIgnoreDoubleClick: false);
+                });
 
                 // Updates the clock once a second. LangUtil.Lang "1" uses the Chinese date layout,
                 // and any other value uses ISO-style digits.

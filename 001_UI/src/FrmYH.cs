@@ -9,7 +9,7 @@ using BLL;
 using Model;
 using Utility;
 using Label = System.Windows.Forms.Label;
-using Model.Enums;
+using static Model.Enums;
 using Utility.Controls.Keyboard;
 
 namespace UI
@@ -210,7 +210,7 @@ namespace UI
 
             if (msg_strss != "")
             {
-                using (Messages frm = new Messages(msg_strss, false, false, yesText: "是", noText: "否"))
+                using (Messages frm = new Messages(msg_strss, false, false, confirm: "是", cancel: "否"))
                 {
                     if (frm.ShowDialog(this) != DialogResult.OK)
                         return;

@@ -1,6 +1,6 @@
 using BLL;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -83,7 +83,7 @@ namespace UI
             // Rows are re-sorted by xh because the replaced row was appended at the end of the
             // list. Row numbers stay unique, so the sort restores display order.
             _frmLs._lines = _frmLs._lines.OrderBy(t => t.xh).ToList();
-            var max = new ParamController().GetParam("sz_form._max").TryToDecimal();
+            decimal.TryParse(new ParamController().GetParam("sz_form._max"), out decimal max);
             if (max > 0)
             {
                 // The sum of je is checked against sz_form._max only when that parameter is
@@ -405,7 +405,7 @@ namespace UI
                     }
                     _frmLs._lines.Remove(_frmLs._line);
                     //删除是否计算促销,=0,+1忽略旧数据 
-                    new BLL.SearchGoodsBLL().smspok(mc, 2, 0, 1);
+                    new BLL.SearchGoodsBLL().smspok(mc, 2);
 
                     // After removing a row, the remaining rows are renumbered 1..n in their old
                     // order. For example, deleting row 2 of rows 1,2,3,4 leaves rows 1,2,3, and

@@ -1,7 +1,6 @@
 using BLL;
 using Model;
-using Model.Enums;
-using Model.One;
+using static Model.Enums;
 using System;
 using System.Collections.Generic;
 using System.Linq;

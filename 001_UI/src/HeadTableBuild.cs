@@ -13,7 +13,7 @@ namespace UI
     /// Builds the header of the table-ordering sale screen: the waiter and member pickers, the
     /// optional table controls, and the previous sale's due, paid and change amounts.
     /// </summary>
-    public class HeadTableBuild
+    public class HeadTableBuild : IPayBuild
     {
         /// <summary>
         /// 头部面板

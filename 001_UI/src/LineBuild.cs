@@ -1,6 +1,6 @@
 using BLL;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -573,7 +573,7 @@ namespace UI
                      }
                      else if (!result.Success)
                      {
-                         new Messages(result.Message.FirstOrDefault(), isok: false).ShowDialog();
+                         new Messages(result.Message.FirstOrDefault(), single_button: true).ShowDialog();
                          return;
                      }
                      if (_frmLs._lines != null && _frmLs._lines.Count > 0)
@@ -583,7 +583,7 @@ namespace UI
                          _frmLs._line = _frmLs._lines.FirstOrDefault(t => t.xh == ctl.TabIndex);
                          if (_frmLs._line == null)
                          {
-                             using (Messages msg = new Messages("请选择修改的行", isok: false)) { msg.ShowDialog(); }
+                             using (Messages msg = new Messages("请选择修改的行", single_button: true)) { msg.ShowDialog(); }
                              return;
                          }
                      }
@@ -1208,7 +1208,7 @@ namespace UI
 
             // The customer display gets the sum of je_ys to 2 decimals, without packaging or
             // rounding. Time-card lines are included here.
-            new Hardware().Send(CustomerDispiayType.商品实收, lines.Sum(t => t.je_ys).Digit(2).ToString());
+            new Hardware().Send(CustomerDispiayType.Total, lines.Sum(t => t.je_ys).Digit(2).ToString());
 
             if (isthis)
             {
@@ -1269,7 +1269,7 @@ namespace UI
                 _frmLs._line = _frmLs._lines.FirstOrDefault(t => t.xh == flpCart.TabIndex);
                 if (_frmLs._line == null)
                 {
-                    using (Messages msg = new Messages("请选择修改的行", isok: false)) { msg.ShowDialog(); }
+                    using (Messages msg = new Messages("请选择修改的行", single_button: true)) { msg.ShowDialog(); }
                     return;
                 }
             }
@@ -1282,13 +1282,13 @@ namespace UI
             // Discount-code lines never can.
             if (_frmLs._dzc_is_link == "1" && _frmLs._line.flag_czfs == (int)FlagWeighing.称重商品)
             {
-                using (Messages msg = new Messages("称重商品不能修改数量", isok: false)) { msg.ShowDialog(); }
+                using (Messages msg = new Messages("称重商品不能修改数量", single_button: true)) { msg.ShowDialog(); }
                 return;
             }
 
             if (!string.IsNullOrEmpty(_frmLs._line.zkm))
             {
-                using (Messages msg = new Messages("折扣码商品不能修改数量", isok: false)) { msg.ShowDialog(); }
+                using (Messages msg = new Messages("折扣码商品不能修改数量", single_button: true)) { msg.ShowDialog(); }
                 return;
             }
 

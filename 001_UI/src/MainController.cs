@@ -9,7 +9,7 @@ namespace UI
     /// objects. Each getter creates its window on first read and returns that same object after
     /// that.
     /// </summary>
-    public class MainController
+    public partial class MainController
     {
         private static FrmMain _FrmMain;
         public FrmMain FrmMain
@@ -281,7 +281,7 @@ namespace UI
                 // and appserviceadress are both taken from the same appserviceadress entry.
                 var local = new BLL.Ts_LocalBLL().Get();
 
-                var account = new JalriMex.LabelBuild.Model.Account
+                var account = new JalriMex.Model.Account
                 {
                     id_user_master = local.FirstOrDefault(a => a.bm == "id_masteruser")?.value,
                     id_shop = local.FirstOrDefault(a => a.bm == "id_shop")?.value,

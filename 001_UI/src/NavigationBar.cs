@@ -1,6 +1,6 @@
 using BLL;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using System;
 using System.Drawing;
 using System.IO;
@@ -129,7 +129,7 @@ namespace UI
                             // when Data is null.
                             var url = PublicUtil.SSOUrl;
                             _MainBodyPanle.DoWorkAsync(
-                            dowork: (BaseResult br) =>
+                            func: (BaseResult br) =>
                             {
                                 #region SSO
 
@@ -138,7 +138,7 @@ namespace UI
 
                                 return br;
                             },
-                            dowork_completed: br =>
+                            act: br =>
                             {
                                 #region ERP跳转
 
@@ -286,7 +286,7 @@ namespace UI
                     }
                     else if (!modelResult.Success)
                     {
-                        var frmMesssage = new Messages(messages: modelResult.Message.FirstOrDefault(), handle: false);
+                        var frmMesssage = new Messages(message: modelResult.Message.FirstOrDefault());
                         frmMesssage.ShowDialog();
                         return;
                     }

@@ -1,15 +1,13 @@
 using BLL;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using UI.Controllers;
 using Utility;
-using WIFKT_Super.Controllers;
 
 namespace UI
 {

@@ -5,7 +5,6 @@ using log4net.Config;
 using Model;
 using System;
 using System.Windows.Forms;
-using UI.ManageForm;
 using Utility;
 using System.IO;
 using System.Diagnostics;
@@ -44,7 +43,7 @@ namespace UI
             {
                 if (!createNew)
                 {
-                    MessageBox.Show("程序已打开,如果任务栏没有找到,请按Ctrl+Alt+Delete键,进入任务管理器,找到yposnet.exe并且结束进程");
+                    System.Windows.Forms.MessageBox.Show("程序已打开,如果任务栏没有找到,请按Ctrl+Alt+Delete键,进入任务管理器,找到yposnet.exe并且结束进程");
                     Application.Exit();
                     return;
                 }
@@ -192,7 +191,7 @@ namespace UI
                     if (!String.IsNullOrEmpty(result.Message.FirstOrDefault()))
                     {
                         Log.Info(result.Message.FirstOrDefault());
-                        using (UI.Utility.Messages message = new UI.Utility.Messages(result.Message.FirstOrDefault()))
+                        using (Utility.Messages message = new Utility.Messages(result.Message.FirstOrDefault()))
                         {
                             message.ShowDialog();
                         }
@@ -210,7 +209,7 @@ namespace UI
                 result = authenMgrBLL.NeedInit();
                 if (result.Success)
                 {
-                    using (UI.Utility.Messages message = new UI.Utility.Messages("后台已数据总清，需重新初始化数据"))
+                    using (Utility.Messages message = new Utility.Messages("后台已数据总清，需重新初始化数据"))
                     {
                         message.ShowDialog();
                     }
@@ -344,7 +343,7 @@ namespace UI
             catch (Exception ex)
             {
                 Log.Error("PublishOnMainThread：" + ex.Message + ex.StackTrace);
-                new UI.Utility.Messages(ex.Message).ShowDialog();
+                new Utility.Messages(ex.Message).ShowDialog();
             }
 
         }
@@ -355,7 +354,7 @@ namespace UI
             if (SystemInformation.UserInteractive)
             {
                 // OK ("忽略错误") continues; any other result exits the whole process.
-                using (UI.Utility.Messages message = new UI.Utility.Messages(exception.Message, false, false, "忽略错误", "退出程序"))
+                using (Utility.Messages message = new Utility.Messages(exception.Message, false, false, "忽略错误", "退出程序"))
                 {
                     if (message.ShowDialog() == DialogResult.OK)
                     {

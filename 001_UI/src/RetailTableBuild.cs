@@ -675,7 +675,7 @@ namespace UI
             // The customer display gets the sum of je_ys over every line, time-card lines
             // included, rounded to _je_digit. The footer total built in Statistical leaves
             // time-card lines out, so the two figures can differ.
-            hardware.Send(CustomerDispiayType.AmountDue, lines.Sum(t => t.je_ys).Digit(_je_digit).ToString());
+            hardware.Send(CustomerDispiayType.Total, lines.Sum(t => t.je_ys).Digit(_je_digit).ToString());
             BindData(lines, line, isthis);
             Statistical(lines, isthis);
         }
@@ -801,14 +801,14 @@ namespace UI
                     if (_FrmLsTable._flag_type == 2)
                     {
                         var sl_dabao = lines.Where(s => s.dj_dabao > 0).Sum(s => s.sl).Digit(_sl_digit);
-                        lbl_dabao.Text = "{0}".Put(dabao_money.Digit(_je_digit));
+                        lbl_dabao.Text = string.Format("{0}", dabao_money.Digit(_je_digit));
                         // je_dabao is written back per line, rounded, so later steps read the fee
                         // from the lines.
                         lines.ForEach(s => s.je_dabao = (s.dj_dabao * s.sl).Digit(_je_digit));
                     }
                     else if (_FrmLsTable._flag_type == 1)
                     {
-                        lbl_dabao.Text = "{0}".Put(0.Digit(_je_digit));
+                        lbl_dabao.Text = string.Format("{0}", 0m.Digit(_je_digit));
                         lines.ForEach(s => s.je_dabao = 0);
                     }
                 }

@@ -272,7 +272,7 @@ namespace UI
                         lbltext.BackgroundImageLayout = ImageLayout.Center;
                         lbltext.Size = new Size(_goods_area.items.goods_name.width, 28);
                         lbltext.BackColor = Color.Transparent;
-                        lbltext.Text = "新增商品".GetLanguageText();
+                        lbltext.Text = "新增商品".Tolang();
                         lbltext.TextAlign =
                             _goods_area.items.goods_name.align == 0
                                 ? ContentAlignment.TopCenter

@@ -1,6 +1,6 @@
 using BLL;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using log4net;
 using System;
 using System.Collections.Generic;
@@ -519,7 +519,7 @@ namespace UI
             // below for a table-style order form.
             if (FrmLs != null && FrmLs._lines != null && FrmLs._lines.Count > 0)
             {
-                using (Messages frm = new Messages("当前零售单未收款，不能退出", true, false, timercount: 5, onlyconfirm: true))
+                using (Messages frm = new Messages("当前零售单未收款，不能退出", true, false, stay_seconds: 5))
                 {
                     frm.ShowDialog(this._MainBodyPanle);
                 }
@@ -528,7 +528,7 @@ namespace UI
             FrmLsTable FrmLsTable = mc.FrmLs as FrmLsTable;
             if (FrmLsTable != null && FrmLsTable._lines != null && FrmLsTable._lines.Count > 0)
             {
-                using (Messages frm = new Messages("当前零售单未收款，不能退出", true, false, timercount: 5, onlyconfirm: true))
+                using (Messages frm = new Messages("当前零售单未收款，不能退出", true, false, stay_seconds: 5))
                 {
                     frm.ShowDialog(this._MainBodyPanle);
                 }

@@ -8,7 +8,7 @@ using Utility;
 using UI.Properties;
 using System;
 using BLL;
-using Model.Enums;
+using static Model.Enums;
 using System.Linq;
 
 namespace UI
@@ -75,7 +75,7 @@ namespace UI
                 Close();
             }
             var hyblltb = new BLL.Tb_HyflBLL();
-            var query = new Ad<int>(0);
+            var query = new { flag_delete = 0 };
             // Grades with flag_jezf 1 are left out. The rest are listed in sort_id order.
             this.list_hyfl = hyblltb.GetList(query).Where(t => t.flag_jezf != 1).OrderBy(t => t.sort_id).ToList();
             this.comboBox1.DataSource = this.list_hyfl;
@@ -401,7 +401,7 @@ namespace UI
             if (shop.flag_type == 5 && sz != "0" && id_hyfl != sz)
             {
                 var bll = new BLL.Tb_HyflBLL();
-                var entity = bll.GetItem(new Ad<string>(sz));
+                var entity = bll.GetItem(new { id = sz });
                 if (entity != null)
                 {
                     using (Messages frm = new Messages("请选择等级为" + entity.mc, false))

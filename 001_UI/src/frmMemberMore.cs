@@ -1,6 +1,6 @@
 using Autofac;
 using Model;
-using Model.Enums;
+using static Model.Enums;
 using Newtonsoft.Json;
 using System;
 using System.Collections;
@@ -10,15 +10,8 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Utility;
-using UI.export;
-using Utility.Entity;
-using Utility.HttpManager;
 using System.Web;
 using Utility.Controls.Keyboard;
-using Utility.Factory;
-using Utility.CacheEdi;
-using Model.LocalModel;
-using Utility.IService;
 
 namespace UI
 {

@@ -1,6 +1,4 @@
 using BLL;
-using JalriMex.CCTool;
-using JalriMex.Utility;
 using log4net;
 using Model;
 using Newtonsoft.Json;

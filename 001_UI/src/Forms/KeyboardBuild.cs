@@ -8,7 +8,6 @@ using Utility;
 using Utility.Controls;
 using Utility.Controls.Keyboard;
 using BLL;
-using JalriMex.AI;
 using Newtonsoft.Json;
 using Model;
 
@@ -320,7 +319,7 @@ namespace UI.Forms
                             }
                             ismic = true;
                             var pot = keyboard.searchPanel.PointToScreen(new Point(0, 0));
-                            BaseResult result = FrmScale.AIBLL.SpeechToText(pot.X, pot.Y + keyboard.searchPanel.Height, 400, 190, keyboard.txtKeyword3);
+                            JalriMex.AI.BaseResult result = FrmScale.AIBLL.SpeechToText(pot.X, pot.Y + keyboard.searchPanel.Height, 400, 190, keyboard.txtKeyword3);
 
                             // A new CallbackReceived handler is added on every MIC press that gets
                             // past the ismic guard, and none is removed. Only a callback value of
@@ -352,7 +351,7 @@ namespace UI.Forms
                             }
                             ishand = true;
                             var poth = keyboard.searchPanel.PointToScreen(new Point(0, 0));
-                            BaseResult resulth = FrmScale.AIBLL.Handwritten(poth.X, poth.Y + keyboard.searchPanel.Height, 400, 190, keyboard.txtKeyword3, false);
+                            JalriMex.AI.BaseResult resulth = FrmScale.AIBLL.Handwritten(poth.X, poth.Y + keyboard.searchPanel.Height, 400, 190, keyboard.txtKeyword3, false);
 
                             // As with MIC, each accepted press adds another handler. Only a
                             // callback value of 2 resets the pen icon and clears ishand, so the

@@ -2843,6 +2843,16 @@ namespace UI.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
+        internal static System.Drawing.Bitmap login_logo_LHX_sx {
+            get {
+                object obj = ResourceManager.GetObject("login_logo_LHX_sx", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
         internal static System.Drawing.Bitmap login_logo_CYVIBEX_sx {
             get {
                 object obj = ResourceManager.GetObject("login_logo_CYVIBEX_sx", resourceCulture);
@@ -2906,6 +2916,16 @@ namespace UI.Properties {
         internal static System.Drawing.Bitmap logo_light {
             get {
                 object obj = ResourceManager.GetObject("logo_light", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap logo_light_LHY {
+            get {
+                object obj = ResourceManager.GetObject("logo_light_LHY", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }

@@ -70,7 +70,7 @@ namespace JalriMex.EDI.BLL
             {
                 // File.Exists is false for a directory, so CreateDirectory runs on every read. It
                 // does nothing if the folder already exists.
-                var path = Path.GetFullPath(Path.Combine(_dir, "Data\\temp"));
+                var path = Path.GetFullPath(Path.Combine(_dir, "Data\\Temp"));
                 if (!File.Exists(path))
                 {
                     Directory.CreateDirectory(path);
@@ -83,7 +83,7 @@ namespace JalriMex.EDI.BLL
         {
             get
             {
-                var path = Path.GetFullPath(Path.Combine(_dir, "Data\\temp\\request"));
+                var path = Path.GetFullPath(Path.Combine(_dir, "Data\\Temp\\request"));
                 if (!File.Exists(path))
                 {
                     Directory.CreateDirectory(path);
@@ -96,7 +96,7 @@ namespace JalriMex.EDI.BLL
         {
             get
             {
-                var path = Path.GetFullPath(Path.Combine(_dir, "Data\\temp\\receive"));
+                var path = Path.GetFullPath(Path.Combine(_dir, "Data\\Temp\\receive"));
                 if (!File.Exists(path))
                 {
                     Directory.CreateDirectory(path);

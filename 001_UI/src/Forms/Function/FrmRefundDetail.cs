@@ -4,13 +4,11 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using Model.Enums;
+using static Model.Enums;
 using System.Collections;
 using Utility;
-using Utility.Controls.Order;
 using System.Linq;
 using UI.Forms.Function;
-using UI.Controllers;
 namespace UI.Forms.Function
 {
     /// <summary>
