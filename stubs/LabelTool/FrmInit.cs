@@ -1,5 +1,5 @@
 // Stand-in for the label-printing tool, a separate program that is not part of this project:
-// SSOLogin returns a plain window that names the signed-in account and says the tool is absent.
+// SSOLogin returns a plain window that names the signed-in account and says the tool is absent; Print prints nothing.
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -47,6 +47,20 @@ namespace JalriMex.UI
                 Text = "标签打印工具未安装\r\n" + account?.mc_shop + " " + account?.mc_user
             });
             return frm;
+        }
+
+        /// <summary>
+        /// 按商品列表（json）和标签模板名称打印标签：工具未安装，不打印
+        /// </summary>
+        public void Print(string json, string mc)
+        {
+        }
+
+        /// <summary>
+        /// 按商品、数量、单价、金额打印一张标签（公斤转斤、条码，可带模板名称）：工具未安装，不打印
+        /// </summary>
+        public void Print(string id_shopsp, decimal sl, decimal dj, decimal je, bool kg_to_jin, string barcode, string mc = "")
+        {
         }
     }
 }

@@ -81,6 +81,19 @@ namespace AForge.Video.DirectShow
     }
 
     /// <summary>
+    /// One format a camera can deliver.
+    /// </summary>
+    public class VideoCapabilities
+    {
+        internal VideoCapabilities(Size frameSize)
+        {
+            FrameSize = frameSize;
+        }
+
+        public Size FrameSize { get; private set; }
+    }
+
+    /// <summary>
     /// A camera that delivers the picture of its image file about ten times a second while it runs.
     /// </summary>
     public class VideoCaptureDevice : IVideoSource
@@ -96,6 +109,30 @@ namespace AForge.Video.DirectShow
         public event NewFrameEventHandler NewFrame;
 
         public string Source { get; private set; }
+
+        /// <summary>
+        /// 支持的格式：只有一种，即图片文件的大小；读不到图片时没有
+        /// </summary>
+        public VideoCapabilities[] VideoCapabilities
+        {
+            get
+            {
+                try
+                {
+                    using (var stream = new MemoryStream(File.ReadAllBytes(Source)))
+                    using (var image = Image.FromStream(stream, false, false))
+                    {
+                        return new[] { new VideoCapabilities(image.Size) };
+                    }
+                }
+                catch (Exception)
+                {
+                    return new VideoCapabilities[0];
+                }
+            }
+        }
+
+        public VideoCapabilities VideoResolution { get; set; }
 
         public bool IsRunning
         {
@@ -189,6 +226,37 @@ namespace AForge.Controls
                 {
                     videoSource.NewFrame += VideoSource_NewFrame;
                 }
+            }
+        }
+
+        public bool IsRunning
+        {
+            get { return videoSource != null && videoSource.IsRunning; }
+        }
+
+        public void Start()
+        {
+            videoSource?.Start();
+        }
+
+        public void SignalToStop()
+        {
+            videoSource?.SignalToStop();
+        }
+
+        public void WaitForStop()
+        {
+            videoSource?.WaitForStop();
+        }
+
+        /// <summary>
+        /// 当前显示的一帧（副本），还没有帧时为 null
+        /// </summary>
+        public Bitmap GetCurrentVideoFrame()
+        {
+            lock (sync)
+            {
+                return currentFrame == null ? null : (Bitmap)currentFrame.Clone();
             }
         }
 
