@@ -27,6 +27,40 @@ namespace Model
         public decimal zk { get; set; }
         public int flag_type { get; set; }
         public bool limitSp { get; set; }
+        public string id { get; set; }
+        public Guid couponMangerId { get; set; }
+        public string card_no { get; set; }
+        public string card_type_dm { get; set; }
+        public string nodo { get; set; }
+        public string xsdh { get; set; }
+        public decimal je_ysq { get; set; }
+        public int flag_close { get; set; }
+        public string status { get; set; }
+        public int useSameMerge { get; set; }
+        public decimal qty { get; set; }
+        public decimal qty_ysy { get; set; }
+        public decimal qty_syz { get; set; }
+        public decimal qty_je_ysy { get; set; }
+        public decimal qty_je_syz { get; set; }
+        public object subtotal { get; set; }
+        public bool selected { get; set; }
+        public Guid logid { get; set; }
+        public DateTime uxtime { get; set; }
+    }
+    /// <summary>
+    /// 验券实时核验返回的随机券号与ID
+    /// </summary>
+    public class rtnJson
+    {
+        public string redis_coupons { get; set; }
+        public string redis_ids { get; set; }
+    }
+    /// <summary>
+    /// 券码实时状态
+    /// </summary>
+    public class jsonCoupon
+    {
+        public string RealStatus { get; set; }
     }
     /// <summary>
     /// Coupon definition, as opposed to the user's copy in CouponModel; flag_type selects whether
@@ -88,6 +122,7 @@ namespace Model
     /// </summary>
     public class douyinCoupon
     {
+        public string couponCode { get; set; }
         /// <summary>
         /// 券码
         /// </summary>
@@ -188,6 +223,7 @@ namespace Model
     /// </summary>
     public class douyinCoupon_result
     {
+        public string couponCode { get; set; }
         /// <summary>
         /// 券码
         /// </summary>

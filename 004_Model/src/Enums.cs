@@ -310,6 +310,13 @@ namespace Model
 			DataError = 58,
 			会员短期异常 = 59,
 			权限提示 = 60,
+			NetWorkOrSystemError = 61,
+			CBB_PAYFAIL = 62,
+			UserOperation = 63,
+			业务提示 = 64,
+			Suc = SUCCESS,
+			提示信息 = 提示,
+			警告信息 = 警告,
 		};
 
 		public enum FlagBillState
@@ -463,6 +470,7 @@ namespace Model
 			微信扫码 = wxpay,
 			WeChatQrPay = wxpay,
 			优惠抵扣券 = coupon,
+			优惠金额 = coupon,
 			积分支付 = jfdxpay,
 			CCK = ckpay,
 			Best = bestpay,

@@ -95,6 +95,20 @@ namespace Model
         /// 摸零 应收金额
         /// </summary>
         public decimal je_ys { get; set; }
+        [Property(DbIgnore.InsertAndUpdate)]
+        public decimal dyq_amount { get; set; }
+        [Property(DbIgnore.InsertAndUpdate)]
+        public decimal je_fh { get; set; }
+        [Property(DbIgnore.InsertAndUpdate)]
+        public string yhqdh_s { get; set; }
+        [Property(DbIgnore.InsertAndUpdate)]
+        public decimal hy_price { get; set; }
+        [Property(DbIgnore.InsertAndUpdate)]
+        public decimal hy_price_true { get; set; }
+        [Property(DbIgnore.InsertAndUpdate)]
+        public string ishxka { get; set; }
+        [Property(DbIgnore.InsertAndUpdate)]
+        public decimal je_yhq_ml { get; set; }
         public decimal je_yh_cx { get; set; }
         public decimal je_yh_cx_zsz { get; set; }
         /// <summary>

@@ -145,5 +145,10 @@ namespace Model
         public string dj_jh { get; set; }
         public string dj_ls { get; set; }
         public string bz { get; set; }
+        public string id_spfl { get; set; }
+        public string bm { get; set; }
+        public string mc { get; set; }
+        public int xh { get; set; }
+        public decimal je_ys { get; set; }
     }
 }

@@ -13,5 +13,11 @@ namespace Model
         public string id { get; set; }
         public string bm { get; set; }
         public string mc { get; set; }
+        [Property(DbIgnore.InsertAndUpdate)]
+        public string zjm { get; set; }
+        [Property(DbIgnore.InsertAndUpdate)]
+        public string tel { get; set; }
+        [Property(DbIgnore.InsertAndUpdate)]
+        public string lxr { get; set; }
     }
 }

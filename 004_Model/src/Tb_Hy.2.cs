@@ -14,6 +14,9 @@ namespace Model
         public Hycredit hycredit { get; set; }
         public List<Timescard> timescard { get; set; }
         public Baseinfo baseinfo { get; set; }  
+        public object lvinfos { get; set; }
+        public string id_no { get; set; }
+        public string card_source { get; set; }
     }  
     
     
@@ -93,6 +96,7 @@ namespace Model
     public class Baseinfo
     {
         public string id { get; set; }
+        public decimal ljxf { get; set; }
 
         public string id_shop { get; set; }
 

@@ -76,5 +76,7 @@ namespace Model
         /// 可调现金退零标志（1可调；NULL 或 0不可调）
         /// </summary>
         public int? flag_tqx { get; set; }
+        public string dm { get; set; }
+        public int pay_kind { get; set; }
     }
 }

@@ -159,6 +159,18 @@ namespace Model
         /// </summary>
         public decimal je_dabao_total { get; set; }
         public decimal je_fy_ps { get; set; } //配送费用（需单独统计）
+        [Property(DbIgnore.InsertAndUpdate)]
+        public decimal je_dxq { get; set; }
+        [Property(DbIgnore.InsertAndUpdate)]
+        public string nodo { get; set; }
+        [Property(DbIgnore.InsertAndUpdate)]
+        public string pos { get; set; }
+        [Property(DbIgnore.InsertAndUpdate)]
+        public string sheetcode { get; set; }
+        [Property(DbIgnore.InsertAndUpdate)]
+        public string redis_coupons { get; set; }
+        [Property(DbIgnore.InsertAndUpdate)]
+        public string redis_ids { get; set; }
         
         #region Constructors
 

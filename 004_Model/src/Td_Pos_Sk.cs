@@ -93,6 +93,14 @@ namespace Model
 		/// Nullable field
 		/// </summary>
 		public string bm_yhq { get; set; }
+		[Property(DbIgnore.InsertAndUpdate)]
+		public decimal je_hb { get; set; }
+		[Property(DbIgnore.InsertAndUpdate)]
+		public string mode_remark { get; set; }
+		[Property(DbIgnore.InsertAndUpdate)]
+		public int pay_kind { get; set; }
+		[Property(DbIgnore.InsertAndUpdate)]
+		public decimal zl { get; set; }
         #region Constructors
 
         #endregion
@@ -188,5 +196,13 @@ namespace Model
 		/// Nullable field
 		/// </summary>
 		public string bm_yhq { get; set; }
+		[Property(DbIgnore.InsertAndUpdate)]
+		public decimal je_hb { get; set; }
+		[Property(DbIgnore.InsertAndUpdate)]
+		public string mode_remark { get; set; }
+		[Property(DbIgnore.InsertAndUpdate)]
+		public int pay_kind { get; set; }
+		[Property(DbIgnore.InsertAndUpdate)]
+		public decimal zl { get; set; }
 	}
 }

@@ -355,5 +355,13 @@ public static extern int rtscaleUploadSaleData(bool AIsClear, UploadSaleCallback
 public static extern int testdll(bool AIsClear, Testcallback testcallback); 
   
 #endregion
+
+		/// <summary>
+		/// 执行 MTScaleAPI 任务（同 tld.ExecuteTask）
+		/// </summary>
+		public static string ExecuteTask(string strTaskID, string filepath)
+		{
+			return tld.ExecuteTask(strTaskID, filepath);
+		}
 	}
 }
