@@ -146,6 +146,7 @@ namespace UI
                 {
                     var resutlt = JsonConvert.DeserializeObject<CouponUserById_resutl>(br.Data.ToString());
                     coupon.couponId = resutlt.id_cu;
+                    coupon.id = resutlt.id_cu;
                     coupon.flag_type = resutlt.flag_type_c;
                     coupon.je = resutlt.je_c;
                     coupon.zk = resutlt.zk_c;

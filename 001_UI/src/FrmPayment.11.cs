@@ -35,7 +35,7 @@
                     return baseResult;
                 }
                 //储值卡消费
-                List<Td_Pos_Sk> list_czk = this._sks.Where((Td_Pos_Sk w) => (decimal)w.pay_kind == this._id_pay_czk).ToList<Td_Pos_Sk>();
+                List<Td_Pos_Sk> list_czk = this._sks.Where((Td_Pos_Sk w) => w.id_pay == this._id_pay_czk).ToList<Td_Pos_Sk>();
                 //储值卡支付方式优先
                 if (select_jfdx && YktBLLFactory.param.ykt_enable != "1" && (list_czk != null && list_czk.Count > 0))
                 {
@@ -43,7 +43,7 @@
                     // call; the pay_kind 20 lines supply je_dx. If no pay method has pay_kind 20,
                     // jedx_pay is null and the lambda below throws, which ends in the catch block.
                     Tb_Pay jedx_pay = this._allpays.FirstOrDefault((t) => t.pay_kind == 20);
-                    List<Td_Pos_Sk> sk_good = this._sks.Where((t) => t.pay_kind == jedx_pay.id).ToList();
+                    List<Td_Pos_Sk> sk_good = this._sks.Where((t) => t.id_pay == jedx_pay.id).ToList();
                     decimal je_good = 0M;
                     if (sk_good != null && sk_good.Count > 0)
                     {
@@ -150,7 +150,7 @@
                     // below throws.
                     Tb_Pay jedx_pay = this._allpays.FirstOrDefault((t) => t.pay_kind == 19);
 
-                    List<Td_Pos_Sk> sk_jfdx = this._sks.Where((t) => t.pay_kind == jedx_pay.id).ToList();
+                    List<Td_Pos_Sk> sk_jfdx = this._sks.Where((t) => t.id_pay == jedx_pay.id).ToList();
 
                     if (sk_jfdx != null && sk_jfdx.Count > 0)
                     {
@@ -311,7 +311,7 @@
                 if (this._ckPay != null)
                 {
                     List<Td_Pos_Sk> list = (from t in this._sks
-                                            where (decimal)t.pay_kind == this._ckPay.Value
+                                            where t.id_pay == this._ckPay.id
                                             select t).ToList<Td_Pos_Sk>();
 
                     if (list != null && list.Count > 0)
@@ -371,12 +371,12 @@
                     {
                         Tb_Pay jedx_pay = this._allpays.FirstOrDefault((t) => t.pay_kind == (int)PayKind.CardCash);
 
-                        List<Td_Pos_Sk> sk_jfdx = this._sks.Where((t) => t.pay_kind == jedx_pay.id).ToList();
+                        List<Td_Pos_Sk> sk_jfdx = this._sks.Where((t) => t.id_pay == jedx_pay.id).ToList();
 
 
                         Tb_Pay hyq_pay = this._allpays.Where((t) => t.pay_kind == (int)PayKind.HYQ).FirstOrDefault();
 
-                        List<Td_Pos_Sk> sk_hyq = this._sks.Where((t) => t.pay_kind == hyq_pay.id).ToList();
+                        List<Td_Pos_Sk> sk_hyq = this._sks.Where((t) => t.id_pay == hyq_pay.id).ToList();
 
 
                         if (sk_jfdx.Count()>0 || sk_hyq.Count()>0 )
@@ -466,12 +466,12 @@
                     {
                         Tb_Pay jedx_pay = this._allpays.FirstOrDefault((t) => t.pay_kind == (int)PayKind.CardCash);
 
-                        List<Td_Pos_Sk> sk_jfdx = this._sks.Where((t) => t.pay_kind == jedx_pay.id).ToList();
+                        List<Td_Pos_Sk> sk_jfdx = this._sks.Where((t) => t.id_pay == jedx_pay.id).ToList();
 
 
                         Tb_Pay hyq_pay = this._allpays.Where((t) => t.pay_kind == (int)PayKind.HYQ).FirstOrDefault();
 
-                        List<Td_Pos_Sk> sk_hyq = this._sks.Where((t) => t.pay_kind == hyq_pay.id).ToList();
+                        List<Td_Pos_Sk> sk_hyq = this._sks.Where((t) => t.id_pay == hyq_pay.id).ToList();
 
 
                         if (sk_jfdx.Count() > 0 || sk_hyq.Count() > 0)

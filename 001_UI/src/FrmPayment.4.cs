@@ -772,6 +772,7 @@ namespace UI
                             _coupon = new CouponModel();
                             _coupon.couponMangerId = coupon.couponMangerId;
                             _coupon.id = coupon.id;
+                            _coupon.couponId = coupon.couponId;
                             _coupon.name = coupon.name;
                             _coupon.nodo = coupon.nodo;
                             _coupon.je = coupon.je;
@@ -867,6 +868,7 @@ namespace UI
                                 _coupon = new CouponModel();
                                 _coupon.couponMangerId = coupon.couponMangerId;
                                 _coupon.id = coupon.id;
+                                _coupon.couponId = coupon.couponId;
                                 _coupon.name = coupon.name;
                                 _coupon.nodo = coupon.nodo;
                                 _coupon.je = coupon.je;

@@ -168,6 +168,10 @@ namespace UI
 
         private Tb_Pay _ckPay = null;
 
+        // 会员等级信息与累计消费（会员绑定时记下）
+        private object _member_lvinfos = null;
+        private decimal _xf = 0;
+
         private List<Timescard_Query> _timescard = null;
 
         //原单号

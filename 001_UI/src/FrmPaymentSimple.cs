@@ -1921,6 +1921,7 @@ namespace UI
                 {
                     new TaskController().DataUpload();
                 }
+                this.DialogResult = DialogResult.OK;
                 this.Close();
             }
             else

@@ -1,5 +1,6 @@
 using BLL;
 using Model;
+using static Model.Enums;
 using Model.Other;
 using System;
 using System.Collections.Generic;
@@ -208,7 +209,7 @@ namespace UI
             }
             foreach (var item in _listdetail_bak.rows)
             {
-                foreach (PrintTemplateOnlineAttr.PrintTemplateModuleRowComponent component in item.components)
+                foreach (Component component in item.components)
                 {
                     foreach (var tableset in component.thead.tableRowSet)
                     {

@@ -1,5 +1,6 @@
 using log4net;
 using Model;
+using static Model.Enums;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

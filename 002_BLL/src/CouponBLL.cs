@@ -366,5 +366,183 @@ namespace BLL
             return CouponPost(ApiUrl.QueryHadSendedCouponForLsdd, dict);
 
         }
+
+        #region 收银验券：查券、占用、释放、计算抵扣
+        // 验券接口地址（会员系统）
+        private static readonly string SelectCouponUrl = "/Coupon/SelectCoupon";
+        private static readonly string UseCouponUrl = "/Coupon/UseCoupon";
+        private static readonly string UnCouponUsedUrl = "/Coupon/UnCouponUsed";
+        private static readonly string SpCouponFormulaUrl = "/Coupon/SpCouponFormula";
+        private static readonly string OuponModeDouPublicUrl = "/Coupon/OuponModeDouPublic";
+
+        /// <summary>
+        /// 查询优惠券
+        /// <para>couponId 券号；flagUsed=1 时已被单据占用的券也可查出</para>
+        /// <para>成功时 Data 为 CouponModel，subtotal 为券定义（DataTable）</para>
+        /// </summary>
+        /// <param name="ht"></param>
+        /// <returns></returns>
+        public BaseResult SelectCoupon(Hashtable ht)
+        {
+            var dict = new Dictionary<string, string>() {
+                    { "APPID", coupon_appid },
+                    {"couponId" ,ht["couponId"].ToString()},
+                    {"shop" ,id_shop}
+            };
+            if (ht["flagUsed"] != null)
+                dict.Add("flagUsed", ht["flagUsed"].ToString());
+            var br = CouponPost(SelectCouponUrl, dict);
+            if (br.Success)
+            {
+                var coupon = JsonConvert.DeserializeObject<CouponModel>(br.Data.ToString());
+                coupon.subtotal = JsonConvert.DeserializeObject<System.Data.DataTable>(coupon.subtotal?.ToString() ?? "[]");
+                br.Data = coupon;
+            }
+            return br;
+        }
+
+        /// <summary>
+        /// 验券：查询券码实时状态
+        /// <para>mode 1 查询；成功时 Data 为 jsonCoupon（RealStatus：UNUSED 可用）</para>
+        /// </summary>
+        /// <param name="mode"></param>
+        /// <param name="card_no">券号</param>
+        /// <param name="couponMangerId">券定义</param>
+        /// <returns></returns>
+        public BaseResult OuponModeDouPublic(string mode, string card_no, string couponMangerId)
+        {
+            var dict = new Dictionary<string, string>() {
+                    { "APPID", coupon_appid },
+                    {"mode" ,mode},
+                    {"card_no" ,card_no},
+                    {"couponMangerId" ,couponMangerId},
+                    {"shop" ,id_shop}
+            };
+            var br = CouponPost(OuponModeDouPublicUrl, dict);
+            if (br.Success)
+            {
+                br.Data = JsonConvert.DeserializeObject<jsonCoupon>(br.Data.ToString());
+            }
+            return br;
+        }
+
+        /// <summary>
+        /// 单据占用优惠券（结算时 ConsumeById 核销）
+        /// <para>服务器回"验券时实时验券通过"时 Data 为 rtnJson</para>
+        /// </summary>
+        /// <param name="cm"></param>
+        /// <returns></returns>
+        public BaseResult UseCoupon(CouponModel cm)
+        {
+            var dict = new Dictionary<string, string>() {
+                    { "APPID", coupon_appid },
+                    {"couponId" ,cm.id},
+                    {"dh" ,cm.xsdh},
+                    {"nodo" ,cm.nodo},
+                    {"card_no" ,cm.card_no},
+                    {"card_type_dm" ,cm.card_type_dm},
+                    {"name" ,cm.name},
+                    {"je" ,cm.je.ToString()},
+                    {"couponMangerId" ,cm.couponMangerId.ToString()},
+                    {"logid" ,cm.logid.ToString()},
+                    {"rq" ,cm.uxtime.ToString("yyyy-MM-dd HH:mm:ss")},
+                    {"employer" ,id_user},
+                    {"shop" ,id_shop}
+            };
+            var br = CouponPost(UseCouponUrl, dict);
+            if (br.Success && br.Data != null && br.Message.FirstOrDefault() == "验券时实时验券通过")
+            {
+                br.Data = JsonConvert.DeserializeObject<rtnJson>(br.Data.ToString());
+            }
+            return br;
+        }
+
+        /// <summary>
+        /// 释放单据占用的优惠券
+        /// </summary>
+        /// <param name="dh">单号</param>
+        /// <param name="id">会员、券定义或券号；为空时释放此单占用的全部券</param>
+        /// <returns></returns>
+        public BaseResult UnCouponUsed(string dh, string id)
+        {
+            var dict = new Dictionary<string, string>() {
+                    { "APPID", coupon_appid },
+                    {"dh" ,dh},
+                    {"id" ,id},
+                    {"shop" ,id_shop}
+            };
+            return CouponPost(UnCouponUsedUrl, dict);
+        }
+
+        /// <summary>
+        /// 释放单据占用的优惠券，已记为收款的券抵扣金额 je 保留
+        /// </summary>
+        /// <param name="dh">单号</param>
+        /// <param name="je">优惠券收款金额</param>
+        /// <param name="id_hy">会员</param>
+        /// <returns></returns>
+        public BaseResult UnCouponUsedWithCash(string dh, decimal je, string id_hy)
+        {
+            var dict = new Dictionary<string, string>() {
+                    { "APPID", coupon_appid },
+                    {"dh" ,dh},
+                    {"id" ,id_hy},
+                    {"je" ,je.ToString()},
+                    {"shop" ,id_shop}
+            };
+            return CouponPost(UnCouponUsedUrl, dict);
+        }
+
+        /// <summary>
+        /// 计算本单占用的优惠券抵扣金额，并按商品应收分摊到商品行（je_yhq_ml）
+        /// </summary>
+        /// <param name="head"></param>
+        /// <param name="lines"></param>
+        /// <returns>抵扣金额，失败为0</returns>
+        public decimal SpCouponFormula(Td_Pos_1 head, List<Line> lines)
+        {
+            var spfls = new Tb_SpflBLL().GetList();
+            var orderItem = lines.Select(item => new Tb_Shopsp_Coupon()
+            {
+                barcode = item.barcode,
+                bm_sp = item.bm,
+                dj = item.dj,
+                je = item.je,
+                je_pay = item.je_ys,
+                mc_sp = item.mc,
+                sl = item.sl,
+                sp = item.id_sp,
+                sp_type = spfls.FirstOrDefault(t => t.id == item.id_spfl)?.path,
+                xh = item.xh,
+                je_nopromote = (!string.IsNullOrEmpty(item.id_billcx) || !string.IsNullOrEmpty(item.id_billcx_zsz)) ? 0 : item.je_ys
+            }).ToList();
+            var dict = new Dictionary<string, string>() {
+                    { "APPID", coupon_appid },
+                    {"dh" ,head.dh},
+                    {"je" ,lines.Sum(t => t.je).ToString()},
+                    {"je_pay" ,head.je_ys.ToString()},
+                    {"orderItem" ,JsonConvert.SerializeObject(orderItem, "")},
+                    {"shop" ,id_shop},
+                    {"version" ,VersionUtil.APIVERSION}
+            };
+            var br = CouponPost(SpCouponFormulaUrl, dict);
+            if (!br.Success)
+            {
+                Log.Info("优惠券抵扣计算失败:" + br.Message.FirstOrDefault());
+                return 0;
+            }
+            decimal total = JsonConvert.DeserializeObject<lockCoupon_resutl>(br.Data.ToString()).discountAmount.Digit(je_digit);
+            // 按应收比例分摊，尾差落在最后一行
+            var pays = lines.Where(a => a.je_ys > 0).ToList();
+            decimal sum = pays.Sum(a => a.je_ys), rest = total;
+            lines.ForEach(a => a.je_yhq_ml = 0);
+            for (int i = 0; i < pays.Count; i++)
+            {
+                pays[i].je_yhq_ml = i == pays.Count - 1 ? rest : (total * pays[i].je_ys / sum).Digit(je_digit);
+                rest -= pays[i].je_yhq_ml;
+            }
+            return total;
+        }
+        #endregion
     }
 }

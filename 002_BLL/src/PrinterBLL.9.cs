@@ -258,6 +258,103 @@ namespace BLL
         }
 
         /// <summary>
+        /// 日销售报表打印
+        /// </summary>
+        /// <returns></returns>
+        public BaseResult Print_SaleBillDay(System.Collections.Hashtable ht)
+        {
+            BaseResult r = new BaseResult();
+            try
+            {
+                Ts_Print_Config config = new Ts_Print_ConfigBLL().Get(new { id = "100" }).FirstOrDefault();
+                if (config == null)
+                {
+                    r.Success = false;
+                    r.Message.Add("请先进行小票打印设置".Tolang());
+                    Log.Info("请先进行小票打印设置".Tolang());
+                    return r;
+                }
+                Ts_Print_Template template = new DAL.Ts_Print_TemplateDAL(dbType).Get(new { id = config.id_template }).FirstOrDefault();
+                if (template == null)
+                {
+                    r.Success = false;
+                    r.Message.Add("未找到结账单打印模板".Tolang());
+                    Log.Info("未找到结账单打印模板".Tolang());
+                    return r;
+                }
+
+                Utility.LangUtil.Lang_print = template.id_lang ?? "";
+                string title = ht["title"].ToString();
+
+                string datetime = ht["date"].ToString();
+                string begin = ht["datebegin"].ToString();
+                string end = ht["dateend"].ToString();
+                Tb_User user = new Tb_UserBLL().GetItem(new { id = id_user });
+
+                //打印宽度 58
+                PrintDocument pp = new PrintDocument();
+                string printername = pp.PrinterSettings.PrinterName;
+
+                PaperWidth pw = PaperWidth.mm58;
+                IPrinter printer = new PrinterFactory().GetPrinter(printername, pw, null, template.Style, template.FontFamily);
+                int splid = 9;
+                printer.NewRow();
+                printer.PrintText(title, 16, StringAlignment.Center, 1, 0);
+                printer.NewRow();
+                printer.PrintText(Utility.LangUtil.GetLanguageText_print("查询") + ":" + begin + Utility.LangUtil.GetLanguageText_print("到") + end, 9);//查询时间
+                printer.NewRow();
+                printer.PrintText(Utility.LangUtil.GetLanguageText_print("门店编码") + ":" + shop.bm, 9);
+                printer.NewRow();
+                printer.PrintText(Utility.LangUtil.GetLanguageText_print("门店名称") + ":" + shop.mc, 9);
+                printer.NewRow();
+                printer.PrintText(Utility.LangUtil.GetLanguageText_print("打印人") + ":" + user.name, splid);
+                printer.NewRow();
+                printer.PrintText(Utility.LangUtil.GetLanguageText_print("打印时间") + ":" + datetime, splid);
+                printer.NewRow();
+                printer.PrintLine(9);
+
+                List<Model.XsrbbModel> list = ht["list"] as List<Model.XsrbbModel>;
+                printer.NewRow();
+                printer.PrintText(Utility.LangUtil.GetLanguageText_print("日期"), splid, StringAlignment.Near, 0.34f, 0);
+                printer.PrintText(Utility.LangUtil.GetLanguageText_print("应收"), splid, StringAlignment.Far, 0.22f, 0.34f);
+                printer.PrintText(Utility.LangUtil.GetLanguageText_print("优惠"), splid, StringAlignment.Far, 0.2f, 0.56f);
+                printer.PrintText(Utility.LangUtil.GetLanguageText_print("实收"), splid, StringAlignment.Far, 0.24f, 0.76f);
+
+                // 最后一行为合计行，只在合计处打印
+                for (int i = 0; i < list.Count - 1; i++)
+                {
+                    var model = list[i];
+
+                    printer.NewRow();
+                    printer.PrintText(model.rq, 9, StringAlignment.Near, 0.34f, 0, false, false);
+                    printer.PrintText(model.je_ys.ToString(), 9, StringAlignment.Far, 0.22f, 0.34f);
+                    printer.PrintText(model.je_yh.ToString(), 9, StringAlignment.Far, 0.2f, 0.56f);
+                    printer.PrintText(model.je_ss.ToString(), 9, StringAlignment.Far, 0.24f, 0.76f);
+                }
+                printer.NewRow();
+                printer.PrintLine(9);
+
+                var total = list.LastOrDefault();
+                printer.NewRow();
+                printer.PrintText(Utility.LangUtil.GetLanguageText_print("合计"), 9, StringAlignment.Near, 0.34f, 0);
+                printer.PrintText(total.je_ys.ToString(), 9, StringAlignment.Far, 0.22f, 0.34f);
+                printer.PrintText(total.je_yh.ToString(), 9, StringAlignment.Far, 0.2f, 0.56f);
+                printer.PrintText(total.je_ss.ToString(), 9, StringAlignment.Far, 0.24f, 0.76f);
+                printer.NewRow();
+                printer.PrintText(Utility.LangUtil.GetLanguageText_print("客单量") + ":" + total.sl_rs, 9);
+                printer.NewRow();
+                printer.Finish();
+                r.Success = true;
+            }
+            catch (Exception ex)
+            {
+                r.Message.Add(ex.Message);
+                Log.Error(ex);
+            }
+            return r;
+        }
+
+        /// <summary>
         /// 交班商品销售打印
         /// </summary>
         /// <param name="ht"></param>

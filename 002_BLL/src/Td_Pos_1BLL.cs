@@ -377,5 +377,27 @@ namespace BLL
             }
         }
         #endregion
+
+        /// <summary>
+        /// 收银绑定会员：重新获取会员信息，并校验会员卡在本店可用
+        /// <para>Success=false：会员信息获取失败；Message 不为空：会员卡在本店不可用的原因</para>
+        /// </summary>
+        /// <param name="rq">绑定时间（now 为当前）</param>
+        /// <param name="id_hy">会员id</param>
+        /// <param name="user_bm">收银员编码</param>
+        /// <returns></returns>
+        public static BaseResult Exec_hy_bind(string rq, string id_hy, string user_bm)
+        {
+            Log.Info("绑定会员 id_hy:" + id_hy + " 收银员:" + user_bm + " 时间:" + rq);
+            var memberBLL = new MemberBLL();
+            var br = memberBLL.GetMemberById(id_hy);
+            if (!br.Success || !(br.Data is Member member) || member.baseinfo == null)
+            {
+                return new BaseResult { Success = false };
+            }
+            var result = new BaseResult { Success = true };
+            result.Message.AddRange(memberBLL.CheckMember(member.baseinfo).Message);
+            return result;
+        }
     }
 }

@@ -25,6 +25,10 @@ namespace Model
         /// 错误编码
         /// </summary>
         public int Result { get; set; }
+        /// <summary>
+        /// 收款汇总中选择了打印销售小票
+        /// </summary>
+        public bool isPrintSale { get; set; }
     }
 
 }

@@ -257,8 +257,9 @@ namespace Model
 			NetworkException=6,
 			FatalError = 7,
 			
+			// Confirm, NoGrant and WARNING are the names the forms read for GrantBLL's "no right" (Warning)
 			ClosePage = 8,
-			Confirm = 9,
+			Confirm = Warning,
 			ERROR = 10,
 			ErrorButFlagSuccessToTrue = 11,
 			FAIL = 12,
@@ -268,7 +269,7 @@ namespace Model
 			INFORMATION = 16,
 			NEED_QUERY = 17,
 			NeedNotTip = 18,
-			NoGrant = 19,
+			NoGrant = Warning,
 			NoNeed = 20,
 			Nomial = 21,
 			None = 22,
@@ -288,7 +289,7 @@ namespace Model
 			TishiError = 36,
 			UserGrant = 37,
 			ViceAdminLogin = 38,
-			WARNING = 39,
+			WARNING = Warning,
 			Warn = 40,
 			WriteFailed = 41,
 			WrongUserOrPassword = 42,

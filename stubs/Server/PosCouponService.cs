@@ -63,7 +63,14 @@ namespace StandInServer
         {
             couponId = (string)c.id, id_coupon = (string)c.id_coupon, rq_b = Pos.Str(c.rq_b), rq_e = Pos.Str(c.rq_e), je_use, je_canUse = je_use,
             name = Pos.Str(c.name), je = Pos.Dec(c.je), zk = Pos.Dec(c.zk), flag_type = (int)(long)c.flag_type, limitSp = Pos.Str(c.use_sp) != "",
+            // 收银端按券号(id / card_no)与券定义(couponMangerId)占用、查询券
+            id = (string)c.id, card_no = (string)c.id, couponMangerId = Guid.TryParse((string)c.id_coupon, out Guid g) ? g : Guid.Empty, status = RealStatus(c),
         };
+
+        /// <summary>券的实时状态: UNUSED(未用, 含被单据占用) / USED / INVALID(作废) / EXPIRED</summary>
+        static string RealStatus(dynamic c)
+            => (string)c.state == "used" ? "USED" : (string)c.state == "void" ? "INVALID"
+                : Pos.Str(c.rq_e) != "" && string.CompareOrdinal(Pos.Str(c.rq_e), Pos.Now) < 0 ? "EXPIRED" : "UNUSED";
 
         /// <summary>会员在此单可用的券: [CouponModel]</summary>
         [Route("/Coupon/GetAllByOrderInfo")]
@@ -238,6 +245,109 @@ namespace StandInServer
             {
                 Data = Pos.Page(rows, index - 1, size).Select(r => CouponModel(r, (long)r.flag_type == 2 ? 0m : Pos.Dec(r.je))).ToList(),
                 DataCount = rows.Count, PageIndex = index, PageSize = size, PageCount = size <= 0 ? 1 : (rows.Count + size - 1) / size,
+            });
+        }
+
+        /// <summary>
+        /// 查券: couponId 为券号; flagUsed=1 时被单据占用(locked)的券也算可用, 否则只认未使用的券.
+        /// -> CouponModel, subtotal 为券定义 [{flag_type, je, zk, use_je, use_sp, use_shop}]
+        /// </summary>
+        [Route("/Coupon/SelectCoupon")]
+        static Reply SelectCoupon(Request req, Store db)
+        {
+            var fail = Pos.CheckMemberApp(req, db, out PosTenant t, "shop");
+            if (fail != null) return fail;
+            return db.Run(conn =>
+            {
+                var c = UserCoupon(conn, t.id_masteruser, req["couponId"]);
+                if (c == null) return Reply.Fail("券号不存在");
+                string state = (string)c.state;
+                if (state != "unused" && !(state == "locked" && req["flagUsed"] == "1")) return Reply.Fail(state == "locked" ? "券已被锁定" : "券已使用");
+                JObject model = JObject.FromObject((object)CouponModel(c, (long)c.flag_type == 2 ? 0m : Pos.Dec(c.je)));
+                model["subtotal"] = JArray.FromObject(new[] { new { id_coupon = (string)c.id_coupon, name = Pos.Str(c.name), flag_type = (int)(long)c.flag_type, je = Pos.Dec(c.je), zk = Pos.Dec(c.zk), use_je = Pos.Dec(c.use_je), use_sp = Pos.Str(c.use_sp), use_shop = Pos.Str(c.use_shop) } });
+                return Reply.Result(model);
+            });
+        }
+
+        /// <summary>验券状态(mode 1: 查询): 券号 card_no(券定义 couponMangerId 给出时须相符) -> {RealStatus}</summary>
+        [Route("/Coupon/OuponModeDouPublic")]
+        static Reply OuponModeDouPublic(Request req, Store db)
+        {
+            var fail = Pos.CheckMemberApp(req, db, out PosTenant t, "shop");
+            if (fail != null) return fail;
+            if (req["mode"] != "1") return Reply.Fail("不支持的验券方式");
+            return db.Run(conn =>
+            {
+                var c = UserCoupon(conn, t.id_masteruser, req["card_no"]);
+                if (c == null || (Guid.TryParse(req["couponMangerId"], out Guid g) && g != Guid.Empty && !string.Equals((string)c.id_coupon, req["couponMangerId"], StringComparison.OrdinalIgnoreCase)))
+                    return Reply.Fail("券号不存在");
+                return Reply.Result(new { RealStatus = RealStatus(c) });
+            });
+        }
+
+        /// <summary>单据占用券: 券号 couponId 由单号 dh 占用(locked, 抵扣额待 SpCouponFormula 算出)</summary>
+        [Route("/Coupon/UseCoupon")]
+        static Reply UseCoupon(Request req, Store db)
+        {
+            var fail = Pos.CheckMemberApp(req, db, out PosTenant t, "shop");
+            if (fail != null) return fail;
+            if (req["dh"] == "") return Reply.Fail("单号为空");
+            return Pos.Tx(db, conn =>
+            {
+                var c = UserCoupon(conn, t.id_masteruser, req["couponId"]);
+                if (c == null) return Reply.Fail("券号不存在");
+                if ((string)c.state == "locked" && (string)c.dh_lock == req["dh"]) return null;
+                if ((string)c.state != "unused") return Reply.Fail((string)c.state == "locked" ? "券已被其他单据占用" : "券已使用");
+                if (RealStatus(c) != "UNUSED") return Reply.Fail("券已过期");
+                conn.Execute("UPDATE tb_coupon_user SET state = 'locked', dh_lock = @dh, je_lock = 0 WHERE id = @id", new { dh = req["dh"], id = (string)c.id });
+                return null;
+            }, "券已占用");
+        }
+
+        /// <summary>
+        /// 释放单号 dh 占用的券: id 给出时只放会员(id_hy)、券定义(id_coupon)或券号为 id 的券; je &gt; 0 时已记为收款的这部分
+        /// 抵扣额(按券号顺序累计到 je 为止的券)保留占用.
+        /// </summary>
+        [Route("/Coupon/UnCouponUsed")]
+        static Reply UnCouponUsed(Request req, Store db)
+        {
+            var fail = Pos.CheckMemberApp(req, db, out PosTenant t, "shop");
+            if (fail != null) return fail;
+            decimal keep = Pos.Dec(req["je"]);
+            return Pos.Tx(db, conn =>
+            {
+                var held = conn.Query("SELECT id, je_lock FROM tb_coupon_user WHERE id_masteruser = @m AND state = 'locked' AND dh_lock = @dh AND (@id = '' OR id_hy = @id OR id_coupon = @id OR id = @id) ORDER BY id",
+                    new { m = t.id_masteruser, dh = req["dh"], id = req["id"] }).ToList();
+                int n = 0;
+                foreach (var c in held)
+                {
+                    if (keep > 0 && Pos.Dec(c.je_lock) > 0 && Pos.Dec(c.je_lock) <= keep) { keep -= Pos.Dec(c.je_lock); continue; }
+                    n += conn.Execute("UPDATE tb_coupon_user SET state = 'unused', dh_lock = NULL, je_lock = 0 WHERE id = @id", new { id = (string)c.id });
+                }
+                return n;
+            }, "券已释放");
+        }
+
+        /// <summary>单号 dh 占用的券在此单(orderItem, je_pay)上依次计算抵扣额, 记为各券的 je_lock -> {discountAmount}</summary>
+        [Route("/Coupon/SpCouponFormula")]
+        static Reply SpCouponFormula(Request req, Store db)
+        {
+            var fail = Pos.CheckMemberApp(req, db, out PosTenant t, "shop");
+            if (fail != null) return fail;
+            var items = Pos.Array(req["orderItem"]);
+            decimal left = Pos.Dec(req["je_pay"]);
+            return Pos.Tx(db, conn =>
+            {
+                decimal total = 0;
+                foreach (string id in conn.Query<string>("SELECT id FROM tb_coupon_user WHERE id_masteruser = @m AND state = 'locked' AND dh_lock = @dh ORDER BY id", new { m = t.id_masteruser, dh = req["dh"] }).ToList())
+                {
+                    var c = UserCoupon(conn, t.id_masteruser, id);
+                    decimal off = Discount(c, t.id_shop, items, left, out string reason);
+                    conn.Execute("UPDATE tb_coupon_user SET je_lock = @off WHERE id = @id", new { off, id });
+                    total += off;
+                    left -= off;
+                }
+                return new { discountAmount = total };
             });
         }
 

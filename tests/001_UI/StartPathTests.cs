@@ -158,7 +158,7 @@ namespace Tests.Pos
 
         public void Dispose()
         {
-            AppDomain.Unload(domain);
+            // the POS domain stays loaded: its background tasks (FrmMain's hourly restart check) keep Mono's unload waiting
             if (!server.HasExited) server.Kill();
             server.Dispose();
             SQLiteConnection.ClearAllPools();

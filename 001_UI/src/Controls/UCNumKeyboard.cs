@@ -1,7 +1,7 @@
 using System.Drawing;
 using Utility.Controls.Keyboard;
 
-namespace Utility
+namespace UI
 {
     /// <summary>
     /// 数字小键盘控件（设计器中无参创建），确定键为蓝色主题
