@@ -725,6 +725,7 @@ namespace UI
                     {"id_gys",(lbl_select_gys.Tag as Tb_Gys).id },
                     {"je_sf",0 },
                     {"remark",txt_bz.Text },
+                    {"bm_djlx",_bm_djlx },
                     {"shopspList",JsonConvert.SerializeObject(cgsh_sps) }
                 };
                 // Origin fields are sent only when the list came from a purchase order chosen with

@@ -867,7 +867,7 @@ namespace UI
             this.label51.Font = new System.Drawing.Font("微软雅黑", 13F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
             this.label51.ForeColor = System.Drawing.Color.FromArgb(153, 153, 153);
             this.label51.Location = new System.Drawing.Point(248, 94);
-            this.label51.Size = new System.Drawing.Size(110, 22);
+            this.label51.Size = new System.Drawing.Size(88, 22);
             this.label51.Text = "总单数";
             this.label51.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.label51.Name = "label51";

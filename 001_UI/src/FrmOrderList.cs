@@ -1818,9 +1818,9 @@ namespace UI
 
             AsyncExtension.DoWorkAsync(this, br =>
             {
-                // The order is saved again under a new id only to build the print model. The
+                // The print model is built under a new id without saving the order again. The
                 // printed copy carries the reprint marking.
-                br = new BLL.SaveBillBLL().SaveOnline(_td_1, _td_2, _id);
+                br = new BLL.SaveBillBLL().SaveOnline(_td_1, _td_2, _id, false);
                 return br;
             }, br =>
             {

@@ -105,6 +105,19 @@ namespace UI
                 new BillController().ckzpayml_fun(_allpays, _list, _head, _lines, _sks, _sk_refund, _member, _member_mores, this._isPay);
             }
 
+            // 优惠券抵扣额记为优惠券支付方式的一笔收款（同 FrmPayment.8.cs 的 LockCoupon）
+            Tb_Pay yhqPay = this._allpays?.FirstOrDefault(t => t.flag_type == 6);
+            if (IsYHQ && this._isPay && yhqPay != null)
+            {
+                if (this._sks == null) this._sks = new List<Td_Pos_Sk>();
+                this._sks.RemoveAll(a => a.id_pay == yhqPay.id);
+                if ((this._head?.je_dxq ?? 0) > 0)
+                {
+                    string dh_yhq = string.Empty;
+                    new Td_Pos_SkBLL().Update(this._sks, this._head, yhqPay, this._head.je_dxq, ref dh_yhq, ref this.yishou, this._head.je_dxq, this._member?.baseinfo?.membercard, this._coupon?.id_coupon, this._coupon?.couponId, this._member?.baseinfo?.id);
+                }
+            }
+
             if (_id_bill_origin != "")
             {
                 this._head.id_bill_origin = _id_bill_origin;
@@ -117,8 +130,8 @@ namespace UI
             var je_moling_zd = this._lines.Sum(t => t.je_moling_zd);
             var je_ys = this._lines.Sum(t => t.je_ys);
             var je_ys_zk = this._lines.Where(s => s.flag_nozk == 0).Sum(t => t.je_ys);
-            // 应收 = 商品合计 - 整单折扣 - 整单优惠 - 整单抹零 - 优惠券
-            this.yingshou = je_ys - ((1 - this._zk) * je_ys_zk).Digit(_je_digit) - this._je_yhzd - je_moling_zd - (this._head?.je_dxq ?? 0);
+            // 应收 = 商品合计 - 整单折扣 - 整单优惠 - 整单抹零（优惠券是一笔收款）
+            this.yingshou = je_ys - ((1 - this._zk) * je_ys_zk).Digit(_je_digit) - this._je_yhzd - je_moling_zd;
             if (this._sks != null && this._sks.Count > 0)
             {
                 this.yishou = this._sks.Sum(t => t.je);
@@ -203,7 +216,8 @@ namespace UI
                 if (this._member != null)
                 {
                     var hy_result = hy_pay();
-                    if (!hy_result.Success)
+                    // hy_pay 只在出错时写入消息：没有要结算的会员项目时返回未置成功的空结果
+                    if (!hy_result.Success && hy_result.Message.Count > 0)
                     {
                         rollbackUI(this.rollback_sks);
                         using (Messages msg = new Messages(hy_result.Message.FirstOrDefault() ?? "会员支付失败", true))

@@ -513,6 +513,7 @@ namespace UI
                     }
                     _is_exec_hy_bind = false;
                     this.BindControls(true, init, false);
+                    if (_member != null) this.BindMemberPay(init);
                 }, true);
             }
 

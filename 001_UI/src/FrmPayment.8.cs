@@ -17,13 +17,12 @@ namespace UI
     /// </summary>
     public partial class FrmPayment : FormBase
     {
-        // 另一版本的 BindMember：FrmPayment.2.cs 的 BindMember(bool init = false) 适合所有调用，此版本不编译
-#if FRMPAYMENT_BINDMEMBER_V2
+        // 会员余额、积分、优惠券与储值支付方式：FrmPayment.2.cs 的 BindMember 刷新会员后调用
         /// <summary>
         /// 绑定会员并且调整支付方式显示
         /// </summary>
         /// <param name="init"></param>
-        void BindMember(bool init)
+        void BindMemberPay(bool init)
         {
             // The first delegate does the refresh and the coupon lookup. The second one gets its
             // result and updates the controls.
@@ -197,7 +196,6 @@ namespace UI
                 }
             });
         }
-#endif
 
         /// <summary>
         /// 锁定优惠券

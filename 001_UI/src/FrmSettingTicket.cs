@@ -194,7 +194,7 @@ namespace UI
                 // rebinding does not rebuild the preview for each intermediate item. It is
                 // attached again only after the lists are set.
                 cmbTemplate.SelectedIndexChanged -= comboBox1_SelectedIndexChanged;
-                _templteList = _templateBll.QueryJzdList(new { templateType, type_online });
+                _templteList = _templateBll.QueryJzdList(new { type = templateType, type_online });
                 // The first time a receipt type is opened with no local template, a default row is
                 // created and inserted. The id is 100 for checkout, 500 for member top-up, and
                 // otherwise the tab's own id. Later loads find it and skip this block.
@@ -601,7 +601,7 @@ namespace UI
             var printparam = printParam.Text;
             var printname = printName.Text;
             var FontFamily = cb_font.Text;
-            var id_lang = com_lang.SelectedValue.ToString();
+            var id_lang = com_lang.SelectedValue?.ToString();
             br = await Task.Run(() =>
              {
                  try
@@ -918,7 +918,7 @@ namespace UI
                 {
                     if (br.Success)
                     {
-                        _templteList = _templateBll.QueryJzdList(new { templateType, type_online = 7 });
+                        _templteList = _templateBll.QueryJzdList(new { type = templateType, type_online = 7 });
                         var template = cmbTemplate.SelectedItem as Ts_Print_Template;
                         if (template?.flag_online == 1)
                         {
@@ -1142,7 +1142,7 @@ namespace UI
                     {
                         wenxin.ShowDialog();
                     }
-                    _templteList = _templateBll.QueryJzdList(new { templateType, type_online });
+                    _templteList = _templateBll.QueryJzdList(new { type = templateType, type_online });
                     // If the last template is deleted, a fresh default 100 is inserted, with
                     // language "1" rather than the current UI language. Otherwise the row with id
                     // 100 must exist, or the line throws.
@@ -1619,7 +1619,7 @@ namespace UI
                 {
                     if (br.Success)
                     {
-                        _templteList = _templateBll.QueryJzdList(new { templateType, type_online = 7 });
+                        _templteList = _templateBll.QueryJzdList(new { type = templateType, type_online = 7 });
                         var template = cmbTemplate.SelectedItem as Ts_Print_Template;
                         if (template?.flag_online == 1)
                         {

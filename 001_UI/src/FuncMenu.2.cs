@@ -24,6 +24,8 @@ namespace UI
             }
             VoiceUtil.Send(false);
             FlowLayoutPanel flpCart = panel_ticket_area.Controls.Find<FlowLayoutPanel>(false).FirstOrDefault();
+            // 当前行为购物车中选中的行（行号与购物车面板的 TabIndex 相同）
+            _frmLs._line = _frmLs._lines?.FirstOrDefault(t => t.xh == flpCart?.TabIndex);
             MainController nav = new MainController();
             switch (label.Name)
             {

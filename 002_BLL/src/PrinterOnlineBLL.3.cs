@@ -103,7 +103,7 @@ namespace BLL
                 // The template is reloaded by id_online, and its layout and Style are used from
                 // here on. The printer name, paper size, printer style and font still come from
                 // the template passed in, which was read before this reload.
-                template = new Ts_Print_TemplateDAL(dbType).QueryJzdListById(template.id_online).FirstOrDefault();
+                template = new Ts_Print_TemplateDAL(dbType).QueryJzdListById(new { id = template.id_online }).FirstOrDefault();
                 if (template == null)
                 {
                     result.Success = false;
@@ -515,7 +515,7 @@ namespace BLL
                 // The layout is reloaded by id_online. The printer name, paper size, printer style
                 // and font were taken from the passed-in template before this reload and are still
                 // used.
-                template = new Ts_Print_TemplateDAL(dbType).QueryJzdListById(template.id_online).FirstOrDefault();
+                template = new Ts_Print_TemplateDAL(dbType).QueryJzdListById(new { id = template.id_online }).FirstOrDefault();
                 if (template == null)
                 {
                     result.Success = false;

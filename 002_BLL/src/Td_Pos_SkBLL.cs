@@ -63,6 +63,7 @@ namespace BLL
                 if (jkItem.je < head.je_ys)
                 {
                     jkItem.je += je_ss;
+                    jkItem.je_hb = jkItem.je;
                 }
             }
             else
@@ -79,7 +80,7 @@ namespace BLL
                     id_bill = head.id,
                     id_hy = id_hy,
                     id_pay = pay.id,
-                    je = je_ss,
+                    je = je_ss, je_hb = je_ss,
                     id_shop=id_shop, je_ye = pay.flag_type==((int)PayType.会员卡消费) ? czkye:0,membercard= membercard,
                     rq_create=DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")
 

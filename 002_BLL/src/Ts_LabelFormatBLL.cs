@@ -33,12 +33,11 @@ namespace BLL
         }
 
         /// <summary>
-        /// The argument is handed to the data layer as is. With the default of null, the result
-        /// depends on that layer's GetItem.
+        /// 按标签格式 ID 取一条
         /// </summary>
         public Ts_LabelFormat GetItemById(object param = null)
         {
-            return DAL.GetItem(param);
+            return DAL.GetItem(new { ID = param });
         }
 
         /// <summary>

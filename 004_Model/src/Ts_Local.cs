@@ -16,5 +16,10 @@ namespace Model
         /// 值
         /// </summary>
         public string value { get; set; }
+        /// <summary>
+        /// 编号（ts_local 无此列，不参与插入与更新）
+        /// </summary>
+        [Property(DbIgnore.InsertAndUpdate)]
+        public int id { get; set; }
     }
 }

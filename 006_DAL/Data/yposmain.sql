@@ -122,6 +122,8 @@ create table tb_pay (
     name varchar(200),
     flag_nojf int,
     flag_tqx int,
+    dm varchar(40),
+    pay_kind int,
     nlast bigint
 );
 
@@ -138,6 +140,8 @@ create table tb_pay_tmp (
     name varchar(200),
     flag_nojf int,
     flag_tqx int,
+    dm varchar(40),
+    pay_kind int,
     nlast bigint
 );
 

@@ -46,7 +46,7 @@ namespace DAL
         public bool Delete(string id)
         {
             var sql = "delete from tz_fail_request where id='"+ id + "'";
-            return Delete(sql);
+            return base.Delete(sql);
         }
         /// <summary>
         /// 更新
@@ -57,7 +57,7 @@ namespace DAL
         public bool update(string id,int trycount)
         {
             var sql = string.Format("update tz_fail_request set trycount ={0} where id='{1}'", trycount,id);
-            return Delete(sql);
+            return base.Delete(sql);
         }
     }
 }

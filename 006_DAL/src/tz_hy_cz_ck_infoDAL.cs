@@ -35,7 +35,7 @@ namespace DAL
         public bool Delete(string id_bill)
         {
             var sql = "delete from tz_hy_cz_ck_info where id_bill='"+id_bill+"'";
-            return Delete(sql);
+            return base.Delete(sql);
         }
 
     }

@@ -6,6 +6,8 @@ namespace Utility
     {
         public static void ShowForm(this FrmBase _this, Control ctl, FrmBase frm)
         {
+            // Mono leaves a removed MDI child on screen: the old page is hidden before it is removed
+            foreach (Control old in ctl.Controls) old.Hide();
             ctl.Controls.Clear();
             _this.IsMdiContainer = true;
             frm.MdiParent = _this;

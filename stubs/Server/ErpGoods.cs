@@ -314,7 +314,7 @@ namespace StandInServer
                 {
                     string mc = Erp.S(fl, "mc").Trim(), id = Erp.S(fl, "id"), id_father = Erp.S(fl, "id_father") == "" ? "0" : Erp.S(fl, "id_father");
                     if (mc == "") throw new Erp.Abort(Reply.Fail("分类名称不能为空"));
-                    string path = "";
+                    string path = "/0";
                     if (id_father != "0")
                     {
                         path = conn.ExecuteScalar<string>("SELECT path FROM tb_spfl WHERE id = @id_father AND id_masteruser = @m AND flag_delete = 0", new { id_father, m = shop.id_masteruser });

@@ -67,7 +67,7 @@ namespace StandInServer
                     {
                         var tables = WithPackage(Field("Body"), RequestedTables);
                         var id = Guid.NewGuid().ToString("N");
-                        var body = BuildPackage(db, tables, shop, true);
+                        var body = BuildPackage(db, tables, WithPackage(Field("Body"), TableSchemas), shop, true);
                         db.Execute("INSERT INTO exchange_package (id, id_shop, body, rq_create) VALUES (@id, @id_shop, @body, @rq)",
                             new { id, id_shop = shop.id, body, rq = Tenant.Now });
                         return SoapReply(method, Result("Done", "", req.BaseUrl + "/MQDataService/Package/" + id + ".zip"));
@@ -95,7 +95,7 @@ namespace StandInServer
                     if (Field("Mode").ToLower() == "query")
                     {
                         // 基本数据请求: 比客户端 nlast 新的数据打成一个包,等客户端 Get
-                        var body = BuildPackage(db, WithPackage(Field("Body"), RequestedTables), shop, false);
+                        var body = BuildPackage(db, WithPackage(Field("Body"), RequestedTables), WithPackage(Field("Body"), TableSchemas), shop, false);
                         if (body == null)
                             return SoapReply(method, Result("Done", "没有新的数据"));
                         db.Execute("INSERT INTO exchange_message (id, id_shop, mode, body, rq_create) VALUES (@id, @id_shop, 'update', @body, @rq)",
@@ -271,8 +271,14 @@ namespace StandInServer
                 .GroupBy(r => (string)r["name"], StringComparer.OrdinalIgnoreCase)
                 .ToDictionary(g => g.Key, g => g.Where(r => "nlast".Equals(r["field"])).Select(r => Convert.ToInt64(r["val"] ?? 0L)).DefaultIfEmpty(0L).Max());
 
-        /// <summary>数据包: 一个 SQLite 文件(poslite.db),每张表一份存储中的表结构与行;没有行且 always 为 false 时返回 null</summary>
-        static byte[] BuildPackage(Store db, Dictionary<string, long> tables, ShopRow shop, bool always)
+        /// <summary>请求包(客户端的中间库)中各表的建表语句</summary>
+        static Dictionary<string, string> TableSchemas(SQLiteConnection conn)
+            => conn.Query("SELECT name, sql FROM sqlite_master WHERE type = 'table' AND sql IS NOT NULL").Cast<IDictionary<string, object>>()
+                .GroupBy(r => (string)r["name"], StringComparer.OrdinalIgnoreCase)
+                .ToDictionary(g => g.Key, g => (string)g.First()["sql"]);
+
+        /// <summary>数据包: 一个 SQLite 文件(poslite.db),每张请求的表一份存储中的表结构与行(存储中没有的表按请求包的结构建成空表);没有行且 always 为 false 时返回 null</summary>
+        static byte[] BuildPackage(Store db, Dictionary<string, long> tables, Dictionary<string, string> schemas, ShopRow shop, bool always)
         {
             string file = Path.Combine(Path.GetTempPath(), "exchange-" + Guid.NewGuid().ToString("N") + ".db");
             try
@@ -286,7 +292,12 @@ namespace StandInServer
                         foreach (var t in tables)
                         {
                             var columns = TableColumns(db, t.Key);
-                            if (columns.Count == 0) continue;
+                            if (columns.Count == 0)
+                            {
+                                if (schemas.TryGetValue(t.Key, out string schema) && Name.IsMatch(t.Key) && !NotForDownload.Contains(t.Key.ToLower()))
+                                    conn.Execute(schema, transaction: tran);
+                                continue;
+                            }
                             var rows = TableRows(db, t.Key, t.Value, shop);
                             conn.Execute("CREATE TABLE " + t.Key + " (" + string.Join(", ", columns.Select(c => c.Key + " " + c.Value)) + ")", transaction: tran);
                             foreach (var row in rows)

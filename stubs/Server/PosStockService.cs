@@ -341,7 +341,7 @@ namespace StandInServer
             if (mc == "") return Reply.Fail("分类名称不能为空");
             return db.Run(conn =>
             {
-                string path = "";
+                string path = "/0";
                 if (id_father != "0")
                 {
                     path = conn.ExecuteScalar<string>("SELECT path FROM tb_spfl WHERE id = @id AND id_masteruser = @m AND flag_delete = 0", new { id = id_father, m = shop.id_masteruser });

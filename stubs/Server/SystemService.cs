@@ -177,12 +177,12 @@ namespace StandInServer
             List<Dictionary<string, object>> functions, auths;
             if (user.flag_master == 1)
             {
-                functions = db.Rows("SELECT bm, mc, version, flag_type, 1 AS flag_use, NULL AS maxvalue, NULL AS minvalue FROM tb_pos_function ORDER BY CAST(bm AS INTEGER)");
+                functions = db.Rows("SELECT bm, mc, version, flag_type, 1 AS flag_use, '' AS maxvalue, '' AS minvalue FROM tb_pos_function ORDER BY CAST(bm AS INTEGER)");
                 auths = db.Rows("SELECT d.id, d.id_role, d.flag_lx, d.flag_delete, d.nlast FROM tb_role_dataauthority d JOIN tb_role r ON r.id = d.id_role WHERE r.id_masteruser = @m AND d.flag_delete = '0'", new { m = user.id_masteruser });
             }
             else
             {
-                functions = db.Rows(@"SELECT f.bm, f.mc, rf.version, f.flag_type, max(rf.flag_use) AS flag_use, max(rf.maxvalue) AS maxvalue, min(rf.minvalue) AS minvalue
+                functions = db.Rows(@"SELECT f.bm, f.mc, rf.version, f.flag_type, max(rf.flag_use) AS flag_use, ifnull(max(rf.maxvalue), '') AS maxvalue, ifnull(min(rf.minvalue), '') AS minvalue
                     FROM tb_user_role ur JOIN tb_role r ON r.id = ur.id_role AND r.flag_delete = 0
                     JOIN tb_role_pos_function rf ON rf.id_role = ur.id_role JOIN tb_pos_function f ON f.id = rf.id_pos_function
                     WHERE ur.id_user = @id AND ur.flag_delete = 0 GROUP BY f.bm ORDER BY CAST(f.bm AS INTEGER)", new { user.id });

@@ -63,7 +63,7 @@ namespace Tests.Bll
             Assert.Equal((before.sl + 3, before.je + 19.5m, before.xj + 19.5m), Totals());
         }
 
-        /// <summary>开班备用金 100, 两笔销售, 交班: 交班数据有本班的销售与现金, 上传到服务器, 本班结束(下一班要重新开班)</summary>
+        /// <summary>开班备用金 100, 两笔销售, 交班: 交班数据有本班的销售与现金, 本班商品销售报表(FrmNextshift_SpSaleReport)有本班的商品, 上传到服务器, 本班结束(下一班要重新开班)</summary>
         [Fact]
         public void Shift_handover_shows_the_shift_totals_and_ends_the_shift()
         {
@@ -76,6 +76,7 @@ namespace Tests.Bll
             var lsjb = jb.GetList();
             Assert.Equal(19.5m, lsjb.body_ls.je_xj);
             Assert.Equal(100, lsjb.jb_1.je_backup);
+            Assert.Equal(3, new ReportBLL().GetSpSale().Single(a => a.id_sp == ChipsSp).sl);
             var service = lsjb.jb_1.Mapper<Td_Ls_Jb_1_Service, Td_Ls_Jb_1>();
             service.body = lsjb.jb_2.Select(a => a.Mapper<Td_Ls_Jb_2_Service, Td_Ls_Jb_2>()).ToList();
             service.id_jb = service.id;

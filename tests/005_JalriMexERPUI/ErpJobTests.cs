@@ -99,7 +99,7 @@ namespace Tests.Erp
             var fl = Bll<ITb_SpFLBLL>();
             Ok(fl.SaveData(new List<Tb_Spfl> { new Tb_Spfl { mc = "类" + Tag, bm = "99", id_father = "0" } }));
             var added = fl.GetModel("类" + Tag);
-            Assert.Equal("/" + added.id, added.path);
+            Assert.Equal("/0/" + added.id, added.path);
             Ok(fl.DeleteData(added));
             Assert.Null(fl.GetModel("类" + Tag));
             Assert.Equal("分类[食品]已被商品引用,不能删除", fl.DeleteData(fl.GetModel("食品")).Message[0]);

@@ -116,9 +116,9 @@ namespace JalriMex.CcTool.Model
         public IEnumerable<T> Data { get; set; }
         public long DataCount { get; set; }
         /// <summary>
-        /// 服务端分页返回的总条数
+        /// 服务端分页返回的总条数（即 DataCount）
         /// </summary>
-        public long TotalCount { get; set; }
+        public long TotalCount { get => DataCount; set => DataCount = value; }
         public int PageIndex { get; set; }
         public int PageSize { get; set; }
         public int PageCount { get; set; }

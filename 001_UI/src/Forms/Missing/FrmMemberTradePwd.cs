@@ -6,7 +6,7 @@ using Utility;
 namespace UI
 {
     /// <summary>
-    /// 会员支付密码：储值卡支付前输入会员的支付密码，确认后通过 TransfEvent 传回（由后台扣款时校验）
+    /// 会员支付密码：储值卡支付前输入会员的支付密码，确认后通过 TransfEvent 传回 MD5（由后台扣款时校验，同 FrmPayStored）
     /// </summary>
     public partial class FrmMemberTradePwd : FormBase
     {
@@ -70,7 +70,7 @@ namespace UI
                 lblTip.Text = LangUtil.GetLanguageText("请输入会员支付密码");
                 return;
             }
-            TransfEvent?.Invoke(txtValue.Text);
+            TransfEvent?.Invoke(EncryptUtil.Md5(txtValue.Text));
             DialogResult = DialogResult.OK;
             Close();
         }

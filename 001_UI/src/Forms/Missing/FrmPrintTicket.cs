@@ -242,6 +242,15 @@ namespace UI
                 Close();
                 return;
             }
+            // 与退货窗体选单时相同：不允许多次退货时，已退过的小票不能再退
+            if (new Ts_LocalBLL().Get().FirstOrDefault(a => a.bm == "pos_allow_more_th")?.value != "1" && new Td_Ls_1cBLL().IsAlreadyRefund(_selectedOrder.id))
+            {
+                using (var msg = new Messages("当前选择的订单已经退货,不能再退货!", true))
+                {
+                    msg.ShowDialog(this);
+                }
+                return;
+            }
             using (FrmRefund frm = new FrmRefund(_selectedOrder, _re_bodyList_select, bodyList, sksList))
             {
                 frm.ShowDialog(this);
