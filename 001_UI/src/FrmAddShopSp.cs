@@ -122,7 +122,7 @@ namespace UI
                 bm = _bm,
                 mc = mc,
                 id_spfl = cb_spfl.SelectedValue?.ToString() ?? "",
-                flag_czfs = (byte)flag_czfs,
+                flag_czfs = flag_czfs,
                 dw = cb_dw.Text.Trim(),
                 gg = txt_gg.Text.Trim(),
                 dj_jh = dj_jh,

@@ -105,7 +105,7 @@ namespace Model
         /// <summary>
         /// 3价格操作方式：1零售价 3会员价
         /// </summary>
-        public byte flag_czfs { get; set; }
+        public int flag_czfs { get; set; }
         /// <summary>
         /// 店铺ID
         /// </summary>

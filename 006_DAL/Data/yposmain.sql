@@ -578,7 +578,15 @@ create table tb_promote_largess (
 create table tb_user_role (
     flag_delete int,
     id_role varchar(40),
-    id_user varchar(40)
+    id_user varchar(40),
+    nlast bigint
+);
+
+create table tb_user_role_tmp (
+    flag_delete int,
+    id_role varchar(40),
+    id_user varchar(40),
+    nlast bigint
 );
 
 create table tb_role_pos_function (
@@ -598,6 +606,25 @@ create table tb_pos_function (
     mc varchar(200),
     nlast bigint,
     version varchar(40)
+);
+
+create table tb_pos_function_tmp (
+    id varchar(40),
+    bm varchar(40),
+    flag_stop int,
+    flag_type int,
+    mc varchar(200),
+    nlast bigint,
+    version varchar(40)
+);
+
+create table tb_role_pos_function_tmp (
+    id_role varchar(40),
+    id_pos_function varchar(40),
+    flag_use int,
+    maxvalue varchar(200),
+    minvalue varchar(200),
+    nlast bigint
 );
 
 create table tb_role_dataauthority (
@@ -1045,6 +1072,9 @@ insert into ts_project_receive (table_name, table_mc, ex_sql, im_column, im_from
 insert into ts_project_receive (table_name, table_mc, ex_sql, im_column, im_from, im_filter, link_table, update_table, sort_id) values ('ts_parm_terrace', '平台参数', 'select @table.* from @DataBase..ts_parm_terrace as ts_parm_terrace where @table.nlast>@n_last', '*', 'ts_parm_terrace_tmp', 'ts_parm_terrace.id=ts_parm_terrace_tmp.id', 'ts_parm_terrace', 'ts_parm_terrace', '120');
 insert into ts_project_receive (table_name, table_mc, ex_sql, im_column, im_from, im_filter, link_table, update_table, sort_id) values ('tb_pay_config', '支付配置', 'select @table.* from @DataBase..tb_pay_config as tb_pay_config where @table.nlast>@n_last', '*', 'tb_pay_config_tmp', 'tb_pay_config.id=tb_pay_config_tmp.id', 'tb_pay_config', 'tb_pay_config', '130');
 insert into ts_project_receive (table_name, table_mc, ex_sql, im_column, im_from, im_filter, link_table, update_table, sort_id) values ('tb_gys', '供应商', 'select @table.* from @DataBase..tb_gys as tb_gys where @table.nlast>@n_last', '*', 'tb_gys_tmp', 'tb_gys.id=tb_gys_tmp.id', 'tb_gys', 'tb_gys', '140');
+insert into ts_project_receive (table_name, table_mc, ex_sql, im_column, im_from, im_filter, link_table, update_table, sort_id) values ('tb_pos_function', 'POS功能', 'select @table.* from @DataBase..tb_pos_function as tb_pos_function where @table.nlast>@n_last', '*', 'tb_pos_function_tmp', 'tb_pos_function.id=tb_pos_function_tmp.id', 'tb_pos_function', 'tb_pos_function', '21');
+insert into ts_project_receive (table_name, table_mc, ex_sql, im_column, im_from, im_filter, link_table, update_table, sort_id) values ('tb_user_role', '用户角色', 'select @table.* from @DataBase..tb_user_role as tb_user_role where @table.nlast>@n_last', '*', 'tb_user_role_tmp', 'tb_user_role.id_user=tb_user_role_tmp.id_user and tb_user_role.id_role=tb_user_role_tmp.id_role', 'tb_user_role', 'tb_user_role', '22');
+insert into ts_project_receive (table_name, table_mc, ex_sql, im_column, im_from, im_filter, link_table, update_table, sort_id) values ('tb_role_pos_function', '角色POS功能', 'select @table.* from @DataBase..tb_role_pos_function as tb_role_pos_function where @table.nlast>@n_last', '*', 'tb_role_pos_function_tmp', 'tb_role_pos_function.id_role=tb_role_pos_function_tmp.id_role and tb_role_pos_function.id_pos_function=tb_role_pos_function_tmp.id_pos_function', 'tb_role_pos_function', 'tb_role_pos_function', '23');
 
 -- 上传登记：数据交换按此上传小票库 _tmp 表中的单据
 insert into ts_project_send (table_name) values ('td_ls_1');

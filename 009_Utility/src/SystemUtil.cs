@@ -56,7 +56,7 @@ namespace Utility {
             Process p = new Process {
                 StartInfo = {
                     FileName = currentPath_Run,   //启动程序路径
-                    WorkingDirectory = currentPath_Run,     //启动目录
+                    WorkingDirectory = System.IO.Path.GetDirectoryName(currentPath_Run),     //启动目录
                     Arguments = param                                             //启动参数
                 }
             };

@@ -81,11 +81,11 @@ namespace StandInServer
             return (Pos.Dec(row.je), Pos.Dec(row.je_zs));
         }
 
-        /// <summary>积分: 积分流水 + 已上传零售单的应得积分</summary>
+        /// <summary>积分: 积分流水 + 已上传零售单的应得积分(积分兑换单 LS030 的积分已由 /JfEdit 记入流水, 不再计)</summary>
         public static decimal Jf(IDbConnection conn, string id_hy)
         {
             decimal flows = Pos.Dec(conn.ExecuteScalar<double?>("SELECT sum(jf) FROM tz_hy_jf WHERE id_hy = @id_hy", new { id_hy }));
-            decimal bills = Pos.Dec(conn.ExecuteScalar<double?>("SELECT sum(CAST(jf_yd_mxtotal AS REAL)) FROM td_ls_1 WHERE id_hy = @id_hy", new { id_hy }));
+            decimal bills = Pos.Dec(conn.ExecuteScalar<double?>("SELECT sum(CAST(jf_yd_mxtotal AS REAL)) FROM td_ls_1 WHERE id_hy = @id_hy AND ifnull(bm_djlx, '') <> 'LS030'", new { id_hy }));
             return Pos.Round(flows + bills);
         }
 

@@ -136,7 +136,7 @@ namespace StandInServer
                     je_jf = Pos.Dec(r.je_jf), je_total = Pos.Dec(r.je_ys), je_refund_applied = Pos.Dec(r.je_refund_applied) != 0 ? Pos.Dec(r.je_refund_applied) : Pos.Dec(r.je_pay),
                     id_hy = Pos.Str(r.id_hy), dd_hy_phone = Pos.Str(r.phone_hy), dd_hy_name = Pos.Str(r.mc_hy), shr = Pos.Str(r.shr), shr_phone = Pos.Str(r.shr_phone),
                     shr_xxaddress = Pos.Str(r.shr_xxaddress), shr_info = Pos.Str(r.shr) + " " + Pos.Str(r.shr_phone), th_type = (int)(long)r.th_type, flag_download = 1,
-                    flag_procstate = (int)(long)r.dd_state, flag_refund = (long)r.refund_status == 80 ? 1 : 0, flag_cancel = 0, id_pt = "", state_pt = 0, dist_status = 0,
+                    flag_procstate = (int)(long)r.dd_state, flag_refund = (int)(long)r.refund_status, flag_cancel = 0, id_pt = "", state_pt = 0, dist_status = 0,
                     flag_pt_master = 0, id_ps = "", fs_wl = Pos.Str(r.fs_wl), fs_name = Pos.Str(r.fs_wl_mc), id_shop = shop.id, mc_shop = shop.mc, trade_id = "", out_trade_id = "",
                     rq_create = Pos.Date(Pos.Str(r.rq_create), Pos.Now), rq_jiedan = Pos.Str(r.rq_jiedan), rq_zhifu = Pos.Str(r.rq_create), bz = Pos.Str(r.bz), rq_timespan_sd = "",
                     id_refund = (string)r.id, openid = "", is_returnFee = "0", is_ThPart = false, id_user_jiedan = Pos.Str(r.id_user_jiedan),

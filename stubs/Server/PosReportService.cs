@@ -344,7 +344,8 @@ namespace StandInServer
             var template = db.First<dynamic>("SELECT id, name, filepath FROM tb_print_template_cloud WHERE id = @id AND id_masteruser = @m", new { id = req["id_printtemplate"], m = shop.id_masteruser });
             if (template == null) return Reply.Fail("打印模板不存在");
             string bm = req["bm_djlx"];
-            string head = bm.StartsWith("PD") ? "td_pd_1" : "td_jh_1", body = bm.StartsWith("PD") ? "td_pd_2" : "td_jh_2";
+            bool pd = bm.StartsWith("PD") || bm == "KC110" || bm == "KC010";
+            string head = pd ? "td_pd_1" : "td_jh_1", body = pd ? "td_pd_2" : "td_jh_2";
             var bill = db.Rows($"SELECT * FROM {head} WHERE id = @id AND id_shop = @s", new { id = req["id"], s = shop.id }).FirstOrDefault();
             if (bill == null) return Reply.Fail("单据不存在");
             var lines = db.Rows($"SELECT b.*, p.mc, p.bm FROM {body} b LEFT JOIN tb_shopsp p ON p.id = b.id_shopsp WHERE b.id_bill = @id ORDER BY b.sort_id", new { id = req["id"] });

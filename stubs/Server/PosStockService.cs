@@ -417,7 +417,7 @@ namespace StandInServer
                     ["id_spfl"] = req["id_spfl"], ["id_gys"] = req["id_gys"], ["id_shop_create"] = shop.id, ["barcode"] = barcode, ["bm"] = bm, ["mc"] = mc,
                     ["zjm"] = "", ["gg"] = req["gg"], ["dw"] = req["dw"], ["cd"] = req["cd"], ["yxq"] = Pos.Int(req["yxq"]), ["zhl"] = 1,
                     ["dj_ls"] = Pos.Dec(req["dj_ls"]), ["dj_hy"] = Pos.Dec(req["dj_hy"]), ["dj_jh"] = Pos.Dec(req["dj_jh"]), ["flag_czfs"] = Pos.Int(req["flag_czfs"]),
-                    ["flag_state"] = 1, ["flag_delete"] = 0, ["flag_type"] = 1, ["bz"] = req["bz"], ["rq_create"] = Pos.Now, ["rq_edit"] = Pos.Now, ["nlast"] = db.NextNlast(conn),
+                    ["flag_state"] = 1, ["flag_delete"] = 0, ["flag_type"] = 1, ["bz"] = req["bz"], ["rq_create"] = Pos.Now, ["rq_edit"] = Pos.Now, ["nlast"] = db.NextNlast(conn), ["ai_sim"] = 0,
                 });
                 decimal sl_qc = Pos.Dec(req["sl_qc"]);
                 var sp = Pos.Shopsp(conn, shop.id, id);

@@ -54,12 +54,14 @@ CREATE TABLE IF NOT EXISTS tb_shopsp (
     id_gys TEXT, id_shop_create TEXT, barcode TEXT, bm TEXT, mc TEXT, zjm TEXT, gg TEXT, dw TEXT, cd TEXT,
     color TEXT, size TEXT, yxq INTEGER DEFAULT 0, zhl REAL DEFAULT 1, dj_ls REAL DEFAULT 0, dj_ls_min REAL DEFAULT 0,
     dj_hy REAL DEFAULT 0, dj_hy2 REAL DEFAULT 0, dj_hy3 REAL DEFAULT 0, dj_jh REAL DEFAULT 0, dj_ps REAL DEFAULT 0,
-    dj_pf REAL DEFAULT 0, dj_pf2 REAL DEFAULT 0, dj_pf3 REAL DEFAULT 0, dj_pf4 REAL DEFAULT 0, dj_tj REAL, dj_tj_hy REAL,
+    dj_pf REAL DEFAULT 0, dj_pf2 REAL DEFAULT 0, dj_pf3 REAL DEFAULT 0, dj_pf4 REAL DEFAULT 0,
+    dj_tj REAL DEFAULT 0, dj_tj_hy REAL DEFAULT 0, flag_tj INTEGER DEFAULT 0, flag_gq INTEGER DEFAULT 0, dj_ls_zd REAL DEFAULT 0,
+    flag_nogj INTEGER DEFAULT 0,
     dj_dabao REAL DEFAULT 0, tax_rate_out REAL DEFAULT 0, flag_czfs INTEGER DEFAULT 0, flag_state INTEGER DEFAULT 1,
     flag_delete INTEGER DEFAULT 0, flag_type INTEGER DEFAULT 1, flag_nozk INTEGER DEFAULT 0,
     flag_nojf INTEGER DEFAULT 0, flag_cgstate INTEGER DEFAULT 0, sort_id INTEGER DEFAULT 0, bz TEXT,
     rq_create TEXT, rq_edit TEXT, nlast INTEGER DEFAULT 0, ai_sim TEXT, is_pic INTEGER DEFAULT 0, zkm TEXT,
-    dzc_type TEXT, plucode TEXT);
+    dzc_type TEXT, plucode TEXT, id_pp TEXT);
 CREATE TABLE IF NOT EXISTS tb_pay (
     id TEXT PRIMARY KEY, id_masteruser TEXT, mc TEXT, flag_type INTEGER DEFAULT 0, flag_stop INTEGER DEFAULT 0,
     flag_default TEXT, sort_id INTEGER DEFAULT 0, flag_cz INTEGER DEFAULT 0, flag_notk INTEGER DEFAULT 0,
@@ -68,7 +70,7 @@ CREATE TABLE IF NOT EXISTS tb_pay (
 
 -- 权限: POS 功能目录, 角色, 用户角色, 角色功能, 数据权限
 CREATE TABLE IF NOT EXISTS tb_pos_function (
-    id TEXT PRIMARY KEY, bm TEXT, mc TEXT, flag_type INTEGER DEFAULT 0, version TEXT, nlast INTEGER DEFAULT 0);
+    id TEXT PRIMARY KEY, bm TEXT, mc TEXT, flag_type INTEGER DEFAULT 0, version TEXT, flag_stop INTEGER DEFAULT 0, nlast INTEGER DEFAULT 0);
 CREATE TABLE IF NOT EXISTS tb_role (
     id TEXT PRIMARY KEY, id_masteruser TEXT, mc TEXT, flag_delete INTEGER DEFAULT 0, nlast INTEGER DEFAULT 0);
 CREATE TABLE IF NOT EXISTS tb_user_role (

@@ -74,6 +74,18 @@ namespace Tests.Bll
             Assert.Equal(new[] { 7, book }, row.Select(decimal.Parse));
         }
 
+        /// <summary>FrmKCKSPD 快速盘点(QuickInventory): 实盘数量直接成为服务器上的库存</summary>
+        [Fact]
+        public void Quick_stocktake_sets_the_stock_to_the_counted_quantity()
+        {
+            var list = new List<kspd_sp> { new kspd_sp { sort_id = 1, id_shopsp = Biscuit, id_kcsp = BiscuitKc, id_sp = BiscuitKc, zhl = 1, sl = 40, sl_total = 40 } };
+
+            var br = kc.QuickInventory(new Hashtable { { "bz", "" }, { "shopspList", JsonConvert.SerializeObject(list, "") }, { "id_ck", "" } });
+
+            Assert.True(br.Success, string.Join(",", br.Message));
+            Assert.Equal(40, Stock()[1]);
+        }
+
         /// <summary>FrmOrderList: 服务器上未接的网上订单列出; 接单(SaveOnline, Update, Transfer) 后成为本地零售单, 不再列在未接单里, 本机的接单记录移入已上传表</summary>
         [Fact]
         public void Online_order_is_listed_and_accepted()

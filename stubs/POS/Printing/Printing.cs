@@ -18,8 +18,18 @@ namespace System.Printing
         Connections = 16,
     }
 
+    /// <summary>打印队列、端口和服务器的共同基类（调用方经它读取 Name）</summary>
+    public abstract class PrintSystemObject : IDisposable
+    {
+        public virtual string Name { get; set; }
+
+        public void Dispose()
+        {
+        }
+    }
+
     /// <summary>打印服务器：列出本机的打印队列</summary>
-    public class PrintServer
+    public class PrintServer : PrintSystemObject
     {
         public PrintQueueCollection GetPrintQueues(EnumeratedPrintQueueTypes[] enumerationFlag)
         {
@@ -49,14 +59,12 @@ namespace System.Printing
     }
 
     /// <summary>打印队列（一台打印机）</summary>
-    public class PrintQueue
+    public class PrintQueue : PrintSystemObject
     {
         internal PrintQueue(string name)
         {
             Name = name;
         }
-
-        public string Name { get; }
 
         /// <summary>打印机所接的端口</summary>
         public PrintPort QueuePort => new PrintPort(DeviceUri(Name));
@@ -83,13 +91,11 @@ namespace System.Printing
     }
 
     /// <summary>打印端口</summary>
-    public class PrintPort
+    public class PrintPort : PrintSystemObject
     {
         internal PrintPort(string name)
         {
             Name = name;
         }
-
-        public string Name { get; }
     }
 }
