@@ -88,7 +88,8 @@ namespace UI
                             // The password is passed on the command line as plain text inside a
                             // brace-wrapped, single-quoted key/value string; a username or
                             // password containing a single quote would break that format.
-                            userInfo = $@" {{Usercode:'{agruments}',Password:'{LogonModel.user.password}'}}";
+                            // 整体加双引号：Windows 与 Mono 都把它当作一个参数并保留其中的单引号
+                            userInfo = $@" ""{{Usercode:'{agruments}',Password:'{LogonModel.user.password}'}}""";
 
                             // BaseDirectory already ends with a separator, so the resulting path
                             // holds a doubled backslash, which Windows path handling tolerates.

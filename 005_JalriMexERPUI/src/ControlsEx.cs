@@ -5,7 +5,21 @@ namespace JalriMex.ERP.UI
 
     public class LabelEx : System.Windows.Forms.LabelEx { }
 
-    public class NumericEx : System.Windows.Forms.NumericEx { }
+    public class NumericEx : System.Windows.Forms.NumericEx
+    {
+        /// <summary>
+        /// 数值：取值时先提交输入框里键入的文字（Mono 的 NumericUpDown 取值时不提交，离开焦点也不提交）
+        /// </summary>
+        public new decimal Value
+        {
+            get
+            {
+                if (decimal.TryParse(txtText.Text, out decimal v) && v != base.Value) base.Value = v;
+                return base.Value;
+            }
+            set => base.Value = value;
+        }
+    }
 
     public class DateTimeEx : System.Windows.Forms.DateTimeEx { }
 

@@ -620,6 +620,7 @@ namespace JalriMex.ERP.UI
             cbx_ddlx.Value = "1";
 
             headDH.Focus();
+            SetQueryDateInitVaue();
         }
 
         protected override void M1_4_SelectRow(object obj)

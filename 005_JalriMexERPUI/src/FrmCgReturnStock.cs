@@ -796,6 +796,7 @@ namespace JalriMex.ERP.UI
 
                 };
             }
+            SetQueryDateInitVaue();
         }
 
         /// <summary>
@@ -846,11 +847,11 @@ namespace JalriMex.ERP.UI
             {
                 // Only today's bills are searched, since a just-saved slip is dated today; the
                 // exact dh is then matched.
-                ht.Add("rq_b", DateTime.Now.ToString("yyyy-MM-dd") + " 00:00:00");
-                ht.Add("rq_e", DateTime.Now.ToString("yyyy-MM-dd") + " 23:59:59");
+                ht.Add("start_time", DateTime.Now.ToString("yyyy-MM-dd") + " 00:00:00");
+                ht.Add("start_time_end", DateTime.Now.ToString("yyyy-MM-dd") + " 23:59:59");
                 ht.Add("keyword", keyword);
-                ht.Add("flag_sh", "");
-                return Td_CgBLL.GetHead(ht);
+                ht.Add("s_flag_sh", "");
+                return Td_CgReturnBLL.GetHead(ht);
             });
             mask.Dispose();
             if (res.Success)

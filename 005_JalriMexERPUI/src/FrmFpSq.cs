@@ -829,6 +829,7 @@ namespace JalriMex.ERP.UI
             SendKeys.Flush();
             headDH.Select(0, headDH.Value.Length);
             headDH.Focus();
+            SetQueryDateInitVaue();
         }
         /// <summary>
         /// Switching to another receipt while this one has unsaved changes asks whether to save.

@@ -681,10 +681,21 @@ namespace JalriMex.ERP.UI
 
             InitTextJbUserInfo();
             InitTextShShopInfo();
+            txtKH.ButtonClick += (o, e) =>
+            {
+                using (var frm = AutoFac.Resolve<FrmKH>())
+                {
+                    frm.SelectChanged += model => { txtKH.Value = model.mc; txtKH.Tag = model.id; txtSHR.Value = model.lxr; txtSHDH.Value = model.tel; txtSHDZ.Value = model.address; };
+                    frm.ShowDialog(this);
+                }
+            };
+            var listPay = Tb_PayBLL?.GetList(null).Data as List<Tb_Pay>;
+            if (listPay != null) txtSKFS.Items = listPay.Where(t => t.flag_type == 1 || t.flag_type == 2 || t.flag_type == 4 || t.flag_type == 5 || t.flag_type == 99).ToDictionary(t => t.mc, t => (object)t.id);
             headDHMD.Visible = false;
             // The delivery shop always comes from the login shop set in ReSet("Add"), so the user
             // cannot edit it.
             txtSHMD.Enabled = false;
+            SetQueryDateInitVaue();
         }
         /// <summary>
         /// Refuses to save approved orders. Lines whose price (dj) exceeds the retail price (dj_ls)

@@ -24,8 +24,8 @@ namespace StandInServer
                 foreach (var m in conn.Query<string>("SELECT id FROM tb_user WHERE flag_master = 1"))
                     foreach (var t in templates)
                     {
-                        string id = t.id.Substring(0, 24) + m.Replace("-", "").Substring(0, 12);
-                        if (conn.ExecuteScalar<long>("SELECT count(1) FROM tb_print_template_cloud WHERE id = @id", new { id }) > 0) continue;
+                        string id = t.id.Substring(0, 24) + m.Replace("-", "").Substring(0, 10) + t.id.Substring(34);
+                        if (conn.ExecuteScalar<long>("SELECT count(1) FROM tb_print_template_cloud WHERE id = @id OR (id_masteruser = @m AND name = @name)", new { id, m, name = t.name }) > 0) continue;
                         Erp.Insert(conn, "tb_print_template_cloud", new Dictionary<string, object>
                         {
                             ["id"] = id, ["id_masteruser"] = m, ["name"] = t.name, ["flag_style"] = t.style, ["flag_industry"] = "", ["filepath"] = t.file,
