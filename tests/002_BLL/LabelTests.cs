@@ -15,6 +15,8 @@ namespace Tests.Bll
         public void LabelFormatIsFoundByItsId()
         {
             var bll = new Ts_LabelFormatBLL();
+            // the import runs once per machine (UISetting.ini); the class's databases are restored afterwards
+            new Utility.IniUtil(Utility.PublicUtil.UISettingIni).SetValue("UISetting", "isIsertDefaultLable", "0");
             bll.importDefaultLable();
             var format = bll.Get().Last();
             Assert.Equal(format.Name, bll.GetItemById(format.ID)?.Name);

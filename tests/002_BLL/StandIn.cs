@@ -227,7 +227,7 @@ namespace Tests.Bll
         {
             Directory.CreateDirectory(saved);
             foreach (var db in Files.Where(a => File.Exists(Path.Combine(Data, a))))
-                File.Copy(Path.Combine(Data, db), Path.Combine(saved, db));
+                File.WriteAllBytes(Path.Combine(saved, db), File.ReadAllBytes(Path.Combine(Data, db)));
         }
 
         public void Dispose()
@@ -236,7 +236,8 @@ namespace Tests.Bll
             foreach (var db in Files)
             {
                 string file = Path.Combine(saved, db);
-                if (File.Exists(file)) File.Copy(file, Path.Combine(Data, db), true);
+                // read and write, not File.Copy: Mono's native copy of a database file was seen to hang under load
+                if (File.Exists(file)) File.WriteAllBytes(Path.Combine(Data, db), File.ReadAllBytes(file));
                 else File.Delete(Path.Combine(Data, db));
             }
             Directory.Delete(saved, true);
