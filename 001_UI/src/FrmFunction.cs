@@ -58,15 +58,7 @@ namespace UI
             }
         }
 
-        private bool Grant(BmFunction bm)
-        {
-            BaseResult br = new GrantBLL().IsGrant(bm);
-            if (br.Success) return true;
-            using (FrmGrant frm = new FrmGrant(bm))
-            {
-                return frm.ShowDialog(this) == DialogResult.OK;
-            }
-        }
+        private bool Grant(BmFunction bm) => FrmGrant.Check(bm, this);
 
         /// <summary>
         /// 在主窗体中打开设置页

@@ -28,6 +28,28 @@ namespace UI
             _bm_function = bm_function;
         }
 
+        /// <summary>
+        /// 检查权限：无权限时可由有权限的用户在本窗体授权
+        /// </summary>
+        public static bool Check(BmFunction bm, IWin32Window owner)
+        {
+            var grant = new GrantBLL().IsGrant(bm);
+            if (grant.Success)
+            {
+                return true;
+            }
+            if (grant.Level == ErrorLevel.Warning)
+            {
+                using (var frm = new FrmGrant(bm))
+                {
+                    return frm.ShowDialog(owner) == DialogResult.OK;
+                }
+            }
+            using (var msg = new Messages(grant.Message.FirstOrDefault() ?? "无权限操作此功能", false))
+                msg.ShowDialog();
+            return false;
+        }
+
         private void FrmGrant_Shown(object sender, EventArgs e)
         {
             txtUser.Focus();

@@ -305,27 +305,7 @@ namespace UI
             return true;
         }
 
-        /// <summary>
-        /// 检查权限：无权限时可由有权限的用户授权
-        /// </summary>
-        private bool Grant(BmFunction bm)
-        {
-            var grant = grantBLL.IsGrant(bm);
-            if (grant.Success)
-            {
-                return true;
-            }
-            if (grant.Level == ErrorLevel.Grant || grant.Level == ErrorLevel.Warning)
-            {
-                using (var frm = new FrmGrant(bm))
-                {
-                    return frm.ShowDialog(_frmLs) == DialogResult.OK;
-                }
-            }
-            using (Messages msg = new Messages(grant.Message.FirstOrDefault() ?? "无权限操作此功能", false))
-                msg.ShowDialog();
-            return false;
-        }
+        private bool Grant(BmFunction bm) => FrmGrant.Check(bm, _frmLs);
 
         /// <summary>
         /// 赠送：选中行单价置0并标记为赠送
