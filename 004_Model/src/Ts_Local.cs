@@ -3,7 +3,7 @@ using System;
 namespace Model
 {
     /// <summary>
-    /// Both members are text, so numeric or boolean values stored here need parsing.
+    /// bm and value are text, so numeric or boolean values stored here need parsing.
     /// </summary>
     [Table("ts_local"), Serializable]
     public class Ts_Local
