@@ -1400,7 +1400,7 @@ namespace UI
 
             //电商平台接单权限验证
             var brGrant = grantBLL.IsGrant(BmFunction.jdOrder);
-            if (!brGrant.Success && brGrant.Level == ErrorLevel.Question)
+            if (!brGrant.Success && brGrant.Level == ErrorLevel.Warning)
             {
                 using (FrmGrant frm = new FrmGrant(Model.Enums.BmFunction.jdOrder))
                 {

@@ -257,7 +257,7 @@ namespace Model
 			NetworkException=6,
 			FatalError = 7,
 			
-			// Confirm, NoGrant, WARNING, Grant, NotGrant, UserGrant, 授权, 警告 and 权限提示 are the names the forms read for GrantBLL's "no right" (Warning)
+			// Confirm, NoGrant, WARNING, Grant, NotGrant, UserGrant, ViceAdminLogin, 丢弃请求, 授权, 警告 and 权限提示 are the names the forms read for GrantBLL's "no right" (Warning)
 			ClosePage = 8,
 			Confirm = Warning,
 			ERROR = 10,
@@ -288,13 +288,13 @@ namespace Model
 			Timeout = 35,
 			TishiError = 36,
 			UserGrant = Warning,
-			ViceAdminLogin = 38,
+			ViceAdminLogin = Warning,
 			WARNING = Warning,
 			Warn = 40,
 			WriteFailed = 41,
 			WrongUserOrPassword = 42,
 			cancel = 43,
-			丢弃请求 = 44,
+			丢弃请求 = Warning,
 			人工确认支付 = 45,
 			反复失败 = 46,
 			异常 = 47,

@@ -679,8 +679,11 @@ create table tb_kh_sp (
 create table tb_sp_barcode (
     barcode varchar(40),
     flag_delete int,
+    flag_master int,
     id varchar(40),
-    id_sp varchar(40)
+    id_shop varchar(40),
+    id_sp varchar(40),
+    nlast bigint
 );
 
 create table tb_sp_pic (

@@ -86,6 +86,17 @@ namespace Tests.Bll
             Assert.Equal(40, Stock()[1]);
         }
 
+        /// <summary>FrmSpKc 库存查询(p_rep_spkc): 按库存商品查到一行, 数量即服务器上的库存</summary>
+        [Fact]
+        public void Stock_lookup_shows_the_stock_on_the_server()
+        {
+            var br = new ReportBLL().GeSPKC(new Hashtable { { "id_spfl", "" }, { "bm", "" }, { "onlykc", "0" }, { "mc_sp", "" }, { "zjm", "" }, { "flag_state", "" },
+                { "page", 0 }, { "pageSize", 20 }, { "id_sp", ChipsKc } });
+
+            Assert.True(br.Success, string.Join(",", br.Message));
+            Assert.Equal(Stock()[0], JsonConvert.DeserializeObject<SPKC>(br.Data.ToString()).rList.Single().sl_qm);
+        }
+
         /// <summary>FrmOrderList: 服务器上未接的网上订单列出; 接单(SaveOnline, Update, Transfer) 后成为本地零售单, 不再列在未接单里, 本机的接单记录移入已上传表</summary>
         [Fact]
         public void Online_order_is_listed_and_accepted()
@@ -112,6 +123,18 @@ namespace Tests.Bll
             Assert.DoesNotContain(Open().head, a => a.id == head.id);
             Assert.Equal("19.3", StandIn.BillScalar("select cast(je_ys as real) from td_ls_1 where id_bill_origin = @p0", head.id));
             Assert.Equal("0|1", StandIn.BillScalar("select (select count(*) from td_ls_dd_update where id_bill = @p0) || '|' || (select count(*) from td_ls_dd_updatec where id_bill = @p0)", head.id));
+        }
+
+        /// <summary>FrmAddShopSp 新增商品: 服务器登记后存入本地商品与条码表, 收银时按条码找到</summary>
+        [Fact]
+        public void New_goods_is_saved_on_the_server_and_found_by_its_barcode()
+        {
+            var br = new Tb_ShopspBLL().AddShopsp(new Tb_Shopsp { barcode = "2009990000016", bm = "T00001", mc = "新品", id_spfl = "2bb55000-714e-5ac3-af16-9f63e331b007", dw = "袋",
+                dj_jh = 3, dj_ls = 5, dj_hy = 4.5m, cd = "", id_gys = "", bz = "0" }, new List<tb_shopsp_dbz>(), new List<tb_shopsp_ypdm>(), 0, "", null, null, 0);
+
+            Assert.True(br.Success, string.Join(",", br.Message));
+            Assert.Equal("新品", server.ServerScalar("select mc from tb_shopsp where barcode = @p0", "2009990000016"));
+            Assert.Equal(5m, ((List<Tb_Shopsp>)new SearchGoodsBLL().Search("2009990000016").Data).Single().dj_ls);
         }
 
         /// <summary>FrmTj: 新零售价与会员价存到服务器与本地, 再卖时按新价</summary>
