@@ -192,10 +192,23 @@ create table if not exists tb_promote (
     id varchar(200),
     id_masteruser varchar(200),
     id_shop varchar(200),
+    id_bill varchar(200),
+    id_object varchar(200),
+    style varchar(200),
+    preferential varchar(200),
+    result_1 varchar(200),
+    day_b varchar(200),
+    day_e varchar(200),
+    flag_stop int,
     flag_delete int,
     nlast bigint
 );
 create table if not exists tb_promote_tmp as select * from tb_promote where 0;
+create table if not exists tb_promote_shop (
+    id_bill varchar(200),
+    id_shop varchar(200),
+    flag_delete int
+);
 
 create table if not exists tb_sp_bh_parm (
     id varchar(200),

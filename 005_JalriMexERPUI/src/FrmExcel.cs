@@ -39,33 +39,41 @@ namespace JalriMex.ERP.UI
             {
                 if (dlg.ShowDialog(this) != DialogResult.OK) return;
                 lblFile.Text = dlg.FileName;
-                var columns = typeof(T).GetProperties()
-                    .Where(p => p.CanWrite)
-                    .Select(p => new { p, name = p.GetCustomAttribute<PropertyAttribute>(true)?.Name })
-                    .ToList();
-                var list = new List<T>();
-                foreach (IDictionary<string, object> row in MiniExcel.Query(dlg.FileName, useHeaderRow: true))
-                {
-                    var item = new T();
-                    foreach (var c in columns)
-                    {
-                        var key = row.Keys.FirstOrDefault(k => k == c.name || k == c.p.Name);
-                        if (key == null || row[key] == null) continue;
-                        var type = Nullable.GetUnderlyingType(c.p.PropertyType) ?? c.p.PropertyType;
-                        try
-                        {
-                            c.p.SetValue(item, type == typeof(string) ? row[key].ToString() : TypeDescriptor.GetConverter(type).ConvertFromInvariantString(row[key].ToString()));
-                        }
-                        catch (Exception)
-                        {
-                        }
-                    }
-                    list.Add(item);
-                }
-                TransfEvent?.Invoke(list);
+                TransfEvent?.Invoke(Read(dlg.FileName));
                 DialogResult = DialogResult.OK;
                 Close();
             }
+        }
+
+        /// <summary>
+        /// 读入 xlsx：首行为表头，按表头与实体列名对应
+        /// </summary>
+        public static List<T> Read(string fileName)
+        {
+            var columns = typeof(T).GetProperties()
+                .Where(p => p.CanWrite)
+                .Select(p => new { p, name = p.GetCustomAttribute<PropertyAttribute>(true)?.Name })
+                .ToList();
+            var list = new List<T>();
+            foreach (IDictionary<string, object> row in MiniExcel.Query(fileName, useHeaderRow: true))
+            {
+                var item = new T();
+                foreach (var c in columns)
+                {
+                    var key = row.Keys.FirstOrDefault(k => k == c.name || k == c.p.Name);
+                    if (key == null || row[key] == null) continue;
+                    var type = Nullable.GetUnderlyingType(c.p.PropertyType) ?? c.p.PropertyType;
+                    try
+                    {
+                        c.p.SetValue(item, type == typeof(string) ? row[key].ToString() : TypeDescriptor.GetConverter(type).ConvertFromInvariantString(row[key].ToString()));
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
+                list.Add(item);
+            }
+            return list;
         }
     }
 }

@@ -823,6 +823,7 @@ namespace JalriMex.ERP.UI
             dgv.CurrentCell.Value = SelectedDw;
             JumpToVisibleColumn(dgv);
         }
+        private bool _cellValueChanging;
         /// <summary>
         /// 单位变化事件
         /// </summary>
@@ -830,7 +831,10 @@ namespace JalriMex.ERP.UI
         /// <param name="e"></param>
         private void DgvMultPkg_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex == -1) return;
+            // 本事件内的提交和赋值会再次触发本事件（Mono 对相同的值也触发），不重入
+            if (e.RowIndex == -1 || _cellValueChanging) return;
+            _cellValueChanging = true;
+            try {
             DataGridView dgv = DgvMultAdd.dgv;
 
             // The edit is committed first so the cell value read below is final.
@@ -870,6 +874,7 @@ namespace JalriMex.ERP.UI
             {
                 dgv[colName, e.RowIndex].Value = decimal.Parse(dgv[colName, e.RowIndex].Value.ToString()).Digit(Global.dj_digit);
             }
+            } finally { _cellValueChanging = false; }
         }
         private void DgvMultPkg_CellClick(object sender, DataGridViewCellEventArgs e)
         {

@@ -771,7 +771,7 @@ namespace JalriMex.ERP.UI
                                         mc = query.mc,
                                         bm = query.bm,
                                         dj_tj = query.new_dj_jh,
-                                        dj_ls = query.new_dj_ls,
+                                        dj_yj = query.new_dj_ls,
                                         dj_hy = query.new_dj_hy,
                                         zjm = shopSp.zjm,
                                         dw = query.dw,

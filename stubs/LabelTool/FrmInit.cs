@@ -39,7 +39,7 @@ namespace JalriMex.UI
         /// </summary>
         public Form SSOLogin(JalriMex.Model.Account account, int flag, int type = 0)
         {
-            var frm = new Form { Size = new Size(600, 400), BackColor = Color.White };
+            var frm = new Form { Size = new Size(600, 400), BackColor = Color.White, FormBorderStyle = FormBorderStyle.None };
             frm.Controls.Add(new Label
             {
                 Dock = DockStyle.Fill,

@@ -86,6 +86,23 @@ namespace Tests.Erp
         }
 
         [Fact]
+        public void Item_list_export_reads_back_into_bulk_add()
+        {
+            var sp = Bll<ITb_ShopspBLL>();
+            var row = ((List<Tb_ShopSPList>)sp.GetItemList(new Hashtable { { "barcode", "6901234567894" } }).Data).Single();
+            row.barcode = "27" + Tag;
+            row.bm = "E" + Tag;
+            row.mc = "导出商品" + Tag;
+            string file = Path.Combine(Path.GetTempPath(), "erp" + Tag + ".xlsx");
+            MiniExcelLibs.MiniExcel.SaveAs(file, new List<Tb_ShopSPList> { row }.GetData(), overwriteFile: true);
+            var read = FrmExcel<Tb_ShopSPAddMult>.Read(file).Single();
+            read.flag_czfs = read.mc_czfs ?? "0";
+            Ok(sp.MultAddShopsp(new Hashtable { { "shopspList", new SortableBindingList<Tb_ShopSPAddMult> { read } } }));
+            var added = Goods(row.barcode);
+            Assert.Equal((row.mc, row.dw, row.dj_ls, Goods("6901234567894").id_spfl), (added.mc, added.dw, added.dj_ls, added.id_spfl));
+        }
+
+        [Fact]
         public void Units_and_categories_are_kept_on_the_server()
         {
             var dw = Bll<ITb_ShopSpDwBLL>();
