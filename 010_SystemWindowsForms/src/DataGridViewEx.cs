@@ -20,6 +20,19 @@ namespace System.Windows.Forms
             InitializeComponent();
             dgv.Paint += Dgv_Paint;
             dgv.RowsRemoved += (_o, _e) => dgv.Invalidate();
+            dgv.CellClick += Dgv_CellClick;
+        }
+
+        /// <summary>
+        /// 勾选列 check 只读时，单击行里的勾选格切换勾选（可编辑的勾选格由表格自己切换）
+        /// </summary>
+        private void Dgv_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.ColumnIndex < 0 || dgv.Columns[e.ColumnIndex].Name != "check")
+                return;
+            DataGridViewCell cell = dgv.Rows[e.RowIndex].Cells[e.ColumnIndex];
+            if (cell.ReadOnly && cell.Value is bool check)
+                cell.Value = !check;
         }
 
         /// <summary>

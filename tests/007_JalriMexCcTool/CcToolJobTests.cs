@@ -143,7 +143,7 @@ namespace Tests.CcTool
             Assert.NotNull(stored);
             Assert.Equal("苹果", stored.mc);
             Assert.Equal(5.5m, stored.dj_ls);
-            Assert.Equal(1, stored.flag_czfs);
+            Assert.Equal((1, 1), (stored.flag_czfs, stored.flag_state));
         }
 
         [Fact]
@@ -185,6 +185,9 @@ namespace Tests.CcTool
             var key = bll.GetList().Single(t => t.barcode == "50001");
             Assert.Equal(("12", "西瓜"), (key.hotkey, key.mc));
             Assert.DoesNotContain(bll.GetList(), t => t.barcode == "59999");
+            // 编辑后保存：按主键更新
+            bll.AddRang(new List<Tb_Scale_Hotkey> { new Tb_Scale_Hotkey { id = key.id, id_shopsp = key.id_shopsp, barcode = "50001", hotkey = "15" } });
+            Assert.Equal("15", bll.GetList().Single(t => t.barcode == "50001").hotkey);
         }
 
         [Fact]

@@ -191,6 +191,7 @@ namespace JalriMex.CcTool.BLL
                             var czfs = Convert.ToInt32(CodingUtil.GetTrim3Str(hex16.Substring(206, 4)), 16);
                             model.flag_czfs = czfs == 0 ? 1 : 2;//0为称重商品，1为定量商品
                             model.dw = model.flag_czfs == 1 ? "KG" : _dw_str;
+                            model.flag_state = 1;
                             Log.Info($"商品名称:{model.mc}、编码:{model.bm}、单价:{model.dj_ls}、单位:{model.dw}、保质期:{model.yxq}、称重方式:{model.flag_czfs}");
                             QueueUtil.Queue.Enqueue(model);
                         }

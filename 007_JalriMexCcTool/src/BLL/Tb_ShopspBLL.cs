@@ -923,7 +923,7 @@ namespace JalriMex.CcTool.BLL
                                 sp.dj_ls as dj_yj, sp.dj_hy, sp.dj_jh, promote.result_1 dj_tj, 
                                 promote.day_b rq_tj_b, promote.day_e rq_tj_e, sp.dj_hy2,	
                                 sp.dj_hy3, sp.dj_pf, sp.yxq yxq, sp.cd, sp.bz, sp.rq_create, 
-                                sp.flag_czfs, sp.zjm, sp.id_spfl, sp.id_gys, spfl.mc mc_spfl,	
+                                sp.flag_czfs, sp.flag_state, sp.flag_delete, sp.zjm, sp.id_spfl, sp.id_gys, spfl.mc mc_spfl,	
                                 spfl.bm bm_spfl, spfl.path path_spfl, gys.mc mc_gys, gys.bm bm_gys, shop.mc name_shop, shop.bm bm_shop 
                                 from tb_shopsp sp 
                                 left join tb_spfl spfl on spfl.id = sp.id_spfl 

@@ -26,9 +26,9 @@ namespace System.Windows.Forms.Model
         public bool IsPKey { get; set; }
 
         /// <summary>
-        /// 主键标记
+        /// 主键标记，同 IsPKey
         /// </summary>
-        public bool IsPrimary { get; set; }
+        public bool IsPrimary { get => IsPKey; set => IsPKey = value; }
 
         /// <summary>
         /// 是否自增
