@@ -1359,6 +1359,7 @@ namespace UI
                             {
                                 this._member = memberbr;
                                 this.FrmMemberCKCK_Load(null, null);
+                                this.lblSelect.Text = this.bodyList.Where(a => a.sel).Count().ToString();
                             }
                         }
                     }, true, 0, null, true);

@@ -228,6 +228,24 @@ namespace UI
                     }
                 }
 
+                // 会员积分：按收款方式是否积分(flag_nojf)算应得积分，同自助收银 PosHandle；表身按 BillController 的行序
+                if (!string.IsNullOrEmpty(this._member?.baseinfo?.id))
+                {
+                    var nojf = this._sks.Where(IsNoPointsPay).ToList();
+                    decimal jf = 0;
+                    if (nojf.Count < this._sks.Count)
+                        new MemberBLL().CalculationIntegral(this._member, nojf.Count > 0 ? this._sks.Where(IsPointsPay).ToList() : null, nojf.Count > 0 ? nojf : null, ref this._lines, ref jf);
+                    else
+                        this._lines.ForEach(a => { a.jf_sp = 0; a.jf_yd = 0; });
+                    this._head.jf_sp_mxtotal = this._lines.Sum(t => t.jf_sp);
+                    this._head.jf_yd_mxtotal = this._head.jf_sp_mxtotal + Math.Max(jf, 0);
+                    for (int i = 0; i < this._body.Count && i < this._lines.Count; i++)
+                    {
+                        this._body[i].jf_sp = this._lines[i].jf_sp;
+                        this._body[i].jf_yd = this._lines[i].jf_yd;
+                    }
+                }
+
                 if (saveDd)
                 {
                     BaseResult save = new SaveBillBLL().Save(this._head, this._body, this._sks);

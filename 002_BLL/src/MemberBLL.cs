@@ -415,13 +415,13 @@ namespace BLL
                         }
                     }
                 }
-                // Several usable matches come back as a list with Success true and Level Error, so
+                // Several usable matches come back as a list with Success true and Level Warning, so
                 // the UI can ask the user to pick one.
                 if (list.Count > 1)
                 {
                     result.Success = true;
                     result.Message.Add("查询到多个会员信息");
-                    result.Level = Model.Enums.ErrorLevel.Error;
+                    result.Level = Model.Enums.ErrorLevel.Warning;
                     result.Data = list;
                     return result;
                 }

@@ -124,12 +124,11 @@ namespace BLL
                                         if (dj != 0)
                                         item.dj = dj;
 
-                                    // For example, je=30 with a new dj of 12.5 gives sl=2.4.
-                                    // Amount is kept and quantity adjusts, except for
-                                    // amount-priced items, where quantity is fixed.
+                                    // The quantity is kept and the amount follows the member
+                                    // price, for example sl=2 at a new dj of 12.5 gives je=25.
                                     item.is_dj_hy = flag_yhlx == 1 ? 2 : 1;
                                     if (item.dzc_type != EnumStr.je.Values())//金额销售数不能修改
-                                        item.sl = item.je / item.dj;
+                                        item.je = item.sl * item.dj;
                                     else if (barcode_13_tj == "1")//14.0 金额销售数量不能修改，但是受会员价影响金额
                                         item.je = item.sl * item.dj;
                                 }

@@ -116,10 +116,10 @@ namespace BLL
                                         item.dj = dj;
 
                                     item.is_dj_hy = flag_yhlx == 1 ? 2 : 1;
-                                    // Price and amount are rounded before dividing. For example,
-                                    // je=30 with dj rounded to 12.5 gives sl=2.4.
+                                    // The quantity is kept and the amount follows the member price,
+                                    // for example sl=2 at dj 12.5 gives je=25.
                                     if (item.dzc_type != EnumStr.je.Values())//金额销售数不能修改
-                                        item.sl = item.je / Utility.DecimalExtension.Digit(item.dj, sl_digit);
+                                        item.je = Utility.DecimalExtension.Digit(item.sl * item.dj, je_digit);
                                     else if (barcode_13_tj == "1")//14.0 金额销售数量不能修改，但是受会员价影响金额
                                         item.je = Utility.DecimalExtension.Digit(item.sl * item.dj, je_digit);
                                 }

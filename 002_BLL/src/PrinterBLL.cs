@@ -272,7 +272,7 @@ namespace BLL
                 Printtype printType = Printtype.会员充值;
                 // Only the first template of the top-up kind is used. With no template, the
                 // default printer and the 二十英寸 width are used with a count of 1.
-                List<Model.Ts_Print_Template> setups = (new Ts_Print_TemplateDAL(dbType).Get(new { Kind = printType })).ToList();
+                List<Model.Ts_Print_Template> setups = (new Ts_Print_TemplateDAL(dbType).Get(new { type = printType })).ToList();
 
                 setup = setups?.FirstOrDefault();
 

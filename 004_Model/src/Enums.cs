@@ -278,7 +278,7 @@ namespace Model
 			ProgramError = 25,
 			Prohibit = 26,
 			RequestError = 27,
-			SUCCESS = 28,
+			SUCCESS = Warning, // 会员查询查到多个会员(MemberBLL.Search)时的级别, 调用方另称 Suc、提示信息
 			Secondary = 29,
 			Serious = 30,
 			Stop = 31,
@@ -317,7 +317,7 @@ namespace Model
 			业务提示 = 64,
 			Error_8 = 65,
 			Suc = SUCCESS,
-			提示信息 = 提示,
+			提示信息 = Warning,
 			警告信息 = 警告,
 		};
 

@@ -105,6 +105,18 @@ namespace Tests.Bll
             Assert.Equal(before - 200, Find("13800000002").jf.jf_qm);
         }
 
+        /// <summary>FrmMember 按手机后 4 位查到两个会员: 以 FrmMember 认的级别回传名单, 交 FrmMemberSelect 选</summary>
+        [Fact]
+        public void Two_members_by_last_four_digits_go_to_the_picker()
+        {
+            foreach (var phone in new[] { "13700009876", "13600009876" })
+                StandIn.Execute("insert into tb_hy (id, phone, name, id_hyfl, flag_delete, flag_stop) values (@p0, @p1, @p1, '2e4713f4-aa32-5f12-a507-622410fa41aa', 0, 0)", Guid.NewGuid().ToString(), phone);
+            var br = bll.Search("9876");
+            Assert.True(br.Success, string.Join(",", br.Message));
+            Assert.Equal(ErrorLevel.Warning, br.Level);
+            Assert.Equal(2, ((List<Baseinfo>)br.Data).Count);
+        }
+
         /// <summary>
         /// 收银时指定会员(银卡: 会员价, 95 折): 商品按会员价计价, 结账时按积分规则(1 元 1 分)算出积分; 单据存下后会员的积分含本单(未上传)
         /// </summary>
@@ -129,6 +141,7 @@ namespace Tests.Bll
             price.Create().Execute(member, ref lines, true);
 
             Assert.Equal(12, lines[0].dj);
+            Assert.Equal(2, lines[0].sl);
             Assert.Equal(2, lines[0].is_dj_hy);
             decimal jf = 0;
             Assert.True(bll.CalculationIntegral(member, null, null, ref lines, ref jf).Success);
