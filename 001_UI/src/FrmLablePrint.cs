@@ -198,6 +198,7 @@ namespace UI
             IntPtr hdc = g.GetHdc();
             GetDeviceCaps(hdc, 4);
             GetDeviceCaps(hdc, 8);
+            g.ReleaseHdc(hdc);
             // pxwidth is always 4; the GetDeviceCaps results above are not used.
             pxwidth = 4f;
         }
@@ -716,7 +717,7 @@ namespace UI
                 // id is removed from _listCheckSp and xh counts down.
                 if (Convert.ToBoolean(dgvProducts.Rows[e.RowIndex].Cells["select_check"].Value))
                 {
-                    dgvProducts.Rows[e.RowIndex].Cells["print_count"].Value = lblSize.Value.ToString();
+                    dgvProducts.Rows[e.RowIndex].Cells["print_count"].Value = Convert.ToInt32(lblSize.Value);
                     dgvProducts.Rows[e.RowIndex].Cells["xh"].Value = xh--;
                     Tb_Shopsp_Query bm = _listCheckSp.FirstOrDefault(a => a.id == dgvProducts.Rows[e.RowIndex].Cells["id"].Value.ToString());
                     if (bm != null)
@@ -726,7 +727,7 @@ namespace UI
                 }
                 else
                 {
-                    dgvProducts.Rows[e.RowIndex].Cells["print_count"].Value = lblSize.Value.ToString();
+                    dgvProducts.Rows[e.RowIndex].Cells["print_count"].Value = Convert.ToInt32(lblSize.Value);
                     dgvProducts.Rows[e.RowIndex].Cells["xh"].Value = xh++;
                     // Ticking reads the product from the bound list. Any older entry with the same
                     // id is removed before the item is appended, so the id appears once, at the
@@ -958,7 +959,7 @@ namespace UI
                     xh = 1;
                     if (b)
                     {
-                        string print_count = ((NumericUpDownEx)lblSize).Value.ToString();
+                        int print_count = Convert.ToInt32(((NumericUpDownEx)lblSize).Value);
 
                         checkbox.Image = global::UI.Properties.Resources.check_on;
                         for (int i = 0; i < dgvProducts.RowCount; i++)

@@ -905,10 +905,12 @@ namespace UI
         private void Calcsale()
         {
             PictureBox pbox = new PictureBox();
-            IntPtr hdc = System.Drawing.Graphics.FromHwnd(pbox.Handle).GetHdc();
+            System.Drawing.Graphics g = System.Drawing.Graphics.FromHwnd(pbox.Handle);
+            IntPtr hdc = g.GetHdc();
 
             UtilityWindowsAPI.GetDeviceCaps(hdc, 4);
             UtilityWindowsAPI.GetDeviceCaps(hdc, 8);
+            g.ReleaseHdc(hdc);
             // Canvas pixels per millimetre: 4 × 2 = 8. So 60 mm is 480 px and 40 mm is 320 px. The
             // device caps read above do not feed this value.
             this.pxwidth = (4 * _multiple);

@@ -14,7 +14,7 @@ namespace UI
         /// <summary>
         /// 只显示日志文件最后这么多字节
         /// </summary>
-        private const int _max_bytes = 200 * 1024;
+        private const int _max_bytes = 16 * 1024;
         private string _dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log");
 
         public FrmSettingLogs()

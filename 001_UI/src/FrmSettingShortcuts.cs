@@ -93,10 +93,10 @@ namespace UI
             var high = width - 1;
             FlowLayoutPanel flw;
             // Row layout example: the designer container is 713 wide, so withfow = 693. Each item
-            // column is (693 - 70) / 2 - 1 = 310. With the 1px left margin before every cell, 1+70
+            // column is (693 - 71) / 2 - 1 = 310 (an even width rounds down, so the row never overflows). With the 1px left margin before every cell, 1+70
             // + 1+310 + 1+310 = 693, which fills the row exactly.
             var withfow = container.Width-20;
-            var itemwidth = (withfow - 70) / 2;
+            var itemwidth = (withfow - 71) / 2;
             itemwidth = itemwidth - 1;
 
             var headername = new[]{

@@ -66,6 +66,8 @@ namespace UI
                 list1.Add(new DictionaryEntry("微软雅黑".Tolang(), "微软雅黑"));
                 list1.Add(new DictionaryEntry("Arial Narrow".Tolang(), "Arial Narrow"));
 
+                cb_font.DisplayMember = "Key";
+                cb_font.ValueMember = "Value";
                 cb_font.DataSource = list1;
                 cb_font.Text = "宋体".Tolang();
 
