@@ -164,7 +164,8 @@ namespace Tests.Pos
             SQLiteConnection.ClearAllPools();
             File.Delete(store);
             if (unlink(Path.Combine(posDir, "bin")) == 0)
-                Directory.Delete(posDir, true);
+                try { Directory.Delete(posDir, true); }
+                catch (IOException) { } // the POS's background tasks may still be writing their logs there
         }
 
         static object Scalar(string db, string sql, object p0 = null)
