@@ -749,7 +749,7 @@ namespace JalriMex.ERP.UI
                 foreach (var query in querys)
                 {
                     // One lookup per row. Only the first match is used.
-                    var br = Tb_ShopspBLL.GetItemList(new Hashtable { { "id_sp", query.id_shopsp } });
+                    var br = Tb_ShopspBLL.GetItemList(new Hashtable { { "id_sp", query.id_sp } });
                     if (br.Success)
                     {
                         if (br.Data is List<Tb_ShopSPList> list)
