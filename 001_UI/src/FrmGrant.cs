@@ -12,7 +12,7 @@ namespace UI
     /// 授权：当前收银员无权限时，由有此权限的用户输入账号密码（或刷权限码）授权；
     /// 授权成功后通过 TransfEvent 传回权限结果（Data 为授权用户的 Tb_Role_Pos_Function）
     /// </summary>
-    public partial class FrmGrant : FormBase
+    public partial class FrmGrant : FrmLoginBox
     {
         public delegate void TransfDelegate(BaseResult br);
         public event TransfDelegate TransfEvent;
@@ -23,8 +23,6 @@ namespace UI
         public FrmGrant(BmFunction bm_function)
         {
             InitializeComponent();
-            _Radius = 15;
-            MoveControl(lblTitle);
             _bm_function = bm_function;
         }
 
@@ -50,40 +48,7 @@ namespace UI
             return false;
         }
 
-        private void FrmGrant_Shown(object sender, EventArgs e)
-        {
-            txtUser.Focus();
-        }
-
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
-        {
-            if (keyData == Keys.Return)
-            {
-                if (txtUser.Focused && string.IsNullOrEmpty(txtPwd.Text))
-                {
-                    txtPwd.Focus();
-                }
-                else
-                {
-                    btnConfirm_Click(null, null);
-                }
-                return true;
-            }
-            if (keyData == Keys.Escape)
-            {
-                btnExit_Click(null, null);
-                return true;
-            }
-            return base.ProcessCmdKey(ref msg, keyData);
-        }
-
-        private void btnExit_Click(object sender, EventArgs e)
-        {
-            DialogResult = DialogResult.Cancel;
-            Close();
-        }
-
-        private void btnConfirm_Click(object sender, EventArgs e)
+        protected override void btnConfirm_Click(object sender, EventArgs e)
         {
             string username = txtUser.Text.Trim();
             string password = txtPwd.Text.Trim();

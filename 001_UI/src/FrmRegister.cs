@@ -10,50 +10,20 @@ namespace UI
     /// <summary>
     /// 门店注册：首次启动（或门店未验证）时用后台账号和密码验证门店并注册本终端
     /// </summary>
-    public partial class FrmRegister : FormBase
+    public partial class FrmRegister : FrmLoginBox
     {
         private AuthenMgrBLL _bll = new AuthenMgrBLL();
 
         public FrmRegister()
         {
             InitializeComponent();
-            _Radius = 15;
-            MoveControl(lblTitle);
             Text = PublicUtil.productName;
             lblmac.Text = LangUtil.GetLanguageText("MAC地址") + ": " + SystemUtil.GetMacLocal();
         }
 
-        private void FrmRegister_Shown(object sender, EventArgs e)
+        protected override void btnConfirm_Click(object sender, EventArgs e)
         {
-            txtUser.Focus();
-        }
-
-        private void btnExit_Click(object sender, EventArgs e)
-        {
-            DialogResult = DialogResult.Cancel;
-            Close();
-        }
-
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
-        {
-            if (keyData == Keys.Return)
-            {
-                if (txtUser.Focused && string.IsNullOrEmpty(txtPwd.Text))
-                {
-                    txtPwd.Focus();
-                }
-                else
-                {
-                    btnRegister_Click(null, null);
-                }
-                return true;
-            }
-            if (keyData == Keys.Escape)
-            {
-                btnExit_Click(null, null);
-                return true;
-            }
-            return base.ProcessCmdKey(ref msg, keyData);
+            btnRegister_Click(sender, e);
         }
 
         private void btnRegister_Click(object sender, EventArgs e)

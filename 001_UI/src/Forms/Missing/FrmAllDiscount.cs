@@ -8,7 +8,7 @@ namespace UI
     /// <summary>
     /// 整单打折：输入折扣率(0.01-1.00)，确认后通过 TransfEvent 传回；角色权限 maxvalue 为可给的最低折扣率
     /// </summary>
-    public partial class FrmAllDiscount : FormBase
+    public partial class FrmAllDiscount : FrmKeypad
     {
         public delegate void TransfDelegate(decimal val);
         public event TransfDelegate TransfEvent;
@@ -18,8 +18,6 @@ namespace UI
         public FrmAllDiscount(decimal zk, Tb_Role_Pos_Function function)
         {
             InitializeComponent();
-            _Radius = 15;
-            MoveControl(lblTitle);
             _function = function;
             lblOld.Text = LangUtil.GetLanguageText("当前折扣") + ": " + zk;
             lblMax.Text = MinValue() > 0 ? LangUtil.GetLanguageText("最低折扣") + ": " + MinValue() : "";
@@ -32,38 +30,7 @@ namespace UI
             return min;
         }
 
-        private void FrmAllDiscount_Shown(object sender, EventArgs e)
-        {
-            txtValue.Focus();
-            txtValue.SelectAll();
-        }
-
-        private void btnExit_Click(object sender, EventArgs e)
-        {
-            Close();
-        }
-
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
-        {
-            if (keyData == Keys.Return)
-            {
-                btnConfirm_Click(null, null);
-                return true;
-            }
-            if (keyData == Keys.Escape)
-            {
-                Close();
-                return true;
-            }
-            return base.ProcessCmdKey(ref msg, keyData);
-        }
-
-        private void txtValue_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            TextBoxKeyPress(sender, e);
-        }
-
-        private void btnConfirm_Click(object sender, EventArgs e)
+        protected override void btnConfirm_Click(object sender, EventArgs e)
         {
             decimal.TryParse(txtValue.Text, out decimal value);
             if (value < 0.01M || value > 1.00M)

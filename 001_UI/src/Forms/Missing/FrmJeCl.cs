@@ -7,7 +7,7 @@ namespace UI
     /// <summary>
     /// 存零：把找零的一部分存入会员账户；确认后通过 TransfEvent 传回存零金额和余下的找零
     /// </summary>
-    public partial class FrmJeCl : FormBase
+    public partial class FrmJeCl : FrmKeypad
     {
         public delegate void TransfDelegate(decimal je_cl, decimal je_zh);
         public event TransfDelegate TransfEvent;
@@ -20,8 +20,6 @@ namespace UI
         public FrmJeCl(decimal zhaoling, decimal max)
         {
             InitializeComponent();
-            _Radius = 15;
-            MoveControl(lblTitle);
             _zhaoling = zhaoling;
             _max = max;
             lblZl.Text = LangUtil.GetLanguageText("找零金额") + ": " + zhaoling.Digit(_je_digit);
@@ -29,38 +27,7 @@ namespace UI
             txtValue.Text = (max > 0 && zhaoling > max ? max : zhaoling).Digit(_je_digit).ToString();
         }
 
-        private void FrmJeCl_Shown(object sender, EventArgs e)
-        {
-            txtValue.Focus();
-            txtValue.SelectAll();
-        }
-
-        private void btnExit_Click(object sender, EventArgs e)
-        {
-            Close();
-        }
-
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
-        {
-            if (keyData == Keys.Return)
-            {
-                btnConfirm_Click(null, null);
-                return true;
-            }
-            if (keyData == Keys.Escape)
-            {
-                Close();
-                return true;
-            }
-            return base.ProcessCmdKey(ref msg, keyData);
-        }
-
-        private void txtValue_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            TextBoxKeyPress(sender, e);
-        }
-
-        private void btnConfirm_Click(object sender, EventArgs e)
+        protected override void btnConfirm_Click(object sender, EventArgs e)
         {
             decimal.TryParse(txtValue.Text, out decimal value);
             value = value.Digit(_je_digit);

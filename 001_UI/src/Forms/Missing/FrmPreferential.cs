@@ -8,7 +8,7 @@ namespace UI
     /// <summary>
     /// 整单优惠：输入整单优惠金额，确认后通过 TransfEvent 传回；角色权限 maxvalue 为可优惠的最大金额
     /// </summary>
-    public partial class FrmPreferential : FormBase
+    public partial class FrmPreferential : FrmKeypad
     {
         public delegate void TransfDelegate(decimal val);
         public event TransfDelegate TransfEvent;
@@ -19,8 +19,6 @@ namespace UI
         public FrmPreferential(decimal je_yhzd, decimal je_ys, Tb_Role_Pos_Function function)
         {
             InitializeComponent();
-            _Radius = 15;
-            MoveControl(lblTitle);
             _je_ys = je_ys;
             _function = function;
             lblYs.Text = LangUtil.GetLanguageText("应收金额") + ": " + je_ys.Digit(_je_digit);
@@ -34,38 +32,7 @@ namespace UI
             return max;
         }
 
-        private void FrmPreferential_Shown(object sender, EventArgs e)
-        {
-            txtValue.Focus();
-            txtValue.SelectAll();
-        }
-
-        private void btnExit_Click(object sender, EventArgs e)
-        {
-            Close();
-        }
-
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
-        {
-            if (keyData == Keys.Return)
-            {
-                btnConfirm_Click(null, null);
-                return true;
-            }
-            if (keyData == Keys.Escape)
-            {
-                Close();
-                return true;
-            }
-            return base.ProcessCmdKey(ref msg, keyData);
-        }
-
-        private void txtValue_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            TextBoxKeyPress(sender, e);
-        }
-
-        private void btnConfirm_Click(object sender, EventArgs e)
+        protected override void btnConfirm_Click(object sender, EventArgs e)
         {
             decimal.TryParse(txtValue.Text, out decimal value);
             value = value.Digit(_je_digit);

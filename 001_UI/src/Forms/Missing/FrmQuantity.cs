@@ -8,7 +8,7 @@ namespace UI
     /// <summary>
     /// 修改数量：确认后通过 TransfEvent 传回新数量；ModifyPrice_Click 不打开窗口直接使用给定的值
     /// </summary>
-    public partial class FrmQuantity : FormBase
+    public partial class FrmQuantity : FrmKeypad
     {
         public delegate void TransfDelegate(decimal sl);
         public event TransfDelegate TransfEvent;
@@ -18,47 +18,19 @@ namespace UI
         public FrmQuantity(decimal sl, Line line)
         {
             InitializeComponent();
-            _Radius = 15;
-            MoveControl(lblTitle);
             _line = line;
             lblMc.Text = line?.mc;
             lblOld.Text = LangUtil.GetLanguageText("原数量") + ": " + sl.Digit(_sl_digit);
             txtValue.Text = sl.Digit(_sl_digit).ToString();
         }
 
-        private void FrmQuantity_Shown(object sender, EventArgs e)
-        {
-            txtValue.Focus();
-            txtValue.SelectAll();
-        }
-
-        private void btnExit_Click(object sender, EventArgs e)
-        {
-            Close();
-        }
-
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
-        {
-            if (keyData == Keys.Return)
-            {
-                ModifyPrice_Click(txtValue.Text);
-                return true;
-            }
-            if (keyData == Keys.Escape)
-            {
-                Close();
-                return true;
-            }
-            return base.ProcessCmdKey(ref msg, keyData);
-        }
-
-        private void txtValue_KeyPress(object sender, KeyPressEventArgs e)
+        protected override void txtValue_KeyPress(object sender, KeyPressEventArgs e)
         {
             // 只允许数字、一个小数点和退格
             e.Handled = !(char.IsDigit(e.KeyChar) || e.KeyChar == (char)8 || (e.KeyChar == '.' && !txtValue.Text.Contains(".")));
         }
 
-        private void btnConfirm_Click(object sender, EventArgs e)
+        protected override void btnConfirm_Click(object sender, EventArgs e)
         {
             ModifyPrice_Click(txtValue.Text);
         }
