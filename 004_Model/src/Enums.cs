@@ -257,7 +257,7 @@ namespace Model
 			NetworkException=6,
 			FatalError = 7,
 			
-			// Confirm, NoGrant, WARNING, Grant, NotGrant, UserGrant, ViceAdminLogin, 丢弃请求, 授权, 警告 and 权限提示 are the names the forms read for GrantBLL's "no right" (Warning)
+			// Confirm, NoGrant, WARNING, Grant, NotGrant, UserGrant, ViceAdminLogin, Warn, 丢弃请求, 授权, 警告 and 权限提示 are the names the forms read for GrantBLL's "no right" (Warning)
 			ClosePage = 8,
 			Confirm = Warning,
 			ERROR = 10,
@@ -290,7 +290,7 @@ namespace Model
 			UserGrant = Warning,
 			ViceAdminLogin = Warning,
 			WARNING = Warning,
-			Warn = 40,
+			Warn = Warning,
 			WriteFailed = 41,
 			WrongUserOrPassword = 42,
 			cancel = 43,
