@@ -827,7 +827,7 @@ namespace UI {
                         ht["new_buy_hy"] = JsonConvert.DeserializeObject<Model.buy_hyfl>(ht["new_buy_hy"].ToString());
                     }
                     if (ht.ContainsKey("old_hyfl")) {
-                        ht["old_hyfl"] = JsonConvert.DeserializeObject<Model.buy_hyfl>(ht["old_hyfl"].ToString());
+                        ht["old_hyfl"] = JsonConvert.DeserializeObject<Model.Tb_Hyfl>(ht["old_hyfl"].ToString());
                     }
                 } else {
                     using (Messages frm = new Messages("未找到上单信息")) {

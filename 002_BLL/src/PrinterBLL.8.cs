@@ -476,11 +476,11 @@ namespace BLL
                 PrintDocument cmd = new PrintDocument();
                 string _printerName = cmd.PrinterSettings.PrinterName;
                 Model.PaperWidth width = Model.PaperWidth.Width58;
-                // The upgrade receipt looks up template type "100" and has no online-template
+                // The upgrade receipt takes the checkout template (id "100") and has no online-template
                 // branch.
-                Model.Ts_Print_Template tt = new DAL.Ts_Print_TemplateDAL(dbType).Get(new { type = "100" }).FirstOrDefault();
+                Model.Ts_Print_Template tt = new DAL.Ts_Print_TemplateDAL(dbType).Get(new { id = "100" }).FirstOrDefault();
 
-                // tt is not null-checked, so with no type "100" template this throws and the
+                // tt is not null-checked, so with no template "100" this throws and the
                 // failure comes back in the message.
                 if (output_image == "1")
                 {

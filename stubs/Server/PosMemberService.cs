@@ -364,13 +364,13 @@ namespace StandInServer
             => conn.Query("SELECT * FROM tb_hy_czrule WHERE id_masteruser = @m AND flag_stop = 0 AND (id_shop IS NULL OR id_shop = '' OR id_shop = @id_shop) AND (day_b IS NULL OR day_b = '' OR day_b <= @now) AND (day_e IS NULL OR day_e = '' OR day_e >= @now) ORDER BY je_cz DESC",
                 new { m = id_masteruser, id_shop, now = Pos.Now }).ToList();
 
-        /// <summary>充值金额适用的赠送(满 je_cz 送 je_cz_zs 与 jf_zs, 取门槛最高的一条, 会员等级限定时须匹配)</summary>
-        static (decimal je_zs, decimal jf_zs) Given(IDbConnection conn, HyRow hy, string id_shop, decimal je)
+        /// <summary>充值金额适用的赠送(满 je_cz 送 je_cz_zs 与 jf_zs 及赠品 czrule_zssp, 取门槛最高的一条, 会员等级限定时须匹配)</summary>
+        static (decimal je_zs, decimal jf_zs, JArray zssp) Given(IDbConnection conn, HyRow hy, string id_shop, decimal je)
         {
             dynamic rule = CzRules(conn, hy.id_masteruser, id_shop).FirstOrDefault(r => Pos.Dec(r.je_cz) <= je && (string.IsNullOrEmpty((string)r.id_hyfl) || ((string)r.id_hyfl).Contains(hy.id_hyfl)));
-            if (rule == null) return (0m, 0m);
+            if (rule == null) return (0m, 0m, new JArray());
             decimal je_zs = Pos.Dec(rule.je_cz_zs), jf_zs = Pos.Dec(rule.jf_zs);
-            return (je_zs, jf_zs);
+            return (je_zs, jf_zs, Pos.Array((string)rule.czrule_zssp));
         }
 
         [Route("/MemberService/GetMemberCzRuleData")]
@@ -406,8 +406,8 @@ namespace StandInServer
                 var hy = Hy(conn, t.id_masteruser, req["id_hy"]);
                 if (hy == null) return Reply.Fail("会员不存在");
                 decimal je = Pos.Dec(req["je"]);
-                var (je_zs, jf_zs) = Given(conn, hy, t.id_shop, je);
-                return Reply.Result(new { add_je = je, add_je_zs = je_zs, add_jf_zs = jf_zs, czrule_zssp = new object[0] });
+                var (je_zs, jf_zs, zssp) = Given(conn, hy, t.id_shop, je);
+                return Reply.Result(new { add_je = je, add_je_zs = je_zs, add_jf_zs = jf_zs, czrule_zssp = zssp });
             });
         }
 
@@ -440,6 +440,7 @@ namespace StandInServer
                     }
                 }
                 decimal jf_zs = 0;
+                JArray zssp = new JArray();
                 var (je_qm, je_qm_zs) = Je(conn, hy.id);
                 if (refund)
                 {
@@ -450,8 +451,10 @@ namespace StandInServer
                 else
                 {
                     if (hy.flag_cz != 1) return Reply.Fail("该会员等级不能储值");
+                    var given = Given(conn, hy, t.id_shop, je);
+                    zssp = given.zssp;
                     if (req["flag_alloweditzsje"] != "1")
-                        (je_zs, jf_zs) = Given(conn, hy, t.id_shop, je);
+                        (je_zs, jf_zs) = (given.je_zs, given.jf_zs);
                 }
                 string bz = req["bz"];
                 if (bz == "" && req["skList"] != "")
@@ -465,7 +468,7 @@ namespace StandInServer
                 return Reply.Result(new
                 {
                     id, dh = req["dh"], add_je = je, add_je_zs = je_zs, je_qm = je_qm + je, je_qm_zs = je_qm_zs + je_zs,
-                    jf_qm = Jf(conn, hy.id), add_jf_zs = jf_zs, czrule_zssp = new object[0],
+                    jf_qm = Jf(conn, hy.id), add_jf_zs = jf_zs, czrule_zssp = zssp,
                 }, refund ? "退款成功" : "充值成功");
             });
         }

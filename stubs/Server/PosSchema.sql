@@ -39,7 +39,7 @@ CREATE TABLE IF NOT EXISTS tz_hy_jf (
 -- 充值赠送规则, 会员参数 (hy_czje_select ...), 积分抵现规则 are tenant parameters in ts_parm
 CREATE TABLE IF NOT EXISTS tb_hy_czrule (
     id TEXT PRIMARY KEY, id_masteruser TEXT, id_shop TEXT, id_hyfl TEXT, je_cz REAL DEFAULT 0, je_cz_zs REAL DEFAULT 0,
-    jf_zs REAL DEFAULT 0, day_b TEXT, day_e TEXT, sort_id INTEGER DEFAULT 0, flag_stop INTEGER DEFAULT 0, bz TEXT);
+    jf_zs REAL DEFAULT 0, day_b TEXT, day_e TEXT, sort_id INTEGER DEFAULT 0, flag_stop INTEGER DEFAULT 0, bz TEXT, czrule_zssp TEXT);
 
 -- 次卡类型 (id_sp: the goods the card pays for, comma separated), 会员次卡, 次卡购买单
 CREATE TABLE IF NOT EXISTS tb_hy_timecard (

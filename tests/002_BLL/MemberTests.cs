@@ -3,6 +3,7 @@ using Model;
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using Utility;
 using Xunit;
@@ -56,8 +57,26 @@ namespace Tests.Bll
             var cz = bll.MemberJeCz(new Hashtable { { "id_hy", member.baseinfo.id }, { "je", 100m }, { "je_zs", 10m }, { "id_pay", Cash }, { "flag_alloweditzsje", 0 }, { "dh", dh }, { "id_jbr", null },
                 { "skList", JsonConvert.SerializeObject(new List<pay_info> { new pay_info { dh_pay = dh, id_pay = Cash, flag_type = 1, je = 100 } }, "") } });
             Assert.True(cz.Success, string.Join(",", cz.Message));
+            Assert.Equal(Water, JsonConvert.DeserializeObject<Tb_HyCzzs>(cz.Data.ToString()).czrule_zssp.Single().id_sp);
             member = Find("", member.baseinfo.id);
             Assert.Equal(110, member.je.je_qm + member.je.je_qm_zs);
+        }
+
+        /// <summary>FrmMemberHyUpgradeNew 付费升级单: 用结账单模板 100(免驱动打印)打到替身串口打印机</summary>
+        [Fact]
+        public void Upgrade_receipt_prints_on_the_checkout_template()
+        {
+            var member = Find("13800000002");
+            StandIn.Execute("delete from ts_print_template where id = '100'");
+            new Ts_Print_TemplateBLL().Insert(new Ts_Print_Template { Id = "100", Name = "结账单模板", Type = 1, Size = 58, Style = "2", Port = "COM1", Count = 1, Blank = 1 });
+            string printed = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Printer", "COM1.txt");
+            File.Delete(printed);
+
+            var result = new PrinterBLL().Print_Hyup(new Hashtable { { "member", member }, { "dh", "UP-1" }, { "title", "会员付费升级单" }, { "je", 50m },
+                { "new_buy_hy", new buy_hyfl { mc_hyfl = "金卡会员" } }, { "old_hyfl", new Tb_Hyfl { mc = "银卡会员" } } });
+
+            Assert.True(result.Success, string.Join(",", result.Message));
+            Assert.Contains("现会员等级：金卡会员", File.ReadAllText(printed));
         }
 
         /// <summary>FrmMemberCKBuy 买一张 10 次的次卡, FrmPayment 用次卡付一瓶水(ckxf): 服务器上剩 9 次</summary>
