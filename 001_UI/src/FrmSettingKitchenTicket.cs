@@ -237,11 +237,11 @@ namespace UI
             {
                 // Ticket templates are type 3 and filtered by paper width. Label templates are
                 // type 4 and queried with size 0.
-                _templteList = templateBll.QueryKitchenList(new { Type = 3, Size = cb_printsize_58.Checked ? 58 : 80 });
+                _templteList = templateBll.QueryKitchenList(new { type = 3, size = cb_printsize_58.Checked ? 58 : 80 });
             }
             else
             {
-                _templteList = templateBll.QueryKitchenList(new { Type = 4, Size = 0 });
+                _templteList = templateBll.QueryKitchenList(new { type = 4, size = 0 });
             }
 
             this.cmbTemplate.DataSource = _templteList;

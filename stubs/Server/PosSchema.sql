@@ -204,3 +204,11 @@ CREATE TABLE IF NOT EXISTS tb_print_template_cloud (
 CREATE TABLE IF NOT EXISTS tb_pay_config (
     id TEXT PRIMARY KEY, id_shop TEXT, flag_type INTEGER, parmcode TEXT, parmvalue TEXT, id_masteruser TEXT,
     nlast INTEGER DEFAULT 0);
+
+-- 打印模板 (designed in the back office, fetched by the POS through /PrintTplService/GetList): type 3 厨打小票,
+-- 4 厨打标签; style 1 驱动打印; attribute: the template's components as JSON; nlast: the POS keeps the newer ones
+CREATE TABLE IF NOT EXISTS tb_print_template (
+    id TEXT PRIMARY KEY, id_masteruser TEXT, name TEXT, type INTEGER, size INTEGER DEFAULT 0, style INTEGER DEFAULT 1,
+    width INTEGER DEFAULT 0, height INTEGER DEFAULT 0, attribute TEXT, port TEXT, param TEXT, printname TEXT,
+    count INTEGER DEFAULT 1, blank INTEGER DEFAULT 0, sleep INTEGER DEFAULT 0, rq_create TEXT,
+    flag_delete INTEGER DEFAULT 0, nlast INTEGER DEFAULT 0);
