@@ -155,9 +155,9 @@ namespace UI
         private System.Windows.Forms.Label btnExit;
         private System.Windows.Forms.Label label5;
         protected System.Windows.Forms.Label lblTip;
-        private Utility.XPanel xPanel1;
+        protected Utility.XPanel xPanel1;
         protected System.Windows.Forms.TextBox txtValue;
-        private Utility.Controls.Keyboard.KeyboardNumeric keyboardNumeric1;
-        private Utility.XLabel btnConfirm;
+        protected Utility.Controls.Keyboard.KeyboardNumeric keyboardNumeric1;
+        protected Utility.XLabel btnConfirm;
     }
 }

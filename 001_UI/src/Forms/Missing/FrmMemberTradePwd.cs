@@ -8,7 +8,7 @@ namespace UI
     /// <summary>
     /// 会员支付密码：储值卡支付前输入会员的支付密码，确认后通过 TransfEvent 传回 MD5（由后台扣款时校验，同 FrmPayStored）
     /// </summary>
-    public partial class FrmMemberTradePwd : FormBase
+    public partial class FrmMemberTradePwd : FrmKeypad
     {
         public delegate void TransfDelegate(string pwd);
         public event TransfDelegate TransfEvent;
@@ -18,8 +18,6 @@ namespace UI
         public FrmMemberTradePwd(Member member)
         {
             InitializeComponent();
-            _Radius = 15;
-            MoveControl(lblTitle);
             _member = member;
             lblMember.Text = LangUtil.GetLanguageText("会员") + ": " + member?.baseinfo?.name + " " + member?.baseinfo?.membercard;
         }
@@ -32,38 +30,12 @@ namespace UI
             return je <= 0;
         }
 
-        private void FrmMemberTradePwd_Shown(object sender, EventArgs e)
-        {
-            txtValue.Focus();
-        }
-
-        private void btnExit_Click(object sender, EventArgs e)
-        {
-            DialogResult = DialogResult.Cancel;
-            Close();
-        }
-
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
-        {
-            if (keyData == Keys.Return)
-            {
-                btnConfirm_Click(null, null);
-                return true;
-            }
-            if (keyData == Keys.Escape)
-            {
-                btnExit_Click(null, null);
-                return true;
-            }
-            return base.ProcessCmdKey(ref msg, keyData);
-        }
-
-        private void txtValue_KeyPress(object sender, KeyPressEventArgs e)
+        protected override void txtValue_KeyPress(object sender, KeyPressEventArgs e)
         {
             e.Handled = !(char.IsLetterOrDigit(e.KeyChar) || e.KeyChar == (char)8);
         }
 
-        private void btnConfirm_Click(object sender, EventArgs e)
+        protected override void btnConfirm_Click(object sender, EventArgs e)
         {
             if (string.IsNullOrEmpty(txtValue.Text))
             {
