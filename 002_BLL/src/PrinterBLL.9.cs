@@ -173,52 +173,10 @@ namespace BLL
             BaseResult r = new BaseResult();
             try
             {
-                Ts_Print_Config config = new Ts_Print_ConfigBLL().Get(new { id = "100" }).FirstOrDefault();
-                if (config == null)
-                {
-                    r.Success = false;
-                    r.Message.Add("请先进行小票打印设置".Tolang());
-                    Log.Info("请先进行小票打印设置".Tolang());
+                IPrinter printer = PrintReportHead(ht, r);
+                if (printer == null)
                     return r;
-                }
-                Ts_Print_Template template = new DAL.Ts_Print_TemplateDAL(dbType).Get(new { id = config.id_template }).FirstOrDefault();
-                if (template == null)
-                {
-                    r.Success = false;
-                    r.Message.Add("未找到结账单打印模板".Tolang());
-                    Log.Info("未找到结账单打印模板".Tolang());
-                    return r;
-                }
-
-                Utility.LangUtil.Lang_print = template.id_lang ?? "";
-                string title = ht["title"].ToString();
-
-                string datetime = ht["date"].ToString();
-                string begin = ht["datebegin"].ToString();
-                string end = ht["dateend"].ToString();
-                Tb_User user = new Tb_UserBLL().GetItem(new { id = id_user });
-
-                //打印宽度 58
-                PrintDocument pp = new PrintDocument();
-                string printername = pp.PrinterSettings.PrinterName;
-
-                PaperWidth pw = PaperWidth.mm58;
-                IPrinter printer = new PrinterFactory().GetPrinter(printername, pw, null, template.Style, template.FontFamily);
                 int splid = 9;
-                printer.NewRow();
-                printer.PrintText(title, 16, StringAlignment.Center, 1, 0);
-                printer.NewRow();
-                printer.PrintText(Utility.LangUtil.GetLanguageText_print("查询") + ":" + begin + Utility.LangUtil.GetLanguageText_print("到") + end, 9);//查询时间
-                printer.NewRow();
-                printer.PrintText(Utility.LangUtil.GetLanguageText_print("门店编码") + ":" + shop.bm, 9);
-                printer.NewRow();
-                printer.PrintText(Utility.LangUtil.GetLanguageText_print("门店名称") + ":" + shop.mc, 9);
-                printer.NewRow();
-                printer.PrintText(Utility.LangUtil.GetLanguageText_print("打印人") + ":" + user.name, splid);
-                printer.NewRow();
-                printer.PrintText(Utility.LangUtil.GetLanguageText_print("打印时间") + ":" + datetime, splid);
-                printer.NewRow();
-                printer.PrintLine(9);
 
                 List<Model.CpxshzModel> list = ht["list"] as List<Model.CpxshzModel>;
                 printer.NewRow();
@@ -258,6 +216,60 @@ namespace BLL
         }
 
         /// <summary>
+        /// 报表小票的表头：结账单模板（配置 100）、标题、查询时间、门店、打印人、打印时间；未设置打印时返回 null，原因在 r
+        /// </summary>
+        private IPrinter PrintReportHead(System.Collections.Hashtable ht, BaseResult r)
+        {
+            Ts_Print_Config config = new Ts_Print_ConfigBLL().Get(new { id = "100" }).FirstOrDefault();
+            if (config == null)
+            {
+                r.Success = false;
+                r.Message.Add("请先进行小票打印设置".Tolang());
+                Log.Info("请先进行小票打印设置".Tolang());
+                return null;
+            }
+            Ts_Print_Template template = new DAL.Ts_Print_TemplateDAL(dbType).Get(new { id = config.id_template }).FirstOrDefault();
+            if (template == null)
+            {
+                r.Success = false;
+                r.Message.Add("未找到结账单打印模板".Tolang());
+                Log.Info("未找到结账单打印模板".Tolang());
+                return null;
+            }
+
+            Utility.LangUtil.Lang_print = template.id_lang ?? "";
+            string title = ht["title"].ToString();
+
+            string datetime = ht["date"].ToString();
+            string begin = ht["datebegin"].ToString();
+            string end = ht["dateend"].ToString();
+            Tb_User user = new Tb_UserBLL().GetItem(new { id = id_user });
+
+            //打印宽度 58
+            PrintDocument pp = new PrintDocument();
+            string printername = pp.PrinterSettings.PrinterName;
+
+            PaperWidth pw = PaperWidth.mm58;
+            IPrinter printer = new PrinterFactory().GetPrinter(printername, pw, null, template.Style, template.FontFamily);
+            int splid = 9;
+            printer.NewRow();
+            printer.PrintText(title, 16, StringAlignment.Center, 1, 0);
+            printer.NewRow();
+            printer.PrintText(Utility.LangUtil.GetLanguageText_print("查询") + ":" + begin + Utility.LangUtil.GetLanguageText_print("到") + end, 9);//查询时间
+            printer.NewRow();
+            printer.PrintText(Utility.LangUtil.GetLanguageText_print("门店编码") + ":" + shop.bm, 9);
+            printer.NewRow();
+            printer.PrintText(Utility.LangUtil.GetLanguageText_print("门店名称") + ":" + shop.mc, 9);
+            printer.NewRow();
+            printer.PrintText(Utility.LangUtil.GetLanguageText_print("打印人") + ":" + user.name, splid);
+            printer.NewRow();
+            printer.PrintText(Utility.LangUtil.GetLanguageText_print("打印时间") + ":" + datetime, splid);
+            printer.NewRow();
+            printer.PrintLine(9);
+            return printer;
+        }
+
+        /// <summary>
         /// 日销售报表打印
         /// </summary>
         /// <returns></returns>
@@ -266,52 +278,10 @@ namespace BLL
             BaseResult r = new BaseResult();
             try
             {
-                Ts_Print_Config config = new Ts_Print_ConfigBLL().Get(new { id = "100" }).FirstOrDefault();
-                if (config == null)
-                {
-                    r.Success = false;
-                    r.Message.Add("请先进行小票打印设置".Tolang());
-                    Log.Info("请先进行小票打印设置".Tolang());
+                IPrinter printer = PrintReportHead(ht, r);
+                if (printer == null)
                     return r;
-                }
-                Ts_Print_Template template = new DAL.Ts_Print_TemplateDAL(dbType).Get(new { id = config.id_template }).FirstOrDefault();
-                if (template == null)
-                {
-                    r.Success = false;
-                    r.Message.Add("未找到结账单打印模板".Tolang());
-                    Log.Info("未找到结账单打印模板".Tolang());
-                    return r;
-                }
-
-                Utility.LangUtil.Lang_print = template.id_lang ?? "";
-                string title = ht["title"].ToString();
-
-                string datetime = ht["date"].ToString();
-                string begin = ht["datebegin"].ToString();
-                string end = ht["dateend"].ToString();
-                Tb_User user = new Tb_UserBLL().GetItem(new { id = id_user });
-
-                //打印宽度 58
-                PrintDocument pp = new PrintDocument();
-                string printername = pp.PrinterSettings.PrinterName;
-
-                PaperWidth pw = PaperWidth.mm58;
-                IPrinter printer = new PrinterFactory().GetPrinter(printername, pw, null, template.Style, template.FontFamily);
                 int splid = 9;
-                printer.NewRow();
-                printer.PrintText(title, 16, StringAlignment.Center, 1, 0);
-                printer.NewRow();
-                printer.PrintText(Utility.LangUtil.GetLanguageText_print("查询") + ":" + begin + Utility.LangUtil.GetLanguageText_print("到") + end, 9);//查询时间
-                printer.NewRow();
-                printer.PrintText(Utility.LangUtil.GetLanguageText_print("门店编码") + ":" + shop.bm, 9);
-                printer.NewRow();
-                printer.PrintText(Utility.LangUtil.GetLanguageText_print("门店名称") + ":" + shop.mc, 9);
-                printer.NewRow();
-                printer.PrintText(Utility.LangUtil.GetLanguageText_print("打印人") + ":" + user.name, splid);
-                printer.NewRow();
-                printer.PrintText(Utility.LangUtil.GetLanguageText_print("打印时间") + ":" + datetime, splid);
-                printer.NewRow();
-                printer.PrintLine(9);
 
                 List<Model.XsrbbModel> list = ht["list"] as List<Model.XsrbbModel>;
                 printer.NewRow();
