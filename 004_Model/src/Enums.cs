@@ -257,15 +257,15 @@ namespace Model
 			NetworkException=6,
 			FatalError = 7,
 			
-			// Confirm, NoGrant, WARNING, Grant, NotGrant, UserGrant, ViceAdminLogin, Warn, 丢弃请求, 授权, 警告 and 权限提示 are the names the forms read for GrantBLL's "no right" (Warning)
+			// Confirm, DataError, Hidden, Hint, NoGrant, WARNING, Grant, NotGrant, UserGrant, ViceAdminLogin, Warn, 丢弃请求, 授权, 警告 and 权限提示 are the names the forms read for GrantBLL's "no right" (Warning)
 			ClosePage = 8,
 			Confirm = Warning,
 			ERROR = 10,
 			ErrorButFlagSuccessToTrue = 11,
 			FAIL = 12,
 			Grant = Warning,
-			Hidden = 14,
-			Hint = 15,
+			Hidden = Warning,
+			Hint = Warning,
 			INFORMATION = 16,
 			NEED_QUERY = 17,
 			NeedNotTip = 18,
@@ -308,7 +308,7 @@ namespace Model
 			退款 = 55,
 			重新登录 = 56,
 			错误 = 57,
-			DataError = 58,
+			DataError = Warning,
 			会员短期异常 = 59,
 			权限提示 = Warning,
 			NetWorkOrSystemError = 61,
@@ -898,7 +898,7 @@ namespace Model
 			[Description("表格零售")]
 			lstable = 3,
 
-			自助收银 = 4,
+			自助收银 = self,
 		}
 
 		/// <summary>
