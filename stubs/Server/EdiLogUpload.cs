@@ -1,0 +1,199 @@
+// 后台服务器替身: 运维服务, the log upload on command (ts_parm_terrace apiywserviceadress names this server):
+//   /LogDownloadService/Add               id_shop, rq_begin, rq_end (default today), rz_lx (log kinds 1 sys, 2 update,
+//                                         3 scale, 4 api, 5 edi, 6 pay; default all), mac (one terminal, default all):
+//                                         the back office asks a shop for its logs; the request is kept in tb_logupload
+//                                         and an `uploadlog` message is published to the shop's POS topic on the MQTT
+//                                         broker of this host (port 1883), as /mqttservice/registerdevice names it
+//   /LogDownloadService/GetAll            the shop's requests newer than nlast (signed with the shop's ticket)
+//   /Utility/UploadFilesByLog             ?id, id_shop, id_masteruser + the zipped logs (multipart form): kept in
+//                                         pos_log_file; answers {filepath, filename}
+//   /LogDownloadService/UpdateLogDownload jsonparam: the requests the POS uploaded (file_path, rq_upload)
+//   /Utility/LogFile/{id}.zip             the uploaded package, for the back office to read
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Text;
+using Dapper;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace StandInServer
+{
+    public static class EdiLogUpload
+    {
+        [Route("/LogDownloadService/Add")]
+        static Reply Add(Request req, Store db)
+        {
+            var shop = Tenant.Shop(db, req["id_shop"]);
+            if (shop == null) return Reply.Fail("门店不存在");
+            string today = DateTime.Now.ToString("yyyy-MM-dd");
+            var row = new Dictionary<string, object>
+            {
+                ["id"] = Guid.NewGuid().ToString(), ["id_masteruser"] = shop.id_masteruser, ["username"] = "", ["id_shop"] = shop.id,
+                ["shop_name"] = shop.mc, ["computer"] = "", ["id_computer"] = "",
+                ["rq_begin"] = req["rq_begin"] == "" ? today + " 00:00:00" : req["rq_begin"],
+                ["rq_end"] = req["rq_end"] == "" ? today + " 23:59:59" : req["rq_end"],
+                ["flag_state"] = 1, ["rz_lx"] = req["rz_lx"] == "" ? "1,2,3,4,5,6" : req["rz_lx"], ["flag_delete"] = 0,
+                ["rq_upload"] = "", ["rq_create"] = Tenant.Now, ["file_path"] = "", ["os"] = "", ["mac"] = req["mac"],
+            };
+            db.Run(conn =>
+            {
+                row["nlast"] = db.NextNlast(conn);
+                return Store.Insert(conn, "tb_logupload", row);
+            });
+            string topic = "yunpos/" + shop.id_masteruser + "/" + shop.id;
+            string message = JsonConvert.SerializeObject(new { action = "uploadlog", data = JsonConvert.SerializeObject(new[] { new { id = row["id"] } }) });
+            try
+            {
+                Publish(new Uri(req.BaseUrl).Host, 1883, topic, message);
+            }
+            catch (Exception ex) when (ex is IOException || ex is SocketException)
+            {
+                return Reply.Result(row["id"], "日志请求已记录, MQTT 推送失败: " + ex.Message, "Fail");
+            }
+            return Reply.Result(row["id"], "日志请求已推送到 " + topic);
+        }
+
+        [Route("/LogDownloadService/GetAll")]
+        static Reply GetAll(Request req, Store db)
+        {
+            var fail = Pos.CheckTicket(req, db, out var shop);
+            if (fail != null) return fail;
+            long.TryParse(req["nlast"], out long nlast);
+            return Reply.Result(db.Rows(@"SELECT * FROM tb_logupload WHERE id_shop = @id_shop AND flag_delete = 0 AND nlast > @nlast
+                AND (ifnull(mac, '') = '' OR mac = @mac) ORDER BY nlast", new { id_shop = shop.id, nlast, mac = req["mac"] }));
+        }
+
+        [Route("/Utility/UploadFilesByLog")]
+        static Reply UploadFilesByLog(Request req, Store db)
+        {
+            string id = req["id"];
+            if (db.Scalar<long>("SELECT count(*) FROM tb_logupload WHERE id = @id AND id_shop = @id_shop AND id_masteruser = @m",
+                new { id, id_shop = req["id_shop"], m = req["id_masteruser"] }) == 0)
+                return Reply.Fail("日志请求不存在");
+            var file = FilePart(req);
+            if (file == null) return Reply.Fail("没有上传文件");
+            string filepath = req.BaseUrl + "/Utility/LogFile/" + id + ".zip";
+            db.Run(conn =>
+            {
+                conn.Execute("DELETE FROM pos_log_file WHERE id = @id", new { id });
+                conn.Execute("INSERT INTO pos_log_file (id, filename, body, rq_upload) VALUES (@id, @name, @body, @rq)",
+                    new { id, name = file.Item1, body = file.Item2, rq = Tenant.Now });
+                return conn.Execute("UPDATE tb_logupload SET flag_state = 0, file_path = @filepath, rq_upload = @rq WHERE id = @id",
+                    new { filepath, rq = Tenant.Now, id });
+            });
+            return Reply.Result(new { filepath, filename = file.Item1 }, "上传成功");
+        }
+
+        [Route("/LogDownloadService/UpdateLogDownload")]
+        static Reply UpdateLogDownload(Request req, Store db)
+        {
+            var fail = Pos.CheckTicket(req, db, out var shop);
+            if (fail != null) return fail;
+            JArray list;
+            try
+            {
+                list = JArray.Parse(req["jsonparam"] == "" ? "[]" : req["jsonparam"]);
+            }
+            catch (JsonException)
+            {
+                return Reply.Fail("jsonparam 格式错误");
+            }
+            int n = db.Run(conn => list.OfType<JObject>().Sum(o => conn.Execute(@"UPDATE tb_logupload SET file_path = @file_path,
+                rq_upload = @rq_upload, computer = ifnull(@computer, computer), os = ifnull(@os, os), flag_state = 0 WHERE id = @id AND id_shop = @id_shop",
+                new { file_path = (string)o["file_path"], rq_upload = (string)o["rq_upload"], computer = (string)o["computer"], os = (string)o["os"], id = (string)o["id"], id_shop = shop.id })));
+            return Reply.Result(n, "已更新" + n + "条");
+        }
+
+        [Route("/Utility/LogFile/*")]
+        static Reply LogFile(Request req, Store db)
+        {
+            var body = db.Scalar<byte[]>("SELECT body FROM pos_log_file WHERE id = @id", new { id = Path.GetFileNameWithoutExtension(req.Path) });
+            return body == null ? Reply.Text("no such log package", status: 404) : new Reply { ContentType = "application/zip", Body = body };
+        }
+
+        /// <summary>multipart/form-data 中第一个文件部分: (文件名, 内容)</summary>
+        static Tuple<string, byte[]> FilePart(Request req)
+        {
+            int b = req.ContentType.IndexOf("boundary=", StringComparison.OrdinalIgnoreCase);
+            if (b < 0) return null;
+            byte[] boundary = Encoding.ASCII.GetBytes("--" + req.ContentType.Substring(b + 9).Trim('"'));
+            byte[] raw = req.RawBody;
+            int start = IndexOf(raw, boundary, 0);
+            while (start >= 0)
+            {
+                int headEnd = IndexOf(raw, Encoding.ASCII.GetBytes("\r\n\r\n"), start);
+                int next = IndexOf(raw, boundary, start + boundary.Length);
+                if (headEnd < 0 || next < 0) return null;
+                string head = Encoding.UTF8.GetString(raw, start, headEnd - start);
+                int f = head.IndexOf("filename=\"", StringComparison.OrdinalIgnoreCase);
+                if (f >= 0)
+                {
+                    string name = head.Substring(f + 10, head.IndexOf('"', f + 10) - f - 10);
+                    int from = headEnd + 4, to = next - 2;  // the part ends with CRLF before the boundary
+                    return Tuple.Create(Path.GetFileName(name.Replace('\\', '/')), raw.Skip(from).Take(to - from).ToArray());
+                }
+                start = next;
+            }
+            return null;
+        }
+
+        static int IndexOf(byte[] data, byte[] pattern, int from)
+        {
+            for (int i = from; i <= data.Length - pattern.Length; i++)
+            {
+                int j = 0;
+                while (j < pattern.Length && data[i + j] == pattern[j]) j++;
+                if (j == pattern.Length) return i;
+            }
+            return -1;
+        }
+
+        /// <summary>MQTT 3.1.1: connect (clean session), publish QoS 0, disconnect</summary>
+        static void Publish(string host, int port, string topic, string message)
+        {
+            using (var client = new TcpClient(host, port))
+            using (var stream = client.GetStream())
+            {
+                stream.ReadTimeout = 5000;
+                var connect = new List<byte> { 0, 4, (byte)'M', (byte)'Q', (byte)'T', (byte)'T', 4, 0x02, 0, 30 };
+                connect.AddRange(Str("standin-" + Guid.NewGuid().ToString("N").Substring(0, 12)));
+                Packet(stream, 0x10, connect);
+                var ack = new byte[4];
+                for (int read = 0; read < 4;)
+                {
+                    int n = stream.Read(ack, read, 4 - read);
+                    if (n == 0) throw new IOException("broker closed the connection");
+                    read += n;
+                }
+                if (ack[0] != 0x20 || ack[3] != 0) throw new IOException("broker refused the connection (" + ack[3] + ")");
+                var publish = new List<byte>(Str(topic));
+                publish.AddRange(Encoding.UTF8.GetBytes(message));
+                Packet(stream, 0x30, publish);
+                Packet(stream, 0xE0, new List<byte>());
+            }
+        }
+
+        static byte[] Str(string s)
+        {
+            var bytes = Encoding.UTF8.GetBytes(s);
+            return new[] { (byte)(bytes.Length >> 8), (byte)bytes.Length }.Concat(bytes).ToArray();
+        }
+
+        static void Packet(Stream stream, byte type, List<byte> body)
+        {
+            var packet = new List<byte> { type };
+            int length = body.Count;
+            do
+            {
+                byte digit = (byte)(length % 128);
+                length /= 128;
+                packet.Add(length > 0 ? (byte)(digit | 0x80) : digit);
+            } while (length > 0);
+            packet.AddRange(body);
+            stream.Write(packet.ToArray(), 0, packet.Count);
+        }
+    }
+}
