@@ -694,6 +694,14 @@ create table tb_sp_pic (
     pic_path varchar(200)
 );
 
+create table tb_sp_pic_tmp (
+    flag_delete int,
+    id varchar(40),
+    id_sp varchar(40),
+    nlast bigint,
+    pic_path varchar(200)
+);
+
 create table tb_sp_jgzh (
     id varchar(40),
     id_sp_cp varchar(40),
@@ -753,6 +761,28 @@ create table tb_industry (
 );
 
 create table tb_advert (
+    id varchar(40),
+    sort_id int,
+    id_shop varchar(40),
+    flag_type int,
+    filepath varchar(200),
+    filename varchar(200),
+    rq_play_b varchar(40),
+    rq_play_e varchar(40),
+    sj_play_b varchar(200),
+    sj_play_e varchar(200),
+    play_cs int,
+    play_sj int,
+    flag_state int,
+    id_create varchar(40),
+    rq_create varchar(40),
+    flag_delete int,
+    id_edit varchar(40),
+    rq_edit varchar(40),
+    nlast bigint
+);
+
+create table tb_advert_tmp (
     id varchar(40),
     sort_id int,
     id_shop varchar(40),
@@ -1075,6 +1105,8 @@ insert into ts_project_receive (table_name, table_mc, ex_sql, im_column, im_from
 insert into ts_project_receive (table_name, table_mc, ex_sql, im_column, im_from, im_filter, link_table, update_table, sort_id) values ('ts_parm_terrace', '平台参数', 'select @table.* from @DataBase..ts_parm_terrace as ts_parm_terrace where @table.nlast>@n_last', '*', 'ts_parm_terrace_tmp', 'ts_parm_terrace.id=ts_parm_terrace_tmp.id', 'ts_parm_terrace', 'ts_parm_terrace', '120');
 insert into ts_project_receive (table_name, table_mc, ex_sql, im_column, im_from, im_filter, link_table, update_table, sort_id) values ('tb_pay_config', '支付配置', 'select @table.* from @DataBase..tb_pay_config as tb_pay_config where @table.nlast>@n_last', '*', 'tb_pay_config_tmp', 'tb_pay_config.id=tb_pay_config_tmp.id', 'tb_pay_config', 'tb_pay_config', '130');
 insert into ts_project_receive (table_name, table_mc, ex_sql, im_column, im_from, im_filter, link_table, update_table, sort_id) values ('tb_gys', '供应商', 'select @table.* from @DataBase..tb_gys as tb_gys where @table.nlast>@n_last', '*', 'tb_gys_tmp', 'tb_gys.id=tb_gys_tmp.id', 'tb_gys', 'tb_gys', '140');
+insert into ts_project_receive (table_name, table_mc, ex_sql, im_column, im_from, im_filter, link_table, update_table, sort_id) values ('tb_advert', '广告', 'select @table.* from @DataBase..tb_advert as tb_advert where @table.nlast>@n_last', '*', 'tb_advert_tmp', 'tb_advert.id=tb_advert_tmp.id', 'tb_advert', 'tb_advert', '150');
+insert into ts_project_receive (table_name, table_mc, ex_sql, im_column, im_from, im_filter, link_table, update_table, sort_id) values ('tb_sp_pic', '商品图片', 'select @table.* from @DataBase..tb_sp_pic as tb_sp_pic where @table.nlast>@n_last', '*', 'tb_sp_pic_tmp', 'tb_sp_pic.id=tb_sp_pic_tmp.id', 'tb_sp_pic', 'tb_sp_pic', '160');
 insert into ts_project_receive (table_name, table_mc, ex_sql, im_column, im_from, im_filter, link_table, update_table, sort_id) values ('tb_pos_function', 'POS功能', 'select @table.* from @DataBase..tb_pos_function as tb_pos_function where @table.nlast>@n_last', '*', 'tb_pos_function_tmp', 'tb_pos_function.id=tb_pos_function_tmp.id', 'tb_pos_function', 'tb_pos_function', '21');
 insert into ts_project_receive (table_name, table_mc, ex_sql, im_column, im_from, im_filter, link_table, update_table, sort_id) values ('tb_user_role', '用户角色', 'select @table.* from @DataBase..tb_user_role as tb_user_role where @table.nlast>@n_last', '*', 'tb_user_role_tmp', 'tb_user_role.id_user=tb_user_role_tmp.id_user and tb_user_role.id_role=tb_user_role_tmp.id_role', 'tb_user_role', 'tb_user_role', '22');
 insert into ts_project_receive (table_name, table_mc, ex_sql, im_column, im_from, im_filter, link_table, update_table, sort_id) values ('tb_role_pos_function', '角色POS功能', 'select @table.* from @DataBase..tb_role_pos_function as tb_role_pos_function where @table.nlast>@n_last', '*', 'tb_role_pos_function_tmp', 'tb_role_pos_function.id_role=tb_role_pos_function_tmp.id_role and tb_role_pos_function.id_pos_function=tb_role_pos_function_tmp.id_pos_function', 'tb_role_pos_function', 'tb_role_pos_function', '23');

@@ -83,7 +83,7 @@ namespace JalriMex.EDI.BLL
                 }
 
                 // Withdrawn adverts are looked up with the starting watermark. Only files inside
-                // the Advert folder are deleted.
+                // the Advert folder are deleted, a .webp advert together with its .jpg copy.
                 var dt_zf = DAL2.GetAdvert_zf(max_nlast);
                 if (dt_zf != null && dt_zf.Rows.Count > 0)
                 {
@@ -95,6 +95,7 @@ namespace JalriMex.EDI.BLL
                         if (IsInsideDir(dir, filePath) && File.Exists(filePath))
                         {
                             File.Delete(filePath);
+                            File.Delete(filePath.Replace(".webp", ".jpg"));
                             Log.Info("删除图片:" + fileName);
                         }
                     }
