@@ -2,6 +2,7 @@ using System;
 using System.Data.SQLite;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Runtime.InteropServices;
@@ -22,6 +23,7 @@ namespace Tests.Edi
         readonly string posDir = Path.Combine(Path.GetTempPath(), "edi-pos-" + Guid.NewGuid().ToString("N"));
         readonly AppDomain domain;
         readonly string idShop;
+        readonly string url;
 
         public ExchangeTests()
         {
@@ -32,6 +34,7 @@ namespace Tests.Edi
             try
             {
                 WaitForPort(port);
+                url = "http://127.0.0.1:" + port;
                 idShop = Prepare(port);
             }
             catch
@@ -149,6 +152,67 @@ namespace Tests.Edi
             }
         }
 
+        /// <summary>
+        /// 会员微信通知: 会员用储值卡付款的零售单, 通知(储值消费与积分各一条)以会员系统的 APPKEY 签名送到替身并保存, 单据记为已发送;
+        /// 开通参数 iskt_wxxxtz 如登录时的参数下载写入
+        /// </summary>
+        [Fact]
+        public void MemberSaleNoticeIsKeptAndMarkedSent()
+        {
+            Pos().Command("all");
+            string idHy, idPay;
+            using (var server = Open(store))
+            {
+                idHy = Scalar(server, "select id from tb_hy where phone = '13800000001'");
+                idPay = Scalar(server, "select id from tb_pay where flag_type = 3");
+            }
+            using (var pos = Open(Main))
+                Execute(pos, "insert into ts_parm (id, parmcode, parmvalue) values ('T-WX', 'iskt_wxxxtz', '1')");
+            using (var pos = Open(Bill))
+            {
+                SaveBill(pos, "bill-hy", 6m, 6m, "c");
+                Execute(pos, "update td_ls_1c set id_hy = @p0, bz = '', jf_yd_mxtotal = 6 where id = 'bill-hy'", idHy);
+                Execute(pos, "update td_ls_skc set id_pay = @p0 where id_bill = 'bill-hy'", idPay);
+            }
+
+            Pos().SendNotices();
+
+            using (var server = Open(store))
+            using (var pos = Open(Bill))
+            {
+                Assert.Equal("1,3", Scalar(server, "select group_concat(msg_type) from (select msg_type from pos_wx_message where id_bill = 'bill-hy' and id_hy = @p0 order by msg_type)", idHy));
+                Assert.Equal("6.00", Scalar(server, "select amount from pos_wx_message where id_bill = 'bill-hy' and msg_type = '3'"));
+                Assert.Equal(1, Count(pos, "select count(*) from td_sendwxmessage where id = 'bill-hy'"));
+            }
+        }
+
+        /// <summary>
+        /// 广告与商品图片: 接收登记带来 tb_advert 与 tb_sp_pic, 广告下载把 .webp 转成 Advert 下的 .jpg;
+        /// 替身上撤下广告后, 下一次交换带来变更, 广告下载删去其文件
+        /// </summary>
+        [Fact]
+        public void AdvertArrivesAsJpgAndLeavesWhenWithdrawn()
+        {
+            Pos().Command("all");
+            string jpg = Path.Combine(posDir, "Advert", "advert-welcome.jpg");
+            string advert;
+            using (var server = Open(store))
+            using (var pos = Open(Main))
+            {
+                Assert.Equal(Count(server, "select count(*) from tb_sp_pic"), Count(pos, "select count(*) from tb_sp_pic"));
+                advert = Scalar(pos, "select id from tb_advert where filename = 'advert-welcome.webp'");
+            }
+
+            Pos().DownloadAdverts();
+            Assert.Equal(new byte[] { 0xFF, 0xD8 }, File.ReadAllBytes(jpg).Take(2));
+
+            using (var client = new WebClient())
+                client.DownloadString(url + "/AdvertService/Withdraw?id=" + advert);
+            Pos().Command("jbzl");
+            Pos().DownloadAdverts();
+            Assert.False(File.Exists(jpg));
+        }
+
         /// <summary>存一张零售单(表头、一行明细、一笔收款)到 td_ls_1{suffix} 等表</summary>
         void SaveBill(SQLiteConnection conn, string id, decimal total, decimal lines, string suffix = "", string rq = null)
         {
@@ -164,6 +228,12 @@ namespace Tests.Edi
         public class PosSide : MarshalByRefObject
         {
             public bool Command(string type, string rq_b = "", string rq_e = "") => new MainController().Command(type, rq_b, rq_e);
+
+            /// <summary>会员消费后 POS 发出微信通知(HY_Sms_WxHelper, 每 30 秒的 TaskAsync)</summary>
+            public void SendNotices() => new WxTemplateSendBLL().Send();
+
+            /// <summary>每 30 秒的 TaskAsync 中的广告下载</summary>
+            public void DownloadAdverts() => new DownloadAdvertBLL().Download();
         }
 
         public void Dispose()
