@@ -152,7 +152,8 @@ namespace UI
                     {
                         return;
                     }
-                    if (nav.FrmLs is FrmLs frmLs)
+                    // 预包装标签由默认收银界面的打印完成（带上本界面的电子秤）
+                    using (FrmLs frmLs = new FrmLs() { _frmScale = _frmLs._frmScale })
                     {
                         frmLs.printlable(_frmLs._line, null);
                     }
