@@ -107,6 +107,7 @@ namespace UI
                 {"硬件设置",Properties.Resources.set_con_yj},
                 {"计价秤设置",Properties.Resources.set_con_jjc},
                 {"卡读写器",Properties.Resources.set_con_kjj},
+                {"人脸验证",Properties.Resources.set_face},
                 { "界面设置", Properties.Resources.set_con_ui },
                 { "AI秤设置", Properties.Resources.set_con_ui },
             };

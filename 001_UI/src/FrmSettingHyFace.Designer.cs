@@ -22,6 +22,11 @@ namespace UI
             this.lbl_count = new System.Windows.Forms.Label();
             this.lbl_activate = new System.Windows.Forms.Label();
             this.btnActivate = new Utility.XLabel();
+            this.lbl_camera = new System.Windows.Forms.Label();
+            this.combox_camera = new System.Windows.Forms.ComboBox();
+            this.lbl_dpi = new System.Windows.Forms.Label();
+            this.combox_dpi = new System.Windows.Forms.ComboBox();
+            this.btnSave = new Utility.XLabel();
             this.PNL_TOP.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -110,12 +115,82 @@ namespace UI
             this.btnActivate.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.btnActivate.Click += new System.EventHandler(this.btnActivate_Click);
             // 
+            // lbl_camera
+            // 
+            this.lbl_camera.Font = new System.Drawing.Font("微软雅黑", 16F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.lbl_camera.ForeColor = System.Drawing.Color.FromArgb(81, 81, 81);
+            this.lbl_camera.Location = new System.Drawing.Point(40, 310);
+            this.lbl_camera.Name = "lbl_camera";
+            this.lbl_camera.Size = new System.Drawing.Size(100, 36);
+            this.lbl_camera.TabIndex = 7;
+            this.lbl_camera.Text = "摄像头：";
+            this.lbl_camera.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // combox_camera
+            // 
+            this.combox_camera.BackColor = System.Drawing.Color.White;
+            this.combox_camera.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.combox_camera.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.combox_camera.Font = new System.Drawing.Font("微软雅黑", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.combox_camera.ForeColor = System.Drawing.Color.FromArgb(51, 51, 51);
+            this.combox_camera.FormattingEnabled = true;
+            this.combox_camera.Location = new System.Drawing.Point(140, 314);
+            this.combox_camera.Name = "combox_camera";
+            this.combox_camera.Size = new System.Drawing.Size(300, 28);
+            this.combox_camera.TabIndex = 8;
+            this.combox_camera.SelectedIndexChanged += new System.EventHandler(this.combox_camera_SelectedIndexChanged);
+            // 
+            // lbl_dpi
+            // 
+            this.lbl_dpi.Font = new System.Drawing.Font("微软雅黑", 16F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.lbl_dpi.ForeColor = System.Drawing.Color.FromArgb(81, 81, 81);
+            this.lbl_dpi.Location = new System.Drawing.Point(40, 356);
+            this.lbl_dpi.Name = "lbl_dpi";
+            this.lbl_dpi.Size = new System.Drawing.Size(100, 36);
+            this.lbl_dpi.TabIndex = 9;
+            this.lbl_dpi.Text = "分辨率：";
+            this.lbl_dpi.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // combox_dpi
+            // 
+            this.combox_dpi.BackColor = System.Drawing.Color.White;
+            this.combox_dpi.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.combox_dpi.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.combox_dpi.Font = new System.Drawing.Font("微软雅黑", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.combox_dpi.ForeColor = System.Drawing.Color.FromArgb(51, 51, 51);
+            this.combox_dpi.FormattingEnabled = true;
+            this.combox_dpi.Location = new System.Drawing.Point(140, 360);
+            this.combox_dpi.Name = "combox_dpi";
+            this.combox_dpi.Size = new System.Drawing.Size(300, 28);
+            this.combox_dpi.TabIndex = 10;
+            // 
+            // btnSave
+            // 
+            this.btnSave._BackColor = System.Drawing.Color.FromArgb(30, 180, 152);
+            this.btnSave._Border = 0;
+            this.btnSave._BorderColor = System.Drawing.Color.FromArgb(30, 180, 152);
+            this.btnSave._ForeColor = System.Drawing.Color.White;
+            this.btnSave._Radius = 8;
+            this.btnSave.Font = new System.Drawing.Font("微软雅黑", 16F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.btnSave.Location = new System.Drawing.Point(40, 410);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new System.Drawing.Size(200, 48);
+            this.btnSave.TabIndex = 11;
+            this.btnSave.Text = "保 存";
+            this.btnSave.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
+            // 
             // FrmSettingHyFace
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(954, 723);
+            this.Controls.Add(this.btnSave);
+            this.Controls.Add(this.combox_dpi);
+            this.Controls.Add(this.lbl_dpi);
+            this.Controls.Add(this.combox_camera);
+            this.Controls.Add(this.lbl_camera);
             this.Controls.Add(this.btnActivate);
             this.Controls.Add(this.lbl_activate);
             this.Controls.Add(this.lbl_count);
@@ -137,5 +212,10 @@ namespace UI
         private System.Windows.Forms.Label lbl_count;
         private System.Windows.Forms.Label lbl_activate;
         private Utility.XLabel btnActivate;
+        private System.Windows.Forms.Label lbl_camera;
+        private System.Windows.Forms.ComboBox combox_camera;
+        private System.Windows.Forms.Label lbl_dpi;
+        private System.Windows.Forms.ComboBox combox_dpi;
+        private Utility.XLabel btnSave;
     }
 }
