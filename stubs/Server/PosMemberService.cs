@@ -6,6 +6,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using Dapper;
 using Newtonsoft.Json.Linq;
@@ -193,12 +194,16 @@ namespace StandInServer
                 ["membercard"] = hy.membercard ?? "", ["qq"] = hy.qq, ["email"] = hy.email, ["phone"] = hy.phone ?? "", ["tel"] = hy.tel,
                 ["address"] = hy.address, ["MMno"] = hy.mmno, ["zipcode"] = hy.zipcode, ["birthday"] = Pos.Date(hy.birthday, "1900-01-01 00:00:00"),
                 ["mc_hyfl"] = hyfl?.mc, ["flag_sex"] = hy.flag_sex, ["hysr"] = hy.hysr ?? "", ["flag_nl"] = hy.flag_nl, ["id_hyfl"] = hy.id_hyfl,
-                ["flag_yhlx"] = hy.flag_yhlx, ["zk"] = hy.zk, ["rq_b"] = hy.rq_b, ["rq_e"] = hy.rq_e, ["flag_stop"] = hy.flag_stop,
+                ["flag_yhlx"] = hy.flag_yhlx, ["zk"] = hy.zk, ["rq_b"] = hy.rq_b, ["rq_e"] = Day(hy.rq_e), ["flag_stop"] = hy.flag_stop,
                 ["rq_create"] = hy.rq_create, ["flag_delete"] = hy.flag_delete, ["credentialno"] = hy.credentialno ?? "",
                 ["phoneverify"] = Pos.Int(hy.phoneverify), ["flag_jf"] = hy.flag_jf, ["flag_cz"] = hy.flag_cz,
                 ["id_shop_create"] = hy.id_shop_create, ["wxmembercard"] = hy.wxmembercard, ["openid"] = hy.openid,
                 ["nickname"] = hy.nickname, ["id_jbr"] = hy.id_jbr,
             };
+
+        /// <summary>会员到期日(rq_e)只存日期 yyyy-MM-dd: POS 按日期显示和编辑它</summary>
+        static string Day(string value)
+            => DateTime.TryParse(value, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime d) ? d.ToString("yyyy-MM-dd") : value;
 
         /// <summary>tb_hy 行(下载与 Baseinfo 同名的列)</summary>
         static Dictionary<string, object> HyColumns(Request req, HyflRow hyfl)
@@ -272,7 +277,7 @@ namespace StandInServer
                 row["id_shop"] = t.id_shop;
                 row["id_shop_create"] = t.id_shop;
                 row["rq_b"] = Pos.Date(req["rq_b"], Pos.Now);
-                row["rq_e"] = Pos.Date(req["rq_e"], "2099-12-31 23:59:59");
+                row["rq_e"] = Day(Pos.Date(req["rq_e"], "2099-12-31"));
                 row["flag_stop"] = 0;
                 row["flag_delete"] = 0;
                 row["rq_create"] = Pos.Now;
@@ -304,7 +309,7 @@ namespace StandInServer
                 var hyfl = Hyfl(conn, t.id_masteruser, req["id_hyfl"]);
                 if (hyfl == null) return Reply.Fail("会员等级不存在");
                 var row = HyColumns(req, hyfl);
-                row["rq_e"] = Pos.Date(req["rq_e"], hy.rq_e);
+                row["rq_e"] = Day(Pos.Date(req["rq_e"], hy.rq_e));
                 row["nlast"] = db.NextNlast(conn);
                 conn.Execute("UPDATE tb_hy SET " + string.Join(", ", row.Keys.Select(k => k + " = @" + k)) + " WHERE id = @id_hy",
                     new DynamicParameters(row.Concat(new[] { new KeyValuePair<string, object>("id_hy", hy.id) }).ToDictionary(k => k.Key, k => k.Value)));
