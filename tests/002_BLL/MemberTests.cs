@@ -3,8 +3,12 @@ using Model;
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using UI;
 using Utility;
 using Xunit;
 using static Model.Enums;
@@ -180,6 +184,59 @@ namespace Tests.Bll
             Assert.True(saved.Success, string.Join(",", saved.Message));
             Assert.True(new SaveBillBLL().Transfer(head.id, head, body, sks).Success);
             Assert.Equal(before + head.jf_yd_mxtotal, Find("13800000002").jf.jf_qm);
+        }
+
+        /// <summary>
+        /// 写卡(收银界面功能按钮)把所选会员的卡号经 CardHelper 写进读卡器替身上的卡, 读卡(FrmMember)读出的号码查到同一会员; 拿走卡后读卡失败
+        /// </summary>
+        [Fact]
+        public void Card_written_with_the_member_card_number_reads_back_to_the_member()
+        {
+            string card = Path.Combine(Path.GetTempPath(), "rfcard-" + Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllText(card, "3735928559\n");
+            Environment.SetEnvironmentVariable("RFCARD_FILE", card);
+            new Ts_LocalBLL().Add(new List<Ts_Local> { new Ts_Local { bm = "card_is_link", value = "1" }, new Ts_Local { bm = "card_type", value = "0" },
+                new Ts_Local { bm = "card_sqaddress", value = "2" }, new Ts_Local { bm = "card_kuaiaddress", value = "1" }, new Ts_Local { bm = "card_save", value = "0" } });
+            var helper = new CardHelper { paramModel = null };
+            var member = Find("13800000001");
+
+            var write = helper.writeCard(member.baseinfo.membercard);
+            Assert.True(write.Success, string.Join(",", write.Message));
+            var read = helper.readCard();
+            Assert.True(read.Success, string.Join(",", read.Message));
+            Assert.Equal(member.baseinfo.id, ((Member)bll.Search(read.Data.ToString()).Data).baseinfo.id);
+            File.Delete(card);
+            Assert.Equal("读卡失败", helper.readCard().Message.Single());
+            new Ts_LocalBLL().Add(new Ts_Local { bm = "card_is_link", value = "0" });
+            helper.paramModel = null;
+        }
+
+        /// <summary>设置 → 人脸验证(FrmSettingHyFace)保存替身相机: 人脸验证(FrmMemberFaceVerify)按保存的 camera_name / camera_dpi 打开这台相机</summary>
+        [Fact]
+        public void Camera_saved_on_the_face_page_is_opened_by_face_verification()
+        {
+            string image = Path.Combine(Path.GetTempPath(), "camera-" + Guid.NewGuid().ToString("N") + ".png");
+            using (var bmp = new Bitmap(64, 48))
+                bmp.Save(image);
+            Environment.SetEnvironmentVariable("CAMERA_IMAGE", image);
+            var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            using (var close = new Timer { Interval = 100 })
+            using (var page = new FrmSettingHyFace())
+            using (var face = new FrmMemberFaceVerify(""))
+            {
+                // 保存后的提示框(以及人脸界面的"请先设置摄像头")由计时器关掉
+                close.Tick += (s, e) => Application.OpenForms.OfType<Utility.Messages>().FirstOrDefault()?.Close();
+                close.Start();
+                page.Show();
+                ((ComboBox)typeof(FrmSettingHyFace).GetField("combox_camera", flags).GetValue(page)).SelectedIndex = 0;
+                typeof(FrmSettingHyFace).GetMethod("btnSave_Click", flags).Invoke(page, new object[] { null, EventArgs.Empty });
+
+                Assert.True((bool)typeof(FrmMemberFaceVerify).GetMethod("initVideo", flags).Invoke(face, null));
+                var device = (AForge.Video.DirectShow.VideoCaptureDevice)typeof(FrmMemberFaceVerify).GetField("rgbDeviceVideo", flags).GetValue(face);
+                Assert.Equal(new Size(64, 48), device.VideoResolution.FrameSize);
+                device.SignalToStop();
+            }
+            Environment.SetEnvironmentVariable("CAMERA_IMAGE", null);
         }
     }
 }
