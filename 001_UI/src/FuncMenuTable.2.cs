@@ -152,7 +152,8 @@ namespace UI
                     {
                         return;
                     }
-                    if (nav.FrmLs is FrmLs frmLs)
+                    // 预包装标签由默认收银界面的打印完成（带上本界面的电子秤）
+                    using (FrmLs frmLs = new FrmLs() { _frmScale = _frmLs._frmScale })
                     {
                         frmLs.printlable(_frmLs._line, null);
                     }
@@ -193,6 +194,24 @@ namespace UI
                     using (FrmException frm = new FrmException())
                     {
                         frm.ShowDialog(_frmLs);
+                    }
+                    break;
+                case "XK":
+                    if (!Grant(BmFunction.允许门店写卡))
+                    {
+                        return;
+                    }
+                    if (_frmLs._member == null)
+                    {
+                        using (Messages msg = new Messages("请选择会员", false))
+                            msg.ShowDialog();
+                        return;
+                    }
+                    {
+                        // 写入会员卡号，读卡时按卡号查询会员
+                        BaseResult result = new CardHelper().writeCard(_frmLs._member.baseinfo?.membercard ?? "");
+                        using (Messages msg = new Messages(result.Message.FirstOrDefault(), false))
+                            msg.ShowDialog();
                     }
                     break;
                 case "JH":
