@@ -1,5 +1,5 @@
 // MQTTnet 替身(stand-in of the MQTTnet client library, whose served 5.x builds do not run on .NET Framework/Mono):
-// the members 007 and 008 call, as a small MQTT 3.1.1 client over TCP (CONNECT, SUBSCRIBE, PUBLISH QoS 0 receive,
+// the members 007 and 008 call, as a small MQTT 3.1.1 client over TCP (CONNECT, SUBSCRIBE, PUBLISH QoS 0/1 receive,
 // PINGREQ keep-alive, DISCONNECT).
 using System;
 using System.Collections.Generic;

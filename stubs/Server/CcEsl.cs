@@ -5,12 +5,17 @@
 //   /ThirdService/SyncShop       appid + data [ThirdShop]; registers the shop codes and answers {bm_master}
 //   /ThirdService/SyncShopSp(V2) appid + data [ThirdItem]; keeps the goods per shop code and barcode
 //   /MQTTService/Register        appid + id_shop + data {machine_code}; answers the MQTT connection of the machine
+//                                and leaves its subscription to esl/{id_masteruser}/{id_shop} (QoS 1) on the broker
+//                                (Debian's mosquitto on this host, port 1883) as a persistent session of its client_id
 //   /MQTTService/CheckService    /LocalSvcService/Check: appid + id_shop + devicesn; whether the shop may run the
 //                                label service (MQTT), or runs the local label service
 // These calls are signed like Sign.Compute with the app's secret (appid, data/ts ... then "&key=" + appsecret).
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Net.Sockets;
+using System.Text;
 using Dapper;
 using Newtonsoft.Json.Linq;
 
@@ -174,9 +179,78 @@ namespace StandInServer
             {
                 ["appid"] = app.appid, ["client_id"] = machine_code, ["mqtthost"] = new Uri(req.BaseUrl).Host,
                 ["timestamp"] = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds().ToString(), ["username"] = app.appid,
+                ["topic"] = "esl/" + app.id_masteruser + "/" + req["id_shop"],
             };
             connect["password"] = Sign.Compute(connect, app.appsecret);
+            try
+            {
+                Subscribe(connect);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine("MQTT 订阅未留下(" + connect["mqtthost"] + ":1883): " + ex.Message);
+            }
             return Reply.Result(connect);
+        }
+
+        /// <summary>
+        /// 在代理上为机器留下订阅(持久会话): 以它的 client_id 不清会话地连接, 以 QoS 1 订阅门店的价签主题, 断开.
+        /// 机器之后以同一 client_id、CleanSession=false 连接时代理续用此会话, 推送到主题的价格(断开期间的也保留)送达机器.
+        /// </summary>
+        static void Subscribe(Dictionary<string, string> connect)
+        {
+            using (var tcp = new TcpClient(connect["mqtthost"], 1883))
+            {
+                var stream = tcp.GetStream();
+                stream.ReadTimeout = 5000;
+                Packet(stream, 0x10, Str("MQTT"), new byte[] { 4, 0xC0, 0, 60 }, Str(connect["client_id"]), Str(connect["username"]), Str(connect["password"]));
+                var ack = Read(stream, 0x20);
+                if (ack[1] != 0) throw new Exception("CONNACK " + ack[1]);
+                Packet(stream, 0x82, new byte[] { 0, 1 }, Str(connect["topic"]), new byte[] { 1 });
+                if (Read(stream, 0x90)[2] == 0x80) throw new Exception("SUBACK refused");
+                Packet(stream, 0xE0);
+            }
+        }
+
+        static byte[] Str(string value)
+        {
+            var bytes = Encoding.UTF8.GetBytes(value);
+            return new[] { (byte)(bytes.Length >> 8), (byte)bytes.Length }.Concat(bytes).ToArray();
+        }
+
+        static void Packet(Stream stream, byte header, params byte[][] parts)
+        {
+            var body = parts.SelectMany(p => p).ToArray();
+            var packet = new List<byte> { header };
+            int length = body.Length;
+            do
+            {
+                packet.Add((byte)(length % 128 | (length >= 128 ? 0x80 : 0)));
+                length /= 128;
+            } while (length > 0);
+            packet.AddRange(body);
+            stream.Write(packet.ToArray(), 0, packet.Count);
+        }
+
+        /// <summary>读到类型为 type 的应答包, 回传其余部分; 会话里存着的推送(PUBLISH)不确认, 留给机器</summary>
+        static byte[] Read(Stream stream, byte type)
+        {
+            while (true)
+            {
+                int header = stream.ReadByte(), length = 0, shift = 0, b;
+                do
+                {
+                    b = stream.ReadByte();
+                    if (b < 0) throw new EndOfStreamException();
+                    length |= (b & 0x7F) << shift;
+                    shift += 7;
+                } while ((b & 0x80) != 0);
+                var body = new byte[length];
+                for (int read = 0, n; read < length; read += n)
+                    if ((n = stream.Read(body, read, length - read)) <= 0) throw new EndOfStreamException();
+                if ((header & 0xF0) == type) return body;
+                if ((header & 0xF0) != 0x30) throw new Exception("MQTT packet " + header);
+            }
         }
 
         /// <summary>门店的价签服务: 门店已同步且在用, 商户服务未到期</summary>
