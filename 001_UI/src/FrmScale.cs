@@ -1453,6 +1453,7 @@ namespace UI
         {
             try
             {
+                JalriMex.AI.Global.SSOUrl = PublicUtil.SSOUrl;
                 AIBLL.Show();
 
                 AIBLL.AIReceived += delegate (JalriMex.AI.BaseResult br)

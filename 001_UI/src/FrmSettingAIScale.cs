@@ -119,6 +119,7 @@ namespace UI
                 // Section name differs in case from the "parameter" read above; whether they match
                 // depends on IniUtil.
                 iniFile.SetValue("Parameter", "ai_enable", "1");
+                JalriMex.AI.Global.SSOUrl = PublicUtil.SSOUrl;
                 frm = FrmScale.AIBLL.Setting();
                 container.Controls.Clear();
                 frm.Dock = DockStyle.Fill;

@@ -1165,6 +1165,12 @@ namespace JalriMex.AI
         /// </summary>
         public void Init()
         {
+            if (!_loadParaeter)
+            {
+                //先加载参数，加载完成后由LoadParameters再调用Init初始化串口
+                LoadParameters();
+                return;
+            }
             Task.Run(() =>
             {
                 SPBLL.HttpListener();
