@@ -54,7 +54,8 @@ namespace Tests.AI
             Global.NotStudyItemsFileName = Data + "/Data/notstudyitems.json";
             Global.AIBackup = Data + "/Backup/";
             Global.AIBackupAI = Data + "/Backup/AI/";
-            Global.AIBackupTemp = Data + "/Backup/Temp/";
+            // the download of a cloud backup finds its folder by the last backslash, as in the program's own paths
+            Global.AIBackupTemp = Data + "/Backup/Temp\\";
             Directory.CreateDirectory(Data + "/Data");
             Environment.SetEnvironmentVariable("CAMERA_IMAGE", Camera);
         }
