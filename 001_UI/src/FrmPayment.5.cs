@@ -25,7 +25,7 @@ namespace UI
         {
             var br = new BaseResult { Success = true };
             Tb_Pay couponPay = null;
-            couponPay = _allpays.FirstOrDefault(c => c.flag_type == 7);
+            couponPay = _allpays.FirstOrDefault(c => c.flag_type == 44);
 
             var b = "0";
             //抖音券分账
@@ -101,8 +101,9 @@ namespace UI
                 // A coupon code already in the list is ignored, so scanning the same code twice
                 // does not redeem it twice.
                 if (_douyincoupon.Any(c => c.couponCode == coupon.couponCode)) return;
+                _douyincoupon.Add(coupon.Mapper<douyinCoupon_result, douyinCoupon>());
 
-                // Only warns when no payment method has flag_type 7; execution continues
+                // Only warns when no payment method has flag_type 44; execution continues
                 // afterwards.
                 if (couponPay == null)
                 {
@@ -154,6 +155,8 @@ namespace UI
             // Member pricing is bound only when a member exists and combining with coupons is not
             // enabled. This matches the reset done above.
             BindControls(_member != null && b != "1", true, true);
+            new Td_Pos_SkBLL().Update(_sks, _head, couponPay, coupon_je, ref dh_pay, ref yishou, coupon_je, _member?.baseinfo?.membercard, coupon.object_id, coupon.object_id, _member?.baseinfo?.id);
+            _sks.Last(s => s.id_pay == couponPay.id).mode_remark = "抖音优惠券";
 
             Model.BaseResult template = null;
             // The mask panel blocks keyboard shortcuts in ProcessCmdKey until it is disposed after
@@ -204,7 +207,7 @@ namespace UI
                 // On failure the coupon state is reset to null, not to an empty list, and the
                 // Douyin coupon receipt is dropped. The collected amount is then recomputed from
                 // the remaining receipts.
-                using (var msg = new Messages(br.Message.FirstOrDefault(), true, false))
+                using (var msg = new Messages(template.Message.FirstOrDefault(), true, false))
                 {
                     msg.ShowDialog(this);
                     couponBack.BackgroundImage = Properties.Resources.coupon_first;

@@ -2,7 +2,8 @@
 // (/DouYinClientService/*; 门店票据签名). A member's coupons are rows of tb_coupon_user (state unused -> locked by
 // a bill -> used, or back); what a coupon takes off a bill is worked out from its definition (tb_coupon: 满减 je /
 // 折扣 zk, 最低消费 use_je, 适用商品 use_sp) and the bill's amounts. Douyin vouchers are rows of tb_douyin_coupon, each
-// redemption a row of tb_douyin_verify.
+// redemption a row of tb_douyin_verify; the payment screen checks and redeems a bill's vouchers by JSON
+// (/checkCouponUseInfo, /wxpay/verifyCoupon).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -358,7 +359,7 @@ namespace StandInServer
             JArray objects = Pos.Array((string)Pos.Str(c.groupon_object)) ?? new JArray();
             return new
             {
-                object_id = (string)c.object_id, certificate_id = Pos.Str(c.certificate_id), title = Pos.Str(c.title), groupon_type = (int)(long)c.groupon_type,
+                couponCode = (string)c.object_id, object_id = (string)c.object_id, certificate_id = Pos.Str(c.certificate_id), title = Pos.Str(c.title), groupon_type = (int)(long)c.groupon_type,
                 groupon_type_txt = GrouponType((long)c.groupon_type), market_price = Pos.Dec(c.market_price), start_time = Pos.Date(Pos.Str(c.start_time), Pos.Now),
                 expire_time = Pos.Date(Pos.Str(c.expire_time), "2099-12-31 23:59:59"), original_amount = Pos.Dec(c.original_amount), pay_amount = Pos.Dec(c.pay_amount),
                 list_market_amount = Pos.Dec(c.list_market_amount), can_canel = "1", verify_id_shop = id_shop, status_txt = used > 0 ? "部分核销" : "未核销",
@@ -427,7 +428,7 @@ namespace StandInServer
             var first = verifies.FirstOrDefault();
             return new
             {
-                object_id = (string)c.object_id, certificate_id = Pos.Str(c.certificate_id), title = Pos.Str(c.title), sku_id = Pos.Str(c.sku_id), third_sku_id = "",
+                couponCode = (string)c.object_id, object_id = (string)c.object_id, certificate_id = Pos.Str(c.certificate_id), title = Pos.Str(c.title), sku_id = Pos.Str(c.sku_id), third_sku_id = "",
                 groupon_type = (int)(long)c.groupon_type, groupon_type_txt = GrouponType((long)c.groupon_type), market_price = Pos.Dec(c.market_price),
                 original_amount = Pos.Dec(c.original_amount), pay_amount = Pos.Dec(c.pay_amount), list_market_amount = Pos.Dec(c.list_market_amount),
                 merchant_ticket_amount = Pos.Dec(c.merchant_ticket_amount), coupon_pay_amount = 0m, payment_discount_amount = 0m, platform_discount_amount = 0m,
@@ -461,6 +462,63 @@ namespace StandInServer
                 db.Execute("UPDATE tb_douyin_verify SET flag_cancel = 1 WHERE verify_id = @v", new { v = req["verify_id"] });
             return Reply.Result(null, "撤销成功");
         }
+
+        /// <summary>收款界面的券核验与核销(PosAPI_Http, JSON 报文, 无签名): 应答 {code (200 = 成功), message, data}</summary>
+        static Reply Code(int code, string message, object data = null) => Reply.Json(new { code, message, data });
+
+        /// <summary>报文 douyinOrderInfo [{orderId, couponCode}] 所列的券; 有不存在/已用完/过期的券时 refusal 为拒绝应答</summary>
+        static List<(dynamic c, string orderId)> OrderCoupons(IDbConnection conn, Request req, out Reply refusal)
+        {
+            refusal = null;
+            var list = new List<(dynamic, string)>();
+            var info = Pos.Object(req.Body)?["douyinOrderInfo"] as JArray;
+            if (info == null || info.Count == 0)
+            {
+                refusal = Code(400, "没有要核销的抖音券");
+                return list;
+            }
+            foreach (var o in info)
+            {
+                string code = Pos.S(o, "couponCode").Trim();
+                var c = conn.QueryFirstOrDefault("SELECT * FROM tb_douyin_coupon WHERE object_id = @code OR certificate_id = @code", new { code });
+                if (c == null) refusal = Code(400, "券码不存在:" + code);
+                else if (Used(conn, (string)c.object_id) >= (long)c.times_count) refusal = Code(400, "券已核销:" + code);
+                else if (string.CompareOrdinal(Pos.Date(Pos.Str(c.expire_time), "2099-12-31 23:59:59"), Pos.Now) < 0) refusal = Code(400, "券已过期:" + code);
+                if (refusal != null) return list;
+                list.Add((c, Pos.S(o, "orderId")));
+            }
+            return list;
+        }
+
+        /// <summary>券可否核销</summary>
+        [Route("/checkCouponUseInfo")]
+        static Reply CheckCouponUseInfo(Request req, Store db)
+            => db.Run(conn =>
+            {
+                OrderCoupons(conn, req, out Reply refusal);
+                return refusal ?? Code(200, "券可核销");
+            });
+
+        /// <summary>核销报文所列的券(每张记一次核销, 金额为券面额) -> [douyinCoupon_result]</summary>
+        [Route("/wxpay/verifyCoupon")]
+        static Reply VerifyCoupon(Request req, Store db)
+            => db.Run(conn =>
+            {
+                var coupons = OrderCoupons(conn, req, out Reply refusal);
+                if (refusal != null) return refusal;
+                var results = new List<object>();
+                foreach (var (c, orderId) in coupons)
+                {
+                    var shop = conn.QueryFirstOrDefault<ShopRow>("SELECT * FROM tb_shop WHERE id_masteruser = @m AND flag_delete = 0 ORDER BY id LIMIT 1", new { m = (string)c.id_masteruser });
+                    Store.Insert(conn, "tb_douyin_verify", new Dictionary<string, object>
+                    {
+                        ["verify_id"] = Pos.BillNumber(conn, "DYHX"), ["object_id"] = (string)c.object_id, ["id_masteruser"] = (string)c.id_masteruser, ["id_shop"] = shop?.id,
+                        ["audit_orderid"] = orderId, ["verify_amount"] = Pos.Dec(c.market_price), ["flag_confirm"] = 1, ["flag_cancel"] = 0, ["rq"] = Pos.Now,
+                    });
+                    results.Add(Verified(conn, c, shop ?? new ShopRow(), orderId));
+                }
+                return Code(200, "核销成功", results);
+            });
 
         #endregion
     }
