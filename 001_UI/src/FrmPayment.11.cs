@@ -40,9 +40,9 @@
                 if (select_jfdx && YktBLLFactory.param.ykt_enable != "1" && (list_czk != null && list_czk.Count > 0))
                 {
                     // Points-as-cash combined with a stored-value charge is sent as one PayandJfdx
-                    // call; the pay_kind 20 lines supply je_dx. If no pay method has pay_kind 20,
+                    // call; the pay_kind 19 lines supply je_dx. If no pay method has pay_kind 19,
                     // jedx_pay is null and the lambda below throws, which ends in the catch block.
-                    Tb_Pay jedx_pay = this._allpays.FirstOrDefault((t) => t.pay_kind == 20);
+                    Tb_Pay jedx_pay = this._allpays.FirstOrDefault((t) => t.pay_kind == 19);
                     List<Td_Pos_Sk> sk_good = this._sks.Where((t) => t.id_pay == jedx_pay.id).ToList();
                     decimal je_good = 0M;
                     if (sk_good != null && sk_good.Count > 0)
