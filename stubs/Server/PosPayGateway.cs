@@ -64,7 +64,8 @@ namespace StandInServer
                     {
                         var o = db.First<dynamic>("SELECT * FROM pos_pay_order WHERE (out_trade_no = @no AND @no <> '') OR (transaction_id = @tid AND @tid <> '')",
                             new { no = req["out_trade_no"], tid = req["transaction_id"] });
-                        if (o == null) return Answer("SUCCESS", "NEED_QUERY", "ORDERNOTEXIST 订单不存在");
+                        // 按网关流水号(transaction_id)查不到时只答 "订单不存在"(带应答数据), 收银端据此再按商户单号(out_trade_no)查
+                        if (o == null) return req["out_trade_no"] == "" ? Answer("SUCCESS", "NEED_QUERY", "订单不存在") : Answer("SUCCESS", "NEED_QUERY", "ORDERNOTEXIST 订单不存在");
                         return (string)o.trade_state == "SUCCESS" ? Answer("SUCCESS", "SUCCESS", "支付成功", Paid(o)) : Answer("SUCCESS", "PROCESSING", "用户支付中,需要输入密码", new { out_trade_no = (string)o.out_trade_no });
                     }
                 case "refund":
