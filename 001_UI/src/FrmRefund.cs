@@ -2973,7 +2973,7 @@ namespace UI
 
                 // The bill is saved locally before the remote refund is attempted, so a failed
                 // refund still leaves a record behind, which is then marked with exception type 9.
-                br = new BLL.SaveBillBLL().Save(_head, body, _sks);
+                br = new BLL.SaveBillBLL().Save(_head, body, _sks, false);
                 if (!br.Success)
                 {
                     using (var msg = new Messages("生成单据异常 " + br.Message.FirstOrDefault(), true))
