@@ -286,11 +286,11 @@ namespace UI
                 Tb_Pay pay = null;
                 // Counts the original bill's payments that are mobile types. Exactly one is
                 // required, so the refund can go back to a single channel. This assumes every
-                // id_pay has a match in _list. Cash-loan (现金贷) is not among these types, although
+                // id_pay has a match in _allpays. Cash-loan (现金贷) is not among these types, although
                 // it is in the direct mobile branch above.
                 foreach (var item in _sk_refund_all)
                 {
-                    Tb_Pay payment = _list.FirstOrDefault(t => t.id == item.id_pay);
+                    Tb_Pay payment = _allpays.FirstOrDefault(t => t.id == item.id_pay);
                     var a = payment.flag_type;
                     if (a == (int)Model.Enums.PayType.移动支付宝
                          || a == (int)Model.Enums.PayType.移动微信
