@@ -5,6 +5,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using UI;
 using Utility;
 using Xunit;
 using static Model.Enums;
@@ -105,6 +107,24 @@ namespace Tests.Bll
             var (_, more) = Refund(16);
             Assert.False(more.Success);
             Assert.Equal("800|1850", server.ServerScalar("select refund_fee || '|' || total_fee from pos_pay_order where out_trade_no = @p0", dh_pay));
+        }
+
+        /// <summary>FrmException 核销(checkpay): 收银放弃后才付的扫码单; 按存下的单号当 transaction_id 查得"订单不存在", 再按 out_trade_no 查得已付, 补单转成零售单</summary>
+        [Fact]
+        public void Scan_bill_paid_after_the_pos_gave_up_is_completed_from_the_exception_list()
+        {
+            var wx = new Tb_PayBLL().Get().First(a => a.flag_type == (int)PayType.wxpay);
+            string dh_pay = new Td_Pos_1BLL().BuildBillNumber;
+            var order = new Td_Pos_1 { id = Guid.NewGuid().ToString(), dh = new Td_Pos_1BLL().BuildBillDhNumber, bm_djlx = "LS010", bm_djlx_origin = "", zk = 1, je_ys = 8, je_mxtotal = 8, rq = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") };
+            Assert.False(new SaveBillBLL().Pay(order, new List<Td_Pos_2>(), new List<Line>(), 8, PayType.wxpay, "134567890123456789", dh_pay).Success);
+            var (head, _, sks) = Bill((wx, dh_pay), "LS010", "", 8, false, ("R-2", 1, 8));
+            server.SetPaid(dh_pay);
+
+            using (var frm = new FrmException())
+                Assert.True((bool)typeof(FrmException).GetMethod("checkpay", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { head, sks, false }));
+            Assert.True(new SaveBillBLL().Transfer(head.id).Success);
+
+            Assert.Equal("1", StandIn.BillScalar("select count(*) from td_ls_1 where id = @p0", head.id));
         }
 
         /// <summary>FrmRefundCause 整单退(OrderBack): 负数的退货单, 全部数量已退; 同一单再退一次得到 "该订单已退款"</summary>
