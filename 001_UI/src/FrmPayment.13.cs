@@ -148,6 +148,9 @@ namespace UI
             this.lblZDML.Text = je_moling_zd.Digit(_je_digit).ToString();
             this.lblHEJI.Text = je_ys.Digit(_je_digit).ToString();
             this.lblDH.Text = this._head?.dh;
+            this.lineSL.Text = this._lines.Sum(t => t.sl).Digit(_sl_digit).ToString("0.####");
+            this.lineYingshou.Text = this.yingshou.Digit(_je_digit).ToString();
+            this.FillBody(this.flpLine, this._lines, this._lines.Skip(this._bodyindex * this._bodysize).Take(this._bodysize).ToList());
             this.TotalAmount_TextChanged(null, null);
 
             //客显屏显示当前金额
@@ -267,6 +270,8 @@ namespace UI
                 }
                 Log.Info("收款成功");
                 new Td_Pos_1BLL().BuildBillDhNumber = this._head.dh;
+                // 有现金收款时打开钱箱（同 FrmPaymentSimple.PaymentResult）
+                new BillController().OpenLocalCashBox(this._sks, this._head, this._allpays);
                 //客显屏显示找零金额
                 new Hardware().Send(CustomerDispiayType.Change, this.zhaoling.Digit(_je_digit).ToString());
                 new Hardware().AsyncCall(VoiceType.结算, this._head.je_ys, this._pay?.mc, this._pay?.flag_type ?? 1);
@@ -324,7 +329,8 @@ namespace UI
                 if (this._member != null)
                 {
                     var hy_result = hy_refund();
-                    if (!hy_result.Success)
+                    // hy_refund 同 hy_pay 只在出错时写入消息：没有要退的会员项目时返回未置成功的空结果
+                    if (!hy_result.Success && hy_result.Message.Count > 0)
                     {
                         rollbackUI(this.rollback_sks);
                         using (Messages msg = new Messages(hy_result.Message.FirstOrDefault() ?? "会员退款失败", true))
