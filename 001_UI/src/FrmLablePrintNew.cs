@@ -23,9 +23,9 @@ namespace UI
 
             var height = Screen.PrimaryScreen.Bounds.Height;
             var width = Screen.PrimaryScreen.Bounds.Width;
-            // Sizes the shared MainController.FrmLabelPrint, not this form, to the primary screen
-            // minus 100 px each way. For example, 1920x1080 gives 1820x980.
-            MainController.FrmLabelPrint.Size = new System.Drawing.Size(width - 100, height - 100);
+            // Sizes this form to the primary screen minus 100 px each way. For example, 1920x1080
+            // gives 1820x980.
+            this.Size = new System.Drawing.Size(width - 100, height - 100);
         }
 
         #region 窗体事件
