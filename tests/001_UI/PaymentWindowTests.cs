@@ -1,0 +1,164 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using BLL;
+using Model;
+using Tests.Bll;
+using UI;
+using Utility;
+using Xunit;
+using static Model.Enums;
+
+namespace Tests.Pos
+{
+    /// <summary>
+    /// 结账窗口(FrmPayment)在替身服务器上: 打开时列出单据的商品与合计/应收, 现金结账打开钱箱(stubs/Printer 的 COM1.drawer),
+    /// 会员的现金单整单退款; 兑奖、取货、毛利报表的权限级别; 功能菜单的标签打印页.
+    /// </summary>
+    [Collection("BLL database")]
+    public class PaymentWindowTests : IClassFixture<StandIn>
+    {
+        const BindingFlags Flags = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+        readonly StandIn server;
+
+        public PaymentWindowTests(StandIn server)
+        {
+            this.server = server;
+            StandIn.Execute("update ts_parm_terrace set parmvalue = @p0 where parmcode = 'appserviceadress'", server.Url);
+            // 门店的初始化日期, 首次启动的数据初始化记下的(否则窗口按"后台已数据总清"重启)
+            StandIn.Execute("delete from ts_local where bm = 'init_date'");
+            StandIn.Execute("insert into ts_local (bm, value) select 'init_date', init_date from tb_shop");
+            StandIn.Reset();
+        }
+
+        /// <summary>收银界面的行: 原味薯片 1 袋, 苏打饼干 2 盒(种子商品)</summary>
+        static List<Line> Cart()
+        {
+            var lines = new List<Line>();
+            foreach (var (barcode, sl) in new[] { ("6901234567892", 1m), ("6901234567893", 2m) })
+            {
+                var sp = ((List<Tb_Shopsp>)new SearchGoodsBLL().Search(barcode).Data).First();
+                var line = sp.Mapper<Line, Tb_Shopsp>();
+                line.id = Guid.NewGuid().ToString();
+                line.id_shopsp = sp.id;
+                line.sl = sl;
+                line.zk = 1;
+                line.dj = line.dj_ls = sp.dj_ls;
+                line.je = line.je_ys = line.je_zk = sl * sp.dj_ls;
+                line.xh = lines.Count + 1;
+                lines.Add(line);
+            }
+            return lines;
+        }
+
+        static T Get<T>(FrmPayment frm, string field) => (T)typeof(FrmPayment).GetField(field, Flags).GetValue(frm);
+
+        /// <summary>窗口显示(Load, Shown 及其绑定)之后</summary>
+        static void Open(FrmPayment frm)
+        {
+            bool shown = false;
+            frm.Shown += (s, e) => shown = true;
+            frm.Show();
+            Pump(() => shown);
+        }
+
+        /// <summary>消息循环跑到 done; 弹出的提示框(Messages)记下其文字后关掉, 测试以它失败而不卡在模态框里</summary>
+        static void Pump(Func<bool> done)
+        {
+            var until = DateTime.Now.AddSeconds(30);
+            string message = null;
+            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) => Application.OpenForms.OfType<Utility.Messages>().ToList().ForEach(m => { message = string.Join(" ", m.Controls.Cast<Control>().Select(c => c.Text)); m.Close(); });
+                timer.Start();
+                while (!done())
+                {
+                    Assert.True(message == null && DateTime.Now < until, message ?? "timed out");
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+            }
+        }
+
+        /// <summary>窗口打开即由 BindControls 列出商品(宽屏时的行)并填上列表下的合计与应收</summary>
+        [Fact]
+        public void Checkout_fills_the_count_and_amount_under_the_goods()
+        {
+            using (var frm = new FrmPayment(Cart(), null, null, ""))
+            {
+                Open(frm);
+                Assert.Equal("3", Get<Label>(frm, "lineSL").Text);
+                Assert.Equal("32.10", Get<Label>(frm, "lineYingshou").Text);
+            }
+        }
+
+        /// <summary>硬件设置的钱箱类型为打印机接口钱箱时, 现金结账(结账键)保存单据并打开钱箱一次</summary>
+        [Fact]
+        public void Cash_sale_opens_the_drawer()
+        {
+            StandIn.Execute("delete from ts_local where bm = 'yj_qx_type'");
+            StandIn.Execute("insert into ts_local (bm, value) values ('yj_qx_type', '2')");
+            string drawer = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Printer", "COM1.drawer");
+            int before = File.Exists(drawer) ? File.ReadAllLines(drawer).Length : 0;
+            using (var frm = new FrmPayment(Cart(), null, null, ""))
+            {
+                Open(frm);
+                typeof(FrmPayment).GetMethod("btnConfirm_Click", Flags).Invoke(frm, new object[] { null, null });
+                Pump(() => File.Exists(drawer) && File.ReadAllLines(drawer).Length > before);
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+                Assert.Equal(before + 1, File.ReadAllLines(drawer).Length);
+            }
+        }
+
+        /// <summary>会员 13800000001 的现金单整单退款: 没有储值卡或次卡要退时 hy_refund 不算失败, 退货单存入本地库</summary>
+        [Fact]
+        public void Member_cash_bill_is_refunded_whole()
+        {
+            var member = (Member)new MemberBLL().GetMemberByPhone("13800000001", "").Data;
+            using (var frm = new FrmPayment(Cart(), member, null, "", "", false, 1, null, new List<Td_Pos_Sk>()))
+            {
+                Open(frm);
+                Pump(() => Get<Label>(frm, "memberYe").Text != "0.00");
+                typeof(FrmPayment).GetMethod("btnConfirm_Click", Flags).Invoke(frm, new object[] { null, null });
+                Pump(() => frm.DialogResult == DialogResult.OK);
+                var head = Get<Td_Pos_1>(frm, "_head");
+                Assert.Equal("LS020|" + member.baseinfo.id, StandIn.BillScalar("select bm_djlx || '|' || id_hy from td_ls_1 where id = @p0", head.id));
+            }
+        }
+
+        /// <summary>收银员 1001 没有兑奖、取货、毛利查询的权限: GrantBLL 的级别是三个窗体读的 DataError/Hidden/Hint, 要授权; 店长 1002 能授权</summary>
+        [Fact]
+        public void Cashier_is_asked_to_authorise_prize_pickup_and_margin_and_the_manager_may()
+        {
+            // 数据交换下载的权限表, 登录时取收银员的权限(FrmLogin)
+            foreach (var table in new[] { "tb_pos_function", "tb_user_role", "tb_role_pos_function" })
+                server.Download(table);
+            Assert.True(new GrantBLL().GetPosUserFunction().Success);
+            string manager = server.ServerScalar("select id from tb_user where username = '1002'");
+            foreach (var (function, level) in new[] { (BmFunction.兑奖, ErrorLevel.DataError), (BmFunction.会员寄存取货_67, ErrorLevel.Hidden), (BmFunction.MlCx, ErrorLevel.Hint) })
+            {
+                var br = new GrantBLL().IsGrant(function);
+                Assert.False(br.Success, function.ToString());
+                Assert.Equal(level, br.Level);
+                Assert.True(new GrantBLL().IsGrantHeight(function, manager).Success, function.ToString());
+            }
+            typeof(GrantBLL).GetField("function_Query", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        }
+
+        /// <summary>更多… → 标签打印: MainController.FrmLabelPrint 造出标签打印页, 页面按屏幕大小减 100 定尺寸</summary>
+        [Fact]
+        public void Label_print_page_is_made_once()
+        {
+            MainController.FrmLabelPrint = null;
+            var page = MainController.FrmLabelPrint;
+            Assert.Same(page, MainController.FrmLabelPrint);
+            Assert.Equal(Screen.PrimaryScreen.Bounds.Width - 100, page.Width);
+            page.Dispose();
+            MainController.FrmLabelPrint = null;
+        }
+    }
+}
