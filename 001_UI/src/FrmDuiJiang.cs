@@ -48,12 +48,12 @@ namespace UI
 
         private void FrmPreorder_Load(object sender, EventArgs e)
         {
-            BaseResult br = new GrantBLL().IsGrant(BmFunction.兑奖);
+            BaseResult br = new GrantBLL().IsGrant(BmFunction.unkown);
             // A DataError level means the operator lacks permission and may get authorization
             // through FrmGrant. Any other failure shows its message and closes the dialog.
             if (!br.Success && br.Level == ErrorLevel.DataError)
             {
-                using (FrmGrant frm = new FrmGrant(BmFunction.兑奖))
+                using (FrmGrant frm = new FrmGrant(BmFunction.unkown))
                 {
                     if (frm.ShowDialog(this) != DialogResult.OK)
                     {
