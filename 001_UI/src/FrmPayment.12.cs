@@ -98,7 +98,7 @@ namespace UI
                 if (sk_czk != null && sk_czk.Count > 0)
                 {
                     #region 会员储值支付方式退款
-                    if (sk_czk.Sum(t => t.zl) != 0M)
+                    if (sk_czk.Sum(t => t.je) != 0M)
                     {
                         // The refund amount is forced negative whatever the sign of the
                         // stored-value rows' je, so Pay always receives a refund; e.g. je summing

@@ -234,10 +234,6 @@ namespace UI
                     }
                     break;
                 case "取货":
-                    if (!Grant(BmFunction.取货))
-                    {
-                        return;
-                    }
                     using (FrmMemberQh frm = new FrmMemberQh(_frmLs._member))
                     {
                         frm.ShowDialog(_frmLs);
@@ -275,10 +271,6 @@ namespace UI
                     }
                     break;
                 case "兑奖":
-                    if (!Grant(BmFunction.兑奖))
-                    {
-                        return;
-                    }
                     using (FrmDuiJiang frm = new FrmDuiJiang(_frmLs._line, _frmLs._lines))
                     {
                         frm.TransfEvent += line =>

@@ -225,10 +225,6 @@ namespace UI
                     }
                     break;
                 case "QH":
-                    if (!Grant(BmFunction.取货))
-                    {
-                        return;
-                    }
                     using (FrmMemberQh frm = new FrmMemberQh(_frmLs._member))
                     {
                         frm.ShowDialog(_frmLs);
@@ -267,10 +263,6 @@ namespace UI
                     }
                     break;
                 case "DJ":
-                    if (!Grant(BmFunction.兑奖))
-                    {
-                        return;
-                    }
                     using (FrmDuiJiang frm = new FrmDuiJiang(_frmLs._line, _frmLs._lines))
                     {
                         frm.TransfEvent += line =>
