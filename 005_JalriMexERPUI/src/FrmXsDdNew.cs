@@ -422,6 +422,7 @@ namespace JalriMex.ERP.UI
         {
             Td_XsHead head = new Td_XsHead();
             head.dh = txtDH.Value;
+            head.id = txtDH.Tag?.ToString() ?? "";
             head.rq = txtRQ.Value.ToString(txtRQ.Format);
             head.id_jbr = txtJBR.Tag?.ToString() ?? "";
             head.mc_jbr = txtJBR.Value ?? "";
@@ -453,6 +454,7 @@ namespace JalriMex.ERP.UI
             // MinDate.
             txtRQ.Value = Convert.ToDateTime(model.rq);
             txtDH.Value = model.dh;
+            txtDH.Tag = model.id == null ? "" : model.id.ToString();
             txtJBR.Tag = model.id_jbr;
             txtJBR.Value = model.mc_jbr;
             txtKH.Value = model.mc_kh;
