@@ -7,17 +7,25 @@ namespace JalriMex.ERP.UI
 
     public class NumericEx : System.Windows.Forms.NumericEx
     {
+        private bool setting;
+
         /// <summary>
-        /// 数值：取值时先提交输入框里键入的文字（Mono 的 NumericUpDown 取值时不提交，离开焦点也不提交）
+        /// 数值：取值时先提交输入框里键入的文字（Mono 的 NumericUpDown 取值时不提交，离开焦点也不提交）；
+        /// 代码赋值期间不提交（Mono 先触发 ValueChanged 再刷新文字，框里还是旧文字）
         /// </summary>
         public new decimal Value
         {
             get
             {
-                if (decimal.TryParse(txtText.Text, out decimal v) && v != base.Value) base.Value = v;
+                if (!setting && decimal.TryParse(txtText.Text, out decimal v) && v != base.Value) base.Value = v;
                 return base.Value;
             }
-            set => base.Value = value;
+            set
+            {
+                setting = true;
+                try { base.Value = value; }
+                finally { setting = false; }
+            }
         }
     }
 
