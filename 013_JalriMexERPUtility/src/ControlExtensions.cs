@@ -31,10 +31,11 @@ namespace JalriMex.ERP.Utility
     public static class FrmBaseExtension
     {
         /// <summary>
-        /// 在容器控件中显示子窗体
+        /// 在容器控件中显示子窗体（先隐藏移出的窗体：Mono 移出子窗体时不隐藏它，切回已显示过的窗体时旧窗体仍在上面）
         /// </summary>
         public static void ShowForm(this Form _this, Control ctl, Form frm, object args = null)
         {
+            foreach (Control c in ctl.Controls) c.Hide();
             ctl.Controls.Clear();
             _this.IsMdiContainer = true;
             frm.MdiParent = _this;
