@@ -5,12 +5,14 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Threading;
 using JalriMex.ERP.BLL;
 using JalriMex.ERP.IBLL;
 using JalriMex.ERP.Model;
 using JalriMex.ERP.UI;
 using JalriMex.ERP.Utility;
 using Xunit;
+using Forms = System.Windows.Forms;
 
 namespace Tests.Erp
 {
@@ -242,6 +244,79 @@ namespace Tests.Erp
             Ok(xs.Verify(new Hashtable { { "id", head.id } }));
             Assert.Equal("单据已审核,不能修改", xs.Modify(new Hashtable(ht) { { "id", head.id } }).Message[0]);
             Ok(xs.Invalid(new Hashtable { { "id", head.id } }));
+        }
+
+        /// <summary>窗体弹出的提示框一律点确定</summary>
+        static Forms.Timer Answer()
+        {
+            var timer = new Forms.Timer { Interval = 100 };
+            timer.Tick += (o, e) => Forms.Application.OpenForms.OfType<Forms.Messages>().Where(m => m.Visible).ToList().ForEach(m => m.DialogResult = Forms.DialogResult.OK);
+            timer.Start();
+            return timer;
+        }
+
+        static void Until(Func<bool> done)
+        {
+            var until = DateTime.Now.AddSeconds(60);
+            while (!done())
+            {
+                Assert.True(DateTime.Now < until, "timed out");
+                Forms.Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        [Fact]
+        public void Sales_order_form_approves_and_voids_the_order_it_shows()
+        {
+            var xs = Bll<ITd_XsBLL>();
+            var sp = Goods("6901234567893");
+            Ok(xs.Add(new Hashtable
+            {
+                { "id_jbr", Global.LoginInfo.id_user }, { "id_kh", ((IEnumerable<Tb_KH>)Bll<ITb_KHBLL>().GetList(null).Data).First().id }, { "pay_type", "现金" },
+                { "sh_id_shop", Global.LoginInfo.id_shop }, { "rq", DateTime.Now }, { "remark", "表单" + Tag },
+                { "shopspList", new SortableBindingList<Td_XsBody> { new Td_XsBody { barcode = sp.barcode, id_sp = sp.id, id_shopsp = sp.id, sl = 1m, dj = sp.dj_ls, je = sp.dj_ls } } },
+            }));
+            Td_XsHead Stored() => ((List<Td_XsHead>)xs.GetHead(Range("表单" + Tag)).Data).Single();
+            using (var frm = AutoFac.Resolve<FrmXsDdNew>())
+            using (Answer())
+            {
+                Td_XsHead Shown() => frm.M1_4.dgv.CurrentRow?.DataBoundItem as Td_XsHead;
+                frm.Opacity = 0;
+                frm.headDH.Value = Stored().dh;
+                frm.Show();
+                Until(() => Shown()?.dh == frm.headDH.Value);
+                frm.FrmSheetBase_VerifyHandle();
+                Until(() => Shown()?.flag_sh == 1);
+                frm.FrmSheetBase_InvalidHandle();
+                Until(() => Stored().flag_cancel == 1);
+            }
+        }
+
+        [Fact]
+        public void Item_edit_opens_with_the_stored_prices_and_saves_a_typed_one()
+        {
+            var sp = Bll<ITb_ShopspBLL>();
+            string code = "26" + Tag;
+            Ok(sp.AddShopsp(new Tb_Shopsp_Add_Temp_1 { barcode = code, bm = "P" + Tag, mc = "改价商品" + Tag, zjm = "GJSP", id_spfl = ((List<Tb_Spfl>)sp.Get_Spfl().Data).First().id, dw = "袋", dj_ls = 8.8m, dj_jh = 5.5m, flag_czfs = 0, flag_state = 1, flag_type = 1 },
+                new List<Tb_Shopsp_DBZ>(), null, null, new List<Tb_Sp_BarcodeList>()));
+            Bll<IDataSyncBLL>().Get(null, null, "tb_shopsp");
+            using (var frm = AutoFac.Resolve<FrmItemAdd>())
+            using (Answer())
+            {
+                T Box<T>(string name) where T : Forms.Control => (T)frm.Controls.Find(name, true)[0];
+                frm.itemId = Goods(code).id;
+                frm.operType = "修改";
+                frm.Opacity = 0;
+                frm.Show();
+                Until(() => Box<TextBoxEx>("txt_zjm").Value == "GJSP");
+                Assert.Equal((8.8m, 5.5m), (Box<NumericEx>("txt_dj_ls").Value, Box<NumericEx>("txt_dj_jh").Value));
+                Box<NumericEx>("txt_dj_hy").txtText.Text = "7.7";
+                Box<Forms.Button>("btnSave").PerformClick();
+                Until(() => frm.IsDisposed);
+            }
+            var saved = Goods(code);
+            Assert.Equal((8.8m, 5.5m, 7.7m), (saved.dj_ls, saved.dj_jh, saved.dj_hy));
         }
 
         [Fact]
