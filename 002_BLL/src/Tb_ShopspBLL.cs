@@ -163,6 +163,11 @@ namespace BLL
             return DAL.GetList1(param);
         }
 
+        public List<Tb_Shopsp> GetList1(string barcode)
+        {
+            return DAL.GetList1(new { barcode });
+        }
+
         public Tb_Shopsp GetItem(object param)
         {
             return DAL.GetItem(param);

@@ -149,6 +149,23 @@ namespace Tests.Bll
         }
 
         [Fact]
+        public void Weight_code_of_a_pre_pack_label_finds_the_goods_by_their_barcode()
+        {
+            // 设置 → 电子秤条码: 13-digit weight code, flag 20, 3 weight decimals; weighed goods with a 5-digit PLU barcode.
+            Sql("yposmain.db", @"insert into tb_shopsp(id, id_shop, id_sp, id_kcsp, id_spfl, barcode, bm, mc, dw, dj_ls, dj_hy, flag_czfs, flag_state, flag_delete)
+ values('S-3', 'S', 'S-SP3', 'S-SP3', 'F1', '00077', 'S1003', '散装苹果', 'kg', 12, 12, 1, 1, 0);
+ delete from ts_local where bm in ('dzc_bs', 'barcode_type', 'barcode_zl_digit');
+ insert into ts_local(bm, value) values('dzc_bs', '20'), ('barcode_type', '1'), ('barcode_zl_digit', '3');");
+            BaseBLL.ts_locals = null;
+            // The code FrmLs.printlable (打预包装) draws for 0.756 kg.
+            string code = new Tb_ShopspBLL().GetBarcode(new Tb_Shopsp_Query { barcode = "00077", flag_czfs = 1, sl = 0.756m, dj = 12, je = 9.07m });
+
+            var sp = (Tb_Shopsp_Query)new SearchGoodsBLL().Search(code).Data;
+            Assert.Equal(("S-3", 0.756m, 12m), (sp.id, sp.sl, sp.dj));
+            Assert.Equal("2099999007568电子秤商品不存在！", new SearchGoodsBLL().Search("2099999007568").Message.Single());
+        }
+
+        [Fact]
         public void Cash_payment_saves_the_bill_in_the_retail_tables_with_change()
         {
             var (head, body, sks) = Pay(Sell(), 50);
