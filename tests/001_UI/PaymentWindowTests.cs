@@ -123,6 +123,9 @@ namespace Tests.Pos
             {
                 Open(frm);
                 Pump(() => Get<Label>(frm, "memberYe").Text != "0.00");
+                // 会员有余额, 窗口先选了充值卡(退款也列出充值卡): 收银员点现金
+                var cash = frm.Controls.Find<Label>(true).First(l => (l.Tag as Tb_Pay)?.flag_type == 1);
+                typeof(FrmPayment).GetMethod("Label_MouseClick", Flags).Invoke(frm, new object[] { cash, null });
                 typeof(FrmPayment).GetMethod("btnConfirm_Click", Flags).Invoke(frm, new object[] { null, null });
                 Pump(() => frm.DialogResult == DialogResult.OK);
                 var head = Get<Td_Pos_1>(frm, "_head");
