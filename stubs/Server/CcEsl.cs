@@ -212,13 +212,13 @@ namespace StandInServer
             }
         }
 
-        static byte[] Str(string value)
+        internal static byte[] Str(string value)
         {
             var bytes = Encoding.UTF8.GetBytes(value);
             return new[] { (byte)(bytes.Length >> 8), (byte)bytes.Length }.Concat(bytes).ToArray();
         }
 
-        static void Packet(Stream stream, byte header, params byte[][] parts)
+        internal static void Packet(Stream stream, byte header, params byte[][] parts)
         {
             var body = parts.SelectMany(p => p).ToArray();
             var packet = new List<byte> { header };
@@ -233,7 +233,7 @@ namespace StandInServer
         }
 
         /// <summary>读到类型为 type 的应答包, 回传其余部分; 会话里存着的推送(PUBLISH)不确认, 留给机器</summary>
-        static byte[] Read(Stream stream, byte type)
+        internal static byte[] Read(Stream stream, byte type)
         {
             while (true)
             {

@@ -151,49 +151,19 @@ namespace StandInServer
             return -1;
         }
 
-        /// <summary>MQTT 3.1.1: connect (clean session), publish QoS 0, disconnect</summary>
+        /// <summary>MQTT 3.1.1: connect (clean session), publish QoS 0, disconnect (the packets of CcEsl)</summary>
         static void Publish(string host, int port, string topic, string message)
         {
             using (var client = new TcpClient(host, port))
             using (var stream = client.GetStream())
             {
                 stream.ReadTimeout = 5000;
-                var connect = new List<byte> { 0, 4, (byte)'M', (byte)'Q', (byte)'T', (byte)'T', 4, 0x02, 0, 30 };
-                connect.AddRange(Str("standin-" + Guid.NewGuid().ToString("N").Substring(0, 12)));
-                Packet(stream, 0x10, connect);
-                var ack = new byte[4];
-                for (int read = 0; read < 4;)
-                {
-                    int n = stream.Read(ack, read, 4 - read);
-                    if (n == 0) throw new IOException("broker closed the connection");
-                    read += n;
-                }
-                if (ack[0] != 0x20 || ack[3] != 0) throw new IOException("broker refused the connection (" + ack[3] + ")");
-                var publish = new List<byte>(Str(topic));
-                publish.AddRange(Encoding.UTF8.GetBytes(message));
-                Packet(stream, 0x30, publish);
-                Packet(stream, 0xE0, new List<byte>());
+                CcEsl.Packet(stream, 0x10, CcEsl.Str("MQTT"), new byte[] { 4, 0x02, 0, 30 }, CcEsl.Str("standin-" + Guid.NewGuid().ToString("N").Substring(0, 12)));
+                var ack = CcEsl.Read(stream, 0x20);
+                if (ack[1] != 0) throw new IOException("broker refused the connection (" + ack[1] + ")");
+                CcEsl.Packet(stream, 0x30, CcEsl.Str(topic), Encoding.UTF8.GetBytes(message));
+                CcEsl.Packet(stream, 0xE0);
             }
-        }
-
-        static byte[] Str(string s)
-        {
-            var bytes = Encoding.UTF8.GetBytes(s);
-            return new[] { (byte)(bytes.Length >> 8), (byte)bytes.Length }.Concat(bytes).ToArray();
-        }
-
-        static void Packet(Stream stream, byte type, List<byte> body)
-        {
-            var packet = new List<byte> { type };
-            int length = body.Count;
-            do
-            {
-                byte digit = (byte)(length % 128);
-                length /= 128;
-                packet.Add(length > 0 ? (byte)(digit | 0x80) : digit);
-            } while (length > 0);
-            packet.AddRange(body);
-            stream.Write(packet.ToArray(), 0, packet.Count);
         }
     }
 }
