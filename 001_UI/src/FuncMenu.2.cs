@@ -210,18 +210,7 @@ namespace UI
                     {
                         return;
                     }
-                    if (_frmLs._member == null)
-                    {
-                        using (Messages msg = new Messages("请选择会员", false))
-                            msg.ShowDialog();
-                        return;
-                    }
-                    {
-                        // 写入会员卡号，读卡时按卡号查询会员
-                        BaseResult result = new CardHelper().writeCard(_frmLs._member.baseinfo?.membercard ?? "");
-                        using (Messages msg = new Messages(result.Message.FirstOrDefault(), false))
-                            msg.ShowDialog();
-                    }
+                    WriteCard(_frmLs._member);
                     break;
                 case "寄货":
                     if (!Grant(BmFunction.寄货))
@@ -379,6 +368,20 @@ namespace UI
         /// <summary>
         /// 更多：弹出放不下的功能按钮
         /// </summary>
+        /// <summary>写卡：把收银选定会员的卡号写入卡（读卡时按卡号查询会员），两种收银界面共用</summary>
+        internal static void WriteCard(Member member)
+        {
+            if (member == null)
+            {
+                using (Messages msg = new Messages("请选择会员", false))
+                    msg.ShowDialog();
+                return;
+            }
+            BaseResult result = new CardHelper().writeCard(member.baseinfo?.membercard ?? "");
+            using (Messages msg = new Messages(result.Message.FirstOrDefault(), false))
+                msg.ShowDialog();
+        }
+
         private void ShowMore(Control label)
         {
             var menus = label.Tag as List<MenuEntity>;

@@ -201,18 +201,7 @@ namespace UI
                     {
                         return;
                     }
-                    if (_frmLs._member == null)
-                    {
-                        using (Messages msg = new Messages("请选择会员", false))
-                            msg.ShowDialog();
-                        return;
-                    }
-                    {
-                        // 写入会员卡号，读卡时按卡号查询会员
-                        BaseResult result = new CardHelper().writeCard(_frmLs._member.baseinfo?.membercard ?? "");
-                        using (Messages msg = new Messages(result.Message.FirstOrDefault(), false))
-                            msg.ShowDialog();
-                    }
+                    FuncMenu.WriteCard(_frmLs._member);
                     break;
                 case "JH":
                     if (!Grant(BmFunction.寄货))

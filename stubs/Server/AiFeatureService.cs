@@ -16,7 +16,6 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Text;
-using System.Text.RegularExpressions;
 using Dapper;
 
 namespace StandInServer
@@ -44,39 +43,6 @@ namespace StandInServer
             return Tenant.CheckShop(Tenant.Shop(db, req["id_shop"], req["id_masteruser"]));
         }
 
-        static int IndexOf(byte[] data, byte[] value, int from)
-        {
-            for (int i = from; i <= data.Length - value.Length; i++)
-            {
-                int j = 0;
-                while (j < value.Length && data[i + j] == value[j]) j++;
-                if (j == value.Length) return i;
-            }
-            return -1;
-        }
-
-        /// <summary>multipart/form-data: 字段加入 req.Form, 回传文件部分的内容</summary>
-        static byte[] ReadMultipart(Request req)
-        {
-            var boundary = Regex.Match(req.ContentType, "boundary=\"?([^\";]+)\"?");
-            if (!boundary.Success) return null;
-            byte[] body = req.RawBody, delimiter = Encoding.ASCII.GetBytes("--" + boundary.Groups[1].Value), blank = Encoding.ASCII.GetBytes("\r\n\r\n");
-            byte[] file = null;
-            int start = IndexOf(body, delimiter, 0);
-            while (start >= 0)
-            {
-                int head = start + delimiter.Length + 2, next = IndexOf(body, delimiter, head), split = IndexOf(body, blank, head);
-                if (next < 0 || split < 0 || split > next) break;
-                string headers = Encoding.UTF8.GetString(body, head, split - head);
-                var content = new byte[next - 2 - (split + 4)];
-                Array.Copy(body, split + 4, content, 0, content.Length);
-                if (Regex.IsMatch(headers, @"\bfilename=")) file = content;
-                else req.Form.Add(Regex.Match(headers, "\\bname=\"?([^\";\r\n]*)").Groups[1].Value, Encoding.UTF8.GetString(content));
-                start = next;
-            }
-            return file;
-        }
-
         /// <summary>本店的备份(where 可用 @id), path 为下载地址</summary>
         static List<AiBackupRow> Backups(Request req, Store db, string where, string id = null)
             => db.Query<AiBackupRow>("SELECT id, id_masteruser, id_shop, id_cyuser, mc, filename, version, records, rq_create, @url || '/Backup/' || id || '/' || filename AS path FROM ai_backup WHERE id_masteruser = @m AND id_shop = @s"
@@ -86,7 +52,7 @@ namespace StandInServer
         [Route("/FeatureService/Backup")]
         static Reply Backup(Request req, Store db)
         {
-            byte[] file = ReadMultipart(req);
+            byte[] file = req.Multipart(out _);
             var fail = Check(req, db);
             if (fail != null) return fail;
             if (file == null || file.Length == 0 || req["filename"] == "") return Reply.Fail("备份文件为空");

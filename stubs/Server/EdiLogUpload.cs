@@ -73,18 +73,18 @@ namespace StandInServer
             if (db.Scalar<long>("SELECT count(*) FROM tb_logupload WHERE id = @id AND id_shop = @id_shop AND id_masteruser = @m",
                 new { id, id_shop = req["id_shop"], m = req["id_masteruser"] }) == 0)
                 return Reply.Fail("日志请求不存在");
-            var file = FilePart(req);
-            if (file == null) return Reply.Fail("没有上传文件");
+            byte[] body = req.Multipart(out string filename);
+            if (body == null) return Reply.Fail("没有上传文件");
             string filepath = req.BaseUrl + "/Utility/LogFile/" + id + ".zip";
             db.Run(conn =>
             {
                 conn.Execute("DELETE FROM pos_log_file WHERE id = @id", new { id });
                 conn.Execute("INSERT INTO pos_log_file (id, filename, body, rq_upload) VALUES (@id, @name, @body, @rq)",
-                    new { id, name = file.Item1, body = file.Item2, rq = Tenant.Now });
+                    new { id, name = filename, body, rq = Tenant.Now });
                 return conn.Execute("UPDATE tb_logupload SET flag_state = 0, file_path = @filepath, rq_upload = @rq WHERE id = @id",
                     new { filepath, rq = Tenant.Now, id });
             });
-            return Reply.Result(new { filepath, filename = file.Item1 }, "上传成功");
+            return Reply.Result(new { filepath, filename }, "上传成功");
         }
 
         [Route("/LogDownloadService/UpdateLogDownload")]
@@ -112,43 +112,6 @@ namespace StandInServer
         {
             var body = db.Scalar<byte[]>("SELECT body FROM pos_log_file WHERE id = @id", new { id = Path.GetFileNameWithoutExtension(req.Path) });
             return body == null ? Reply.Text("no such log package", status: 404) : new Reply { ContentType = "application/zip", Body = body };
-        }
-
-        /// <summary>multipart/form-data 中第一个文件部分: (文件名, 内容)</summary>
-        static Tuple<string, byte[]> FilePart(Request req)
-        {
-            int b = req.ContentType.IndexOf("boundary=", StringComparison.OrdinalIgnoreCase);
-            if (b < 0) return null;
-            byte[] boundary = Encoding.ASCII.GetBytes("--" + req.ContentType.Substring(b + 9).Trim('"'));
-            byte[] raw = req.RawBody;
-            int start = IndexOf(raw, boundary, 0);
-            while (start >= 0)
-            {
-                int headEnd = IndexOf(raw, Encoding.ASCII.GetBytes("\r\n\r\n"), start);
-                int next = IndexOf(raw, boundary, start + boundary.Length);
-                if (headEnd < 0 || next < 0) return null;
-                string head = Encoding.UTF8.GetString(raw, start, headEnd - start);
-                int f = head.IndexOf("filename=\"", StringComparison.OrdinalIgnoreCase);
-                if (f >= 0)
-                {
-                    string name = head.Substring(f + 10, head.IndexOf('"', f + 10) - f - 10);
-                    int from = headEnd + 4, to = next - 2;  // the part ends with CRLF before the boundary
-                    return Tuple.Create(Path.GetFileName(name.Replace('\\', '/')), raw.Skip(from).Take(to - from).ToArray());
-                }
-                start = next;
-            }
-            return null;
-        }
-
-        static int IndexOf(byte[] data, byte[] pattern, int from)
-        {
-            for (int i = from; i <= data.Length - pattern.Length; i++)
-            {
-                int j = 0;
-                while (j < pattern.Length && data[i + j] == pattern[j]) j++;
-                if (j == pattern.Length) return i;
-            }
-            return -1;
         }
 
         /// <summary>MQTT 3.1.1: connect (clean session), publish QoS 0, disconnect (the packets of CcEsl)</summary>

@@ -12,7 +12,7 @@
 // A static method marked [Startup], taking (Store db, string baseUrl), runs once after the store is opened
 // (e.g. to create a file's own tables with CREATE TABLE IF NOT EXISTS).
 // A handler reads req.Path, req.Method, req.Query, req.Form (form fields of a POST, then query fields),
-// req.Body (raw text), req.Headers, req.BaseUrl ("http://127.0.0.1:18080", for replies that hold URLs),
+// req.Body (raw text), req.Multipart(out name) (a multipart form's fields into req.Form, its file part), req.Headers, req.BaseUrl ("http://127.0.0.1:18080", for replies that hold URLs),
 // and reaches the store with db.Query<T>/db.Query/db.First<T>/db.Scalar<T>/db.Execute (Dapper, SQL with
 // @parameters) or db.Run(conn => ...) for several statements in one transaction.
 // Tables: every *.sql file beside the exe is run at each start (Schema.sql first, then the others by name; write
@@ -29,6 +29,7 @@ using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Web;
 using Newtonsoft.Json;
@@ -74,6 +75,45 @@ namespace StandInServer
             foreach (string key in Form.AllKeys)
                 if (key != null) dic[key] = Form[key];
             return dic;
+        }
+
+        static int IndexOf(byte[] data, byte[] value, int from)
+        {
+            for (int i = from; i <= data.Length - value.Length; i++)
+            {
+                int j = 0;
+                while (j < value.Length && data[i + j] == value[j]) j++;
+                if (j == value.Length) return i;
+            }
+            return -1;
+        }
+
+        /// <summary>multipart/form-data: 字段加入 Form, 回传文件部分的内容与文件名</summary>
+        public byte[] Multipart(out string fileName)
+        {
+            fileName = null;
+            var boundary = Regex.Match(ContentType, "boundary=\"?([^\";]+)\"?");
+            if (!boundary.Success) return null;
+            byte[] body = RawBody, delimiter = Encoding.ASCII.GetBytes("--" + boundary.Groups[1].Value), blank = Encoding.ASCII.GetBytes("\r\n\r\n");
+            byte[] file = null;
+            int start = IndexOf(body, delimiter, 0);
+            while (start >= 0)
+            {
+                int head = start + delimiter.Length + 2, next = IndexOf(body, delimiter, head), split = IndexOf(body, blank, head);
+                if (next < 0 || split < 0 || split > next) break;
+                string headers = Encoding.UTF8.GetString(body, head, split - head);
+                var content = new byte[next - 2 - (split + 4)];
+                Array.Copy(body, split + 4, content, 0, content.Length);
+                var name = Regex.Match(headers, "\\bfilename=\"?([^\";\r\n]*)");
+                if (name.Success)
+                {
+                    file = content;
+                    fileName = System.IO.Path.GetFileName(name.Groups[1].Value.Replace('\\', '/'));
+                }
+                else Form.Add(Regex.Match(headers, "\\bname=\"?([^\";\r\n]*)").Groups[1].Value, Encoding.UTF8.GetString(content));
+                start = next;
+            }
+            return file;
         }
     }
 

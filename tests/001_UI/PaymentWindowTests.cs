@@ -17,7 +17,7 @@ namespace Tests.Pos
 {
     /// <summary>
     /// 结账窗口(FrmPayment)在替身服务器上: 打开时列出单据的商品与合计/应收, 现金结账打开钱箱(stubs/Printer 的 COM1.drawer),
-    /// 会员的现金单整单退款; 兑奖、取货、毛利报表的权限级别; 功能菜单的标签打印页.
+    /// 抖音团购券付一部分, 会员的现金单整单退款; 兑奖、取货、毛利报表的权限级别; 功能菜单的标签打印页.
     /// </summary>
     [Collection("BLL database")]
     public class PaymentWindowTests : IClassFixture<StandIn>
@@ -111,6 +111,24 @@ namespace Tests.Pos
                 Pump(() => File.Exists(drawer) && File.ReadAllLines(drawer).Length > before);
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
                 Assert.Equal(before + 1, File.ReadAllLines(drawer).Length);
+            }
+        }
+
+        /// <summary>抖音团购券(CallDouyinCoupon, 券框选定的券): 替身存的券核销后记作一笔抖音券收款, 余下付现金, 单据存两条收款</summary>
+        [Fact]
+        public void Douyin_voucher_pays_part_of_the_bill()
+        {
+            using (var frm = new FrmPayment(Cart(), null, null, ""))
+            {
+                Open(frm);
+                typeof(FrmPayment).GetMethod("CallDouyinCoupon", Flags).Invoke(frm, new object[] { new douyinCoupon { couponCode = "DY1000000001", object_id = "DY1000000001", market_price = 13 } });
+                Pump(() => Get<Label>(frm, "lbl_je_yhq").Visible);
+                typeof(FrmPayment).GetMethod("btnConfirm_Click", Flags).Invoke(frm, new object[] { null, null });
+                Pump(() => frm.DialogResult == DialogResult.OK);
+                var head = Get<Td_Pos_1>(frm, "_head");
+                var pays = new Tb_PayBLL().Get();
+                Assert.Equal(pays.Single(a => a.flag_type == (int)PayType.dycoupon).id + "|13.0," + pays.Single(a => a.flag_type == (int)PayType.cash).id + "|19.1",
+                    StandIn.BillScalar("select group_concat(id_pay || '|' || je) from (select id_pay, cast(je as real) je from td_ls_sk where id_bill = @p0 order by xh)", head.id));
             }
         }
 

@@ -138,33 +138,6 @@ namespace Tests.Bll
             Assert.Equal(points - 500, Points());
         }
 
-        /// <summary>FrmPayment 抖音团购券(CallDouyinCoupon): 替身存的券经 checkCouponUseInfo 与 wxpay/verifyCoupon 核销, 记作一笔抖音券收款, 余下付现金存单; 替身没有的券码被拒</summary>
-        [Fact]
-        public void Douyin_voucher_pays_part_of_a_bill_and_an_unknown_code_is_refused()
-        {
-            List<KeyValuePair<string, dynamic>> Order(string dh, string code) => new List<KeyValuePair<string, dynamic>> { new KeyValuePair<string, dynamic>("vipcardid", "NOMEMBER"),
-                new KeyValuePair<string, dynamic>("douyinOrderInfo", new[] { new { orderId = dh, couponCode = code } }) };
-            var head = Head(19.5m);
-            Assert.Equal("券码不存在:DY9999999999", (string)new PosAPI_Http().POST("checkCouponUseInfo", Order(head.dh, "DY9999999999"))["message"]);
-            Assert.Equal(200, (int)new PosAPI_Http().POST("checkCouponUseInfo", Order(head.dh, "DY1000000001"))["code"]);
-            Assert.True(new PosAPI_Http().POST("wxpay/verifyCoupon", Order(head.dh, "DY1000000001"), 60000).Success);
-            var body = new List<Td_Pos_2> { new Td_Pos_2 { id = Guid.NewGuid().ToString(), id_bill = head.id, xh = 1, id_sp = "93e0587d-561e-5831-9336-36b7828f4ce4", id_shopsp = "a0e45b84-f0c5-5393-9b6e-f93c9b976c0d",
-                sl = 3, dj = 6.5m, dj_ls = 6.5m, zk = 1, je = 19.5m, je_zk = 19.5m, je_ys = 19.5m, rq_create = head.rq } };
-            var sks = new List<Td_Pos_Sk>();
-            var pays = new Tb_PayBLL().Get();
-            string dh_pay = "";
-            decimal yishou = 0;
-            new Td_Pos_SkBLL().Update(sks, head, pays.Single(a => a.flag_type == (int)PayType.dycoupon), 13, ref dh_pay, ref yishou, 13, null, "DY1000000001", "DY1000000001", null);
-            dh_pay = "";
-            new Td_Pos_SkBLL().Update(sks, head, pays.Single(a => a.flag_type == (int)PayType.cash), 6.5m, ref dh_pay, ref yishou, 0, null, "", "", null);
-
-            Assert.True(new SaveBillBLL().Save(head, body, sks).Success);
-            Assert.True(new SaveBillBLL().Transfer(head.id, head, body, sks).Success);
-
-            Assert.Equal(sks[0].id_pay + "|13.0," + sks[1].id_pay + "|6.5", StandIn.BillScalar("select group_concat(id_pay || '|' || je) from (select id_pay, cast(je as real) je from td_ls_sk where id_bill = @p0 order by xh)", head.id));
-            Assert.Equal("券已核销:DY1000000001", new PosAPI_Http().POST("wxpay/verifyCoupon", Order(head.dh, "DY1000000001"), 60000).Message.Single());
-        }
-
         /// <summary>FrmPaymentProcess: 扫码支付(微信)送到支付网关替身, 未付时是"用户支付中"; 测试自己标为已付后查询成功</summary>
         [Fact]
         public void Scan_pay_stays_unpaid_until_the_gateway_reports_it_paid()
