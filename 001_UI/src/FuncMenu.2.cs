@@ -340,7 +340,7 @@ namespace UI
             {
                 return;
             }
-            if (!Grant(BmFunction.取消整单))
+            if (!Grant(BmFunction.整单取消))
             {
                 return;
             }

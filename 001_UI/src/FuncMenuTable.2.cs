@@ -335,7 +335,7 @@ namespace UI
             {
                 return;
             }
-            if (!Grant(BmFunction.取消整单))
+            if (!Grant(BmFunction.整单取消))
             {
                 return;
             }

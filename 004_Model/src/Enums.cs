@@ -132,7 +132,7 @@ namespace Model
 			修改价格 = 改价,
 			修改单品价格 = 改价,
 			单品折扣 = 单品打折,
-			订单打折 = 整单打折,
+			订单打折 = 775,
 			FRM_ZDDZ = 整单打折,
 			Zddz = 整单打折,
 			FRM_ZDYH = 整单优惠,
@@ -150,7 +150,7 @@ namespace Model
 			单品赠送 = 赠送,
 			退货功能 = 退货,
 			单品退货 = 退货,
-			取消整单 = 整单取消,
+			取消整单 = 776,
 			系统设置 = POS配置,
 			修改密码 = 修改用户密码,
 			Nextshift = 交班,
@@ -1241,7 +1241,7 @@ namespace Model
 		/// </summary>
 		public enum PayKind
 		{
-			CardCash = 20,
+			CardCash = 19,
 			HYQ = 21,
 		}
 		/// <summary>

@@ -17,7 +17,7 @@ namespace Tests.Pos
 {
     /// <summary>
     /// 结账窗口(FrmPayment)在替身服务器上: 打开时列出单据的商品与合计/应收, 现金结账打开钱箱(stubs/Printer 的 COM1.drawer),
-    /// 抖音团购券付一部分, 会员的现金单整单退款; 兑奖、取货、毛利报表的权限级别; 功能菜单的标签打印页.
+    /// 抖音团购券付一部分, 会员券与现金付款, 会员的现金单整单退款; 兑奖、取货、毛利报表、整单打折、整单取消的权限级别; 功能菜单的标签打印页.
     /// </summary>
     [Collection("BLL database")]
     public class PaymentWindowTests : IClassFixture<StandIn>
@@ -132,6 +132,36 @@ namespace Tests.Pos
             }
         }
 
+        /// <summary>后台参数 coupon_dxyhje_nomansong = 1 (积分抵现与会员券不算用券金额): 会员的 9 折券付一部分, 余下付现金, 单据存两条收款, 券在服务器上用掉</summary>
+        [Fact]
+        public void Member_coupon_and_cash_pay_a_bill_with_points_and_coupons_left_out_of_the_paid_amount()
+        {
+            StandIn.Execute("insert into ts_parm (id, parmcode, parmvalue) values ('T-DXYHJE', 'coupon_dxyhje_nomansong', '1')");
+            try
+            {
+                var member = (Member)new MemberBLL().GetMemberByPhone("13800000001", "").Data;
+                using (var frm = new FrmPayment(Cart(), member, null, ""))
+                {
+                    Open(frm);
+                    Pump(() => Get<List<CouponModel>>(frm, "_coupons")?.Count > 0);
+                    typeof(FrmPayment).GetMethod("CallCoupon", Flags).Invoke(frm, new object[] { Get<List<CouponModel>>(frm, "_coupons").Single(a => a.couponId == "YHQ2401010002"), false });
+                    Pump(() => Get<Td_Pos_1>(frm, "_head").je_dxq > 0);
+                    var cash = frm.Controls.Find<Label>(true).First(l => (l.Tag as Tb_Pay)?.flag_type == 1);
+                    typeof(FrmPayment).GetMethod("Label_MouseClick", Flags).Invoke(frm, new object[] { cash, null });
+                    typeof(FrmPayment).GetMethod("btnConfirm_Click", Flags).Invoke(frm, new object[] { null, null });
+                    Pump(() => frm.DialogResult == DialogResult.OK);
+                    var pays = new Tb_PayBLL().Get();
+                    Assert.Equal(pays.Single(a => a.flag_type == 6).id + "|3.0," + pays.Single(a => a.flag_type == 1).id + "|27.0",
+                        StandIn.BillScalar("select group_concat(id_pay || '|' || je) from (select id_pay, cast(je as real) je from td_ls_sk where id_bill = @p0 order by xh)", Get<Td_Pos_1>(frm, "_head").id));
+                    Assert.Equal("used", server.ServerScalar("select state from tb_coupon_user where id = 'YHQ2401010002'"));
+                }
+            }
+            finally
+            {
+                StandIn.Execute("delete from ts_parm where id = 'T-DXYHJE'");
+            }
+        }
+
         /// <summary>会员 13800000001 的现金单整单退款: 没有储值卡或次卡要退时 hy_refund 不算失败, 退货单存入本地库</summary>
         [Fact]
         public void Member_cash_bill_is_refunded_whole()
@@ -151,16 +181,16 @@ namespace Tests.Pos
             }
         }
 
-        /// <summary>收银员 1001 没有兑奖、取货、毛利查询的权限: GrantBLL 的级别是三个窗体读的 DataError/Hidden/Hint, 要授权; 店长 1002 能授权</summary>
+        /// <summary>收银员 1001 没有兑奖、取货、毛利查询、整单打折、整单取消的权限: GrantBLL 的级别是窗体读的 DataError/Hidden/Hint/Warning, 要授权; 店长 1002 能授权</summary>
         [Fact]
-        public void Cashier_is_asked_to_authorise_prize_pickup_and_margin_and_the_manager_may()
+        public void Cashier_is_asked_to_authorise_prize_pickup_margin_and_whole_bill_discount_and_cancel_and_the_manager_may()
         {
             // 数据交换下载的权限表, 登录时取收银员的权限(FrmLogin)
             foreach (var table in new[] { "tb_pos_function", "tb_user_role", "tb_role_pos_function" })
                 server.Download(table);
             Assert.True(new GrantBLL().GetPosUserFunction().Success);
             string manager = server.ServerScalar("select id from tb_user where username = '1002'");
-            foreach (var (function, level) in new[] { (BmFunction.兑奖, ErrorLevel.DataError), (BmFunction.会员寄存取货_67, ErrorLevel.Hidden), (BmFunction.MlCx, ErrorLevel.Hint) })
+            foreach (var (function, level) in new[] { (BmFunction.兑奖, ErrorLevel.DataError), (BmFunction.会员寄存取货_67, ErrorLevel.Hidden), (BmFunction.MlCx, ErrorLevel.Hint), (BmFunction.FRM_ZDDZ, ErrorLevel.Warning), (BmFunction.整单取消, ErrorLevel.Warning) })
             {
                 var br = new GrantBLL().IsGrant(function);
                 Assert.False(br.Success, function.ToString());
