@@ -62,7 +62,7 @@ namespace StandInServer
 
         static object CouponModel(dynamic c, decimal je_use) => new
         {
-            couponId = (string)c.id, id_coupon = (string)c.id_coupon, rq_b = Pos.Str(c.rq_b), rq_e = Pos.Str(c.rq_e), je_use, je_canUse = je_use,
+            couponId = (string)c.id, id_coupon = (string)c.id_coupon, rq_b = Pos.Str(c.rq_b), rq_e = Pos.Str(c.rq_e), je_use, je_canUse = Pos.Dec(c.use_je),
             name = Pos.Str(c.name), je = Pos.Dec(c.je), zk = Pos.Dec(c.zk), flag_type = (int)(long)c.flag_type, limitSp = Pos.Str(c.use_sp) != "",
             // 收银端按券号(id / card_no)与券定义(couponMangerId)占用、查询券
             id = (string)c.id, card_no = (string)c.id, couponMangerId = Guid.TryParse((string)c.id_coupon, out Guid g) ? g : Guid.Empty, status = RealStatus(c),
@@ -238,7 +238,7 @@ namespace StandInServer
             var fail = Pos.CheckMemberApp(req, db, out PosTenant t, "shop");
             if (fail != null) return Reply.Json(new { Data = new object[0], DataCount = 0, PageIndex = 1, PageSize = 0, PageCount = 0 });
             string state = req["state"] == "" ? "unused" : req["state"];
-            var rows = db.Query(@"SELECT u.*, c.name, c.flag_type, c.je, c.zk, c.use_sp FROM tb_coupon_user u JOIN tb_coupon c ON c.id = u.id_coupon
+            var rows = db.Query(@"SELECT u.*, c.name, c.flag_type, c.je, c.zk, c.use_je, c.use_sp FROM tb_coupon_user u JOIN tb_coupon c ON c.id = u.id_coupon
                 WHERE u.id_masteruser = @m AND u.id_hy = @member AND u.state = @state AND (u.rq_e IS NULL OR u.rq_e = '' OR u.rq_e >= @now) ORDER BY u.rq_e",
                 new { m = t.id_masteruser, member = req["member"], state, now = Pos.Now });
             int index = Math.Max(Pos.Int(req["pageIndex"], 1), 1), size = Pos.Int(req["pageSize"], 10);
