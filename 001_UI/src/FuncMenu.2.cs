@@ -365,9 +365,6 @@ namespace UI
             }
         }
 
-        /// <summary>
-        /// 更多：弹出放不下的功能按钮
-        /// </summary>
         /// <summary>写卡：把收银选定会员的卡号写入卡（读卡时按卡号查询会员），两种收银界面共用</summary>
         internal static void WriteCard(Member member)
         {
@@ -382,6 +379,9 @@ namespace UI
                 msg.ShowDialog();
         }
 
+        /// <summary>
+        /// 更多：弹出放不下的功能按钮
+        /// </summary>
         private void ShowMore(Control label)
         {
             var menus = label.Tag as List<MenuEntity>;

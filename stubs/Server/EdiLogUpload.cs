@@ -92,15 +92,8 @@ namespace StandInServer
         {
             var fail = Pos.CheckTicket(req, db, out var shop);
             if (fail != null) return fail;
-            JArray list;
-            try
-            {
-                list = JArray.Parse(req["jsonparam"] == "" ? "[]" : req["jsonparam"]);
-            }
-            catch (JsonException)
-            {
-                return Reply.Fail("jsonparam 格式错误");
-            }
+            JArray list = Pos.Array(req["jsonparam"]);
+            if (list == null) return Reply.Fail("jsonparam 格式错误");
             int n = db.Run(conn => list.OfType<JObject>().Sum(o => conn.Execute(@"UPDATE tb_logupload SET file_path = @file_path,
                 rq_upload = @rq_upload, computer = ifnull(@computer, computer), os = ifnull(@os, os), flag_state = 0 WHERE id = @id AND id_shop = @id_shop",
                 new { file_path = (string)o["file_path"], rq_upload = (string)o["rq_upload"], computer = (string)o["computer"], os = (string)o["os"], id = (string)o["id"], id_shop = shop.id })));

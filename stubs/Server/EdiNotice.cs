@@ -6,7 +6,6 @@
 using System;
 using System.Linq;
 using Dapper;
-using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
 namespace StandInServer
@@ -18,15 +17,8 @@ namespace StandInServer
         {
             var fail = Pos.CheckMemberApp(req, db, out var tenant);
             if (fail != null) return fail;
-            JArray notices;
-            try
-            {
-                notices = JArray.Parse(req["json_param"]);
-            }
-            catch (JsonException)
-            {
-                return Reply.Fail("通知内容格式错误");
-            }
+            JArray notices = Pos.Array(req["json_param"]);
+            if (notices == null) return Reply.Fail("通知内容格式错误");
             int count = db.Run(conn => notices.OfType<JObject>().Sum(n =>
             {
                 var row = new { id_bill = (string)n["id_bill"], msg_type = (string)n["msg_type"] };
