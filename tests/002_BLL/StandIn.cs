@@ -227,7 +227,7 @@ namespace Tests.Bll
         {
             Directory.CreateDirectory(saved);
             foreach (var db in Files.Where(a => File.Exists(Path.Combine(Data, a))))
-                File.WriteAllBytes(Path.Combine(saved, db), File.ReadAllBytes(Path.Combine(Data, db)));
+                Copy(Path.Combine(Data, db), Path.Combine(saved, db));
         }
 
         public void Dispose()
@@ -236,12 +236,23 @@ namespace Tests.Bll
             foreach (var db in Files)
             {
                 string file = Path.Combine(saved, db);
-                // read and write, not File.Copy: Mono's native copy of a database file was seen to hang under load
-                if (File.Exists(file)) File.WriteAllBytes(Path.Combine(Data, db), File.ReadAllBytes(file));
+                if (File.Exists(file)) Copy(file, Path.Combine(Data, db));
                 else File.Delete(Path.Combine(Data, db));
             }
             Directory.Delete(saved, true);
             StandIn.Reset();
+        }
+
+        /// <summary>SQLite 的在线备份: 读写都在库锁之下, 上一个测试类留下的后台写入同时进行时也得到完整的一份</summary>
+        static void Copy(string from, string to)
+        {
+            using (var source = new SQLiteConnection("Data Source=" + from))
+            using (var target = new SQLiteConnection("Data Source=" + to))
+            {
+                source.Open();
+                target.Open();
+                source.BackupDatabase(target, "main", "main", -1, null, 0);
+            }
         }
     }
 }

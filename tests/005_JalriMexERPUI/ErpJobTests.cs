@@ -309,7 +309,9 @@ namespace Tests.Erp
                 frm.operType = "修改";
                 frm.Opacity = 0;
                 frm.Show();
-                Until(() => Box<TextBoxEx>("txt_zjm").Value == "GJSP");
+                // the code (bm) is the last field the edit load fills, after the opening-stock lookup
+                Until(() => Box<TextBoxEx>("txtBM").Value == "P" + Tag);
+                Assert.Equal("GJSP", Box<TextBoxEx>("txt_zjm").Value);
                 Assert.Equal((8.8m, 5.5m), (Box<NumericEx>("txt_dj_ls").Value, Box<NumericEx>("txt_dj_jh").Value));
                 Box<NumericEx>("txt_dj_hy").txtText.Text = "7.7";
                 Box<Forms.Button>("btnSave").PerformClick();
