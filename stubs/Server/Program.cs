@@ -12,7 +12,8 @@
 // A static method marked [Startup], taking (Store db, string baseUrl), runs once after the store is opened
 // (e.g. to create a file's own tables with CREATE TABLE IF NOT EXISTS).
 // A handler reads req.Path, req.Method, req.Query, req.Form (form fields of a POST, then query fields),
-// req.Body (raw text), req.Multipart(out name) (a multipart form's fields into req.Form, its file part), req.Headers, req.BaseUrl ("http://127.0.0.1:18080", for replies that hold URLs),
+// req.Body (raw text), req.Multipart(out name) (a multipart form's fields into req.Form, its file part),
+// req.Headers, req.BaseUrl ("http://127.0.0.1:18080", for replies that hold URLs),
 // and reaches the store with db.Query<T>/db.Query/db.First<T>/db.Scalar<T>/db.Execute (Dapper, SQL with
 // @parameters) or db.Run(conn => ...) for several statements in one transaction.
 // Tables: every *.sql file beside the exe is run at each start (Schema.sql first, then the others by name; write

@@ -57,6 +57,18 @@ namespace Tests.Pos
 
         static T Get<T>(FrmPayment frm, string field) => (T)typeof(FrmPayment).GetField(field, Flags).GetValue(frm);
 
+        /// <summary>收银员在支付方式里点现金</summary>
+        static void ChooseCash(FrmPayment frm) => typeof(FrmPayment).GetMethod("Label_MouseClick", Flags)
+            .Invoke(frm, new object[] { frm.Controls.Find<Label>(true).First(l => (l.Tag as Tb_Pay)?.flag_type == (int)PayType.cash), null });
+
+        /// <summary>本地库里这张单的收款, 按序: "支付方式 id|金额" 以逗号相连; expected 由支付方式类型与金额写成同样的形式</summary>
+        static void AssertPays(string id_bill, params (PayType type, string je)[] expected)
+        {
+            var pays = new Tb_PayBLL().Get();
+            Assert.Equal(string.Join(",", expected.Select(a => pays.Single(p => p.flag_type == (int)a.type).id + "|" + a.je)),
+                StandIn.BillScalar("select group_concat(id_pay || '|' || je) from (select id_pay, cast(je as real) je from td_ls_sk where id_bill = @p0 order by xh)", id_bill));
+        }
+
         /// <summary>窗口显示(Load, Shown 及其绑定)之后</summary>
         static void Open(FrmPayment frm)
         {
@@ -125,10 +137,7 @@ namespace Tests.Pos
                 Pump(() => Get<Label>(frm, "lbl_je_yhq").Visible);
                 typeof(FrmPayment).GetMethod("btnConfirm_Click", Flags).Invoke(frm, new object[] { null, null });
                 Pump(() => frm.DialogResult == DialogResult.OK);
-                var head = Get<Td_Pos_1>(frm, "_head");
-                var pays = new Tb_PayBLL().Get();
-                Assert.Equal(pays.Single(a => a.flag_type == (int)PayType.dycoupon).id + "|13.0," + pays.Single(a => a.flag_type == (int)PayType.cash).id + "|19.1",
-                    StandIn.BillScalar("select group_concat(id_pay || '|' || je) from (select id_pay, cast(je as real) je from td_ls_sk where id_bill = @p0 order by xh)", head.id));
+                AssertPays(Get<Td_Pos_1>(frm, "_head").id, (PayType.dycoupon, "13.0"), (PayType.cash, "19.1"));
             }
         }
 
@@ -146,13 +155,10 @@ namespace Tests.Pos
                     Pump(() => Get<List<CouponModel>>(frm, "_coupons")?.Count > 0);
                     typeof(FrmPayment).GetMethod("CallCoupon", Flags).Invoke(frm, new object[] { Get<List<CouponModel>>(frm, "_coupons").Single(a => a.couponId == "YHQ2401010002"), false });
                     Pump(() => Get<Td_Pos_1>(frm, "_head").je_dxq > 0);
-                    var cash = frm.Controls.Find<Label>(true).First(l => (l.Tag as Tb_Pay)?.flag_type == 1);
-                    typeof(FrmPayment).GetMethod("Label_MouseClick", Flags).Invoke(frm, new object[] { cash, null });
+                    ChooseCash(frm);
                     typeof(FrmPayment).GetMethod("btnConfirm_Click", Flags).Invoke(frm, new object[] { null, null });
                     Pump(() => frm.DialogResult == DialogResult.OK);
-                    var pays = new Tb_PayBLL().Get();
-                    Assert.Equal(pays.Single(a => a.flag_type == 6).id + "|3.0," + pays.Single(a => a.flag_type == 1).id + "|27.0",
-                        StandIn.BillScalar("select group_concat(id_pay || '|' || je) from (select id_pay, cast(je as real) je from td_ls_sk where id_bill = @p0 order by xh)", Get<Td_Pos_1>(frm, "_head").id));
+                    AssertPays(Get<Td_Pos_1>(frm, "_head").id, (PayType.coupon, "3.0"), (PayType.cash, "27.0"));
                     Assert.Equal("used", server.ServerScalar("select state from tb_coupon_user where id = 'YHQ2401010002'"));
                 }
             }
@@ -172,8 +178,7 @@ namespace Tests.Pos
                 Open(frm);
                 Pump(() => Get<Label>(frm, "memberYe").Text != "0.00");
                 // 会员有余额, 窗口先选了充值卡(退款也列出充值卡): 收银员点现金
-                var cash = frm.Controls.Find<Label>(true).First(l => (l.Tag as Tb_Pay)?.flag_type == 1);
-                typeof(FrmPayment).GetMethod("Label_MouseClick", Flags).Invoke(frm, new object[] { cash, null });
+                ChooseCash(frm);
                 typeof(FrmPayment).GetMethod("btnConfirm_Click", Flags).Invoke(frm, new object[] { null, null });
                 Pump(() => frm.DialogResult == DialogResult.OK);
                 var head = Get<Td_Pos_1>(frm, "_head");
