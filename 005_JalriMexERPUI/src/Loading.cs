@@ -36,7 +36,8 @@ namespace JalriMex.ERP.UI
             {
                 if (!IsDisposed)
                 {
-                    Close();
+                    // Ends the modal box even before it is the active form (Mono drops a Close() then)
+                    DialogResult = DialogResult.Cancel;
                 }
             };
         }
