@@ -1,8 +1,8 @@
 // 后台服务器替身: 优惠券 (/Coupon/*, /coupon/UserCouponList; 会员系统签名, 门店字段 shop) 与抖音团购券
 // (/DouYinClientService/*; 门店票据签名). A member's coupons are rows of tb_coupon_user (state unused -> locked by
 // a bill -> used, or back); what a coupon takes off a bill is worked out from its definition (tb_coupon: 满减 je /
-// 折扣 zk, 最低消费 use_je, 适用商品 use_sp) and the bill's amounts. Douyin vouchers are rows of tb_douyin_coupon, each
-// redemption a row of tb_douyin_verify; the payment screen checks and redeems a bill's vouchers by JSON
+// 折扣 zk (几折: 9 为九折), 最低消费 use_je, 适用商品 use_sp) and the bill's amounts. Douyin vouchers are rows of
+// tb_douyin_coupon, each redemption a row of tb_douyin_verify; the payment screen checks and redeems a bill's vouchers by JSON
 // (/checkCouponUseInfo, /wxpay/verifyCoupon).
 using System;
 using System.Collections.Generic;
@@ -56,7 +56,7 @@ namespace StandInServer
                 reason = "未达到券的使用条件(满" + Pos.Dec(c.use_je) + "元)";
                 return 0;
             }
-            decimal off = (long)c.flag_type == 2 ? Math.Round(basis * (1 - Pos.Dec(c.zk)), 2, MidpointRounding.AwayFromZero) : Math.Min(Pos.Dec(c.je), basis);
+            decimal off = (long)c.flag_type == 2 ? Math.Round(basis * (10 - Pos.Dec(c.zk)) / 10, 2, MidpointRounding.AwayFromZero) : Math.Min(Pos.Dec(c.je), basis);
             return Math.Min(off, je_pay);
         }
 

@@ -89,7 +89,7 @@ CREATE TABLE IF NOT EXISTS tb_hy_feature (
     id TEXT PRIMARY KEY, id_masteruser TEXT, id_hy TEXT, feature TEXT, pic_path TEXT, flag_delete INTEGER DEFAULT 0,
     rq_create TEXT, id_create TEXT, rq_edit TEXT, id_edit TEXT, nlast TEXT);
 
--- 优惠券(定义: flag_type 1 满减券 je, 2 折扣券 zk; use_je 最低消费; give_je > 0: 消费满额赠送此券), 会员的券
+-- 优惠券(定义: flag_type 1 满减券 je, 2 折扣券 zk (几折: 9 为九折); use_je 最低消费; give_je > 0: 消费满额赠送此券), 会员的券
 CREATE TABLE IF NOT EXISTS tb_coupon (
     id TEXT PRIMARY KEY, id_masteruser TEXT, name TEXT, flag_type INTEGER DEFAULT 1, je REAL DEFAULT 0, zk REAL DEFAULT 1,
     use_je REAL DEFAULT 0, rq_b TEXT, rq_e TEXT, use_shop TEXT, use_sp TEXT, description TEXT, give_je REAL DEFAULT 0,
