@@ -12,7 +12,7 @@ namespace UI
 {
     /// <summary>
     /// 收款汇总：结账完成后显示本单应收、实收、找零和收款明细，并打印结账单。
-    /// 参数 head(Td_Pos_1)、lines(List&lt;Line&gt;)、sks(List&lt;Td_Pos_Sk&gt;)、member(Member)、user(Tb_User)、
+    /// 参数 head(Td_Pos_1)、lines(List&lt;Line&gt;)、sks(List&lt;Td_Pos_Sk&gt;)、member(Member)、user(Tb_User, 营业员)、
     /// IsOutMessage(打印失败时是否提示)。小票打印成功后触发 TransfShowPrintEvent
     /// </summary>
     public partial class FrmSkSummary : FormBase
@@ -48,7 +48,7 @@ namespace UI
         {
             string symbol = ParamController._money_symbol;
             lblDh.Text = LangUtil.GetLanguageText("单号") + ": " + _head?.dh;
-            lblUser.Text = LangUtil.GetLanguageText("收银员") + ": " + _user?.name;
+            lblUser.Text = LangUtil.GetLanguageText("营业员") + ": " + _user?.name;
             if (_member?.baseinfo != null)
             {
                 lblMember.Text = LangUtil.GetLanguageText("会员") + ": " + _member.baseinfo.name + " " + _member.baseinfo.membercard;
