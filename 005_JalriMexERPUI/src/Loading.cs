@@ -36,7 +36,7 @@ namespace JalriMex.ERP.UI
             {
                 if (!IsDisposed)
                 {
-                    // Ends the modal box even before it is the active form (Mono drops a Close() then)
+                    // 以 DialogResult 结束模态框: 框还不是活动窗体时, Mono 会丢掉 Close()
                     DialogResult = DialogResult.Cancel;
                 }
             };

@@ -2,8 +2,8 @@
 // (/DouYinClientService/*; 门店票据签名). A member's coupons are rows of tb_coupon_user (state unused -> locked by
 // a bill -> used, or back); what a coupon takes off a bill is worked out from its definition (tb_coupon: 满减 je /
 // 折扣 zk (几折: 9 为九折), 最低消费 use_je, 适用商品 use_sp) and the bill's amounts. Douyin vouchers are rows of
-// tb_douyin_coupon, each redemption a row of tb_douyin_verify; the payment screen checks and redeems a bill's vouchers by JSON
-// (/checkCouponUseInfo, /wxpay/verifyCoupon).
+// tb_douyin_coupon, each redemption a row of tb_douyin_verify; the payment screen checks and redeems a bill's vouchers
+// by JSON (/checkCouponUseInfo, /wxpay/verifyCoupon).
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -309,7 +309,7 @@ namespace Tests.Erp
                 frm.operType = "修改";
                 frm.Opacity = 0;
                 frm.Show();
-                // the code (bm) is the last field the edit load fills, after the opening-stock lookup
+                // 修改的加载最后填编码(bm), 在期初库存查询之后
                 Until(() => Box<TextBoxEx>("txtBM").Value == "P" + Tag);
                 Assert.Equal("GJSP", Box<TextBoxEx>("txt_zjm").Value);
                 Assert.Equal((8.8m, 5.5m), (Box<NumericEx>("txt_dj_ls").Value, Box<NumericEx>("txt_dj_jh").Value));
