@@ -685,7 +685,7 @@ namespace UI
                         }
                         return;
                     }
-                    else if (t.dj > _sz_max)
+                    else if (t.dj_jh > _sz_max)
                     {
                         using (Utility.Messages msf = new Utility.Messages(t.mc + "单价输入有误", true))
                         {
@@ -693,7 +693,7 @@ namespace UI
                         }
                         return;
                     }
-                    else if (t.dj < 0)
+                    else if (t.dj_jh < 0)
                     {
                         using (Utility.Messages msf = new Utility.Messages(t.mc + "数量不能小于0", true))
                         {
@@ -961,7 +961,7 @@ namespace UI
                          List<Tb_Shopsp_Query> lines = new List<Tb_Shopsp_Query>();
                          foreach (var item in list)
                          {
-                             var model = sqlData.Where(a => a.barcode == item.barcode).FirstOrDefault();
+                             var model = Clone(sqlData.Where(a => a.barcode == item.barcode).Take(1).ToList()).FirstOrDefault();
                              if (model != null)
                              {
                                  // The imported quantity and purchase price replace the values
@@ -1057,9 +1057,10 @@ namespace UI
                     List<Tb_Shopsp_Query> lines = new List<Tb_Shopsp_Query>();
                     foreach (var item in this._body)
                     {
-                        var model = tb_Shopsp.Where(a => a.id == item.id_shopsp).FirstOrDefault();
+                        var model = Clone(tb_Shopsp.Where(a => a.id == item.id_shopsp).Take(1).ToList()).FirstOrDefault();
                         // A body row whose product is not in the search result leaves model null
-                        // here.
+                        // here and is skipped.
+                        if (model == null) continue;
                         model.sl = item.sl;
                         model.dj = item.dj;
                         model.je = item.je;
@@ -1220,7 +1221,7 @@ namespace UI
                     var testRow = this.ucDataGridView1.flpLines.Rows.Count;
                     // xh is 1-based and grid rows are 0-based, so row xh - 1 is selected. For
                     // example, xh 3 maps to row 2.
-                    if (testRow >= _line.xh - 1)//序号比行数小1(Rows下标从0开始)
+                    if (testRow > _line.xh - 1)//序号比行数小1(Rows下标从0开始)
                     {
                         // _line is the last item ViewLine handled. When that item was merged into
                         // an existing line, its xh is the merged line's number.
@@ -1235,7 +1236,7 @@ namespace UI
                 else
                 {
                     var testRow = this.ucDataGridView1.flpLines.Rows.Count;
-                    if (testRow >= _line.xh - 1)//序号比行数小1(Rows下标从0开始)
+                    if (testRow > _line.xh - 1)//序号比行数小1(Rows下标从0开始)
                     {
                         int indexRow = Convert.ToInt32(_line.xh - 1);
                         this.ucDataGridView1.flpLines.CurrentCell = this.ucDataGridView1.flpLines.Rows[indexRow].Cells[0];
@@ -1409,7 +1410,7 @@ namespace UI
                     BindData();
                     if (remove != null)
                     {
-                        if (this.ucDataGridView1.flpLines.Rows.Count >= this._line.xh - 1)//序号比行数小1(Rows下标从0开始)
+                        if (this.ucDataGridView1.flpLines.Rows.Count > this._line.xh - 1)//序号比行数小1(Rows下标从0开始)
                         {
                             // remove.xh is the number the line had before BindData renumbered the
                             // rest, so the row that now takes its place gets selected.
