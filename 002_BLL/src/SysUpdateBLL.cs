@@ -31,6 +31,7 @@ namespace BLL
 			publicIni.SetValue("Update", "BaseDirectory", AppDomain.CurrentDomain.BaseDirectory);
 			publicIni.SetValue("Update", "ProductName", exeName);
 			string version_Id = publicIni.GetValue("Update", "Version");
+			bool versionFromIni = !String.IsNullOrEmpty(version_Id);
             if (String.IsNullOrEmpty(version_Id))
             {
                 version_Id = VersionUtil.LASTVERSION;
@@ -57,7 +58,7 @@ namespace BLL
 			try
 			{
                 //时区检测
-                if (TimeZoneInfo.Local.Id !="China Standard Time")
+                if (!versionFromIni && TimeZoneInfo.Local.Id !="China Standard Time")
                 {
                     //版本号
                     DateTime dt = Convert.ToDateTime(version_Id.Substring(0, 4) + "-" + version_Id.Substring(4, 2) + "-" + version_Id.Substring(6, 2) +" "+ version_Id.Substring(8, 2) + ":00:00");
