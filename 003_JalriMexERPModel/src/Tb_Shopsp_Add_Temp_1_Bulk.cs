@@ -68,9 +68,9 @@ namespace JalriMex.ERP.Model
         private string _dw2;
 #endregion
         
-        public Tb_Shopsp_Add_Temp_1 Clone()
+        public Tb_Shopsp_Add_Temp_1_Bulk Clone()
         {
-            return (Tb_Shopsp_Add_Temp_1)this.MemberwiseClone();
+            return (Tb_Shopsp_Add_Temp_1_Bulk)this.MemberwiseClone();
         }
 
 #region 成员属性
