@@ -218,7 +218,8 @@ namespace JalriMex.CcTool.UI
             if (!string.IsNullOrEmpty(_FileName) && File.Exists(_FileName))
             {
                 MaskPanel mask = new MaskPanel(PNLMain, 30);
-
+                try
+                {
                 string texts = string.Empty;
                 await Task.Run(() =>
                 {
@@ -238,8 +239,15 @@ namespace JalriMex.CcTool.UI
                         richTextBox1.ScrollToCaret();
                     }));
                 });
-
-                mask.Dispose();
+                }
+                catch (Exception ex)
+                {
+                    richTextBox1.Text = ex.Message;
+                }
+                finally
+                {
+                    mask.Dispose();
+                }
             }
         }
 
