@@ -92,7 +92,7 @@ namespace JalriMex.AI
                         // Existing files are replaced without prompting.
                         e.Extract(To, ExtractExistingFileAction.OverwriteSilently);
                         // True once at least one entry extracts; an empty archive returns false,
-                        // and an error after some entries still returns true with those files left
+                        // and an error after some entries returns false with those files left
                         // in place.
                         result = true;
                     }
@@ -103,6 +103,7 @@ namespace JalriMex.AI
             catch (Exception err)
             {
                 Log.Info(err.Message);
+                result = false;
             }
 
             return result;
