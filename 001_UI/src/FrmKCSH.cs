@@ -986,7 +986,7 @@ namespace UI
                             return;
                         }
                     }
-                    if (item.dj > _sz_max)
+                    if (item.dj_jh > _sz_max)
                     {
                         using (Messages frm = new Messages(item.mc + "单价输入有误", true, false, null, null, 5, true))
                         {
@@ -994,7 +994,7 @@ namespace UI
                             return;
                         }
                     }
-                    if (item.dj < 0)
+                    if (item.dj_jh < 0)
                     {
                         using (Messages frm = new Messages(item.mc + "数量不能小于0", true, false, null, null, 5, true))
                         {
@@ -1372,6 +1372,7 @@ namespace UI
                     foreach (jhddNoFinish_body item in _body)
                     {
                         Tb_Shopsp_Query sp_query = sp_querys.FirstOrDefault(a => a.id == item.id_shopsp);
+                        if (sp_query == null) continue;
                         sp_query.sl = item.sl;
                         sp_query.dj = item.dj;
                         sp_query.je = item.je;
@@ -1803,7 +1804,7 @@ namespace UI
                     BindData();
                     if (item != null)
                     {
-                        if (ucDataGridView1.flpLines.Rows.Count >= _line.xh - 1)
+                        if (ucDataGridView1.flpLines.Rows.Count > _line.xh - 1)
                         {
                             int col = Convert.ToInt32(item.xh - 1);
                             ucDataGridView1.flpLines.CurrentCell = ucDataGridView1.flpLines.Rows[col].Cells[1];

@@ -156,7 +156,7 @@ namespace UI
             {
                 ucDataGridView1.flpLines.DataSource = lines;
                 ucDataGridView1.flpLines.Focus();
-                if (ucDataGridView1.flpLines.Rows.Count >= _line.xh - 1)
+                if (ucDataGridView1.flpLines.Rows.Count > _line.xh - 1)
                 {
                     int rowindex = Convert.ToInt32(_line.xh - 1);
                     if(rowindex<0)
@@ -1369,7 +1369,7 @@ namespace UI
                     {
                         if (ucDataGridView1.flpLines.Rows.Count > 0)
                         {
-                            if (ucDataGridView1.flpLines.Rows.Count >= _line.xh - 1)
+                            if (ucDataGridView1.flpLines.Rows.Count > _line.xh - 1)
                             {
                                 int rowindex = Convert.ToInt32(delBasket.xh - 1);
                                 ucDataGridView1.flpLines.CurrentCell = ucDataGridView1.flpLines.Rows[rowindex].Cells[4];
