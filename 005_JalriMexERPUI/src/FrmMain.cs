@@ -32,7 +32,7 @@ namespace JalriMex.ERP.UI
         FrmUserInfo frm;
 
         private const int WM_NCHITTEST = 132;
-        private const int HZENDELIA = 1;
+        private const int HTCLIENT = 1;
         private const int HTCAPTION = 2;
         private int location;
 
