@@ -30,21 +30,21 @@ namespace JalriMex.ERP.BLL
                 // The password is sent as given, unlike ShopRegister which sends its MD5; the sign
                 // covers only username and pwd because it is computed before the other fields are
                 // added.
-                var sqhtbai = new Dictionary<string, string>
+                var loginParams = new Dictionary<string, string>
                 {
                     { "username", ht["username"].ToString() },
                     { "pwd", ht["password"].ToString() }
                 };
                 // Adding the sign before bm_soft and rq_version keeps those two fields out of the
                 // signature, so any change to that order changes the signed value.
-                sqhtbai.Add("sign", SignUtil.SignRequest(sqhtbai, Global.SignKey));
-                sqhtbai.Add("bm_soft", "2");
-                sqhtbai.Add("rq_version", VersionUtil.upversion);
+                loginParams.Add("sign", SignUtil.SignRequest(loginParams, Global.SignKey));
+                loginParams.Add("bm_soft", "2");
+                loginParams.Add("rq_version", VersionUtil.upversion);
 
                 string SSOAPI = SSOURL + ApiUrl.SSOLogin;
                 // A missing "username" or "password" key throws before this call and ends up in
                 // the catch as an error result.
-                result = DoPost(SSOAPI, sqhtbai, false);
+                result = DoPost(SSOAPI, loginParams, false);
 
                 //登陆成功
                 if (result.Success && result.Data != null)
