@@ -333,9 +333,9 @@ namespace JalriMex.ERP.UI
                         if (modle != null)
                         {
                             MaskPanel mask = new MaskPanel(this, 30, true, "正在删除:" + modle.mc);
-                            TbGysDto ttod = new TbGysDto();
-                            ttod.id = modle.id;
-                            BaseResult res = tb_GysBLL.Delete(ttod);
+                            TbGysDto dto = new TbGysDto();
+                            dto.id = modle.id;
+                            BaseResult res = tb_GysBLL.Delete(dto);
 
 
                             if (!res.Success)
