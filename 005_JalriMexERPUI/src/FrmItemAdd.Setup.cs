@@ -26,8 +26,8 @@ namespace JalriMex.ERP.UI
         System.Drawing.Color NotSelectedColor = System.Drawing.Color.FromArgb(46, 46, 46);
 
         //tabPage的文字字体
-        System.Drawing.Font SelectedFont = new System.Drawing.Font("微软雅黑", (float)(14), (System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline), System.Drawing.GraphicsUnit.Pixel);
-        System.Drawing.Font NotSelectedFont = new System.Drawing.Font("微软雅黑", (float)(14), (System.Drawing.FontStyle.Bold), System.Drawing.GraphicsUnit.Pixel);
+        System.Drawing.Font SelectedFont = new System.Drawing.Font("微软雅黑", 14, (System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Underline), System.Drawing.GraphicsUnit.Pixel);
+        System.Drawing.Font NotSelectedFont = new System.Drawing.Font("微软雅黑", 14, (System.Drawing.FontStyle.Bold), System.Drawing.GraphicsUnit.Pixel);
 
         public DistinctKeyValue clsInfo { get; set; } = new DistinctKeyValue() { Id = "", Text = "" };
 

@@ -504,7 +504,7 @@ namespace JalriMex.ERP.UI
                             var ps = new[] { p1, p2, p3 };
                             e.Graphics.DrawLines(borderPen, ps);
                             e.Graphics.DrawImage(downImage, downRect);
-                            e.Graphics.DrawString((string)textStr, DrawFont, Brushes.Black, e.CellBounds.Left + 5,
+                            e.Graphics.DrawString(textStr, DrawFont, Brushes.Black, e.CellBounds.Left + 5,
                                 e.CellBounds.Top + 10, StringFormat.GenericTypographic);
                             e.Handled = true;
                         }

@@ -21,7 +21,7 @@ namespace JalriMex.ERP.UI
             Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
             Application.ThreadException += (object o, ThreadExceptionEventArgs e) =>
             {
-                ERP.Utility.Log.Info((object)("ThreadException=>" + e.Exception.ToString()));
+                ERP.Utility.Log.Info("ThreadException=>" + e.Exception.ToString());
 
                 using (Messages frmMessages = new Messages(e.Exception.Message.ToString(), true, false, null, null, 1, ""))
                 {
@@ -32,7 +32,7 @@ namespace JalriMex.ERP.UI
             // handler returns.
             AppDomain.CurrentDomain.UnhandledException += (object o, UnhandledExceptionEventArgs e) =>
             {
-                ERP.Utility.Log.Info((object)("UnhandledException=>" + e.ExceptionObject.ToString()));
+                ERP.Utility.Log.Info("UnhandledException=>" + e.ExceptionObject.ToString());
 
                 using (Messages frmMessages = new Messages(e.ExceptionObject.ToString(), true, false, null, null, 1, ""))
                 {
