@@ -111,7 +111,7 @@ namespace JalriMex.ERP.UI
                 CreateParams cp = base.CreateParams;
                 // Composited painting, together with double buffering, cuts flicker on the
                 // semi-transparent overlay.
-                cp.ExStyle |= 0x02000000; // WS_EX_COMPOSITED
+                cp.ExStyle |= WINAPI.WS_EX_COMPOSITED;
                 return cp;
             }
         }
