@@ -249,10 +249,6 @@ namespace JalriMex.ERP.UI
         /// <param name="e"></param>
         private async void txtBarcode_KeyDown(object sender, KeyEventArgs e)
         {
-            // Scale factor that turns the margin ratio into a percentage. For example, retail 10
-            // and purchase 8 give (10-8)/10*100 = 20%.
-            int dfi = 100;
-
             // Lookup happens only when adding a new item. In other modes, Enter in the barcode box
             // does nothing here.
             if (e.KeyCode == Keys.Enter && operType == "新增")
@@ -295,10 +291,7 @@ namespace JalriMex.ERP.UI
                     }
                     txtBarcode.Value = shopsp.barcode;     //条码
                     txtBM.Value = shopsp.bm;  //编码
-                    byte intStatus = shopsp.flag_state;
-                    int.TryParse(intStatus.ToString(), out int iState);
-                    // The status is always set to "1" whatever flag_state holds. iState is parsed
-                    // but never read.
+                    // The status is always set to "1" whatever flag_state holds.
                     txtStatus_cbx.SelectedValue = "1";
 
                     txtName.Value = shopsp.mc;     //名称
@@ -337,7 +330,9 @@ namespace JalriMex.ERP.UI
                     txt_dj_ps.Value = DecimalExtension.Digit(shopsp.dj_ps, Global.dj_digit).Value;  //配送价
 
                     //毛利率
-                    string mll = (shopsp.dj_ls == 0) ? "0.00%" : (((shopsp.dj_ls - shopsp.dj_jh) / shopsp.dj_ls) * dfi) + "%";
+                    // The margin ratio times 100 is a percentage. For example, retail 10 and
+                    // purchase 8 give (10-8)/10*100 = 20%.
+                    string mll = (shopsp.dj_ls == 0) ? "0.00%" : (((shopsp.dj_ls - shopsp.dj_jh) / shopsp.dj_ls) * 100) + "%";
                     txtMLL.Value = mll;
 
                     txt_sl_kc_min.Value = DecimalExtension.Digit(shopsp.sl_kc_min, Global.sl_digit).Value;  //最低库存

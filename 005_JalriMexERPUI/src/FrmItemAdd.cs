@@ -350,9 +350,7 @@ namespace JalriMex.ERP.UI
             {
                 DataSource_Dw = await GetData_Dw();
             }
-            var dt = DataSource_Dw;
-
-            Dbz_Dw_Menu.Dgv.DataSource = dt;
+            Dbz_Dw_Menu.Dgv.DataSource = DataSource_Dw;
             Dbz_Dw_Menu.CallBackColumns = "id,单位";
             Dbz_Dw_Menu.KeyWordsFilter = "单位,zjm";
             Dbz_Dw_Menu.Width = 200;
