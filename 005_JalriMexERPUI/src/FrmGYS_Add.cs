@@ -311,7 +311,7 @@ namespace JalriMex.ERP.UI
                 {
                     if (shopList.Count <= 0)
                     {
-                        BaseResult brs2 = this.Tb_ShopBLL.GetList((Hashtable)null, false);
+                        BaseResult brs2 = this.Tb_ShopBLL.GetList(null, false);
                         if (brs2.Success)
                         {
                             var list = brs2.Data as List<Tb_Shop> ?? null;

@@ -221,7 +221,7 @@ namespace JalriMex.ERP.BLL
                 // caller never sees the download's result.
                 System.Threading.Tasks.Task.Run(() =>
                 {
-                    br = ServiceBLL.Get((Hashtable)null, (BackgroundWorker)null, "tb_gys");
+                    br = ServiceBLL.Get(null, null, "tb_gys");
                 });
                 br.Success = true;
             }
