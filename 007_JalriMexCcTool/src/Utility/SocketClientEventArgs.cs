@@ -5,7 +5,7 @@ namespace JalriMex.CcTool.Utility
     /// <summary>
     /// Event data that carries only raw bytes, with no connection reference.
     /// </summary>
-    public class SockezendeLiaEventArgs : EventArgs
+    public class SocketClientEventArgs : EventArgs
     {
         /// <summary>
         /// 通讯数据
