@@ -121,9 +121,9 @@ namespace JalriMex.CcTool.BLL
             if (mqtt == null)
             {
                 mqtt = new MqttClientFactory().CreateMqttClient() as MqttClient;
-                mqtt.ApplicationMessageReceived += MqtzendeLia_ApplicationMessageReceived;
-                mqtt.Connected += MqtzendeLia_Connected;
-                mqtt.Disconnected += MqtzendeLia_Disconnected;
+                mqtt.ApplicationMessageReceived += MqttClient_ApplicationMessageReceived;
+                mqtt.Connected += MqttClient_Connected;
+                mqtt.Disconnected += MqttClient_Disconnected;
             }
 
             Reconnect();
@@ -181,7 +181,7 @@ namespace JalriMex.CcTool.BLL
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void MqtzendeLia_Connected(object sender, EventArgs e)
+        private void MqttClient_Connected(object sender, EventArgs e)
         {
             Log.Info("MQTT=>Connected");
         }
@@ -191,7 +191,7 @@ namespace JalriMex.CcTool.BLL
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void MqtzendeLia_Disconnected(object sender, EventArgs e)
+        private void MqttClient_Disconnected(object sender, EventArgs e)
         {
             Log.Info("MQTT=>Disconnected");
             if (BaseUtil.ini.GetValue("ESLSETTING", "MQTT") == "1")
@@ -203,7 +203,7 @@ namespace JalriMex.CcTool.BLL
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void MqtzendeLia_ApplicationMessageReceived(object sender, MqttApplicationMessageReceivedEventArgs e)
+        private void MqttClient_ApplicationMessageReceived(object sender, MqttApplicationMessageReceivedEventArgs e)
         {
             var message = Encoding.UTF8.GetString(e.ApplicationMessage.Payload);
             Log.Info("MQTT==>" + message);

@@ -26,7 +26,7 @@ namespace JalriMex.EDI.BLL
 
         private MQTTBLL MQTTBLL = new MQTTBLL();
 
-        private MqttClient mqtzendeLia;
+        private MqttClient mqttClient;
 
         private static object _lock_db = new object();
 
@@ -341,12 +341,12 @@ namespace JalriMex.EDI.BLL
         #region MQTT
         private void ConnectMqttServerAsync()
         {
-            if (mqtzendeLia == null)
+            if (mqttClient == null)
             {
-                mqtzendeLia = new MqttClientFactory().CreateMqttClient() as MqttClient;
-                mqtzendeLia.ApplicationMessageReceived += MqtzendeLia_ApplicationMessageReceived;
-                mqtzendeLia.Connected += MqtzendeLia_Connected;
-                mqtzendeLia.Disconnected += MqtzendeLia_Disconnected;
+                mqttClient = new MqttClientFactory().CreateMqttClient() as MqttClient;
+                mqttClient.ApplicationMessageReceived += MqttClient_ApplicationMessageReceived;
+                mqttClient.Connected += MqttClient_Connected;
+                mqttClient.Disconnected += MqttClient_Disconnected;
                 Reconnect();
             }
         }
@@ -357,7 +357,7 @@ namespace JalriMex.EDI.BLL
             {
                 // Keeps retrying about once a second until connected; each attempt registers again
                 // to get fresh host and credentials.
-                while (mqtzendeLia == null || !mqtzendeLia.IsConnected)
+                while (mqttClient == null || !mqttClient.IsConnected)
                 {
                     await ConnectMqttServer();
                     Thread.Sleep(1000);
@@ -388,8 +388,8 @@ namespace JalriMex.EDI.BLL
                             CleanSession = false,
                             KeepAlivePeriod = TimeSpan.FromSeconds(60)
                         };
-                        await mqtzendeLia.ConnectAsync(options);
-                        if (mqtzendeLia.IsConnected)
+                        await mqttClient.ConnectAsync(options);
+                        if (mqttClient.IsConnected)
                         {
                             await SubscribeMqttServerAsync(model.topic);
                         }
@@ -410,27 +410,27 @@ namespace JalriMex.EDI.BLL
                 return;
             }
 
-            if (mqtzendeLia == null || !mqtzendeLia.IsConnected)
+            if (mqttClient == null || !mqttClient.IsConnected)
             {
                 Log2.Info("MQTT Not connected");
                 return;
             }
 
-            await mqtzendeLia.SubscribeAsync(new List<TopicFilter>
+            await mqttClient.SubscribeAsync(new List<TopicFilter>
             {
                 new TopicFilter(topic,MqttQualityOfServiceLevel.AtMostOnce)
             });
             Log2.Info("MQTT Subscribed topic [" + topic + "] succeed");
         }
 
-        private void MqtzendeLia_Connected(object sender, EventArgs e)
+        private void MqttClient_Connected(object sender, EventArgs e)
         {
             Log2.Info("MQTT Connected");
             // _mqttstate is static and read by the Run loop to switch exchange intervals.
             _mqttstate = true;
         }
 
-        private void MqtzendeLia_Disconnected(object sender, EventArgs e)
+        private void MqttClient_Disconnected(object sender, EventArgs e)
         {
             Log2.Info("MQTT Disconnected");
             _mqttstate = false;
@@ -438,7 +438,7 @@ namespace JalriMex.EDI.BLL
             Reconnect();
         }
 
-        private void MqtzendeLia_ApplicationMessageReceived(object sender, MqttApplicationMessageReceivedEventArgs e)
+        private void MqttClient_ApplicationMessageReceived(object sender, MqttApplicationMessageReceivedEventArgs e)
         {
             var str = System.Text.Encoding.UTF8.GetString(e.ApplicationMessage.Payload);
             Log2.Info("MQTT==>" + str);
