@@ -1,9 +1,9 @@
 using System;
 using System.Diagnostics;
-using CsharpLog4Net.Core;
-using CsharpLog4Net.Layout;
+using log4net.Core;
+using log4net.Layout;
 
-namespace CsharpLog4Net.Appender
+namespace log4net.Appender
 {
     public class TraceAppender : AppenderSkeleton
     {
