@@ -641,7 +641,7 @@ namespace JalriMex.AI
                 {
                     try
                     {
-                        _IdentifyCount += (long)1;
+                        _IdentifyCount += 1;
                         Log.Info(string.Format("开始调用识别（{0}）", _IdentifyCount));
                         br = AIBLL.Recognize(_fileName, null, _IdentifyCount, true);
 
@@ -942,7 +942,7 @@ namespace JalriMex.AI
                 try
                 {
 
-                    _IdentifyCount += (long)1;
+                    _IdentifyCount += 1;
                     Log.Info(string.Format("开始调用识别（{0}）", _IdentifyCount));
                     br = AIBLL.Recognize(_fileName, null, _IdentifyCount, true);
 

@@ -180,7 +180,7 @@ namespace JalriMex.CcTool.UI
             this.UI04._Radius = 10;
             this.UI04.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.UI04.BackColor = System.Drawing.Color.Transparent;
-            this.UI04.Font = new System.Drawing.Font("微软雅黑", (float)12, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.UI04.Font = new System.Drawing.Font("微软雅黑", 12, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
             this.UI04.ForeColor = System.Drawing.Color.White;
             this.UI04.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.UI04.Location = new System.Drawing.Point(690, 456);
@@ -195,7 +195,7 @@ namespace JalriMex.CcTool.UI
             // 
             this.UI01.BackColor = System.Drawing.Color.White;
             this.UI01.Dock = System.Windows.Forms.DockStyle.Top;
-            this.UI01.Font = new System.Drawing.Font("微软雅黑", (float)14, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.UI01.Font = new System.Drawing.Font("微软雅黑", 14, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
             this.UI01.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));
             this.UI01.Image = null;
             this.UI01.Location = new System.Drawing.Point(0, 0);
@@ -213,7 +213,7 @@ namespace JalriMex.CcTool.UI
             this.UI02.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.UI02.Controls.Add(this.UI0201);
-            this.UI02.Font = new System.Drawing.Font("微软雅黑", (float)12, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.UI02.Font = new System.Drawing.Font("微软雅黑", 12, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
             this.UI02.Location = new System.Drawing.Point(10, 50);
             this.UI02.Name = "UI02";
             this.UI02.Padding = new System.Windows.Forms.Padding(5);
@@ -238,7 +238,7 @@ namespace JalriMex.CcTool.UI
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.UI03.BackColor = System.Drawing.Color.White;
-            this.UI03.Font = new System.Drawing.Font("微软雅黑", (float)12, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this.UI03.Font = new System.Drawing.Font("微软雅黑", 12, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
             this.UI03.Location = new System.Drawing.Point(10, 156);
             this.UI03.Name = "dgv1";
             this.UI03.Size = new System.Drawing.Size(780, 290);

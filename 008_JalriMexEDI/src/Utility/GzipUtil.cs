@@ -94,7 +94,7 @@ namespace JalriMex.EDI.Utility
             // Encoding.UTF8.GetString on the result assumes the original bytes were UTF-8, as
             // GZipCompressString writes them.
             byte[] zippedData = Convert.FromBase64String(zippedString.ToString());
-            return (string)Encoding.UTF8.GetString(Decompress(zippedData));
+            return Encoding.UTF8.GetString(Decompress(zippedData));
         }
 
         /// <summary>
