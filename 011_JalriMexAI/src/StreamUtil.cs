@@ -125,8 +125,7 @@ namespace JalriMex.AI
                 byte[] image = new byte[filelength];
                 fs.Read(image, 0, filelength);
                 fs.Close();
-                Image result = Image.FromStream(new MemoryStream(image));
-                img = result;
+                img = Image.FromStream(new MemoryStream(image));
                 return img;
             }
             catch

@@ -429,8 +429,7 @@ namespace JalriMex.CcTool.UI
             MaskPanel mask = new MaskPanel(this, message: "正在检查服务器".ToLang());
             var r1 = await Task.Run<BaseResult>(() =>
             {
-                var check = SendBLL.CheckService();
-                return check;
+                return SendBLL.CheckService();
             }).ConfigureAwait(true);
             mask.Dispose();
             if (r1 == null || !r1.Success)
