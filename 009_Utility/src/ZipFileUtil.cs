@@ -56,7 +56,7 @@ namespace Utility
         /// </summary>
         public static bool ExeAllDeComp(string From, string To, bool isDel)
         {
-            bool SuccotDeZip = false;
+            bool isExtracted = false;
             if (isDel && Directory.Exists(To))
             {
                 Directory.Delete(To, true);
@@ -70,10 +70,10 @@ namespace Utility
                         throw new IOException("Zip entry path is outside the target folder: " + ent.FileName);
                     }
                     ent.Extract(To, Ionic.Zip.ExtractExistingFileAction.OverwriteSilently);
-                    SuccotDeZip = true;
+                    isExtracted = true;
                 }
             }
-            return SuccotDeZip;
+            return isExtracted;
         }
 
         /// <summary>
