@@ -148,7 +148,7 @@ namespace Utility
                 // A full line is taken as 32 columns, and width is the fraction of it this cell
                 // may use. For example, width 0.5 gives 16 columns.
                 int total = Convert.ToInt32(Math.Floor(32f * width));
-                int omumbu;
+                int freeColumns;
                 //确定文字长度.
                 foreach (char c in content)
                 {
@@ -157,24 +157,24 @@ namespace Utility
                     int chl = Convert.ToInt32(c) < 128 ? 1 : 2;
                     length += chl;
                 }
-                omumbu = 0;
-                // A positive offset continues the current line. omumbu is the free space left
+                freeColumns = 0;
+                // A positive offset continues the current line. freeColumns is the free space left
                 // before the cell ends at (offset + width) × 32, after subtracting what totalwidth
                 // has already printed and this text. For example, with width 0.5, offset 0.5, 16
                 // columns used and "12.50", the result is 16 + 16 − 16 − 5 = 11.
                 if (offset > 0)
                 {
                     int leadlen = Convert.ToInt32(Math.Floor(32f * offset));
-                    omumbu = total + leadlen - totalwidth - length;
+                    freeColumns = total + leadlen - totalwidth - length;
                 }
                 else
                     totalwidth = 0;
-                if (omumbu >= 0)
+                if (freeColumns >= 0)
                 {
                     //固定形式打印时，右对齐打印，类似于验证码。
                     if (stringAlignment == StringAlignment.Far)
                     {
-                        for (int i = 0; i < omumbu; i++)
+                        for (int i = 0; i < freeColumns; i++)
                         {
                             lead_fix += " ";
                         }
@@ -185,12 +185,12 @@ namespace Utility
                         // Left alignment never pads fully. With more than one free column it adds
                         // one space before and one after. With exactly one free column it adds a
                         // single trailing space.
-                        if (omumbu > 1)
+                        if (freeColumns > 1)
                         {
                             lead_fix += " ";
-                            omumbu = 1;
+                            freeColumns = 1;
                         }
-                        for (int i = 0; i < omumbu; i++)
+                        for (int i = 0; i < freeColumns; i++)
                         {
                             last_fix += " ";
                         }
@@ -198,16 +198,16 @@ namespace Utility
                     //路桥项目，居中的方式，不是标准的方式。
                     else if (stringAlignment == StringAlignment.Center)
                     {
-                        if (omumbu >= 2)
+                        if (freeColumns >= 2)
                         {
                             // The odd column goes after the text. For example, 5 free columns
                             // gives 2 spaces before and 3 after.
-                            for (int i = 0; i < omumbu / 2; i++)
+                            for (int i = 0; i < freeColumns / 2; i++)
                             {
                                 lead_fix += " ";
                             }
 
-                            for (int i = 0; i < omumbu - omumbu / 2; i++)
+                            for (int i = 0; i < freeColumns - freeColumns / 2; i++)
                             {
                                 last_fix += " ";
                             }
@@ -215,7 +215,7 @@ namespace Utility
 
                         else
                         {
-                            for (int i = 0; i < omumbu; i++)
+                            for (int i = 0; i < freeColumns; i++)
                             {
                                 last_fix += " ";
                             }
