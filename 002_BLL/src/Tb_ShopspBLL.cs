@@ -547,7 +547,7 @@ namespace BLL
             // digits when no check digit is appended, or to 5 when one is. For example, 1.234 at 3
             // digits gives "001234" or "01234". PadLeft never truncates, so a longer value
             // lengthens the barcode.
-            string klpe = string.Empty;
+            string slText = string.Empty;
             //检验码
             if (barcode_last_val == "0")
             {
@@ -556,39 +556,39 @@ namespace BLL
                     // Negative digit settings are made positive only in the 6-digit branch. The
                     // 5-digit branch passes them through as read.
                     zldigit = Math.Abs(zldigit);
-                    klpe = sl.Digit(zldigit).ToStringExt().Replace(".", "").PadLeft(6, '0');
+                    slText = sl.Digit(zldigit).ToStringExt().Replace(".", "").PadLeft(6, '0');
                 }
                 else
                 {
                     sldigit = Math.Abs(sldigit);
-                    klpe = sl.Digit(sldigit).ToStringExt().Replace(".", "").PadLeft(6, '0');
+                    slText = sl.Digit(sldigit).ToStringExt().Replace(".", "").PadLeft(6, '0');
                 }
             }
             else
             {
                 if (isWeight)
                 {
-                    klpe = sl.Digit(zldigit).ToStringExt().Replace(".", "").PadLeft(5, '0');
+                    slText = sl.Digit(zldigit).ToStringExt().Replace(".", "").PadLeft(5, '0');
                 }
                 else
                 {
-                    klpe = sl.Digit(sldigit).ToStringExt().Replace(".", "").PadLeft(5, '0');
+                    slText = sl.Digit(sldigit).ToStringExt().Replace(".", "").PadLeft(5, '0');
                 }
             }
             // Amount field, always padded to 5 digits after the decimal point is removed. For
             // example, 12.50 at 2 digits gives "01250".
-            string lklp = je.Digit(jedigit).ToStringExt().Replace(".", "").PadLeft(5, '0');
+            string jeText = je.Digit(jedigit).ToStringExt().Replace(".", "").PadLeft(5, '0');
 
             //前4后6
             if (barcodeType == "3")
             {
-                barcodestr = flagstring + lklp + klpe;
+                barcodestr = flagstring + jeText + slText;
                 CheckBarcode.Check(ref barcodestr);
             }
             //前6后4
             else if (barcodeType == "4")
             {
-                barcodestr = flagstring + klpe + lklp;
+                barcodestr = flagstring + slText + jeText;
                 CheckBarcode.Check(ref barcodestr);
             }
             //前5单价后5数量
@@ -598,7 +598,7 @@ namespace BLL
                 // "barcode_dj_digit" and padded to 5 digits.
                 dj = dj.Digit(djdigit);
                 string dj1 = dj.ToString().Replace(".", "").PadLeft(5, '0');
-                barcodestr = flagstring + klpe + dj1;
+                barcodestr = flagstring + slText + dj1;
                 CheckBarcode.Check(ref barcodestr);
             }
             //前5数量后5单价 
@@ -606,19 +606,19 @@ namespace BLL
             {
                 dj = dj.Digit(djdigit);
                 string dj1 = dj.ToString().Replace(".", "").PadLeft(5, '0');
-                barcodestr = flagstring + dj1 + klpe;
+                barcodestr = flagstring + dj1 + slText;
                 CheckBarcode.Check(ref barcodestr);
             }
 
             //前5 只传数量
             else if (barcodeType == "1")
             {
-                barcodestr = flagstring + klpe;
+                barcodestr = flagstring + slText;
             }
             //前5 只传金额
             else if (barcodeType == "2")
             {
-                barcodestr = flagstring + lklp;
+                barcodestr = flagstring + jeText;
             }
 
             // Any value other than "0", including a missing setting, appends a check digit through
