@@ -483,9 +483,9 @@ namespace BLL
                 requestStream.Write(endbuffer, 0, endbuffer.Length);
                 requestStream.Close();
 
-                HttpWebResponse wwww = (HttpWebResponse)request.GetResponse();
-                Encoding getCode = Encoding.GetEncoding(wwww.CharacterSet);
-                using (HttpWebResponse myResponse = wwww)
+                HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+                Encoding getCode = Encoding.GetEncoding(response.CharacterSet);
+                using (HttpWebResponse myResponse = response)
                 {
                     // The response body is read as UTF-8 whatever charset the server declares.
                     using (StreamReader reader = new StreamReader(myResponse.GetResponseStream(), System.Text.Encoding.UTF8))
