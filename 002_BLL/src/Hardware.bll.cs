@@ -83,9 +83,9 @@ namespace BLL
                             Int32.TryParse(paramlist[2],out databits);
                             _serialParam.DataBits = databits;
 
-                            int stoptits;
-                            Int32.TryParse(paramlist[3],out stoptits);
-                            _serialParam.StopBits = (StopBits)stoptits;
+                            int stopbits;
+                            Int32.TryParse(paramlist[3],out stopbits);
+                            _serialParam.StopBits = (StopBits)stopbits;
 
                             return _serialParam;
                         }
@@ -1037,12 +1037,12 @@ namespace BLL
                 //余数 
                 int m = (int)(money % 10);
                 //插入转换之后的单位
-                str.Insert(0, Grees[gIndex]);
+                str.Insert(0, PlaceUnits[gIndex]);
                 //插入大写数字
                 str.Insert(0, Uppers[m]);
                 //去掉已经计算过的部分
                 money /= 10;
-                // More than 15 integer digits runs past Grees and throws.
+                // More than 15 integer digits runs past PlaceUnits and throws.
                 money -= (decimal)m / 10.0m;
                 //单位位置+1（千百十 -> 百万亿 ）
                 gIndex++;
@@ -1127,7 +1127,7 @@ namespace BLL
         /// <summary>
         /// Indexed by digit position from the right: 元, 十, 百, 千, 万 and so on up to 15 places.
         /// </summary>
-        private static readonly List<char> Grees = new List<char> { '元', '十', '百', '千', '万', '十', '百', '千', '亿', '十', '百', '千', '万', '十', '百' };
+        private static readonly List<char> PlaceUnits = new List<char> { '元', '十', '百', '千', '万', '十', '百', '千', '亿', '十', '百', '千', '万', '十', '百' };
 
         private static WaveOutEvent _backgroundPlayer;
     }
