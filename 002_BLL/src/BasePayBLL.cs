@@ -278,7 +278,7 @@ namespace BLL
 
             baseResult.Data = psr;
             //查询参数
-            Hashtable mycan = new Hashtable
+            Hashtable queryParams = new Hashtable
                             {
             { "mch_id",mch_id },
             { "pay_type",pay_type },
@@ -295,13 +295,13 @@ namespace BLL
                 if (psr.trade_state == "PROCESSING")
                 {
                     baseResult.Message.Add(string.Format("正在处理中，需要查询订单结果：" + psr.msg));
-                    baseResult.Data = mycan;
+                    baseResult.Data = queryParams;
                     return baseResult;
                 }
                 if (psr.trade_state == "NEED_QUERY")
                 {
                     baseResult.Message.Add(string.Format("需要查询订单结果：" + psr.msg));
-                    baseResult.Data = mycan;
+                    baseResult.Data = queryParams;
                     return baseResult;
                 }
                 // On a definite failure, Data keeps the gateway reply rather than the query keys.
@@ -317,7 +317,7 @@ namespace BLL
                     baseResult.Level = ErrorLevel.NoNeed;//通信异常不需要处理
                 }
                 baseResult.Message.Add(string.Format("支付结果异常：" + psr.msg));
-                baseResult.Data = mycan;
+                baseResult.Data = queryParams;
                 return baseResult;
             }
             else
@@ -551,7 +551,7 @@ namespace BLL
             PayLog.Info("     退款返回报文：" + result);
             PayResultQuery psr = JsonConvert.DeserializeObject <PayResultQuery>(result) ?? new PayResultQuery();
             //查询参数
-            Hashtable mycan = new Hashtable
+            Hashtable queryParams = new Hashtable
                             {
             { "mch_id",mch_id },
             { "pay_type",pay_type },
@@ -566,23 +566,23 @@ namespace BLL
                 if (psr.trade_state == "PROCESSING")
                 {
                     baseResult.Message.Add(string.Format("正在处理中，需要查询订单结果：" + psr.msg));
-                    baseResult.Data = mycan;
+                    baseResult.Data = queryParams;
                     return baseResult;
                 }
                 if (psr.trade_state == "NEED_QUERY")
                 {
                     baseResult.Message.Add(string.Format("需要查询订单结果：" + psr.msg));
-                    baseResult.Data = mycan;
+                    baseResult.Data = queryParams;
                     return baseResult;
                 }
                 if (psr.trade_state == "FAIL" || psr.state == "FAIL")
                 {
-                    baseResult.Data = mycan;
+                    baseResult.Data = queryParams;
                     baseResult.Message.Add(string.Format(psr.msg));
                     return baseResult;
                 }
                 baseResult.Message.Add(string.Format("支付结果异常：" + psr.msg));
-                baseResult.Data = mycan;
+                baseResult.Data = queryParams;
                 return baseResult;
             }
             baseResult.Data = psr;

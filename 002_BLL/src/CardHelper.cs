@@ -228,8 +228,8 @@ namespace BLL
 
         public Model.CardParamModel GetDzcParam()
         {
-            Ts_LocalBLL dhj = new Ts_LocalBLL();
-            var li = dhj.Get();
+            Ts_LocalBLL localBLL = new Ts_LocalBLL();
+            var li = localBLL.Get();
             Model.CardParamModel result = new CardParamModel()
             {
                 card_is_link = li.FirstOrDefault(t => t.bm == "card_is_link")?.value //启用读卡器

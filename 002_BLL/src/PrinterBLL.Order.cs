@@ -623,14 +623,14 @@ namespace BLL
                                             {
                                                 if (item.Key != null && item.Key != "")
                                                 {
-                                                    cx_info yint = lls_cxyh.FirstOrDefault(a => a.cx_name == item.Key);
-                                                    if (yint == null)
+                                                    cx_info existing = lls_cxyh.FirstOrDefault(a => a.cx_name == item.Key);
+                                                    if (existing == null)
                                                     {
                                                         lls_cxyh.Add(new cx_info() { cx_name = item.Key, cx_je = item.Sum(a => a.je_yh_cx_zsz) });
                                                     }
                                                     else
                                                     {
-                                                        yint.cx_je += item.Sum(a => a.je_yh_cx_zsz);
+                                                        existing.cx_je += item.Sum(a => a.je_yh_cx_zsz);
                                                     }    
                                                 }
                                             }
