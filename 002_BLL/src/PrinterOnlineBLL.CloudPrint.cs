@@ -630,21 +630,21 @@ namespace BLL
 
 
                                             Single offset = 0f;
-                                            int iii = 0;
+                                            int rowNumber = 0;
                                             var tmpFontSize2 = font_size;
                                             foreach (var line in this._lines)
                                             {
-                                                iii = 0;
+                                                rowNumber = 0;
                                                 foreach (Tablerowset1 tableRow in component.tbody.tableRowSet)
                                                 {
                                                     if (tableRow.columnSet.Count() > 0)
                                                     {
-                                                        iii++;
+                                                        rowNumber++;
                                                         // Every column set after the first starts again at
                                                         // the left edge. The first one continues from the
                                                         // offset left by the previous item, which is reset
                                                         // to 0 after each item.
-                                                        if (iii > 1)
+                                                        if (rowNumber > 1)
                                                         {
                                                             offset = 0;
                                                         }

@@ -341,8 +341,8 @@ namespace Utility.Controls.Keyboard
                 index++;
                 // The font follows the key height. For example, a height of 47 gives 47 / 2.5 =
                 // 18.8, which rounds to 19 px.
-                int lef = Convert.ToInt32((double)(((double)controll2.Height) / 2.5));
-                controll2.Font = new Font("微软雅黑", (float)lef, FontStyle.Bold, GraphicsUnit.Pixel);
+                int fontPx = Convert.ToInt32((double)(((double)controll2.Height) / 2.5));
+                controll2.Font = new Font("微软雅黑", (float)fontPx, FontStyle.Bold, GraphicsUnit.Pixel);
                 // The search field's box and hint are re-centred vertically, because only
                 // searchPanel itself was scaled.
                 if (controll2.Name == "searchPanel")
