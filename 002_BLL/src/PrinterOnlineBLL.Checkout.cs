@@ -1101,7 +1101,7 @@ namespace BLL
 
                                                                         if (sl_valueshow)
                                                                         {
-                                                                            string jkttweight = item2.sl.Digit(sl_print_digit).ToString();
+                                                                            string slText = item2.sl.Digit(sl_print_digit).ToString();
 
                                                                             // Quantities of items not sold by weight drop
                                                                             // trailing zeros, e.g. 2.000 prints as 2. Weighed
@@ -1109,9 +1109,9 @@ namespace BLL
                                                                             if (item2.flag_czfs != (int)FlagCzfs.按重量)
                                                                             {
 
-                                                                                jkttweight = item2.sl.Digit(sl_print_digit).ToString("0.####");
+                                                                                slText = item2.sl.Digit(sl_print_digit).ToString("0.####");
                                                                             }
-                                                                            text_column = $"{jkttweight}";
+                                                                            text_column = $"{slText}";
                                                                         }
                                                                         else
                                                                         {
@@ -1240,13 +1240,13 @@ namespace BLL
 
                                                                         if (sl_dw_valueshow)
                                                                         {
-                                                                            string jkttweight = item2.sl.Digit(sl_print_digit).ToString();
+                                                                            string slText = item2.sl.Digit(sl_print_digit).ToString();
                                                                             if (item2.flag_czfs != (int)FlagCzfs.按重量)
                                                                             {
 
-                                                                                jkttweight = item2.sl.Digit(sl_print_digit).ToString("0.####");
+                                                                                slText = item2.sl.Digit(sl_print_digit).ToString("0.####");
                                                                             }
-                                                                            text_column = $"{jkttweight}{dw_temp}";
+                                                                            text_column = $"{slText}{dw_temp}";
                                                                         }
 
                                                                         else
