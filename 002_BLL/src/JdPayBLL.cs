@@ -32,7 +32,7 @@ namespace BLL
             List<Tb_Pay_Config> payconfigList = GetPayConfig(_flag_type);
             // A list that is not null can still hold no rows of this flag type. The Count check
             // catches that case.
-            if (payconfigList == null || payconfigList.Where(d => (int?)d.flag_type == 12).Count() <= 0)
+            if (payconfigList == null || payconfigList.Where(d => (int?)d.flag_type == _flag_type).Count() <= 0)
             {
                 _result.Success = false;
                 _result.Message.Add($"商家未设置京东支付，请使用其他支付方式");
@@ -90,7 +90,7 @@ namespace BLL
             int _flag_type = 12;
             BaseBLL.PayLog.Info("开始读取支付配置");
             List<Tb_Pay_Config> payconfigList = GetPayConfig(_flag_type);
-            if (payconfigList == null || payconfigList.Where(d => (int?)d.flag_type == 12).Count() <= 0)
+            if (payconfigList == null || payconfigList.Where(d => (int?)d.flag_type == _flag_type).Count() <= 0)
             {
                 _result.Success = false;
                 _result.Message.Add($"商家未设置京东支付，请使用其他支付方式");

@@ -224,7 +224,7 @@ namespace BLL
             PayLog.Info("开始使用微信退款");
             //获取微信刷脸支付配置
             List<Model.Tb_Pay_Config> list = GetPayConfig(_flag_type);
-            if (list == null || list.Where(d => d.flag_type == 5).Count() <= 0)
+            if (list == null || list.Where(d => d.flag_type == _flag_type).Count() <= 0)
             {
                 result.Success = false;
                 result.Message.Add(string.Format("商家未设置微信支付，请使用其他支付方式"));

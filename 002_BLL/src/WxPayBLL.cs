@@ -35,7 +35,7 @@ namespace BLL
             // Only rows with flag_type 5 (the WeChat type) count. A null or empty list means the
             // merchant has no WeChat settings at all.
             List<Model.Tb_Pay_Config> lstpayconfig = GetPayConfig(_flag_type);
-            if (lstpayconfig == null || lstpayconfig.Where(d => d.flag_type == 5).Count() <= 0)
+            if (lstpayconfig == null || lstpayconfig.Where(d => d.flag_type == _flag_type).Count() <= 0)
             {
                 br.Success = false;
                 br.Message.Add(string.Format("商家未设置微信支付，请使用其他支付方式"));
@@ -104,7 +104,7 @@ namespace BLL
             PayLog.Info("开始使用微信退款");
 
             List<Model.Tb_Pay_Config> lstpayconfig = GetPayConfig(_flag_type);
-            if (lstpayconfig == null || lstpayconfig.Where(d => d.flag_type == 5).Count() <= 0)
+            if (lstpayconfig == null || lstpayconfig.Where(d => d.flag_type == _flag_type).Count() <= 0)
             {
                 br.Success = false;
                 br.Message.Add(string.Format("商家未设置微信支付，请使用其他支付方式"));
@@ -169,7 +169,7 @@ namespace BLL
             int _flag_type = 5;//商家支付设置微信类型值
 
             List<Model.Tb_Pay_Config> lstpayconfig = GetPayConfig(_flag_type);
-            if (lstpayconfig == null || lstpayconfig.Where(d => d.flag_type == 5).Count() <= 0)
+            if (lstpayconfig == null || lstpayconfig.Where(d => d.flag_type == _flag_type).Count() <= 0)
             {
                 br.Success = false;
                 br.Message.Add(string.Format("商家未设置微信支付，请使用其他支付方式"));
