@@ -106,7 +106,7 @@ namespace Utility
             // mouse.
             User32DLL.ReleaseCapture();
             // WM_SYSCOMMAND, SC_MOVE | HTCAPTION
-            User32DLL.SendMessage(hwnd, 0x0112, 0xF012, 0);
+            User32DLL.SendMessage(hwnd, (uint)User32DLL.Msgs.WM_SYSCOMMAND, User32DLL.SC_MOVE + User32DLL.HTCAPTION, 0);
         }
         //鼠标拖动 结束位置
 

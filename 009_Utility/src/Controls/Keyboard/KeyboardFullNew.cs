@@ -335,7 +335,7 @@ namespace Utility.Controls.Keyboard
                 }
 
                 // 3. 累积当前字符到扫码枪输入缓冲区
-                if (e.KeyChar != (char)13) // 不直接添加回车，只用作判断依据
+                if (e.KeyChar != SCAN_END_CHAR) // 不直接添加回车，只用作判断依据
                 {
                     // Characters are buffered and still reach the text box, because Handled stays
                     // false.
@@ -347,7 +347,7 @@ namespace Utility.Controls.Keyboard
             
 
             // 当收到回车时进行判断
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == SCAN_END_CHAR)
             {
                 // 计算字符串长度和时间间隔
                 bool isScanInput = false;
