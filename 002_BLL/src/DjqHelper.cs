@@ -56,7 +56,7 @@ namespace BLL
             ushort ucolor;
             // The result is truncated to 16 bits, so the blue byte shifted by 16 is dropped; white
             // gives 0xFFFF.
-            ucolor = (ushort)((color.B << 16) | (ushort)(color.G << 8) | (byte)(color.R));
+            ucolor = (ushort)((color.B << 16) | (ushort)(color.G << 8) | color.R);
             return ucolor;
         }
 

@@ -32,7 +32,7 @@ namespace BLL
             List<Tb_Pay_Config> payconfigList = GetPayConfig(_flag_type);
             // A list that is not null can still hold no rows of this flag type. The Count check
             // catches that case.
-            if (payconfigList == null || payconfigList.Where(d => (int?)d.flag_type == _flag_type).Count() <= 0)
+            if (payconfigList == null || payconfigList.Where(d => d.flag_type == _flag_type).Count() <= 0)
             {
                 _result.Success = false;
                 _result.Message.Add($"商家未设置京东支付，请使用其他支付方式");
@@ -41,7 +41,7 @@ namespace BLL
             }
             // Only the exact string "1" turns the wallet on. Values such as "true" or " 1" count
             // as switched off.
-            if (payconfigList.Where(d => (int?)d.flag_type == _flag_type && d.parmcode == "pay_jd_is_use" && d.parmvalue == "1").Count() <= 0)
+            if (payconfigList.Where(d => d.flag_type == _flag_type && d.parmcode == "pay_jd_is_use" && d.parmvalue == "1").Count() <= 0)
             {
                 _result.Success = false;
                 _result.Message.Add($"商家未启用京东支付，请使用其他支付方式");
@@ -50,7 +50,7 @@ namespace BLL
             }
             // A blank merchant number counts the same as no row at all. If there are duplicate
             // rows, the first one that is not empty is used.
-            Tb_Pay_Config mch_id_m = payconfigList.Where(d => (int?)d.flag_type == _flag_type && d.parmcode == "pay_jd_mch_id" && !string.IsNullOrEmpty(d.parmvalue)).FirstOrDefault();
+            Tb_Pay_Config mch_id_m = payconfigList.Where(d => d.flag_type == _flag_type && d.parmcode == "pay_jd_mch_id" && !string.IsNullOrEmpty(d.parmvalue)).FirstOrDefault();
             if (mch_id_m == null)
             {
                 _result.Success = false;
@@ -66,7 +66,7 @@ namespace BLL
                 ht.Remove("mch_id");//京东商户号id
             }
             ht.Add("mch_id", _mch_id);//京东商户号id
-            Tb_Pay_Config bm_shopConfig = payconfigList.Where(d => (int?)d.flag_type == _flag_type && d.parmcode == "pay_jd_store_id" && !string.IsNullOrEmpty(d.parmvalue)).FirstOrDefault();
+            Tb_Pay_Config bm_shopConfig = payconfigList.Where(d => d.flag_type == _flag_type && d.parmcode == "pay_jd_store_id" && !string.IsNullOrEmpty(d.parmvalue)).FirstOrDefault();
             // The configured store id wins. If there is none, the base class bm_shop value is used
             // instead. Both this Add and the ones below throw if the caller already set the key.
             if (bm_shopConfig != null)
@@ -90,14 +90,14 @@ namespace BLL
             int _flag_type = 12;
             BaseBLL.PayLog.Info("开始读取支付配置");
             List<Tb_Pay_Config> payconfigList = GetPayConfig(_flag_type);
-            if (payconfigList == null || payconfigList.Where(d => (int?)d.flag_type == _flag_type).Count() <= 0)
+            if (payconfigList == null || payconfigList.Where(d => d.flag_type == _flag_type).Count() <= 0)
             {
                 _result.Success = false;
                 _result.Message.Add($"商家未设置京东支付，请使用其他支付方式");
                 BaseBLL.PayLog.Info(_result.Message.FirstOrDefault());
                 return _result;
             }
-            if (payconfigList.Where(d => (int?)d.flag_type == _flag_type && d.parmcode == "pay_jd_is_use" && d.parmvalue == "1").Count() <= 0)
+            if (payconfigList.Where(d => d.flag_type == _flag_type && d.parmcode == "pay_jd_is_use" && d.parmvalue == "1").Count() <= 0)
             {
                 _result.Success = false;
                 _result.Message.Add($"商家未启用京东支付，请使用其他支付方式");
@@ -106,7 +106,7 @@ namespace BLL
             }
             // Uses the same checks as Pay, in the same order, so a refund fails for the same
             // setting problems as a charge.
-            Tb_Pay_Config mch_id_m = payconfigList.Where(d => (int?)d.flag_type == _flag_type && d.parmcode == "pay_jd_mch_id" && !string.IsNullOrEmpty(d.parmvalue)).FirstOrDefault();
+            Tb_Pay_Config mch_id_m = payconfigList.Where(d => d.flag_type == _flag_type && d.parmcode == "pay_jd_mch_id" && !string.IsNullOrEmpty(d.parmvalue)).FirstOrDefault();
             if (mch_id_m == null)
             {
                 _result.Success = false;
@@ -120,7 +120,7 @@ namespace BLL
                 ht.Remove("mch_id");//京东商户号id
             }
             ht.Add("mch_id", _mch_id);//京东商户号id
-            Tb_Pay_Config bm_shopConfig = payconfigList.Where(d => (int?)d.flag_type == _flag_type && d.parmcode == "pay_jd_store_id" && !string.IsNullOrEmpty(d.parmvalue)).FirstOrDefault();
+            Tb_Pay_Config bm_shopConfig = payconfigList.Where(d => d.flag_type == _flag_type && d.parmcode == "pay_jd_store_id" && !string.IsNullOrEmpty(d.parmvalue)).FirstOrDefault();
             if (bm_shopConfig != null)
             {
                 ht.Add("bm_shop", bm_shopConfig.parmvalue); //京东门店Id

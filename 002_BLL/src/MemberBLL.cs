@@ -1428,7 +1428,7 @@ namespace BLL
                 {"id_masteruser", id_masteruser},
                 {"id_shop",id_shop},
                 {"id_lszd",id_lszd },
-                {"flag_status",((int)status).ToString() },
+                {"flag_status",status.ToString() },
                 {"hy_name",ht["hy_name"].ToString() },
                 {"hy_membercard",ht["hy_membercard"].ToString() },
                 {"hy_phone",ht["hy_phone"].ToString() },

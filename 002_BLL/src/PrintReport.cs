@@ -65,7 +65,7 @@ namespace BLL
             // The template's filepath and name are concatenated into the query string without
             // encoding.
             var url = $"{busin_url}/printtemplateservice/download?filePath=~/" + template.filepath + $"&&fileName=" + template.name;
-            return Utility.HttpUtil.DownLoads(url, fileName, (BackgroundWorker)null);
+            return Utility.HttpUtil.DownLoads(url, fileName, null);
         }
 
     }

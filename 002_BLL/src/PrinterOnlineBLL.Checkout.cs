@@ -592,7 +592,7 @@ namespace BLL
                                                         }
 
                                                         printer.NewRow();
-                                                        printer.PrintText($"{zhifuyouhui}:{((decimal)coupon_fee / 100).Digit(je_digit)}", moduleId, aligen, 1, 0, flag_jcdj, true);
+                                                        printer.PrintText($"{zhifuyouhui}:{(coupon_fee / 100).Digit(je_digit)}", moduleId, aligen, 1, 0, flag_jcdj, true);
 
                                                     }
                                                 }

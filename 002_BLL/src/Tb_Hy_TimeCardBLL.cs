@@ -231,7 +231,7 @@ namespace BLL
                             num_total = num_total,
                             times_qm_total = times_qm_total
                         };
-                        ((Model.Timescard)query).id_timecard = item.id_timecard;
+                        query.id_timecard = item.id_timecard;
                         timescardList.Add(query);
                     }
                 }

@@ -179,7 +179,7 @@ namespace BLL
         /// </summary>
         public Tb_Shopsp GetSale_sp(Tb_Shopsp entity)
         {
-            var sp = DAL.GetItem(new { id = entity.id }) as Tb_Shopsp;
+            var sp = DAL.GetItem(new { id = entity.id });
             if (sp != null)
             {
                 if (sp.dj_ls != entity.dj_ls)

@@ -147,14 +147,14 @@ namespace BLL
 
             // Quantity sold on the original bill: the summed sl of its LS010 lines. Lines joined
             // from either table count, so a bill present in both would be summed twice.
-            int totalCount = Convert.ToInt32(allList.Where(s => ((Td_Ls_2c)s).id_bill == id_bill && s.bm_djlx == "LS010").ToList().Sum(s => ((Td_Ls_2c)s).sl));
+            int totalCount = Convert.ToInt32(allList.Where(s => s.id_bill == id_bill && s.bm_djlx == "LS010").ToList().Sum(s => s.sl));
             // Each refund bill (LS020) that points at this sale becomes one group. Its quantities
             // are stored negated, so each group total is flipped back to positive before it is
             // compared.
-            var total = allList.Where(s => s.id_bill_origin == id_bill && s.bm_djlx == "LS020").ToList().GroupBy(s => ((Td_Ls_2c)s).id_bill);
+            var total = allList.Where(s => s.id_bill_origin == id_bill && s.bm_djlx == "LS020").ToList().GroupBy(s => s.id_bill);
             foreach (var item in total)
             {
-                int t = Convert.ToInt32(allList.Where(s => ((Td_Ls_2c)s).id_bill == item.Key).ToList().Sum(s => ((Td_Ls_2c)s).sl));
+                int t = Convert.ToInt32(allList.Where(s => s.id_bill == item.Key).ToList().Sum(s => s.sl));
                 conRuslt.Add(-t);
             }
 
@@ -190,13 +190,13 @@ namespace BLL
 
             }, Model.Enums.FlagDbType.Sqlite, IsolationLevel.ReadCommitted);
 
-            int totalCount = Convert.ToInt32(allList.Where(s => ((Td_Ls_2c)s).id_bill == id_bill && s.bm_djlx == "LS010").ToList().Sum(s => ((Td_Ls_2c)s).sl));
+            int totalCount = Convert.ToInt32(allList.Where(s => s.id_bill == id_bill && s.bm_djlx == "LS010").ToList().Sum(s => s.sl));
             // Same rule as IsAlreadyRefund1, but it matches refund bills of type LS090 instead of
             // LS020.
-            var total = allList.Where(s => s.id_bill_origin == id_bill && s.bm_djlx == "LS090").ToList().GroupBy(s => ((Td_Ls_2c)s).id_bill);
+            var total = allList.Where(s => s.id_bill_origin == id_bill && s.bm_djlx == "LS090").ToList().GroupBy(s => s.id_bill);
             foreach (var item in total)
             {
-                int t = Convert.ToInt32(allList.Where(s => ((Td_Ls_2c)s).id_bill == item.Key).ToList().Sum(s => ((Td_Ls_2c)s).sl));
+                int t = Convert.ToInt32(allList.Where(s => s.id_bill == item.Key).ToList().Sum(s => s.sl));
                 conRuslt.Add(-t);
             }
 
