@@ -19,7 +19,7 @@ namespace Utility
                 // Recurses into containers so controls inside panels or group boxes are found too.
                 if (ctl.HasChildren)
                 {
-                    ctl = (Control)GetControl<T>(ctl, controlsName);
+                    ctl = GetControl<T>(ctl, controlsName);
                     if (ctl != null) { return (T)ctl; }
                 }
             }
@@ -39,7 +39,7 @@ namespace Utility
                 if (ctl is T) { return (T)ctl; }
                 if (ctl.HasChildren)
                 {
-                    ctl = (Control)GetControl<T>(ctl);
+                    ctl = GetControl<T>(ctl);
                     if (ctl != null) { return (T)ctl; }
                 }
             }

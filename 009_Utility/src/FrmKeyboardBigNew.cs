@@ -85,7 +85,7 @@ namespace Utility
             // LParam, so focus goes back to the window that owned it.
             if (m.Msg == WM_NCACTIVATE)
             {
-                if ((((int)(IntPtr)m.WParam) & 0xffff) != WA_INACTIVE)
+                if ((((int)m.WParam) & 0xffff) != WA_INACTIVE)
                 {
                     if (m.LParam != IntPtr.Zero)
                     {

@@ -102,7 +102,7 @@ namespace Utility
                 // in LParam, or cleared when LParam is zero; the low word of WParam is the
                 // activation state.
                 if (m.Msg == WM_NCACTIVATE)
-                    if (((int)(IntPtr)m.WParam & 0xFFFF) != WA_INACTIVE)
+                    if (((int)m.WParam & 0xFFFF) != WA_INACTIVE)
                         if (m.LParam != IntPtr.Zero)
                             SetActiveWindow(m.LParam);
                         else

@@ -347,12 +347,12 @@ namespace Utility.Controls.Keyboard
                 // searchPanel itself was scaled.
                 if (controll2.Name == "searchPanel")
                 {
-                    Control control3 = ((Control[])controll2.Controls.Find("txtKeyword3", true)).FirstOrDefault();
+                    Control control3 = controll2.Controls.Find("txtKeyword3", true).FirstOrDefault();
                     if (control3 != null)
                     {
                         control3.Location = new Point(control3.Location.X, (controll2.Height - control3.Height) / 2);
                     }
-                    Control control4 = ((Control[])controll2.Controls.Find("searchTips", true)).FirstOrDefault();
+                    Control control4 = controll2.Controls.Find("searchTips", true).FirstOrDefault();
                     if (control4 != null)
                     {
                         control4.Location = new Point(control4.Location.X, (controll2.Height - control4.Height) / 2);
