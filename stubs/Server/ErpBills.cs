@@ -62,14 +62,13 @@ namespace StandInServer
         /// <summary>单头字段(新增与修改共用)</summary>
         static Dictionary<string, object> Head(Request req, ShopRow shop, List<Dictionary<string, object>> lines)
         {
-            var head = new Dictionary<string, object>
+            return new Dictionary<string, object>
             {
                 ["id_shop"] = req["id_shop"] == "" ? shop.id : req["id_shop"], ["rq"] = Erp.Date(req["rq"], Erp.Now), ["id_gys"] = req["id_gys"],
                 ["id_jbr"] = req["id_jbr"] == "" ? req["id_user"] : req["id_jbr"], ["je_mxtotal"] = lines.Sum(l => (decimal)l["je"]), ["je_sf"] = Erp.Dec(req["je_sf"]),
                 ["bz"] = req["remark"], ["dh_origin"] = req["dh_origin"], ["id_bill_origin"] = req["id_bill_origin"],
                 ["bm_djlx_origin"] = req["bm_bill_origin"] != "" ? req["bm_bill_origin"] : req["bm_djlx_origin"],
             };
-            return head;
         }
 
         static void CheckHead(IDbConnection conn, ShopRow shop, Kind kind, Dictionary<string, object> head)
