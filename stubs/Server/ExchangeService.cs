@@ -370,7 +370,7 @@ namespace StandInServer
             => conn.Query(sql).Select(r => new Dictionary<string, object>((IDictionary<string, object>)r)).ToList();
 
         static Dictionary<string, object> Row(JObject o)
-            => o.Properties().ToDictionary(p => p.Name, p => p.Value is JValue v ? v.Value : (object)p.Value.ToString(Formatting.None));
+            => o.Properties().ToDictionary(p => p.Name, p => p.Value is JValue v ? v.Value : p.Value.ToString(Formatting.None));
 
         /// <summary>接口应答中的空值写成 "" (客户端按第一行的类型建表,空值无法放入)</summary>
         static List<Dictionary<string, object>> NoNulls(List<Dictionary<string, object>> rows)

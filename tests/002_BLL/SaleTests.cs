@@ -175,7 +175,7 @@ namespace Tests.Bll
             Assert.True(new SaveBillBLL().Transfer(head.id).Success);
 
             var ls1 = Rows($"select je_ys, je_ss, je_zh, dh from td_ls_1 where id = '{head.id}'").Single();
-            Assert.Equal(new object[] { 15.4m, 50m, 34.6m, head.dh }, ls1.Select(a => a is string ? a : (object)Convert.ToDecimal(a)));
+            Assert.Equal(new object[] { 15.4m, 50m, 34.6m, head.dh }, ls1.Select(a => a is string ? a : Convert.ToDecimal(a)));
             Assert.Equal(new[] { 9m, 6.4m }, Rows($"select je_ys, id from td_ls_2 where id_bill = '{head.id}' and id is not null order by xh").Select(a => Convert.ToDecimal(a[0])));
             Assert.Equal(new[] { 50m, -34.6m }, Rows($"select je from td_ls_sk where id_bill = '{head.id}' and id is not null order by xh").Select(a => Convert.ToDecimal(a[0])));
             Assert.Empty(Rows($"select 1 from ts_exception where id_bill = '{head.id}'"));
