@@ -85,9 +85,9 @@ namespace Tests.CcTool
 
     public class CcToolJobTests : IClassFixture<CcToolFixture>
     {
-        private readonly CcToolFixture _f;
+        private readonly CcToolFixture _fixture;
 
-        public CcToolJobTests(CcToolFixture f) => _f = f;
+        public CcToolJobTests(CcToolFixture fixture) => _fixture = fixture;
 
         private static Ts_IpAddress Scale(string brand) => new Ts_IpAddress { xh = 1, check = true, ip = "127.0.0.1", bm_dzc = brand };
 
@@ -163,7 +163,7 @@ namespace Tests.CcTool
             config.Rows.Add("4", "单位", "dw", "单位");
             config.Rows.Add("5", "零售价", "dj_ls", "售价");
             TextUtil.WriteToFile(Global.ItemConfig, JalriMex.CcTool.Utility.JsonConvert.SerializeObject(config), true);
-            _f.Ini.SetValue("Product", "Database", xlsx);
+            _fixture.Ini.SetValue("Product", "Database", xlsx);
 
             var result = ReflectUtil.Create<IGetItemBaseBLL>("Excel", "Tb_Shopsp_").GetList();
 
@@ -210,14 +210,14 @@ namespace Tests.CcTool
         [Fact]
         public void ShelfLabelSync_PostsNewGoodsOnceAndMarksThemSent()
         {
-            _f.Ini.SetValue("PRODUCT", "AutoSendLabel", "1");
+            _fixture.Ini.SetValue("PRODUCT", "AutoSendLabel", "1");
             new Tb_ShopspBLL().AddRang(new List<Tb_Shopsp> { CcToolFixture.Goods("70001", "葡萄", 15m) }, PriceFlow.Default);
             var send = AutoFac.Resolve<ISendBLL>();
 
             var result = send.Async();
 
             Assert.True(result.Success, string.Join(",", result.Message));
-            var post = _f.Requests.Last(r => r.Path == "/ThirdService/SyncShopSp");
+            var post = _fixture.Requests.Last(r => r.Path == "/ThirdService/SyncShopSp");
             Assert.Equal("M1_app", post.Form["appid"]);
             Assert.Contains("\"barcode\":\"70001\"", post.Form["data"]);
             Assert.False(send.Async().Success);
@@ -232,7 +232,7 @@ namespace Tests.CcTool
 
             var item = ((List<Tb_Shopsp>)result.Data).Single();
             Assert.Equal(("牛肉", 9.9m, 9.5m, 9.9m), (item.mc, item.dj_ls, item.dj_hy, item.dj_yj));
-            var post = _f.Requests.Last(r => r.Path.ToLower() == "/businessservice/getshopsptjlist");
+            var post = _fixture.Requests.Last(r => r.Path.ToLower() == "/businessservice/getshopsptjlist");
             Assert.Equal(("TJ001", "S1"), (post.Form["dh"], post.Form["id_shop"]));
             Assert.False(string.IsNullOrEmpty(post.Form["sign"]));
         }
@@ -247,7 +247,7 @@ namespace Tests.CcTool
                 var init = new FrmInit();
                 using (var form = init.SSOLogin(new Account { id_shop = "S9", id_masteruser = "M9", ticket = "t9" }, 1, 0))
                     Assert.IsType<FrmMamager>(form);
-                Assert.Equal(("S9", "M9"), (_f.Ini.GetValue("REMEMBER", "STOREID"), _f.Ini.GetValue("REMEMBER", "ID_MASTERUSER")));
+                Assert.Equal(("S9", "M9"), (_fixture.Ini.GetValue("REMEMBER", "STOREID"), _fixture.Ini.GetValue("REMEMBER", "ID_MASTERUSER")));
 
                 var result = init.FastSend().Result;
                 Assert.Equal((false, ErrorLevel.Setting), (result.Success, result.Level));
@@ -255,9 +255,9 @@ namespace Tests.CcTool
             finally
             {
                 PUtil.TYPE = PTYPE.BSJ;
-                _f.Ini.SetValue("REMEMBER", "STOREID", "S1");
-                _f.Ini.SetValue("REMEMBER", "TICKET", "ticket");
-                _f.Ini.SetValue("REMEMBER", "BUSIN_URL", _f.Ini.GetValue("Product", "Url"));
+                _fixture.Ini.SetValue("REMEMBER", "STOREID", "S1");
+                _fixture.Ini.SetValue("REMEMBER", "TICKET", "ticket");
+                _fixture.Ini.SetValue("REMEMBER", "BUSIN_URL", _fixture.Ini.GetValue("Product", "Url"));
             }
         }
     }
