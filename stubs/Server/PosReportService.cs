@@ -161,10 +161,10 @@ namespace StandInServer
                 new { s = shop.id, mc = At(5), kcsp = At(7), spfl = At(8), bm = At(9), state = At(15), zjm = At(16) }).ToList();
             var rows = goods.Select(g => new { g, sl_qm = PosStockService.Stock(conn, shop.id, (string)g.id_kcsp) })
                 .Where(x => At(17) != "1" || x.sl_qm != 0).ToList();
-            int p1 = Math.Max(Pos.Int(At(2), 1), 1), p2 = Pos.Int(At(3), int.MaxValue);
-            var list = rows.Skip(p1 - 1).Take(Math.Max(p2 - p1 + 1, 0)).Select((x, i) => new
+            int firstRow = Math.Max(Pos.Int(At(2), 1), 1), lastRow = Pos.Int(At(3), int.MaxValue);
+            var list = rows.Skip(firstRow - 1).Take(Math.Max(lastRow - firstRow + 1, 0)).Select((x, i) => new
             {
-                row_no = (decimal)(p1 + i), dj_cb = Pos.Dec(x.g.dj_jh), dj_hy = Pos.Dec(x.g.dj_hy), bm = Pos.Str(x.g.bm), flag_state = (int)(long)x.g.flag_state,
+                row_no = (decimal)(firstRow + i), dj_cb = Pos.Dec(x.g.dj_jh), dj_hy = Pos.Dec(x.g.dj_hy), bm = Pos.Str(x.g.bm), flag_state = (int)(long)x.g.flag_state,
                 id_kcsp = (string)x.g.id_kcsp, sl_qm = x.sl_qm, dj_ls = Pos.Dec(x.g.dj_ls), mc_shop = shop.mc, je_ls = x.sl_qm * Pos.Dec(x.g.dj_ls), dj_jh = Pos.Dec(x.g.dj_jh),
                 mc_spfl = Pos.Str(x.g.mc_spfl), mc_sp = Pos.Str(x.g.mc), sp_bz = Pos.Str(x.g.bz), size = Pos.Str(x.g.size), jz_kc = "", je_cb = x.sl_qm * Pos.Dec(x.g.dj_jh),
                 barcode = Pos.Str(x.g.barcode), color = Pos.Str(x.g.color), gg = Pos.Str(x.g.gg), dw = Pos.Str(x.g.dw), id_shop = shop.id, mc_gys = Pos.Str(x.g.mc_gys), dj_pf = Pos.Dec(x.g.dj_pf),
