@@ -271,7 +271,7 @@ namespace JalriMex.ERP.BLL
         /// </summary>
         protected BaseResult DoPostForWsc(string url, System.Collections.Generic.Dictionary<string, string> parameters, bool sign = true)
         {
-            string clientToken = BuildClientToken();
+            string clientToken = GetClientToken();
             string clientId = $"{this.Id_masteruser}_{this.Id_shop}";
             BaseResult br_return = WebPost<BaseResult>(url, parameters, sign, 188000, clientToken, clientId, true) ?? new BaseResult();
             return br_return;
@@ -333,7 +333,7 @@ namespace JalriMex.ERP.BLL
         /// Starts from a template entity, then overwrites its identity, shop and user fields from
         /// the login and the local shop and user rows.
         /// </summary>
-        private string BuildClientToken()
+        private string GetClientToken()
         {
             string clientToken = string.Empty;
             WscLoginEntity info = JsonConvert.DeserializeObject<WscLoginEntity>("{ \"phone\":\"\",\"id_cyuser\":\"\",\"id_user\":\"00000000-0000-0000-0000-000000000001\",\"is_sysmanager\":\"1\",\"id_shop_master\":\"2308116600000111\",\"flag_type_shop\":1,\"flag_master\":1,\"username\":\"13800000000\",\"version\":\"20\",\"bm_shop\":\"1000\",\"flag_industry\":160,\"pagesize\":50,\"id_shop_info\":{ \"mc\":\"13800000000_总部\"} }");
