@@ -418,7 +418,7 @@ namespace UI
             txtShishou.Text = DecimalExtension.Digit(daishou, _je_digit) + "";
         }
 
-        // 另一版本的 hy_pay/hy_refund（按消费明细 _xfmxs 结算）：FrmPayment.11.cs/.12.cs 的版本与本窗体其余部分一致，此版本不编译
+        // 另一版本的 hy_pay/hy_refund（按消费明细 _xfmxs 结算）：FrmPayment.HyPay.cs/.HyRefund.cs 的版本与本窗体其余部分一致，此版本不编译
 #if FRMPAYMENT_HY_XF
         //会员缴费
         private Task<BaseResult> hy_pay()

@@ -17,7 +17,7 @@ namespace UI
     /// </summary>
     public partial class FrmPayment : FormBase
     {
-        // 会员余额、积分、优惠券与储值支付方式：FrmPayment.2.cs 的 BindMember 刷新会员后调用
+        // 会员余额、积分、优惠券与储值支付方式：FrmPayment.Load.cs 的 BindMember 刷新会员后调用
         /// <summary>
         /// 绑定会员并且调整支付方式显示
         /// </summary>

@@ -105,7 +105,7 @@ namespace UI
                 new BillController().ckzpayml_fun(_allpays, _list, _head, _lines, _sks, _sk_refund, _member, _member_mores, this._isPay);
             }
 
-            // 优惠券抵扣额记为优惠券支付方式的一笔收款（同 FrmPayment.8.cs 的 LockCoupon）
+            // 优惠券抵扣额记为优惠券支付方式的一笔收款（同 FrmPayment.MemberPay.cs 的 LockCoupon）
             Tb_Pay yhqPay = this._allpays?.FirstOrDefault(t => t.flag_type == 6);
             if (IsYHQ && this._isPay && yhqPay != null)
             {
