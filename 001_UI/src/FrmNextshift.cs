@@ -271,15 +271,15 @@ namespace UI
 
         private void btnSumbitPrint_Click(object sender, EventArgs e)
         {
-            NewMethod(true);
+            SubmitHandover(true);
         }
 
         private void btnSumbit_Click(object sender, EventArgs e)
         {
-            NewMethod();
+            SubmitHandover();
         }
 
-        private void NewMethod(bool print = false)
+        private void SubmitHandover(bool print = false)
         {
             // Practice mode blocks the handover completely and closes the form without saving
             // anything.
