@@ -828,10 +828,10 @@ namespace UI
                 var last = canvas.Controls.Find<Label>(false).OrderByDescending(t => t.Location.Y).FirstOrDefault();
                 if (last != null)
                 {
-                    int mineralSurveyingEndY = last.Location.Y + last.Height + 30;
-                    if (mineralSurveyingEndY > canvaspanel.Height)
+                    int contentBottom = last.Location.Y + last.Height + 30;
+                    if (contentBottom > canvaspanel.Height)
                     {
-                        canvas.Height = mineralSurveyingEndY;
+                        canvas.Height = contentBottom;
                     }
                 }
 
@@ -1172,10 +1172,10 @@ namespace UI
             var last = canvas.Controls.Find<Label>(false).OrderByDescending(t => t.Location.Y).FirstOrDefault();
             if (last != null)
             {
-                int mineralSurveyingEndY = last.Location.Y + last.Height + 30;
-                if (mineralSurveyingEndY > canvaspanel.Height)
+                int contentBottom = last.Location.Y + last.Height + 30;
+                if (contentBottom > canvaspanel.Height)
                 {
-                    canvas.Height = mineralSurveyingEndY;
+                    canvas.Height = contentBottom;
                 }
             }
         }
@@ -1217,10 +1217,10 @@ namespace UI
                 var last = canvas.Controls.Find<Label>(false).OrderByDescending(t => t.Location.Y).FirstOrDefault();
                 if (last != null)
                 {
-                    int mineralSurveyingEndY = last.Location.Y + last.Height + 30;
-                    if (mineralSurveyingEndY > canvaspanel.Height)
+                    int contentBottom = last.Location.Y + last.Height + 30;
+                    if (contentBottom > canvaspanel.Height)
                     {
-                        canvas.Height = mineralSurveyingEndY;
+                        canvas.Height = contentBottom;
                     }
                 }
             }
