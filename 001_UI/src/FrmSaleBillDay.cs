@@ -478,7 +478,7 @@ namespace UI
             _pagetotal = result.Count;
 
             // The summary row totals only the rows on the current page, not the whole result.
-            var xkqregain = new XsrbbModel()
+            var pageSummary = new XsrbbModel()
             {
                 je_ys = (listPageSource.Sum(t => t.je_ys)).Digit(_je_digit),
                 je_ss = (listPageSource.Sum(t => t.je_ss)).Digit(_je_digit),
@@ -486,11 +486,11 @@ namespace UI
                 sl_rs = listPageSource.Sum(t => t.sl_rs),
                 dj_rs = null
             };
-            listPageSource.Add(xkqregain);
+            listPageSource.Add(pageSummary);
 
             // The same page-summary object is also appended to the full list. Print and export
             // therefore receive every row followed by this one summary row.
-            result.Add(xkqregain);
+            result.Add(pageSummary);
 
             _list5 = result;
 
