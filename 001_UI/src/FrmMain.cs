@@ -296,8 +296,8 @@ namespace UI
                                     return;
                                 }
                                 //6、零售单开始往EDI表里传值
-                                BaseResult legwork = new BLL.SaveBillBLL().Transfer(id);
-                                if (!legwork.Success)
+                                BaseResult transferResult = new BLL.SaveBillBLL().Transfer(id);
+                                if (!transferResult.Success)
                                 {
                                     return;
                                 }
