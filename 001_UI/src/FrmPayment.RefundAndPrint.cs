@@ -163,8 +163,8 @@ namespace UI
                     // When is_spfl_czkpay is "1", goods whose category has flag_noczkpay set
                     // cannot go back onto the card. Only the first such line is named in the
                     // message.
-                    string ytkk = new Ts_ParmBLL().Get("is_spfl_czkpay");
-                    if (ytkk == "1")
+                    string is_spfl_czkpay = new Ts_ParmBLL().Get("is_spfl_czkpay");
+                    if (is_spfl_czkpay == "1")
                     {
                         BLL.Tb_SpflBLL tb_SpflBLL = new Tb_SpflBLL();
                         List<Tb_Spfl> tb_SpflList = tb_SpflBLL.GetList();
