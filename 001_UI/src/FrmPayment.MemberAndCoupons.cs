@@ -714,15 +714,15 @@ namespace UI
                         if (coupon != null)
                         {
                             Log.Info("验券" + coupon.card_no + "检测优惠券可用状态");
-                            var msj = new CouponBLL().OuponModeDouPublic("1", coupon.card_no, coupon.couponMangerId.ToString());
-                            if (!msj.Success)
+                            var checkResult = new CouponBLL().OuponModeDouPublic("1", coupon.card_no, coupon.couponMangerId.ToString());
+                            if (!checkResult.Success)
                             {
-                                Log.Info("验券" + coupon.card_no + "优惠可用状态：" + msj.Message.FirstOrDefault());
+                                Log.Info("验券" + coupon.card_no + "优惠可用状态：" + checkResult.Message.FirstOrDefault());
                                 br.Data = -3;
                             }
                             else
                             {
-                                jsonCoupon a = msj.Data as jsonCoupon;
+                                jsonCoupon a = checkResult.Data as jsonCoupon;
                                 if (a.RealStatus != "UNUSED")
                                 {
                                     Log.Info("验券" + coupon.card_no + "编码：" + a.RealStatus);
@@ -1098,10 +1098,10 @@ namespace UI
                 return;
             }
             //增加门店是否开启抖音团购标志，点击抖音券按钮的时候判断标志
-            string dyvoufalg = new Ts_Parm_ShopBLL().Get("dyqpay_iskt");//1开通，0未开通
+            string dyqpay_iskt = new Ts_Parm_ShopBLL().Get("dyqpay_iskt");//1开通，0未开通
             // dyqpay_iskt "1" marks the shop as enabled for group-buy vouchers. Any other value,
             // including missing, blocks them.
-            if (dyvoufalg != "1")
+            if (dyqpay_iskt != "1")
             {
                 using (var msg = new Messages("门店未开通抖音团购功能！", true))
                 {
