@@ -21,7 +21,7 @@ namespace UI
 
         private int _pageindex = 0;
         private int _pagecount = 0;
-        private bool _xxxxxx = false;
+        private bool _multiSelect = false;
         private List<CouponModel> couponModels = new List<CouponModel>();
 
         public delegate void TransfDelegate(CouponModel coupon);//创建一个委托
@@ -179,9 +179,9 @@ namespace UI
             body.BackColor = footer.BackColor = Color.White;
 
             btnUP.Visible = btnDN.Visible = false;
-            // _xxxxxx is never set in this form, so by default the confirm button is hidden and
+            // _multiSelect is never set in this form, so by default the confirm button is hidden and
             // the footer and form shrink by 55 pixels.
-            if (!_xxxxxx)
+            if (!_multiSelect)
             {
                 btn_confirm.Visible = false;
                 footer.Height = 55;
@@ -264,7 +264,7 @@ namespace UI
             {
                 Panel panel = new Panel()
                 {
-                    BackgroundImage = _xxxxxx ? Resources.coupon_more_bg : Resources.coupon_bg,
+                    BackgroundImage = _multiSelect ? Resources.coupon_more_bg : Resources.coupon_bg,
                     BackgroundImageLayout = ImageLayout.Zoom,
                     Location = new Point(64, 10),
                     Margin = new Padding(0, 10, 0, 0),
@@ -339,7 +339,7 @@ namespace UI
                     TabIndex = 0,
                     Text = "使用",
                     TextAlign = ContentAlignment.MiddleCenter,
-                    Visible = _xxxxxx == false
+                    Visible = _multiSelect == false
                 };
                 CheckBox ck = new CheckBox()
                 {
@@ -369,7 +369,7 @@ namespace UI
                     TabIndex = 10,
                     TextImageRelation = TextImageRelation.ImageBeforeText,
                     UseVisualStyleBackColor = true,
-                    Visible = _xxxxxx
+                    Visible = _multiSelect
                 };
                 // The selection set is kept unique by couponId, and the check image follows the
                 // checked state.
@@ -520,7 +520,7 @@ namespace UI
 
                         panel.BackColor = _color_select;
                         _select_panel = panel;
-                        if (_xxxxxx)
+                        if (_multiSelect)
                         {
                             var ctrols = panel.Controls.Find("ck", false).FirstOrDefault();
                             if (ctrols != null)
@@ -532,7 +532,7 @@ namespace UI
                             }
                         }
                     }
-                    if (_xxxxxx)
+                    if (_multiSelect)
                     {
                         var ctrols = panel.Controls.Find("ck", false).FirstOrDefault();
                         if (ctrols != null)
