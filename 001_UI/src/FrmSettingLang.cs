@@ -53,8 +53,8 @@ namespace UI
                 // async job, and on success that job calls init again.
                 foreach (var a in _ts_Langpacks.Where(a => a.flag_state == 1))
                 {
-                    var patentry = betaPath + "\\" + a.id + ".xlsx";
-                    if (a.id != "1" && !File.Exists(patentry))
+                    var xlsxPath = betaPath + "\\" + a.id + ".xlsx";
+                    if (a.id != "1" && !File.Exists(xlsxPath))
                     {
                         Control c = new Control();
                         c.Tag = a;
@@ -388,11 +388,11 @@ namespace UI
                     // local record is still updated when it is not.
                     if (tempobj.lang.flag_state == 1)
                     {
-                        var patentry = betaPath + "\\" + tempData.id + ".xlsx";
+                        var xlsxPath = betaPath + "\\" + tempData.id + ".xlsx";
                         var value = Utility.ReflectUtil.GetData<Lang>(tempobj.langItem);
                         // The third argument is true, so an existing file is replaced rather than
                         // raising an error.
-                        MiniExcel.SaveAs(patentry, value, true, "Sheet1", ExcelType.UNKNOWN, null, true);
+                        MiniExcel.SaveAs(xlsxPath, value, true, "Sheet1", ExcelType.UNKNOWN, null, true);
                     }
                     _langbll.Update(tempData);
                     var lang = ini.GetValue("Remember", "Lang");
@@ -470,10 +470,10 @@ namespace UI
                     // The grid is reloaded before the local file is removed. The file is removed
                     // only after the service confirms the delete.
                     init();
-                    var patentry = betaPath + "\\" + data.id + ".xlsx";
-                    if (File.Exists(patentry))
+                    var xlsxPath = betaPath + "\\" + data.id + ".xlsx";
+                    if (File.Exists(xlsxPath))
                     {
-                        File.Delete(patentry);
+                        File.Delete(xlsxPath);
                     }
                 }
                 else
