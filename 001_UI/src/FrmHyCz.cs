@@ -149,9 +149,9 @@ namespace UI
                 Label l = aspNetPager.Controls.Find<Label>(false).FirstOrDefault(t => t.Text == (_pageindex + 1).ToString());
                 if (l != null)
                 {
-                    Label siner = aspNetPager.Controls.Find<Label>(false).FirstOrDefault(t => t.ForeColor == System.Drawing.Color.White);
-                    siner.Image = Properties.Resources.pagenum;
-                    siner.ForeColor = System.Drawing.Color.FromArgb(30, 180, 152);
+                    Label currentPageLabel = aspNetPager.Controls.Find<Label>(false).FirstOrDefault(t => t.ForeColor == System.Drawing.Color.White);
+                    currentPageLabel.Image = Properties.Resources.pagenum;
+                    currentPageLabel.ForeColor = System.Drawing.Color.FromArgb(30, 180, 152);
                     l.Image = Properties.Resources.pagenum_on;
                     l.ForeColor = System.Drawing.Color.White;
                 }
@@ -174,9 +174,9 @@ namespace UI
                 Label l = aspNetPager.Controls.Find<Label>(false).FirstOrDefault(t => t.Text == (_pageindex + 1).ToString());
                 if (l != null)
                 {
-                    Label siner = aspNetPager.Controls.Find<Label>(false).FirstOrDefault(t => t.ForeColor == System.Drawing.Color.White);
-                    siner.Image = Properties.Resources.pagenum;
-                    siner.ForeColor = System.Drawing.Color.FromArgb(30, 180, 152);
+                    Label currentPageLabel = aspNetPager.Controls.Find<Label>(false).FirstOrDefault(t => t.ForeColor == System.Drawing.Color.White);
+                    currentPageLabel.Image = Properties.Resources.pagenum;
+                    currentPageLabel.ForeColor = System.Drawing.Color.FromArgb(30, 180, 152);
                     l.Image = Properties.Resources.pagenum_on;
                     l.ForeColor = System.Drawing.Color.White;
                 }
@@ -222,9 +222,9 @@ namespace UI
                     Label l = aspNetPager.Controls.Find<Label>(false).FirstOrDefault(t => t.Text == pageNum.Text);
                     if (l != null)
                     {
-                        Label siner = aspNetPager.Controls.Find<Label>(false).FirstOrDefault(t => t.ForeColor == System.Drawing.Color.White);
-                        siner.Image = Properties.Resources.pagenum;
-                        siner.ForeColor = System.Drawing.Color.FromArgb(30, 180, 152);
+                        Label currentPageLabel = aspNetPager.Controls.Find<Label>(false).FirstOrDefault(t => t.ForeColor == System.Drawing.Color.White);
+                        currentPageLabel.Image = Properties.Resources.pagenum;
+                        currentPageLabel.ForeColor = System.Drawing.Color.FromArgb(30, 180, 152);
                         l.Image = Properties.Resources.pagenum_on;
                         l.ForeColor = System.Drawing.Color.White;
                     }
