@@ -1692,10 +1692,10 @@ namespace UI
                             {
                                 if (frm.member != null && frm.member.baseinfo != null)
                                 {
-                                    Model.BaseResult bbb = memberBLL.CheckMember(frm.member.baseinfo);
-                                    if (!bbb.Success)
+                                    Model.BaseResult checkResult = memberBLL.CheckMember(frm.member.baseinfo);
+                                    if (!checkResult.Success)
                                     {
-                                        using (Messages ms = new Messages(bbb.Message.FirstOrDefault(), true, false, null, null, 5, true))
+                                        using (Messages ms = new Messages(checkResult.Message.FirstOrDefault(), true, false, null, null, 5, true))
                                         {
                                             ms.ShowDialog();
                                             return;
