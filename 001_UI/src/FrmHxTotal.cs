@@ -83,10 +83,10 @@ namespace UI
                             sort_id = indexs,
                             width = width
                         };
-                        var ssss = _reportColDetails.FirstOrDefault(a => a.type == _list.type && a.titlevalue == _list.titlevalue);
-                        if (ssss != null)
+                        var existing = _reportColDetails.FirstOrDefault(a => a.type == _list.type && a.titlevalue == _list.titlevalue);
+                        if (existing != null)
                         {
-                            _reportColDetails.Remove(ssss);
+                            _reportColDetails.Remove(existing);
                         }
                         _reportColDetails.Add(_list);
                         isupdatelayout = true;
