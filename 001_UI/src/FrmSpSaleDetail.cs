@@ -102,10 +102,10 @@ namespace UI
 
                             // Keeps at most one entry per screen and column: an older entry for
                             // the same column is replaced, not duplicated.
-                            var dew = _reportColDetails.FirstOrDefault(a => a.type == model.type && a.titlevalue == model.titlevalue);
-                            if (dew != null)
+                            var existing = _reportColDetails.FirstOrDefault(a => a.type == model.type && a.titlevalue == model.titlevalue);
+                            if (existing != null)
                             {
-                                _reportColDetails.Remove(dew);
+                                _reportColDetails.Remove(existing);
                             }
                             _reportColDetails.Add(model);
                             // Marks the layout as changed so FormClosing writes it to disk.
@@ -432,9 +432,9 @@ namespace UI
                         // Moves to the last month of the quarter: May gives 3 - 1 - 1 = 1 month
                         // ahead, to June. The next lines then find the last day of June.
                         first = now.AddMonths(3 - ((now.Month - 1) % 3) - 1);
-                        DateTime d111 = first.AddMonths(1);
-                        d111 = d111.AddDays(first.AddMonths(1).Day * -1 + 1);
-                        return d111.AddDays(-1);
+                        DateTime nextMonthStart = first.AddMonths(1);
+                        nextMonthStart = nextMonthStart.AddDays(first.AddMonths(1).Day * -1 + 1);
+                        return nextMonthStart.AddDays(-1);
                     }
                 case "Year":
                     DateTime date = now.AddYears(1);
