@@ -376,7 +376,7 @@ namespace UI
             // all grid changes happen inside this.BeginInvoke on the UI thread.
             act.BeginInvoke(new AsyncCallback((result) =>
             {
-                var ssss = act.EndInvoke(result);
+                var viewTable = act.EndInvoke(result);
                 this.BeginInvoke(new Action<DataTable>((dtList) =>
                 {
                     // The columns are cleared, and the grid is bound to an empty table before the
@@ -467,7 +467,7 @@ namespace UI
                         }
                         dataGridView1.ClearSelection();
                     }
-                }), ssss);
+                }), viewTable);
             }), null);
         }
 
@@ -524,11 +524,11 @@ namespace UI
             // BeginInvoke so that the grid rebinds on the UI thread.
             act.BeginInvoke(new AsyncCallback((result) =>
             {
-                var ssss = act.EndInvoke(result);
+                var viewTable = act.EndInvoke(result);
                 this.BeginInvoke(new Action<DataTable>((dt) =>
                 {
                     this.GetViewData(dt);
-                }), ssss);
+                }), viewTable);
             }), null);
         }
 
