@@ -1268,11 +1268,11 @@ namespace UI
                     if (c is Panel pp)
                     {
                         panel = pp;
-                        Panel ppp = flpGoods.Controls.Find<Panel>(false).FirstOrDefault(a => a.AccessibleName == "select");
-                        if (ppp != null)
+                        Panel selectedPanel = flpGoods.Controls.Find<Panel>(false).FirstOrDefault(a => a.AccessibleName == "select");
+                        if (selectedPanel != null)
                         {
-                            ppp.AccessibleName = "";
-                            ppp.BackgroundImage = Properties.Resources.sp_image;
+                            selectedPanel.AccessibleName = "";
+                            selectedPanel.BackgroundImage = Properties.Resources.sp_image;
                         }
                         pp.BackgroundImage = Properties.Resources.sp_image_select;
                         pp.AccessibleName = "select";
@@ -1280,11 +1280,11 @@ namespace UI
                     else if (c.Parent is Panel ppl)
                     {
                         panel = ppl;
-                        Panel ppp = flpGoods.Controls.Find<Panel>(false).FirstOrDefault(a => a.AccessibleName == "select");
-                        if (ppp != null)
+                        Panel selectedPanel = flpGoods.Controls.Find<Panel>(false).FirstOrDefault(a => a.AccessibleName == "select");
+                        if (selectedPanel != null)
                         {
-                            ppp.AccessibleName = "";
-                            ppp.BackgroundImage = Properties.Resources.sp_image;
+                            selectedPanel.AccessibleName = "";
+                            selectedPanel.BackgroundImage = Properties.Resources.sp_image;
                         }
                         ppl.BackgroundImage = Properties.Resources.sp_image_select;
                         ppl.AccessibleName = "select";
