@@ -161,7 +161,7 @@ namespace UI
                     {
                         sb_goods.Append(string.Format("编码:{0} 名称:{1} 数量:{2} 金额:{3} | ", item.bm, item.mc, item.sl, item.je_ys));
                     }
-                    var baea = save.Data as Model.Td_Ls_Gd_1;
+                    var gdHead = save.Data as Model.Td_Ls_Gd_1;
 
                     // Automatic printing happens only when the local setting base_gd_auto_print is
                     // exactly "1". The saved held-order head is mapped to a POS head for the
@@ -171,7 +171,7 @@ namespace UI
                     {
                         System.Collections.Hashtable ht = new System.Collections.Hashtable();
                         
-                        var hd = Utility.EntityUtil.Mapper<Td_Pos_1, Td_Ls_Gd_1>(baea);
+                        var hd = Utility.EntityUtil.Mapper<Td_Pos_1, Td_Ls_Gd_1>(gdHead);
                         ht.Add("_head", hd);
                         ht.Add("_lines", _frmLs._lines);
                         ht.Add("_title", "预结单".Tolang());
@@ -410,9 +410,9 @@ namespace UI
                     // After removing a row, the remaining rows are renumbered 1..n in their old
                     // order. For example, deleting row 2 of rows 1,2,3,4 leaves rows 1,2,3, and
                     // the old row 3 becomes row 2.
-                    var exludeT = _frmLs._lines.OrderBy(t => t.xh);
+                    var orderedLines = _frmLs._lines.OrderBy(t => t.xh);
                     var i = 1;
-                    foreach (var item in exludeT)
+                    foreach (var item in orderedLines)
                     {
                         item.xh = i++;
                     }
