@@ -609,10 +609,10 @@ namespace UI
                 {
                     formC.Text = bm;
                 }
-                Control mchhh = ctl.Controls.Find("mc", true).FirstOrDefault();
-                if (mchhh != null)
+                Control mcCtl = ctl.Controls.Find("mc", true).FirstOrDefault();
+                if (mcCtl != null)
                 {
-                    mchhh.Text = mc;
+                    mcCtl.Text = mc;
                 }
                 Control dwmc = ctl.Controls.Find("dw", true).FirstOrDefault();
                 if (dwmc != null)
