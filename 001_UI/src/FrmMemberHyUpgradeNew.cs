@@ -648,7 +648,7 @@ namespace UI {
             using (FrmPaymentNew frm = new FrmPaymentNew(head, _member, null, je.Digit(_je_digit), true, false,false)) {
                 // Execute runs only when the payment form reports its collected payments. The card
                 // password is kept for that step.
-                frm.TransfEventSks += (List<Td_Pos_Sk> sks,string pay_pwd_czk,bool processudge, int icount) => {
+                frm.TransfEventSks += (List<Td_Pos_Sk> sks,string pay_pwd_czk,bool hy_isallow_freepay, int icount) => {
                     _pay_pwd_czk = pay_pwd_czk;
                     Execute(je.Digit(_je_digit),head, sks);
                 };
