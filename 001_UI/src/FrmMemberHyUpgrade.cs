@@ -300,17 +300,17 @@ namespace UI
                 c1.FlatAppearance.MouseOverBackColor = Color.Transparent;
 
 
-                Label cain1 = new Label();
-                cain1.AccessibleName = "nolang";
-                cain1.Name = "hylevel";
-                cain1.Margin = new Padding(0);
-                cain1.Padding = new Padding(0, 20, 0, 20);
-                cain1.BackColor = Color.Transparent;
-                cain1.Font = new Font(PublicUtil.DefaultFontName, 14F, FontStyle.Regular, GraphicsUnit.Pixel);
-                cain1.ForeColor = Color.FromArgb(67, 67, 67);
-                cain1.Size = new Size((int)(item_width * 0.3), item_height2);
-                cain1.AutoEllipsis = true;
-                cain1.TextAlign = ContentAlignment.MiddleLeft;
+                Label lblHyLevel = new Label();
+                lblHyLevel.AccessibleName = "nolang";
+                lblHyLevel.Name = "hylevel";
+                lblHyLevel.Margin = new Padding(0);
+                lblHyLevel.Padding = new Padding(0, 20, 0, 20);
+                lblHyLevel.BackColor = Color.Transparent;
+                lblHyLevel.Font = new Font(PublicUtil.DefaultFontName, 14F, FontStyle.Regular, GraphicsUnit.Pixel);
+                lblHyLevel.ForeColor = Color.FromArgb(67, 67, 67);
+                lblHyLevel.Size = new Size((int)(item_width * 0.3), item_height2);
+                lblHyLevel.AutoEllipsis = true;
+                lblHyLevel.TextAlign = ContentAlignment.MiddleLeft;
 
                 Label line3 = new Label();
                 line3.AccessibleName = "nolang";
@@ -354,7 +354,7 @@ namespace UI
                 line2.BackColor = Color.FromArgb(228, 228, 228);
 
                 content.Controls.Add(c1);
-                content.Controls.Add(cain1);
+                content.Controls.Add(lblHyLevel);
                 content.Controls.Add(line3);
                 content.Controls.Add(line4);
                 content.Controls.Add(line5);
@@ -362,7 +362,7 @@ namespace UI
                 body.Controls.Add(content);
                 c1.CheckedChanged += CheckBox_CheckedChanged;
                 c1.Click += ItemMember_Click;
-                cain1.Click += ItemMember_Click;
+                lblHyLevel.Click += ItemMember_Click;
                 line4.Click += ItemMember_Click;
                 line3.Click += ItemMember_Click;
                 line5.Click += ItemMember_Click;
@@ -726,7 +726,7 @@ namespace UI
             {
                 // The upgrade is submitted only after the payment dialog reports its payment
                 // lines. The amount is rounded to _je_digit places.
-                frm.TransfEventSks += delegate (List<Td_Pos_Sk> sks,   string pay_pwd_czk,bool zuhe, int icount)
+                frm.TransfEventSks += delegate (List<Td_Pos_Sk> sks,   string pay_pwd_czk,bool hy_isallow_freepay, int icount)
                    {
                        this._pay_pwd_czk = pay_pwd_czk;
                        Execute(je.Digit(_je_digit),head, sks); 
