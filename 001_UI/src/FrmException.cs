@@ -1754,10 +1754,10 @@ namespace UI
                 if (mg.ShowDialog(this) == DialogResult.OK)
                 {
                     var pay = this.tb_pays.Where(a => a.flag_type == 1).FirstOrDefault();
-                    string fxksh = "";
-                    decimal fxksl = 0;
+                    string dhPay = "";
+                    decimal yishou = 0;
                     List<Model.Td_Pos_Sk> tlist = new List<Td_Pos_Sk>();
-                    var result = new Td_Pos_SkBLL().Update(tlist, _head, pay, _head.je_ys, ref fxksh, ref fxksl, 0, "", "", "", _head.id_hy);
+                    var result = new Td_Pos_SkBLL().Update(tlist, _head, pay, _head.je_ys, ref dhPay, ref yishou, 0, "", "", "", _head.id_hy);
                     StringBuilder sb = new StringBuilder();
                     foreach (var item in _sks)
                     {
