@@ -336,11 +336,11 @@ namespace UI
                 {
                     i++;
                 }
-                var dang = flowLayoutPanel1.Controls.Find<FlowLayoutPanel>(true).FirstOrDefault(a => a.AccessibleName == "content_" + i);
-                if (dang != null)
+                var rowPanel = flowLayoutPanel1.Controls.Find<FlowLayoutPanel>(true).FirstOrDefault(a => a.AccessibleName == "content_" + i);
+                if (rowPanel != null)
                 {
                     // Controls[0] is the card label, whose Tag carries the row's member.
-                    hy_Click(dang.Controls[0], null);
+                    hy_Click(rowPanel.Controls[0], null);
                 }
             }
         }
