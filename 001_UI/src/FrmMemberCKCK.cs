@@ -1266,10 +1266,10 @@ namespace UI
                     i++;
                 }
 
-                var actr = body.Controls.Find("content", true).Cast<FlowLayoutPanel>().FirstOrDefault(a => a.AccessibleName == "content_" + i && a.Visible == true);
-                if (actr != null)
+                var rowPanel = body.Controls.Find("content", true).Cast<FlowLayoutPanel>().FirstOrDefault(a => a.AccessibleName == "content_" + i && a.Visible == true);
+                if (rowPanel != null)
                 {
-                    select_row_color(actr);
+                    select_row_color(rowPanel);
                 }
 
                 if (i > _bodysize)
