@@ -568,14 +568,14 @@ namespace UI
 #endif
             this._goodsSize = new SpsBuild(aotusize).Build(this.flpGoods, true, "0", isClear);
             List<Tb_Shopsp> shopsps;
-            var tmep = new Tb_ShopspBLL();
+            var shopspBLL = new Tb_ShopspBLL();
             if (_temp != null)
             {
                 shopsps = _temp ?? new List<Tb_Shopsp>();
             }
             else
             {
-                shopsps = tmep.GetListByIdSpfl(_categoryId, _child_sps).ToList();
+                shopsps = shopspBLL.GetListByIdSpfl(_categoryId, _child_sps).ToList();
             }
 
             this._goodsCount = shopsps.Count;
