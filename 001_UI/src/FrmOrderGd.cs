@@ -680,7 +680,7 @@ namespace UI
 							Tb_Shopsp shopsp = new Tb_ShopspBLL().GetItem(new { id = item.id_shopsp });
 							if (shopsp != null)
 							{
-								line.flag_czfs = (int)shopsp.flag_czfs;
+								line.flag_czfs = shopsp.flag_czfs;
 							}
 						}
 						// Weighed items (flag_czfs not 0) count as one piece each, and other items
@@ -690,7 +690,7 @@ namespace UI
 						td_Ls_Gd_1BLL.Delete(order);
 						new Tb_SpecialLogBLL().Add(SpecialLogType.删除挂单, order.id, order.dh, lines.Sum((Line a) => a.je_ys), null, memo, "");
 						BindData();
-						Log.Info((object)("删除挂单 单号:" + order.dh));
+						Log.Info("删除挂单 单号:" + order.dh);
 					}
 				}
 				return;
@@ -734,9 +734,9 @@ namespace UI
 					line.dj_ls = line.dj_ls;
 					if (shopsp != null)
 					{
-						line.flag_nojf = (int)shopsp.flag_nojf;
-						line.flag_nozk = (int)shopsp.flag_nozk;
-						line.flag_czfs = (int)shopsp.flag_czfs;
+						line.flag_nojf = shopsp.flag_nojf;
+						line.flag_nozk = shopsp.flag_nozk;
+						line.flag_czfs = shopsp.flag_czfs;
 						line.dj_hy2 = shopsp.dj_hy2;
 						line.dj_hy3 = shopsp.dj_hy3;
 						line.id_kcsp = shopsp.id_kcsp;
@@ -824,7 +824,7 @@ namespace UI
 							};
 							if (frmPayment.ShowDialog(this) == DialogResult.OK)
 							{
-								Log.Info((object)("取单结账:" + _head.dh));
+								Log.Info("取单结账:" + _head.dh);
 								// After a confirmed payment the parked order is removed, the list
 								// reloads, and a new bill id and number are prepared for the main
 								// sale screen.
@@ -882,7 +882,7 @@ namespace UI
 
 		private async void btnGet_Click(object sender, EventArgs e)
 		{
-			Log.Info((object)"取单开始");
+			Log.Info("取单开始");
 			if (_head == null)
 			{
 				return;
@@ -911,9 +911,9 @@ namespace UI
 					line.flag_gd = true;
 					if (shopsp != null)
 					{
-						line.flag_nojf = (int)shopsp.flag_nojf;
-						line.flag_nozk = (int)shopsp.flag_nozk;
-						line.flag_czfs = (int)shopsp.flag_czfs;
+						line.flag_nojf = shopsp.flag_nojf;
+						line.flag_nozk = shopsp.flag_nozk;
+						line.flag_czfs = shopsp.flag_czfs;
 						line.dj_hy2 = shopsp.dj_hy2;
 						line.dj_hy3 = shopsp.dj_hy3;
 						line.id_kcsp = shopsp.id_kcsp;
@@ -978,7 +978,7 @@ namespace UI
 					TransfEvent?.Invoke(_lines, _member, _user, _flag_type, _bz, _head.id, _head.dh, _paihao);
 					string memo = string.Format("总件数:{0},总数量:{1},金额:{2}", _lines.Sum((Line t) => (t.flag_czfs != 0) ? 1m : Math.Abs(t.sl)).ToString("0.####"), _lines.Sum((Line a) => a.sl).Digit(_sl_digit), _lines.Sum((Line a) => a.je_ys).Digit(_je_digit));
 					new Tb_SpecialLogBLL().Add(SpecialLogType.取单, _head.id, _head.dh, _lines.Sum((Line a) => a.je_ys), null, "单号:" + _head.dh, memo);
-					Log.Info((object)("取单 单号:" + _head.dh));
+					Log.Info("取单 单号:" + _head.dh);
 					new Td_Ls_Gd_1BLL().Delete(_head);
 					// The parked order's creation time is kept in a static field after the row
 					// itself is deleted.
@@ -1093,9 +1093,9 @@ namespace UI
 				line.dj_ls = line.dj_ls;
 				if (shopsp != null)
 				{
-					line.flag_nojf = (int)shopsp.flag_nojf;
-					line.flag_nozk = (int)shopsp.flag_nozk;
-					line.flag_czfs = (int)shopsp.flag_czfs;
+					line.flag_nojf = shopsp.flag_nojf;
+					line.flag_nozk = shopsp.flag_nozk;
+					line.flag_czfs = shopsp.flag_czfs;
 					line.dj_hy2 = shopsp.dj_hy2;
 					line.dj_hy3 = shopsp.dj_hy3;
 					line.id_kcsp = shopsp.id_kcsp;
@@ -1225,7 +1225,7 @@ namespace UI
 			// selected order. _body must therefore belong to _head when this runs.
 			if (posLines.Sum((Td_Pos_2 a) => a.je_ys) != _body.Sum((Td_Ls_Gd_2 b) => b.je_ys))
 			{
-				Log.Info((object)("零售单据" + pos.dh + " 挂单金额：不等于POS商品金额"));
+				Log.Info("零售单据" + pos.dh + " 挂单金额：不等于POS商品金额");
 				return false;
 			}
 			// Both totals are rounded to the amount precision before they are compared. Signs are
@@ -1234,7 +1234,7 @@ namespace UI
 			decimal dueTotal = pos.je_ys.Digit(_je_digit);
 			if (Math.Abs(dueTotal) != Math.Abs(skTotal))
 			{
-				Log.Info((object)$"零售单据{pos.dh} POS收款表金额汇总：{skTotal}\r不等于表头商品应收：{dueTotal}");
+				Log.Info($"零售单据{pos.dh} POS收款表金额汇总：{skTotal}\r不等于表头商品应收：{dueTotal}");
 				// On an amount mismatch the exception record is updated with type 1 before false
 				// is returned.
 				ts_ExceptionBLL.updatets_exception_type(pos.id, 1);
@@ -1248,7 +1248,7 @@ namespace UI
 				Tb_Pay tb_Pay = allList.Where((Tb_Pay a) => a.id == sk_item.id_pay).FirstOrDefault();
 				if (tb_Pay != null && tb_Pay.flag_type == 44)
 				{
-					Log.Info((object)(pos.dh + "该笔订单包含抖音券,无法核销"));
+					Log.Info(pos.dh + "该笔订单包含抖音券,无法核销");
 					break;
 				}
 				if (tb_Pay != null)
@@ -1329,7 +1329,7 @@ namespace UI
 						// the bill out of paidList and stops checking.
 						if (!baseResult.Success && (payResultQuery?.trade_state == "FAIL" || payResultQuery?.state == "FAIL"))
 						{
-							Log.Info((object)("挂单 - 零售单据" + pos.dh + "检查支付结果为-未支付,标记为作废"));
+							Log.Info("挂单 - 零售单据" + pos.dh + "检查支付结果为-未支付,标记为作废");
 							ts_ExceptionBLL.updatets_exception_type(pos.id, 9);
 							paidList.Remove(pos);
 							break;
@@ -1340,7 +1340,7 @@ namespace UI
 						}
 						// Any other unsuccessful answer counts as unknown. The bill is taken out
 						// of paidList so the order is not treated as paid.
-						Log.Info((object)("挂单 - 零售单据" + pos.dh + "检查支付结果为-未知"));
+						Log.Info("挂单 - 零售单据" + pos.dh + "检查支付结果为-未知");
 						paidList.Remove(pos);
 						break;
 					}
@@ -1363,7 +1363,7 @@ namespace UI
 		{
 			try
 			{
-				Log.Info((object)("取单-当前单据已支付,id:" + _head.id + " dh:" + _head.dh));
+				Log.Info("取单-当前单据已支付,id:" + _head.id + " dh:" + _head.dh);
 				using (Messages messages = new Messages("当前单据已支付!"))
 				{
 					messages.ShowDialog(this);
@@ -1371,7 +1371,7 @@ namespace UI
 				// The user is told the order is paid before the transfer is attempted, so the
 				// message appears even if the transfer later fails.
 				BaseResult baseResult = new SaveBillBLL().Transfer(_head.id, null, null, null);
-				Log.Info((object)("取单-零售单 " + _head.dh + "自动补单成功"));
+				Log.Info("取单-零售单 " + _head.dh + "自动补单成功");
 				if (baseResult.Success)
 				{
 					using (Messages messages2 = new Messages("单据已经生成!", single_button: true))
@@ -1442,14 +1442,14 @@ namespace UI
 				frmPrintTicket.print(pos, lines, payments, null, isdispose: true, null);
 				// The parked order is deleted only after the sale exists and the receipt has
 				// printed.
-				Log.Info((object)("业务完成 自动删除挂单 单号:" + _head.dh));
+				Log.Info("业务完成 自动删除挂单 单号:" + _head.dh);
 				new Td_Ls_Gd_1BLL().Delete(_head);
 				BindData();
 				return true;
 			}
 			catch (Exception ex)
 			{
-				Log.Info((object)ex.Message);
+				Log.Info(ex.Message);
 				return false;
 			}
 		}
