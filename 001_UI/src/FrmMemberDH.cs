@@ -155,7 +155,7 @@ namespace UI
                         // Items costing more points than the member's current balance are dropped,
                         // and the newest are placed first. The paging and the points check in
                         // Btn_DhSl_Click work on this reduced list.
-                        _jfConvertSp.rList = _jfConvertSp.rList.Where(a => (decimal)a.jf <= _member.jf.jf_qm).OrderByDescending(a => a.rq_create).ToList();
+                        _jfConvertSp.rList = _jfConvertSp.rList.Where(a => a.jf <= _member.jf.jf_qm).OrderByDescending(a => a.rq_create).ToList();
                         FillBody(body, _jfConvertSp.rList);
                     }
                     else
@@ -502,7 +502,7 @@ namespace UI
                 // Points for everything already chosen, across all pages, plus one more unit of
                 // this item. Example: 2 × 100 chosen plus one at 50 gives 250, which is refused if
                 // the balance is 240.
-                var totaljf = _jfConvertSp.rList.Where(a => a.sl > 0).Sum(a => ((decimal)a.jf) * a.sl) + jfSp.jf;
+                var totaljf = _jfConvertSp.rList.Where(a => a.sl > 0).Sum(a => a.jf * a.sl) + jfSp.jf;
                 if (totaljf > _member.jf.jf_qm)
                 {
                     using (Messages msg = new Messages("已选商品积分大于可用积分！", true))
@@ -601,7 +601,7 @@ namespace UI
                 string bm = model.bm;
                 string mc = model.mc;
                 string dw = model.dw;
-                decimal yfjf = (decimal)item.jf;
+                decimal yfjf = item.jf;
                 decimal yfje = item.je;
                 int dhsl = item.sl;
                 Control formC = ctl.Controls.Find("bm", true).FirstOrDefault();
@@ -921,7 +921,7 @@ namespace UI
             detail_list = detail_list.Where(a => a.sl > 0).ToList();
 
             this.lbl_total_sl.Text = detail_list.Where(a => a.sl > 0).Sum(a => a.sl).ToString();
-            this.lbl_total_jf.Text = detail_list.Where(a => a.sl > 0).Sum(a => ((decimal)a.jf) * a.sl).Digit(2).ToString();
+            this.lbl_total_jf.Text = detail_list.Where(a => a.sl > 0).Sum(a => a.jf * a.sl).Digit(2).ToString();
             this.lbl_total_je.Text = detail_list.Where(a => a.sl > 0).Sum(a => a.je * a.sl).Digit(_je_digit).ToString();
 
             List<string> id_sp_list = detail_list.Select(t => t.id_sp).Distinct().ToList();
@@ -962,7 +962,7 @@ namespace UI
                 }
                 string name = model.mc;
                 string dw = model.dw;
-                decimal yfjf = (decimal)item.jf;
+                decimal yfjf = item.jf;
                 decimal yfje = item.je;
                 int dhsl = item.sl;
 
@@ -997,7 +997,7 @@ namespace UI
                 ctl.BackColor = Color.White;
 
                 this.lbl_total_sl.Text = detail_list.Where(a => a.sl > 0).Sum(a => a.sl).ToString();
-                this.lbl_total_jf.Text = detail_list.Where(a => a.sl > 0).Sum(a => ((decimal)a.jf) * a.sl).ToString();
+                this.lbl_total_jf.Text = detail_list.Where(a => a.sl > 0).Sum(a => a.jf * a.sl).ToString();
                 this.lbl_total_je.Text = detail_list.Where(a => a.sl > 0).Sum(a => a.je * a.sl).Digit(_je_digit).ToString();
             }
         }
@@ -1113,14 +1113,14 @@ namespace UI
             var theadid = Guid.NewGuid().ToString();
             decimal zje = _jfConvertSp.rList.Where(a => a.sl > 0).Sum(a => a.je * a.sl);
             // Total points to deduct. Example: 2 × 100 plus 1 × 50 gives 250.
-            decimal jf = _jfConvertSp.rList.Where(a => a.sl > 0).Sum(a => (decimal)a.jf * a.sl);
+            decimal jf = _jfConvertSp.rList.Where(a => a.sl > 0).Sum(a => a.jf * a.sl);
             var tb_local = new BLL.Ts_LocalBLL().Get();
             string id_shop = tb_local.FirstOrDefault(t => t.bm == "id_shop")?.value;
             Td_Pos_1 head = new Td_Pos_1
             {
                 id = theadid,
                 dh = dh,
-                flag_type = (byte)1,
+                flag_type = 1,
                 bm_djlx = Enums.FlagDjlx.JJH.ToString(),
                 id_shop = id_shop,
                 id_hy = _member.baseinfo.id,
@@ -1138,8 +1138,8 @@ namespace UI
                 je_ys = zje,
                 je_ss = zje,
                 je_zh = 0,
-                jf_sp_mxtotal = (decimal)-jf,
-                jf_yd_mxtotal = (decimal)-jf,
+                jf_sp_mxtotal = -jf,
+                jf_yd_mxtotal = -jf,
             };
             // 无支付或不需要补差额
             if (totalje == decimal.Zero)
@@ -1259,7 +1259,7 @@ namespace UI
                 {
                     Tb_Shopsp_Query sp = dg_list.Where(a => a.id_sp == bill_line.id_sp).FirstOrDefault();
                     bill_line.mc = sp.mc;
-                    bill_line.flag_czfs = (int)sp.flag_czfs;
+                    bill_line.flag_czfs = sp.flag_czfs;
                     bill_line.id_spfl = sp.id_spfl;
                 }
                 // Points are only deducted after the bill is stored. If saving fails, no points
