@@ -544,7 +544,7 @@ namespace UI
                 Location = new Point(0, 0),
                 BackColor = Color.White,
                 TextAlign = ContentAlignment.MiddleLeft,
-                Font = new Font("微软雅黑", (float)(9 * _multiple), FontStyle.Regular, GraphicsUnit.Pixel)
+                Font = new Font("微软雅黑", 9 * _multiple, FontStyle.Regular, GraphicsUnit.Pixel)
             };
             // A white button means the field is not yet placed. Clicking adds it. Any other colour
             // means it is placed, and clicking removes it.
@@ -619,8 +619,8 @@ namespace UI
 
                 lblX.Value = 0;
                 lblY.Value = 0;
-                lblHeight.Value = (decimal)PixelToMillimeter(vLabel.Height);
-                lblWidth.Value = (decimal)PixelToMillimeter(vLabel.Width);
+                lblHeight.Value = PixelToMillimeter(vLabel.Height);
+                lblWidth.Value = PixelToMillimeter(vLabel.Width);
                 lblSize.Value = (decimal)vLabel.Font.Size / _multiple;
 
                 #endregion 参数赋值
@@ -854,8 +854,8 @@ namespace UI
             {
                 lblBarcode.Enabled = lblRotate.Enabled = false;
             }
-            this.lblHeight.Value = (decimal)PixelToMillimeter(height);
-            this.lblWidth.Value = (decimal)PixelToMillimeter(width);
+            this.lblHeight.Value = PixelToMillimeter(height);
+            this.lblWidth.Value = PixelToMillimeter(width);
             vLabel.BringToFront();
             vLabel.BackColor = this._selectBackColor;
             vLabel.Paint += this.RedColor_Paint;
@@ -1075,10 +1075,10 @@ namespace UI
             {
                 int height = label.Height;
                 int width = label.Width;
-                this.lblHeight.Value = (decimal)PixelToMillimeter(height);
-                this.lblWidth.Value = (decimal)PixelToMillimeter(width);
-                this.lblX.Value = (decimal)PixelToMillimeter(label.Location.X);
-                this.lblY.Value = (decimal)PixelToMillimeter(label.Location.Y);
+                this.lblHeight.Value = PixelToMillimeter(height);
+                this.lblWidth.Value = PixelToMillimeter(width);
+                this.lblX.Value = PixelToMillimeter(label.Location.X);
+                this.lblY.Value = PixelToMillimeter(label.Location.Y);
                 // A barcode image is regenerated on resize, so it fills the new box instead of
                 // stretching. For 90° and 270° the image's width and height are swapped.
                 if (label.Name.Contains("barcode"))
@@ -1340,8 +1340,8 @@ namespace UI
                 Image bm = BarcodeUtil.Builder((NType)barcodeFormat, this._barcode, label_barcode.Width, label_barcode.Height, var_label_angle, 3, _multiple);
                 label_barcode.Image = bm;
                 label_barcode.AccessibleName = var_label_angle.ToString();
-                this.lblHeight.Value = (decimal)PixelToMillimeter(height);
-                this.lblWidth.Value = (decimal)PixelToMillimeter(width);
+                this.lblHeight.Value = PixelToMillimeter(height);
+                this.lblWidth.Value = PixelToMillimeter(width);
             }
         }
 
@@ -1434,7 +1434,7 @@ namespace UI
                 BackColor = Color.White,
                 Location = new Point(0, 0),
                 ImeMode = ImeMode.On,
-                Font = new Font("微软雅黑", (float)(9 * _multiple), FontStyle.Regular, GraphicsUnit.Pixel)
+                Font = new Font("微软雅黑", 9 * _multiple, FontStyle.Regular, GraphicsUnit.Pixel)
             };
 
             canvas.Controls.Add(txt);
@@ -1488,8 +1488,8 @@ namespace UI
                 // scale.
                 canvas.Controls.Add(vLabel);
 
-                this.lblX.Value = (decimal)PixelToMillimeter(vLabel.Location.X);
-                this.lblY.Value = (decimal)PixelToMillimeter(vLabel.Location.Y);
+                this.lblX.Value = PixelToMillimeter(vLabel.Location.X);
+                this.lblY.Value = PixelToMillimeter(vLabel.Location.Y);
                 this.lblHeight.Value = vLabel.Height;
                 this.lblWidth.Value = vLabel.Width;
                 canvas.Controls.Remove(txt);
@@ -1526,8 +1526,8 @@ namespace UI
 
                 canvas.Controls.Add(txt);
 
-                this.lblX.Value = (decimal)PixelToMillimeter(lbd.Location.X);
-                this.lblY.Value = (decimal)PixelToMillimeter(lbd.Location.Y);
+                this.lblX.Value = PixelToMillimeter(lbd.Location.X);
+                this.lblY.Value = PixelToMillimeter(lbd.Location.Y);
                 this.lblHeight.Value = txt.Height;
                 this.lblWidth.Value = txt.Width;
                 // Double-click switches a text label back into an edit box. The old label is
