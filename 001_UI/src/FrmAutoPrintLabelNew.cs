@@ -484,7 +484,7 @@ namespace UI
                             else
                             {
 
-                                Bitmap bmp = _tb_Sp_Pic_InitBLL.GetBitmap(_gds.id,_gds.mc,(int)_gds.flag_czfs);
+                                Bitmap bmp = _tb_Sp_Pic_InitBLL.GetBitmap(_gds.id,_gds.mc,_gds.flag_czfs);
                                 if (bmp!=null)
                                     img.Image = bmp;
                                 else
@@ -709,7 +709,7 @@ namespace UI
                 }
                 else
                 {
-                    var bmp = _tb_Sp_Pic_InitBLL.GetBitmap(model.id, model.mc, (int)model.flag_czfs);
+                    var bmp = _tb_Sp_Pic_InitBLL.GetBitmap(model.id, model.mc, model.flag_czfs);
                     if (bmp != null)
                         pictureBox1.Image = bmp;
                     else
