@@ -686,7 +686,7 @@ namespace UI
             // The keyboard is centred horizontally on this form, with its bottom edge on the
             // form's bottom edge.
             int left = (this.Width - frmKeyboard.Width) / 2 + Location.X;
-            int top = (int)(this.Height - frmKeyboard.Height + Location.Y);
+            int top = this.Height - frmKeyboard.Height + Location.Y;
             frmKeyboard.Location = new Point(left, top);
             frmKeyboard.KeyboardStyle(false);//设置默认的样式 
             frmKeyboard.Show();
@@ -768,7 +768,7 @@ namespace UI
                         _reportColDetailss.Add(_list);
                     }
                     this._reportColDetails = _reportColDetailss;
-                    var json = JsonConvert.SerializeObject((object)this._reportColDetails, "");
+                    var json = JsonConvert.SerializeObject(this._reportColDetails, "");
                     JsonUtil.Writejson(@"ReportLayout\", this.Text + ".json", json);
                 }
                 catch (Exception ex)
