@@ -337,13 +337,13 @@ namespace UI
                     return now.AddDays(-(int)now.DayOfWeek + 1);
                 case "Month":
                     // On the 17th this goes back 16 days to the 1st.
-                    return now.AddDays(-(int)now.Day + 1);
+                    return now.AddDays(-now.Day + 1);
                 case "Season":
                     // For month 5, (5 - 1) % 3 = 1, so the season starts in month 4.
                     var now2 = now.AddMonths(0 - (now.Month - 1) % 3);
-                    return now2.AddDays(-(int)now2.Day + 1);
+                    return now2.AddDays(-now2.Day + 1);
                 case "Year":
-                    return now.AddDays(-(int)now.DayOfYear + 1);
+                    return now.AddDays(-now.DayOfYear + 1);
                 default:
                     return now;
             }
@@ -360,20 +360,20 @@ namespace UI
                     // This moves one month ahead, back to the 1st of that month, then one day
                     // back, which gives the last day of the current month.
                     var dt = now.AddMonths(1);
-                    dt = dt.AddDays(-(int)now.AddMonths(1).Day + 1);
+                    dt = dt.AddDays(-now.AddMonths(1).Day + 1);
                     return dt.AddDays(-1);
                 case "Season":
                     // For month 5, 3 - 1 - 1 = 1 month ahead gives month 6, the last month of the
                     // season. Its last day is then found the same way as for "Month".
                     var now2 = now.AddMonths(3 - (now.Month - 1) % 3 - 1);
                     var dt2 = now2.AddMonths(1);
-                    dt2 = dt2.AddDays(-(int)now2.AddMonths(1).Day + 1);
+                    dt2 = dt2.AddDays(-now2.AddMonths(1).Day + 1);
                     return dt2.AddDays(-1);
                 case "Year":
                     var now3 = now.AddYears(1);
                     // Subtracting the next year's day-of-year count gives 31 December of the
                     // current year.
-                    return now3.AddDays(-(int)now3.DayOfYear);
+                    return now3.AddDays(-now3.DayOfYear);
                 default:
                     return now;
             }
