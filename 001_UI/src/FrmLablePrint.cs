@@ -393,10 +393,10 @@ namespace UI
             {
                 // Each column binds to the Tb_Shopsp_Query property with the same name, so column
                 // names must match property names.
-                if (!String.IsNullOrEmpty((column as DataGridViewColumn).Name))
-                    dgvProducts.Columns[(column as DataGridViewColumn).Name].DataPropertyName = (column as DataGridViewColumn).Name;
+                if (!String.IsNullOrEmpty(column.Name))
+                    dgvProducts.Columns[column.Name].DataPropertyName = column.Name;
                 if (column.Name != "select_check")
-                    dgvProducts.Columns[(column as DataGridViewColumn).Name].ReadOnly = true;
+                    dgvProducts.Columns[column.Name].ReadOnly = true;
             }
 
             // The tick column stays editable; every other column is read-only.
@@ -959,7 +959,7 @@ namespace UI
                     xh = 1;
                     if (b)
                     {
-                        int print_count = Convert.ToInt32(((NumericUpDownEx)lblSize).Value);
+                        int print_count = Convert.ToInt32(lblSize.Value);
 
                         checkbox.Image = global::UI.Properties.Resources.check_on;
                         for (int i = 0; i < dgvProducts.RowCount; i++)
