@@ -1462,7 +1462,7 @@ namespace UI
             // The speed timer starts with a 1 ms interval so the first tick comes at once. The
             // Elapsed handler then moves it to 1000 ms, which makes each later reading a
             // per-second figure.
-            System.Timers.Timer timer = new System.Timers.Timer() { AutoReset = true, Enabled = true, Interval = (double)1 };
+            System.Timers.Timer timer = new System.Timers.Timer() { AutoReset = true, Enabled = true, Interval = 1 };
 
             #region 判断临时存储文件是否存在
             //判断临时存储文件是否存在  已经存在的情况下，进行覆盖或断点下载
