@@ -429,7 +429,7 @@ namespace UI
                 {
                     e.Handled = true;
                 }
-                if ((int)e.KeyChar == 46)
+                if (e.KeyChar == 46)
                 {
                     e.Handled = false;
                 }
