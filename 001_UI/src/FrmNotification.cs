@@ -116,7 +116,7 @@ namespace UI
 
             if (sender is Label)
             {
-                Label currentTab = (Label)(sender as Label);
+                Label currentTab = sender as Label;
                 currentTab.BackColor = Color.FromArgb(36, 173, 142);
                 currentTab.ForeColor = Color.White;
 
