@@ -298,7 +298,7 @@ namespace UI
             }
             var auth_code = textBox1.Text.Trim();
             textBox1.Text = string.Empty;
-            PayType flag_type = (PayType)(CodeTranslator.To(auth_code));
+            PayType flag_type = CodeTranslator.To(auth_code);
             // A code read as the alipay discount type falls back to the wx discount type when only
             // that method is set up.
             if (PayType.adisconto_alipay == flag_type)
