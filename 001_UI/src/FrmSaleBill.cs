@@ -573,7 +573,7 @@ namespace UI
                     // properties without any attribute are hidden.
                     foreach (PropertyAttribute _propertyInfo in customAttributes)
                     {
-                        this.dataGridView1.Columns[info.Name].Width = (int)_propertyInfo.Width;
+                        this.dataGridView1.Columns[info.Name].Width = _propertyInfo.Width;
                         this.dataGridView1.Columns[info.Name].HeaderCell.Value = LangUtil.GetLanguageText(_propertyInfo.Name);
                         this.dataGridView1.Columns[info.Name].DefaultCellStyle.Alignment = _propertyInfo.Alignment;
 
@@ -829,7 +829,7 @@ namespace UI
                 {
                     foreach (PropertyAttribute _propertyInfo in customAttributes)
                     {
-                        this.dataGridView1.Columns[info.Name].Width = (int)_propertyInfo.Width;
+                        this.dataGridView1.Columns[info.Name].Width = _propertyInfo.Width;
                         this.dataGridView1.Columns[info.Name].DisplayIndex = _temp;
                         this.dataGridView1.Columns[info.Name].HeaderCell.Value = _propertyInfo.Name;
                         this.dataGridView1.Columns[info.Name].DefaultCellStyle.Alignment = _propertyInfo.Alignment;
