@@ -435,7 +435,7 @@ namespace UI
                         BackColor = Color.FromArgb(215, 215, 215),
                         Name = "panel" + i1 + i,
                         Size = new Size(itemflowWidth, itemflowHeigth),
-                        Margin = new Padding((int)margin, (int)margin, 0, 0)
+                        Margin = new Padding(margin, margin, 0, 0)
                     };
                     flowLayoutPanel1.Controls.Add(someitem);
                 }
