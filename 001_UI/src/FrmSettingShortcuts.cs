@@ -1001,7 +1001,7 @@ namespace UI
                 item.sort_id=iCount;//这里与cs页插入后在搜索 插入的时候没有索引iCount
                 iCount++;
                 item.select_check = false;
-                item.flag_select_checkImg = Properties.Resources.check_off as Image;
+                item.flag_select_checkImg = Properties.Resources.check_off;
                 item.select_check = false;
             }
             int Total = _list.Count();
