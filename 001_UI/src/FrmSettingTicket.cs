@@ -276,7 +276,7 @@ namespace UI
                 }
                 // The print config row shares its id with the tab's fixed template id. Its
                 // id_template records which template is active for this receipt type.
-                _config = new Ts_Print_ConfigBLL().GetList().Where(a => ((Model.Ts_Print_Config)a).id == templateId).FirstOrDefault();
+                _config = new Ts_Print_ConfigBLL().GetList().Where(a => a.id == templateId).FirstOrDefault();
                 cmbTemplate.DataSource = _templteList;
                 cmbTemplate.ValueMember = "id";
                 cmbTemplate.Tag = "Identifier";
@@ -1120,7 +1120,7 @@ namespace UI
                 {
                     return;
                 }
-                _config = new Ts_Print_ConfigBLL().GetList().Where(a => ((Model.Ts_Print_Config)a).id == templateId).FirstOrDefault();
+                _config = new Ts_Print_ConfigBLL().GetList().Where(a => a.id == templateId).FirstOrDefault();
                 if (_config.id_template == _template.Id)
                 {
                     using (Messages wenxin = new Messages("不能删除当前使用的模板."))
