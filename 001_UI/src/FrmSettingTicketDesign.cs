@@ -532,7 +532,7 @@ namespace UI
                             tempctr.FontSize = (int)lbl.Font.Size;
                             // Alignment is saved as "0" left, "1" centre, "2" right, the same
                             // codes DataSourceModel.textalign uses when drawing.
-                            tempctr.textalign = ((Label)lbl).TextAlign == System.Drawing.ContentAlignment.MiddleCenter ? "1" : ((Label)lbl).TextAlign == System.Drawing.ContentAlignment.MiddleRight ? "2" : "0";
+                            tempctr.textalign = lbl.TextAlign == System.Drawing.ContentAlignment.MiddleCenter ? "1" : lbl.TextAlign == System.Drawing.ContentAlignment.MiddleRight ? "2" : "0";
                             tempctr.LocationX = lbl.Location.X;
                             tempctr.LocationY = lbl.Location.Y;
                             tempctr.Height = lbl.Height;
@@ -902,7 +902,7 @@ namespace UI
             var select_lbl = this.canvas.Controls.Find<XLabel>(true).Where(a => a._Border == 1).FirstOrDefault();
             if (select_lbl == null)
                 return;
-            ((Label)select_lbl).TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            select_lbl.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 
             var panelctl = this.canvas.Controls.Find<FlowLayoutPanel>(false).Where(a => a.BackColor == Color.FromArgb(253, 226, 198)).FirstOrDefault();
             if (panelctl != null)
@@ -917,7 +917,7 @@ namespace UI
                    // sample value aligned the same way.
                    var table_head_name = select_lbl.Name.Substring(0, (select_lbl.Name.Length - 1));
                     var clmlabel = this.canvas.Controls.Find<XLabel>(true).Where(a => a.Name == table_head_name).FirstOrDefault();
-                    ((Label)clmlabel).TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+                    clmlabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
                     var tempitem1 = (panelctl.Tag as List<DataSourceModel>).Where(a => a.field == table_head_name).FirstOrDefault();
                     tempitem1.textalign = 0;
                 }
@@ -929,7 +929,7 @@ namespace UI
             var select_lbl = this.canvas.Controls.Find<XLabel>(true).Where(a => a._Border == 1).FirstOrDefault();
             if (select_lbl == null)
                 return;
-            ((Label)select_lbl).TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            select_lbl.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 
             var panelctl = this.canvas.Controls.Find<FlowLayoutPanel>(false).Where(a => a.BackColor == Color.FromArgb(253, 226, 198)).FirstOrDefault();
             if (panelctl != null)
@@ -942,7 +942,7 @@ namespace UI
                     // Same header/sample pairing as for left alignment. detail_je1 → detail_je.
                     var table_head_name = select_lbl.Name.Substring(0, (select_lbl.Name.Length - 1));
                     var clmlabel = this.canvas.Controls.Find<XLabel>(true).Where(a => a.Name == table_head_name).FirstOrDefault();
-                    ((Label)clmlabel).TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+                    clmlabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
                     var tempitem1 = (panelctl.Tag as List<DataSourceModel>).Where(a => a.field == table_head_name).FirstOrDefault();
                     tempitem1.textalign = 1;
                 }
@@ -954,7 +954,7 @@ namespace UI
             var select_lbl = this.canvas.Controls.Find<XLabel>(true).Where(a => a._Border == 1).FirstOrDefault();
             if (select_lbl == null)
                 return;
-            ((Label)select_lbl).TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            select_lbl.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 
             var panelctl = this.canvas.Controls.Find<FlowLayoutPanel>(false).Where(a => a.BackColor == Color.FromArgb(253, 226, 198)).FirstOrDefault();
             if (panelctl != null)
@@ -967,7 +967,7 @@ namespace UI
                     // Same header/sample pairing as for left alignment.
                     var table_head_name = select_lbl.Name.Substring(0, (select_lbl.Name.Length - 1));
                     var clmlabel = this.canvas.Controls.Find<XLabel>(true).Where(a => a.Name == table_head_name).FirstOrDefault();
-                    ((Label)clmlabel).TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+                    clmlabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
                     var tempitem1 = (panelctl.Tag as List<DataSourceModel>).Where(a => a.field == table_head_name).FirstOrDefault();
                     tempitem1.textalign = 2;
                 }
