@@ -1092,9 +1092,9 @@ namespace UI
                                             cd = tb_Shopsp.cd,
                                             bz = tb_Shopsp.bz,
                                             id_gys = tb_Shopsp.id_gys,
-                                            flag_czfs = (int)tb_Shopsp.flag_czfs,
+                                            flag_czfs = tb_Shopsp.flag_czfs,
                                             id_sp = tb_Shopsp.id_sp,
-                                            flag_state = (int)tb_Shopsp.flag_state,
+                                            flag_state = tb_Shopsp.flag_state,
                                             gg = tb_Shopsp.gg,
                                             plu = tb_Shopsp.barcode
                                         });
