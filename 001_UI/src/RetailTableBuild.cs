@@ -857,14 +857,14 @@ namespace UI
                 // The previous row's parity is read from its "序" label text, so that the row gets
                 // its stripe colour back.
                 var xhbef = int.Parse(xflpbef.Controls.Find("xh", true).FirstOrDefault().Text);
-                (xflpbef as XFlowLayoutPanel)._Border = 0;
+                xflpbef._Border = 0;
                 if (xhbef % 2 == 1)
                 {
-                    (xflpbef as XFlowLayoutPanel)._BackColor = Color.FromArgb(255, 255, 255);
+                    xflpbef._BackColor = Color.FromArgb(255, 255, 255);
                 }
                 else
                 {
-                    (xflpbef as XFlowLayoutPanel)._BackColor = Color.FromArgb(247, 249, 248); ;
+                    xflpbef._BackColor = Color.FromArgb(247, 249, 248); ;
                 }
             }
             (ss as XFlowLayoutPanel)._BackColor = Color.FromArgb(220, 247, 241);
