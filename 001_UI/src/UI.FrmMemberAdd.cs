@@ -462,14 +462,14 @@ namespace UI
             };
             // The grade's flags decide whether it may carry stored value or points. Nonzero
             // opening amounts are refused for grades without them.
-            if (je_qc > 0 && flag_cz != (byte)1)
+            if (je_qc > 0 && flag_cz != 1)
             {
                 using (var msgfrm = new Messages("会员等级设置为不储值,不能输入金额,请检查!", true))
                     msgfrm.ShowDialog(this);
                 txtJe.SelectAll();
                 return;
             }
-            if (jf_qc > 0 && flag_jf != (byte)1)
+            if (jf_qc > 0 && flag_jf != 1)
             {
                 using (var msgfrm = new Messages("会员等级设置为不积分,不能输入积分,请检查!", true))
                     msgfrm.ShowDialog(this);
