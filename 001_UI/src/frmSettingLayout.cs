@@ -238,14 +238,14 @@ namespace UI
             // which editor opens and which folder a delete targets.
             if (fsinfos.Exists)
             {
-                FileSystemInfo[] fsinfo = fsinfos.GetFiles() as FileSystemInfo[];
+                FileSystemInfo[] fsinfo = fsinfos.GetFiles();
                 builder(fsinfo,"ls");
             }
             //扫描table文件夹
             DirectoryInfo TablefsInfos = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory + "\\CustomLayout\\Table");
             if (TablefsInfos.Exists)
             {
-                FileSystemInfo[] fsinfo = TablefsInfos.GetFiles() as FileSystemInfo[];
+                FileSystemInfo[] fsinfo = TablefsInfos.GetFiles();
                 builder(fsinfo,"lstable");
             }
             string laylayouttyoutemplate = loadList.FirstOrDefault(t => t.bm == "ls_layout_template")?.value;
