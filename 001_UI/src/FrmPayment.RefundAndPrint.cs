@@ -621,7 +621,7 @@ namespace UI
                         // count. For example, 10 left and 3 used gives 7.
                         decimal times_qm_total = _member.timescard.Where(a => a.id_timecard == item.id_timecard).Sum(a => a.times_qm) - num_total;
                         Timescard_Query query = new Timescard_Query() { timecard_name = tb.mc, num_total = num_total, times_qm_total = times_qm_total };
-                        ((Timescard)query).id_timecard = item.id_timecard;
+                        query.id_timecard = item.id_timecard;
                         timescard.Add(query);
                     }
                 }
