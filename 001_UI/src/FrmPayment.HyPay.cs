@@ -95,7 +95,7 @@
                     Hashtable param = new Hashtable();
                     param.Add("je_pay", je_dx);
                     param.Add("auth_code", this._pay_pwd_czk);
-                    param.Add("pay_type", (int)3);
+                    param.Add("pay_type", 3);
                     param.Add("dh", this._head.dh);
                     param.Add("id_bill", this._head.id);
                     param.Add("flag_type", this._head.flag_type);
