@@ -304,7 +304,7 @@ namespace UI
                 sk = new List<Td_Pos_Sk>(){new Td_Pos_Sk(){
                             bm_yhq = "",
                             dh_pay = "",
-                            flag_sk = (byte)1,
+                            flag_sk = 1,
                             id = Guid.NewGuid().ToString(),
                             id_bill = head.id,
                             id_hy = head.id_hy,
