@@ -123,7 +123,7 @@ namespace UI
                 // Each column gets its share of the width, less 1 px for the right margin. For
                 // example, a 991 px container and a rate of 5 give about 70 px, less 1. The "cz"
                 // column then overrides this.
-                int lineWidth = (int)((containerWidth) * h.width_rate / widthSum) - 1;
+                int lineWidth = (containerWidth) * h.width_rate / widthSum - 1;
                 Label hlb = new Label()
                 {
                     Name = "head_" + h.val,
@@ -167,7 +167,7 @@ namespace UI
                 posWidth = 0;
                 foreach (var h in headline)
                 {
-                    int lineWidth = (int)((containerWidth) * h.width_rate / widthSum) - 1;
+                    int lineWidth = (containerWidth) * h.width_rate / widthSum - 1;
                     if (h.val == "default")
                     {
                         // Only packs that are not deleted and are enabled can be picked as
