@@ -879,7 +879,7 @@ namespace UI
         /// </summary>
         public void setFocus()
         {
-            var txt = (System.Windows.Forms.Control)panel_search.Controls.Find("searchText", true).FirstOrDefault();
+            var txt = panel_search.Controls.Find("searchText", true).FirstOrDefault();
             if (txt != null)
             {
                 if (!txt.Focused)
@@ -917,7 +917,7 @@ namespace UI
             var str = keyData.ToString().Replace(" ", "");
             if (str == "Up")
             {
-                if ((Control)panel_search.Controls.Find("searchText", true).FirstOrDefault() is Control txt && txt.Focused)
+                if (panel_search.Controls.Find("searchText", true).FirstOrDefault() is Control txt && txt.Focused)
                 {
                     var index = flpLines.SelectedRows.Count > 0 ? flpLines.SelectedRows[0].Index : -1;
                     if (index > 0)
@@ -933,7 +933,7 @@ namespace UI
 
             else if (str == "Down")
             {
-                if ((Control)panel_search.Controls.Find("searchText", true).FirstOrDefault() is Control txtDown && txtDown.Focused)
+                if (panel_search.Controls.Find("searchText", true).FirstOrDefault() is Control txtDown && txtDown.Focused)
                 {
                     var index = flpLines.SelectedRows.Count > 0 ? flpLines.SelectedRows[0].Index : -1;
                     if (index >= 0 && index < flpLines.Rows.Count - 1)
@@ -966,7 +966,7 @@ namespace UI
                 // table.
                 if (str == "Return")
                     str = "Enter";
-                Control txtObj = (Control)panel_search.Controls.Find("searchText", true).FirstOrDefault();
+                Control txtObj = panel_search.Controls.Find("searchText", true).FirstOrDefault();
                 if (txtObj != null)
                 {
                     if (!txtObj.Focused)
@@ -1909,12 +1909,12 @@ namespace UI
                         // Type 1 selects dine-in; any other value selects the packing button.
                         if (flag_type == 1)
                         {
-                            Control m = (Control)panel_head_area.Controls.Find("btntangshi", true).FirstOrDefault();
+                            Control m = panel_head_area.Controls.Find("btntangshi", true).FirstOrDefault();
                             btntangshi_Click(m, null);
                         }
                         else
                         {
-                            Control m = (Control)panel_head_area.Controls.Find("btndabao", true).FirstOrDefault();
+                            Control m = panel_head_area.Controls.Find("btndabao", true).FirstOrDefault();
                             btntangshi_Click(m, null);
                         }
                         _flag_type = flag_type;
