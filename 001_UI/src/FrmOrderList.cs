@@ -773,7 +773,7 @@ namespace UI
 
                 // On the refund tab, WD007 orders show only the amount paid. Otherwise a discount
                 // gives the full breakdown, and an unpaid order shows the amount due in red.
-                if (cb_order_status.SelectedValue.ToString() == "th"&& item.bm_djlx == ((FlagDjlx)Model.Enums.FlagDjlx.WD007).ToString())
+                if (cb_order_status.SelectedValue.ToString() == "th"&& item.bm_djlx == Model.Enums.FlagDjlx.WD007.ToString())
                 {
                     ctl2.Text = $"实付 {ParamController._money_symbol}{item.je_ys.Digit(_je_digit)}"; //订单卡右上角总计文本
                     ctl2.ForeColor = Color.FromArgb(51, 51, 51);
@@ -797,9 +797,9 @@ namespace UI
                 ctl4.Text = Convert.ToDateTime(item.rq).ToString("yyyy-MM-dd HH:mm");//订单卡右下角文本赋值
 
                 // WD021 orders show no address line.
-                if (item.bm_djlx != ((Model.Enums.FlagDjlx)Model.Enums.FlagDjlx.WD021).ToString())
+                if (item.bm_djlx != Model.Enums.FlagDjlx.WD021.ToString())
                 {
-                    if (cb_order_status.SelectedValue.ToString() == "th"&&item.bm_djlx== ((FlagDjlx)Model.Enums.FlagDjlx.WD007).ToString())
+                    if (cb_order_status.SelectedValue.ToString() == "th"&&item.bm_djlx== Model.Enums.FlagDjlx.WD007.ToString())
                     {
                         ctl5.Text = $"地址:{item.shr_xxaddress.Replace("\n", " ")}";
                     }
@@ -816,7 +816,7 @@ namespace UI
                 {
                     ctl5.Text = "";
                 }
-                if (ctlflag != null && item.bm_djlx == ((Model.Enums.FlagDjlx)Model.Enums.FlagDjlx.WD020).ToString())   // 订单卡右上角配送方式赋值
+                if (ctlflag != null && item.bm_djlx == Model.Enums.FlagDjlx.WD020.ToString())   // 订单卡右上角配送方式赋值
                 {
                     ctlflag.Visible = true;
                     ctljfsc.Visible = false;
@@ -825,7 +825,7 @@ namespace UI
                         ctlscanorder.Visible = false;
                     }
                 }
-                else if (item.bm_djlx == ((Model.Enums.FlagDjlx)Model.Enums.FlagDjlx.WD021).ToString() && BLL.BaseBLL._ScanOrder == "1")
+                else if (item.bm_djlx == Model.Enums.FlagDjlx.WD021.ToString() && BLL.BaseBLL._ScanOrder == "1")
                 {
                     if (ctlscanorder != null)
                     {
