@@ -47,7 +47,7 @@ namespace UI
                 // When the request fails, the existing list and selection remain as they were.
                 if (br.Success)
                 {
-                    _jhddNoFinish = ((object)br.Data).ToString().DeserializeObject<jhddNoFinish>();
+                    _jhddNoFinish = br.Data.ToString().DeserializeObject<jhddNoFinish>();
                     Buildspfl(_jhddNoFinish);
                 }
             });
@@ -351,7 +351,7 @@ namespace UI
             {
                 if (br.Success)
                 {
-                    _jhddNoFinish = ((object)br.Data).ToString().DeserializeObject<jhddNoFinish>();
+                    _jhddNoFinish = br.Data.ToString().DeserializeObject<jhddNoFinish>();
                     Buildspfl(_jhddNoFinish);
                 }
             });
