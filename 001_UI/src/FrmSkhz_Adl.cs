@@ -447,7 +447,7 @@ public class FrmSkhz_Adl : FormBase
 			{
 				try
 				{
-					Model.SybbAdl sybbAdl = Utility.JsonConvert.DeserializeObject<Model.SybbAdl>(((object)br.Data).ToString());
+					Model.SybbAdl sybbAdl = Utility.JsonConvert.DeserializeObject<Model.SybbAdl>(br.Data.ToString());
 					List<Model.SybbAdlModel> rList = sybbAdl.rList;
 					// The service marks its totals row with mc_shop set to "合计". The localized
 					// label is shown in the cashier column.
@@ -628,7 +628,7 @@ public class FrmSkhz_Adl : FormBase
 			streamWriter.Close();
 			stream.Close();
 		}
-		((Form)new Utility.Messages("导出成功！", single_button: true)).ShowDialog();
+		new Utility.Messages("导出成功！", single_button: true).ShowDialog();
 	}
 
 	private void ExportExcelNPOI(DataGridView myGrid, string title = "")
@@ -642,7 +642,7 @@ public class FrmSkhz_Adl : FormBase
 		if (saveFileDialog.ShowDialog() == DialogResult.OK)
 		{
 			Utility.Common.ExcelHelperForCs.ExportToExcel(myGrid, title, saveFileDialog.FileName);
-			((Form)new Utility.Messages("导出成功！", single_button: true)).ShowDialog();
+			new Utility.Messages("导出成功！", single_button: true).ShowDialog();
 		}
 	}
 
@@ -679,7 +679,7 @@ public class FrmSkhz_Adl : FormBase
 		if (saveFileDialog.ShowDialog() == DialogResult.OK)
 		{
 			Utility.Common.ExcelHelperForCs.ExportToExcel(data, dictionary.ToList(), title, saveFileDialog.FileName);
-			((Form)new Utility.Messages("导出成功！", single_button: true)).ShowDialog();
+			new Utility.Messages("导出成功！", single_button: true).ShowDialog();
 		}
 	}
 
