@@ -206,7 +206,7 @@ namespace UI
                         {
                             // With no picture file, a generated bitmap is tried, then the default
                             // image.
-                            System.Drawing.Bitmap bitmap = _tb_Sp_Pic_InitBLL.GetBitmap(entity.id, entity.mc, (int)entity.flag_czfs);
+                            System.Drawing.Bitmap bitmap = _tb_Sp_Pic_InitBLL.GetBitmap(entity.id, entity.mc, entity.flag_czfs);
                             if (bitmap != null)
                             {
                                 picGoods.Image = bitmap;
