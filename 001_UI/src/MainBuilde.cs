@@ -110,7 +110,7 @@ namespace UI
             else if (template_bm == "LsBuild")
                 lsbuild = new LsBuild(template);
             else
-                lsbuild = new LsBuild((Jsontemplate)null);
+                lsbuild = new LsBuild(null);
 
             // The built checkout form is kept on the controller before redirecting to it.
             main.FrmLs = lsbuild.Getthis();
@@ -402,7 +402,7 @@ namespace UI
                 if (string.IsNullOrEmpty(new Ts_LocalBLL().Get().FirstOrDefault(t => t.bm == "ls_layout_template")?.value))
                 {
                     MainController main = new MainController();
-                    ILsBuild lsbuild = new LsBuild((Jsontemplate)null);
+                    ILsBuild lsbuild = new LsBuild(null);
                     if (main.FrmLs is FrmLs)
                     {
                         main.FrmLs = lsbuild.Getthis();
