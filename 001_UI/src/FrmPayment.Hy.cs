@@ -535,10 +535,9 @@ namespace UI
             if (this._isPay)
             {
                 var ls = br.Data as List<Model.Largess>;
-                List<Largess> la = ls as List<Largess>;
-                if (ls != null && la.Any())
+                if (ls != null && ls.Any())
                 {
-                    using (var frm = new FrmMz(la, this._lines, this._member))
+                    using (var frm = new FrmMz(ls, this._lines, this._member))
                     {
                         frm.ShowDialog(this);
                         var priceBLL = new PriceFactory();
