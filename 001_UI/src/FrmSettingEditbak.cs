@@ -509,10 +509,9 @@ namespace UI
                 List<Lang> data = new List<Lang>();
                 var datap = this.ucDataGridView1.flpLines.DataSource as List<Lang_Query>;
                 data = EntityUtil.Mapper<Lang, Lang_Query>(datap);
-                var v_list = datap;
                 // Every translation must be non-empty before saving. The first empty row is
                 // selected so the user can fill it in.
-                var selectrow = v_list.FirstOrDefault(a => string.IsNullOrEmpty(a.value));
+                var selectrow = datap.FirstOrDefault(a => string.IsNullOrEmpty(a.value));
 
 
                 if (selectrow != null)
