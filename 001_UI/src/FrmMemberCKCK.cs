@@ -954,9 +954,7 @@ namespace UI
                 List<Td_Pos_Sk> list_sk_wmj = null;
                 List<Line> list_sp_all = details.Mapper<Line, Td_Pos_2>();
 
-                List<Td_Pos_Sk> list_sk_s = list_sk;
-                List<Line> list_sp_s = list_sp_all;
-                foreach (var temp in list_sp_s)
+                foreach (var temp in list_sp_all)
                 {
                     var at = list_sp.Where(a => a.id_sp == temp.id_sp).FirstOrDefault();
                     if (at != null)
@@ -974,19 +972,19 @@ namespace UI
                         di.jf_yd = temp.jf_yd;
                     }
                 }
-                list_sk_mj = list_sk_s.Where(a =>
+                list_sk_mj = list_sk.Where(a =>
                    _allpays.Any(t => t.id.Equals(a.id_pay) && t.flag_nojf == 1)
                 ).ToList();
                 list_sk_wmj = null;
                 // Points are split by payment type: payments with flag_nojf 1 earn no points. When
                 // every payment is of that kind, all point fields are zeroed.
-                if (list_sk_mj.Count > 0 && list_sk_s.Count() > list_sk_mj.Count())
+                if (list_sk_mj.Count > 0 && list_sk.Count() > list_sk_mj.Count())
                 {
-                    list_sk_wmj = list_sk_s.Where(a =>
+                    list_sk_wmj = list_sk.Where(a =>
                       _allpays.Any(t => t.id.Equals(a.id_pay) && t.flag_nojf == 0)
                    ).ToList();
                 }
-                if (list_sk_s.Count() > list_sk_mj.Count())
+                if (list_sk.Count() > list_sk_mj.Count())
                 {
                     decimal je_wmj_total = 0;
                     new MemberBLL().CalculationIntegral(this._member, list_sk_wmj, list_sk_mj, ref list_sp_all, ref je_wmj_total);
@@ -1005,7 +1003,7 @@ namespace UI
                         }
                     }
                 }
-                else if (list_sk_s.Count() == list_sk_mj.Count())
+                else if (list_sk.Count() == list_sk_mj.Count())
                 {
                     param_head.jf_sp_mxtotal = 0;
                     param_head.jf_yd_mxtotal = 0;
