@@ -2411,7 +2411,7 @@ namespace UI
                 }
             }
 
-            if (e.KeyChar == '\r')
+            if (e.KeyChar == SCAN_END_CHAR)
             {
                 bool issaomaqiang = false;
                 if (_scan_nosearchnocode)
