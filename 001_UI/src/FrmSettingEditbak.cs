@@ -52,11 +52,11 @@ namespace UI
                 // Each pack keeps its own local copy named after its id. If that copy is missing,
                 // the shared template lang.xlsx is loaded instead, with every translation blanked
                 // so the user starts from empty values.
-                string filename = FrmSettingLang.betaPath + @"\" + _lang.id + ".xlsx";
+                string filename = FrmSettingLang.langPackDir + @"\" + _lang.id + ".xlsx";
                 List<Model.Lang> langList = new List<Model.Lang>();
                 if (!File.Exists(filename))
                 {
-                    string source = FrmSettingLang.betaPath + @"\" + @"lang.xlsx";
+                    string source = FrmSettingLang.langPackDir + @"\" + @"lang.xlsx";
                     if (!File.Exists(source))
                     {
                         // Without the template there is no list of source texts to translate, so
@@ -536,7 +536,7 @@ namespace UI
                     br = _langbll.LangSave(ht);
                     if (br.Success)
                     {
-                        MiniExcel.SaveAs(path: FrmSettingLang.betaPath + @"\" + _lang.id + ".xlsx", value: data, overwriteFile: true, sheetName: "Sheet1", excelType: ExcelType.UNKNOWN);
+                        MiniExcel.SaveAs(path: FrmSettingLang.langPackDir + @"\" + _lang.id + ".xlsx", value: data, overwriteFile: true, sheetName: "Sheet1", excelType: ExcelType.UNKNOWN);
                     }
                     return br;
                 }, br =>

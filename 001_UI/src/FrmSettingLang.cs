@@ -14,7 +14,7 @@ namespace UI
 {
     public partial class FrmSettingLang : FormBase
     {
-        public static String betaPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Files");
+        public static String langPackDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Files");
         LangPacketBLL _langbll = new LangPacketBLL();
         private IniUtil ini = new Utility.IniUtil(Utility.PublicUtil.SettingIni);
         List<Model.Ts_Langpack> _ts_Langpacks = new List<Model.Ts_Langpack>();
@@ -53,7 +53,7 @@ namespace UI
                 // async job, and on success that job calls init again.
                 foreach (var a in _ts_Langpacks.Where(a => a.flag_state == 1))
                 {
-                    var xlsxPath = betaPath + "\\" + a.id + ".xlsx";
+                    var xlsxPath = langPackDir + "\\" + a.id + ".xlsx";
                     if (a.id != "1" && !File.Exists(xlsxPath))
                     {
                         Control c = new Control();
@@ -388,7 +388,7 @@ namespace UI
                     // local record is still updated when it is not.
                     if (tempobj.lang.flag_state == 1)
                     {
-                        var xlsxPath = betaPath + "\\" + tempData.id + ".xlsx";
+                        var xlsxPath = langPackDir + "\\" + tempData.id + ".xlsx";
                         var value = Utility.ReflectUtil.GetData<Lang>(tempobj.langItem);
                         // The third argument is true, so an existing file is replaced rather than
                         // raising an error.
@@ -470,7 +470,7 @@ namespace UI
                     // The grid is reloaded before the local file is removed. The file is removed
                     // only after the service confirms the delete.
                     init();
-                    var xlsxPath = betaPath + "\\" + data.id + ".xlsx";
+                    var xlsxPath = langPackDir + "\\" + data.id + ".xlsx";
                     if (File.Exists(xlsxPath))
                     {
                         File.Delete(xlsxPath);

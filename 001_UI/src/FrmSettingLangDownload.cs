@@ -142,10 +142,10 @@ namespace UI
                         if (res.lang.flag_state == 1)
                         {
                             //生成文件
-                            string fileName = FrmSettingLang.betaPath + "\\" + item.id + ".xlsx";
+                            string fileName = FrmSettingLang.langPackDir + "\\" + item.id + ".xlsx";
                             var DataList = ReflectUtil.GetData<Lang>(res.langItem);
                             // overwriteFile lets a pack with the same id replace an earlier
-                            // spreadsheet under betaPath.
+                            // spreadsheet under langPackDir.
                             MiniExcel.SaveAs(fileName, DataList, true, overwriteFile: true);
                         }
 
