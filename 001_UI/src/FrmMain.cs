@@ -302,11 +302,11 @@ namespace UI
                                     return;
                                 }
                                 //7、传单完成零售单打印
-                                if (resultData.Data is Model.Td_Ls_Dd_1_Print identity)
+                                if (resultData.Data is Model.Td_Ls_Dd_1_Print printBill)
                                 {
                                     List<Tb_Shopsp> sps = new List<Tb_Shopsp>();
-                                    List<Model.Line> printLines = EntityUtil.Mapper<Model.Line, Model.Td_Pos_2>(identity.body);
-                                    foreach (var item in identity.body)
+                                    List<Model.Line> printLines = EntityUtil.Mapper<Model.Line, Model.Td_Pos_2>(printBill.body);
+                                    foreach (var item in printBill.body)
                                     {
                                         //获取当前明细对应的商品信息
                                         Model.Line entity = printLines.FirstOrDefault<Model.Line>(t => t.id == item.id);
@@ -326,7 +326,7 @@ namespace UI
                                         }
                                     }
                                     //单打印
-                                    Print(identity, itemhead, printLines, member);
+                                    Print(printBill, itemhead, printLines, member);
                                     //外卖单闭环会员成长值
                                     try
                                     {
