@@ -149,7 +149,7 @@ namespace UI
                             // the Paint handler keeps replacing _hypic on the UI thread.
                             liveImage = (Bitmap)_hypic.Clone();
 
-                            MultiFaceInfo multiFaceInfo = FaceUtil.DetectFace(FaceController.videoEngine, liveImage);
+                            MultiFaceInfo multiFaceInfo = FaceUtil.DetectFace(FaceController.videoEngine, (System.Drawing.Image)liveImage);
 
                             if (multiFaceInfo.faceNum > 0)
                             {
@@ -179,7 +179,7 @@ namespace UI
                             singleFace.faceDataInfo = multiFaceInfo.faceDataInfoList[0];
 
                             int errorOnly = -1;
-                            LivenessInfo liveinfo = FaceUtil.LivenessInfo_RGB(FaceController.videoRGBImageEngine, liveImage, singleFace, ref errorOnly);
+                            LivenessInfo liveinfo = FaceUtil.LivenessInfo_RGB(FaceController.videoRGBImageEngine, (System.Drawing.Image)liveImage, singleFace, ref errorOnly);
 
                             // A frame counts as live only when the RGB liveness call returns 0 and
                             // at least one entry in isLive equals 1. Any other frame goes back
@@ -189,7 +189,7 @@ namespace UI
                                 float similarity = 0;
 
 
-                                FaceFeature faceFeature = FaceUtil.ExtractFeature(FaceController.videoRGBImageEngine, liveImage, singleFace);
+                                FaceFeature faceFeature = FaceUtil.ExtractFeature(FaceController.videoRGBImageEngine, (System.Drawing.Image)liveImage, singleFace);
 
 
                                 if (faceFeature != null && faceFeature.featureSize > 0)
