@@ -537,7 +537,7 @@ namespace UI
             }
             // Card payment is recalculated when paying, or when no refund entry exists yet for the
             // card pay type. Otherwise the earlier refunded amount is reused.
-            if (_isPay || (!_isPay&&_sk_refund.FirstOrDefault(a=>a.id_pay == czk_pay.id) == null))
+            if (_isPay || (!_isPay&&_sk_refund.FirstOrDefault(a=>a.id_pay == czk_pay?.id) == null))
             {
                 //批发金额为0的商品
                 var pfjezero = _lines.Where(a => a.dj_pf <= 0).ToList();
@@ -567,14 +567,14 @@ namespace UI
                 }
 
                 //储值卡消费批发总金额       -点钟功能 不计算批发金额
-                decimal pfje = _lines.Where(a => a.flag_zs == false && a.id_timecard == "").Sum(a => a.dj_pf * a.sl);
+                decimal pfje = _lines.Where(a => a.flag_zs == false && string.IsNullOrEmpty(a.id_timecard)).Sum(a => a.dj_pf * a.sl);
 
                 //储值卡消费应收总金额
                 decimal yingshou = _head.je_ys;
 
                 //计算点钟商品金额不计算批发总金额
                 //计算单据中有被点钟的商品
-                if (_lines.Where(a => a.id_timecard != "").Count() > 0)
+                if (_lines.Where(a => !string.IsNullOrEmpty(a.id_timecard)).Count() > 0)
                 {
                     Tb_Pay ckPay = _allpays.FirstOrDefault(t => t.flag_type == 8);
                     // Amounts already paid through the type-8 pay method are taken off the
@@ -597,9 +597,9 @@ namespace UI
 
                 if (_isPay)
                 {
-                    // If the member has no balance record, dbjecz is null, the comparison is
-                    // false, and the check passes.
-                    if (je_zhifucz > dbjecz)
+                    // If the member has no balance record, dbjecz is null and counts as a
+                    // balance of 0.
+                    if (je_zhifucz > (dbjecz ?? 0))
                     {
 
 
