@@ -561,6 +561,9 @@ namespace UI
                 }
 
                 _pageindex = 0;
+                var function = container.Parent.Parent.Controls.Find("function", false).FirstOrDefault();
+                var member = function.Tag as Model.Member;
+                new BLL.PriceFactory().Create().Execute(member, ref lines, false);
                 Fill(container, lines);
             }
         }
