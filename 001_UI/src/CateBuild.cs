@@ -49,7 +49,7 @@ namespace UI
                 }
                 else
                 {
-                    return _cate_area.items.row_count;
+                    return _cate_area.items.row_count == 0 ? 2 : _cate_area.items.row_count;
                 }
             }
             container.Height = _cate_area.height;
