@@ -161,6 +161,7 @@ namespace UI
                 #region 初始化引擎
                 res = imageEngine.ASFInitEngine(detectMode, rgbOrientPriority, scale, combinedMask);
                 Console.WriteLine("InitEngine Result:" + res);
+                if (res != (int)ErrorCode.MOK) throw new Exception("InitEngine Result:" + res);
                 imageEngine.ASFSetFaceAttributeParam(eyeOpenThreshold, mouthCloseThreshold, wearGlassesThreshold);
                 #endregion
                 DetectionMode videoDetectMode = DetectionMode.ASF_DETECT_MODE_VIDEO;
@@ -173,6 +174,7 @@ namespace UI
 
                 // This engine runs in video detection mode. The other two use image mode.
                 res = videoEngine.ASFInitEngine(videoDetectMode, orientPriority, scale, 5);
+                if (res != (int)ErrorCode.MOK) throw new Exception("InitEngine Result:" + res);
                 videoEngine.ASFSetFaceAttributeParam(eyeOpenThreshold, mouthCloseThreshold, wearGlassesThreshold);
                 #endregion
 
@@ -184,6 +186,7 @@ namespace UI
 
                 #region 初始化视频引擎
                 res = videoRGBImageEngine.ASFInitEngine(detectMode, orientPriority, scale, combinedMask);
+                if (res != (int)ErrorCode.MOK) throw new Exception("InitEngine Result:" + res);
                 videoRGBImageEngine.ASFSetLivenessParam(thresholdRgb, thresholdIr, thresholdFq);
                 videoRGBImageEngine.ASFSetFaceAttributeParam(eyeOpenThreshold, mouthCloseThreshold, wearGlassesThreshold);
                 #endregion
