@@ -124,9 +124,9 @@ namespace UI.Forms.Function
             // This is also a ceiling. For example, 9 order lines at 4 per page gives 3 pages, and
             // 8 lines gives 2.
             _orderItemToatalPage = Convert.ToInt32(Math.Ceiling(count * 1.0 / _orderItemSize));
-            // Each line's refund quantity starts at its sold quantity, but never below 1. This
-            // keeps a zero or fractional sold quantity below 1 from defaulting to nothing.
-            bodyList.ForEach(f => f.refund_quantity = f.sl < 1 ? 1 : f.sl);
+            // Each line's refund quantity starts at its sold quantity, so a fractional sold
+            // quantity below 1 defaults to that same fraction.
+            bodyList.ForEach(f => f.refund_quantity = f.sl);
             BindProducts();
             BindPayTypes();
         }
