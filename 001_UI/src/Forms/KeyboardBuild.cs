@@ -255,7 +255,8 @@ namespace UI.Forms
                 Utility.Controls.Keyboard.KeyboardFullNew keyboard;
                 // An existing keyboardFull is reused, so any handlers added to it earlier stay
                 // attached when Build runs again.
-                if (_FrmLs.keyboardFull == null)
+                bool isNewKeyboard = _FrmLs.keyboardFull == null;
+                if (isNewKeyboard)
                 {
                     keyboard = new KeyboardFullNew(nocodesale_maxdj > 0, scan_nosearchnocode) { Dock = DockStyle.Fill };
                 }
@@ -448,6 +449,7 @@ namespace UI.Forms
                             break;
                     }
                 };
+                if (!isNewKeyboard) return;
                 keyboard.TransfEvent_Search += (s) =>
                 {
                     // With AI identification on, live search uses mode 1 unless the ini value is
