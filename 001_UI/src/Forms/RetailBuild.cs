@@ -208,20 +208,30 @@ namespace UI.Forms
             };
             lineHead_righr.Controls.Add(btnyyy);
 
-            // A value of "0" hides that picker. If both are hidden, the whole header is hidden; a
+            // A value of "0" hides that picker. If both are hidden, the whole header is hidden (in
+            // scan-order mode only the picker row is hidden and the header keeps its first row); a
             // hidden top-docked control takes no space, so the cart list and the summary panel
             // move up. If only one is hidden, the other half is widened to the full header width.
             if (_ticket_area.items.user_visible == "0"
                   && _ticket_area.items.member_visible == "0")
             {
-                lineHead.Visible = false;
+                if (BaseBLL._ScanOrder == "1")
+                {
+                    lineHead_left.Visible = false;
+                    lineHead_righr.Visible = false;
+                    lineHead.Height = 51;
+                }
+                else
+                {
+                    lineHead.Visible = false;
+                }
 
             }
             else if (_ticket_area.items.member_visible == "0")
             {
                 lineHead_left.Visible = false;
                 lineHead_righr.Width = lineHead.Width;
-                lineHead_righr.Location = new Point(lineHead.Location.X,lineHead.Location.Y);
+                lineHead_righr.Location = new Point(lineHead.Location.X, lineHead_righr.Location.Y);
             }
             else if (_ticket_area.items.user_visible == "0")
             {
