@@ -231,10 +231,18 @@ namespace UI
             // as given.
             if (_line.flag_czfs == 1)
             {
+                if (_frmScale == null)
+                {
+                    using (Messages msg = new Messages("未连接电子秤", false))
+                    {
+                        msg.ShowDialog();
+                    }
+                    return;
+                }
                 var QzStatus = _frmScale.lblWeight.Tag;
                 bool QZ;
                 // A missing or non-boolean tag parses as false.
-                bool.TryParse(QzStatus.ToString(), out QZ);
+                bool.TryParse(QzStatus?.ToString(), out QZ);
                 //需要称台连接成功才同步秤台数据
                 if ((_dzc_is_read_wdzl == 1 && !QZ) || !_frmScale._stable_last)
                 {
