@@ -28,6 +28,7 @@ namespace UI
         private int _goodsCount;
         private int _goodsSize;
         private int _goodsIndex;
+        private List<Tb_Shopsp> _searchGoods;
 
         private int _pageindex;
         private List<Model.LsTableLine> headList;
@@ -389,6 +390,7 @@ namespace UI
                 }
                 _goodsIndex = 0;
                 _child_sps = child_list;
+                _searchGoods = null;
                 BindGoods();
             }
         }
@@ -577,7 +579,7 @@ namespace UI
                 _goodsIndex++;
             }
 
-            BindGoods();
+            BindGoods(_searchGoods);
         }
 
         private void Goods_MouseDown(object sender, MouseEventArgs e)
@@ -625,6 +627,8 @@ namespace UI
                         // and several matches open a picker.
                         if (autosearch == 2)
                         {
+                            _goodsIndex = 0;
+                            _searchGoods = list;
                             BindGoods(list);
                         }
                         #endregion 键盘输入后，显示相关数据
@@ -658,7 +662,9 @@ namespace UI
                 {
                     if (autosearch == 2)
                     {
-                        BindGoods(new List<Tb_Shopsp>());
+                        _goodsIndex = 0;
+                        _searchGoods = new List<Tb_Shopsp>();
+                        BindGoods(_searchGoods);
                     }
                     else
                     {
