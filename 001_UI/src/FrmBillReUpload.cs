@@ -228,6 +228,7 @@ namespace UI
             this.dgvBill.Columns.Add("rq", "日期");
             this.dgvBill.Columns.Add("dh", "单号");
             this.dgvBill.Columns.Add("cashier", "收银员");
+            this.dgvBill.Columns.Add("je_ys", "金额");
             this.dgvBill.Columns[0].Width = 60;
             this.dgvBill.Columns[1].AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
             this.dgvBill.Columns[2].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
