@@ -378,14 +378,14 @@ namespace UI
             if (sender is ComboBox p)
             {
                 // An empty or non-numeric selected value parses to 0 and then falls back to 20.
-                // Changing the page size reloads with the current _pageindex and does not rebuild
-                // the pager.
+                // Changing the page size reloads from the first page and rebuilds the pager.
                 int.TryParse(p.SelectedValue + "", out _pagesize);
                 if (_pagesize == 0)
                 {
                     _pagesize = 20;
                 }
-                Build();
+                _pageindex = 0;
+                Build(true);
             }
         }
 
@@ -400,6 +400,7 @@ namespace UI
         #region 构建布局和数据字段
         private void btnSearch_Click(object sender, EventArgs e)
         {
+            _pageindex = 0;
             Build(true);
         }
 
