@@ -165,6 +165,15 @@ namespace UI
                         _coupons = Utility.JsonConvert.DeserializeObject<List<douyinCoupon>>(br.Data.ToString()).FirstOrDefault();
                     }
                     douyinCoupon cc = _coupons;
+                    if (cc == null)
+                    {
+                        using (Messages m = new Messages("获取券信息失败"))
+                        {
+                            m.ShowDialog(this);
+                        }
+                        is_exec = false;
+                        return;
+                    }
                     // Voucher type 3 is rejected in both modes. The coupon is cleared so the next
                     // scan starts a fresh lookup.
                     if (cc.groupon_type == 3)
