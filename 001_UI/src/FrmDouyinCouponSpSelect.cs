@@ -224,7 +224,7 @@ namespace UI
             // The current quantity is read back from the label by stripping the unit text. The
             // label must therefore always be formatted as number plus dw_sp, as done in BindData
             // and below.
-            decimal sl = decimal.Parse(control_sl.Text.Replace(item.dw_sp, ""));
+            decimal sl = decimal.Parse(string.IsNullOrEmpty(item.dw_sp) ? control_sl.Text : control_sl.Text.Replace(item.dw_sp, ""));
             if (button_add.Name == "btn_cutdown")
             {
                 if (sl <= 0 && !ischeck)
@@ -254,10 +254,10 @@ namespace UI
                     ischeck = false;
                 }
                 // The quantity is clamped so the group total never exceeds option_count. For
-                // example, with max 3, countsl 2 and sl 2, sl becomes 1.
-                if (max<(countsl+sl))
+                // example, selecting a card with sl 2 when max is 3 and countsl is 2 gives sl 1.
+                if (max<(countsl+(ischeck ? sl : item.sl_count)))
                 {
-                    sl = max - countsl;
+                    sl = ischeck ? max - countsl : sl + max - countsl;
                     ischeck = false;
                 }else if (!ischeck)
                 {
@@ -444,10 +444,10 @@ namespace UI
                     }
                 }
 
-                // The sale is only built when the number of selected lines equals max_sl, which is
+                // The sale is only built when the total selected quantity equals max_sl, which is
                 // the sum of option_count over all groups. So a package of groups "3选2" and "2选1"
-                // needs exactly 3 selected cards, whatever their quantities.
-                if (max_sl != lines.Count())
+                // needs a total selected quantity of exactly 3.
+                if (max_sl != lines.Sum(a => a.sl))
                 {
                     _.Success = false;
                     _.Message.Add("请选择完整套餐内容");
