@@ -226,10 +226,10 @@ namespace UI
                 }
 
                 // The discount floor is applied to the list price dj_ls, not the current dj.
-                // Example: dj_ls 100, min 0.8 gives a floor of 80; a dj of 90 at zk 0.85 rounds to
-                // 76.5 and is rejected.
+                // Example: dj_ls 100, min 0.8 gives a floor of 80; a typed price of 90 at zk 0.85
+                // rounds to 76.5 and is rejected.
                 var digit = (_line.dj_ls * min).Digit(this._dj_digit);
-                if ((_line.dj * zk).Digit(this._dj_digit) < digit)
+                if ((xj * zk).Digit(this._dj_digit) < digit)
                 {
                     using (var mesg = new Messages($"超出单品打折最大值：{min},请重新输入！", true))
                     {
@@ -318,9 +318,13 @@ namespace UI
             }
 
             // TotalJe(true) is the only place the edited values are written back into _line. It
-            // returns early when validation fails, yet the code below still closes with OK and the
-            // values already on the line.
+            // returns early when validation fails and leaves lbl_msg shown, so the dialog stays
+            // open.
             this.TotalJe(true);
+            if (this.lbl_msg.Visible)
+            {
+                return;
+            }
 
 
             DialogResult = DialogResult.OK;
@@ -494,6 +498,12 @@ namespace UI
                 if (num < 0)
                 {
                     this.lbl_msg.Text = "优惠后金额不能小于等于零!";
+                    this.lbl_msg.Visible = true;
+                    return;
+                }
+                else if (zk > 1 || zk < 0)
+                {
+                    this.lbl_msg.Text = "折扣值应在0.00~1.00范围内!";
                     this.lbl_msg.Visible = true;
                     return;
                 }
