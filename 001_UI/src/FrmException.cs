@@ -121,6 +121,7 @@ namespace UI
                     ms.ShowDialog();
                     this.Close();
                 }
+                return;
             }
             FrmException.is_exec = true;
             this.headList = _ts_ExceptionBLL.GetExceptionPos(this.datebegin, this.dateend, false, "");
@@ -139,6 +140,8 @@ namespace UI
                 return;
             }
             FrmException.is_exec = true;
+            try
+            {
             this.headList = new List<Td_Pos_1>();
 
             headList_tmp = _ts_ExceptionBLL.GetExceptionPos(this.datebegin, this.dateend, true, "");
@@ -221,7 +224,11 @@ namespace UI
                     }
                 }
             }
-            FrmException.is_exec = false;
+            }
+            finally
+            {
+                FrmException.is_exec = false;
+            }
         }
         /// <summary>
         /// Asks the payment provider whether a bill was really paid. Returns true when at least one
@@ -405,9 +412,9 @@ namespace UI
                             {
                                 if (!baseResult.Success)
                                 {
-                                    // queryres is used without a null check here, unlike the
-                                    // retail branch.
-                                    if (queryres.trade_state == "FAIL" || queryres.state == "FAIL")
+                                    // queryres may be null when the query returns no data, as in
+                                    // the retail branch.
+                                    if (queryres?.trade_state == "FAIL" || queryres?.state == "FAIL")
                                     {
                                         if (item.bm_djlx == "hy")
                                         {
@@ -918,9 +925,9 @@ namespace UI
             container.RemoveControls();
             if (_head == null) { return; }
             if (list == null) { list = new List<Model.Td_Pos_Sk>(); }
-            // filter is the same list object as list, so rows added below also go into the
+            // filter is a copy of list, so rows added or replaced below stay out of the
             // caller's list (normally _sks).
-            var filter = list;
+            var filter = new List<Model.Td_Pos_Sk>(list);
 
             //重设行格式
             var h = 45;    //标题行高
@@ -953,14 +960,21 @@ namespace UI
             Model.Td_Pos_1 head = _head;
             h = 30;  //普通行高
             #region 找零处理
-            // When the bill has change (je_cl > 0), the first flag_sk 2 row is rewritten as its
+            // When the bill has change (je_cl > 0) and a flag_sk 2 row, that row is drawn as its
             // absolute amount less je_cl, and a new flag_sk 3 row of -je_cl is added. For example,
-            // a change row of 10 and je_cl of 0.50 become 9.50 and -0.50. This changes the stored
-            // objects, so each redraw applies it again.
-            if (head.je_cl > 0)
+            // a change row of 10 and je_cl of 0.50 become 9.50 and -0.50. Only the drawn copy
+            // changes; the stored objects are left as they are.
+            var flag2_item = list.FirstOrDefault(a => a.flag_sk == 2);
+            if (head.je_cl > 0 && flag2_item != null)
             {
-                var flag2_item = list.FirstOrDefault(a => a.flag_sk == 2);
-                flag2_item.je = Math.Abs(flag2_item.je) - head.je_cl;
+                filter[list.IndexOf(flag2_item)] = new Td_Pos_Sk()
+                {
+                    id = flag2_item.id,
+                    id_pay = flag2_item.id_pay,
+                    dh_pay = flag2_item.dh_pay,
+                    flag_sk = flag2_item.flag_sk,
+                    je = Math.Abs(flag2_item.je) - head.je_cl,
+                };
                 filter.Add(new Td_Pos_Sk()
                 {
                     id_pay = flag2_item.id_pay,
@@ -1808,8 +1822,8 @@ namespace UI
         }
         /// <summary>
         /// Transfers a retail bill to the sales tables. It refuses (Success = false) when any
-        /// Douyin coupon payment (flag_type 44) has no coupon code. The transfer itself reads the
-        /// form's _head, _body and _sks, not the head and sks arguments.
+        /// Douyin coupon payment (flag_type 44) has no coupon code. The transfer uses the head and
+        /// sks arguments, with the head's stored lines.
         /// </summary>
         Model.BaseResult buLS(Model.Td_Pos_1 head, List<Model.Td_Pos_Sk> sks)
         {
@@ -1828,7 +1842,7 @@ namespace UI
                     }
                 }
             }
-            br = new SaveBillBLL().Transfer(head.id, _head, _body, _sks);
+            br = new SaveBillBLL().Transfer(head.id, head, new Td_Pos_2BLL().GetList(new { id_bill = head.id }), sks);
             Log.Info("零售单 " + head.dh + "自动补单成功");
             return br;
         }
@@ -1902,7 +1916,7 @@ namespace UI
         /// </summary>
         private void btn_budan_Click(object sender, EventArgs e)
         {
-            if (_head.bm_djlx != "LS010") return;
+            if (_head == null || _head.bm_djlx != "LS010") return;
             if (_head.id_user != LogonModel.user.id)
             {
                 using (var ms = new Messages("非当前收银员的单据不允许操作！"))
