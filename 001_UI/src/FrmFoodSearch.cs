@@ -315,6 +315,8 @@ namespace UI
             // is still passed to the base handler.
             if (keyData == Keys.Enter && txbFoodName.Text.Length > 0)
             {
+                _id_spfl = "0";
+                _pageIndex = 1;
                 BindData("0");
             }
 
