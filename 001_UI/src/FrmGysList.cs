@@ -69,7 +69,8 @@ namespace UI
 
         private void btnClean_Click(object sender, EventArgs e)
         {
-            // Clearing re-runs the search with whatever text is currently in the box.
+            // Clearing empties the search box and re-runs the search with no keyword.
+            txtSearch.Text = "";
             this.btnSearch_Click(null, null);
         }
 
