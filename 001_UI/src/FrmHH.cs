@@ -1413,8 +1413,8 @@ namespace UI
                             }
                             // The discount dialog gets positive values. Its result goes through
                             // UpdateLine, which signs it again.
-                            _line.je_ys = Math.Abs(_line.je_ys);
                             var res = _line.Mapper<Line, Line>();
+                            res.je_ys = Math.Abs(res.je_ys);
                             res.sl = Math.Abs(res.sl);
                             using (var frm = new FrmYH(res, _lines, "", ""))
                             {
