@@ -419,6 +419,7 @@ namespace UI
         private void btnSearch_Click(object sender, EventArgs e)
         {
 
+            _pageindex = 0;
             Build(false);
             PageControls(_pagetotal);
         }
@@ -708,12 +709,14 @@ namespace UI
 
             _reportColDetails = new List<ReportColDetail>();
 
-            PropertyInfo[] PropertyInfos = typeof(SybbModel).GetProperties();
+            PropertyInfo[] PropertyInfos = typeof(HxModel).GetProperties();
             if (PropertyInfos == null) return;
             // Default display indexes are given in declaration order, counting only properties
             // that carry attributes.
             int i = 0;
             _entityCount = PropertyInfos.Length;
+            dataGridView1.ColumnDisplayIndexChanged -= DataGridView1_ColumnDisplayIndexChanged;
+            dataGridView1.ColumnWidthChanged -= DataGridView1_ColumnWidthChanged;
             foreach (PropertyInfo pi in PropertyInfos)
             {
                 var obj = pi.GetCustomAttributes(false);
@@ -736,6 +739,8 @@ namespace UI
                     dataGridView1.Columns[pi.Name].Visible = false;
                 }
             }
+            dataGridView1.ColumnDisplayIndexChanged += DataGridView1_ColumnDisplayIndexChanged;
+            dataGridView1.ColumnWidthChanged += DataGridView1_ColumnWidthChanged;
         }
 
         private void FrmHxTotal_FormClosing(object sender, FormClosingEventArgs e)
