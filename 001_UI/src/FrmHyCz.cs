@@ -381,7 +381,8 @@ namespace UI
 
         private void btnSearch_Click(object sender, EventArgs e)
         {
-            Build();
+            _pageindex = 0;
+            Build(true);
         }
 
         private void Build(bool b = false)
@@ -443,7 +444,6 @@ namespace UI
                     {
                         PageControls(_pagetotal);
                     }
-                    PageControls(_pagetotal);
                 }
             });
         }
@@ -601,7 +601,8 @@ namespace UI
                     foreach (PropertyAttribute attr in attrs)
                     {
                         dic.Add(pro.Name, attr.Name);
-                        dataGridView1.Columns[pro.Name].HeaderCell.Value = attr.Name;
+                        if (dataGridView1.Columns[pro.Name] != null)
+                            dataGridView1.Columns[pro.Name].HeaderCell.Value = attr.Name;
                     }
                 }
             }
