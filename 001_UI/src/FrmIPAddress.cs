@@ -1032,6 +1032,7 @@ namespace UI
                                                             DZCAPI.AclasSDK_WaitForTask(DZCAPI.AclasSDK_ExecTaskA(sDevInfo.Addr, sDevInfo.Port,
                                                                sDevInfo.ProtocolType,
                                                                0, 12, currentPath + @"Note1.txt", onProgress, IntPtr.Zero));
+                                                            GC.KeepAlive(onProgress);
                                                         }
 
                                                         DZCAPI.AclasSDK_Finalize();
@@ -1091,6 +1092,10 @@ namespace UI
                                         TextUtil.WriteFile(cmdPath,
                                             $"digicon -P -s {ConnectIpList} -i plu_import.csv -m plu_template.json",
                                             true,Encoding.Default);
+                                        if (File.Exists(outputPath))
+                                        {
+                                            File.Delete(outputPath);
+                                        }
                                         //循环写csv商品数据
                                         for (int i = 0; i < this._dt.Rows.Count; i++)
                                         {
@@ -1144,25 +1149,24 @@ namespace UI
                                     }
                                 case "A010":
                                     {
+                                        string path = Path.GetFullPath(Path.Combine(currentPath, @"Ref\DownloadDefineFileName.ini"));
+                                        if (File.Exists(path))
+                                        {
+                                            File.Delete(path);
+                                        }
+
+                                        // The define file is rebuilt once per transfer. Each
+                                        // selected scale adds its own ip=path line before the
+                                        // DLL call runs after the loop.
+                                        TextUtil.WriteToFile(path, "[GeneralDefine]", false);
+                                        TextUtil.WriteToFile(path, "MaxThread=20", false);
+                                        TextUtil.WriteToFile(path, "[DownloadDefine]", false);
                                         for (int i = 0; i < da_temp.Count(); i++)
                                         {
                                             if (xhList.FirstOrDefault(a => a == da_temp[i]["id"].ToString()) != null)
                                             {
                                                 string ip = da_temp[i]["ip"].ToString();
 
-                                                string path = Path.GetFullPath(Path.Combine(currentPath, @"Ref\DownloadDefineFileName.ini"));
-                                                if (File.Exists(path))
-                                                {
-                                                    File.Delete(path);
-                                                }
-
-                                                // The define file is rebuilt for each scale. Since
-                                                // the DLL call comes after the loop, only the last
-                                                // selected scale's ip=path line is left when it
-                                                // runs.
-                                                TextUtil.WriteToFile(path, "[GeneralDefine]", false);
-                                                TextUtil.WriteToFile(path, "MaxThread=20", false);
-                                                TextUtil.WriteToFile(path, "[DownloadDefine]", false);
                                                 TextUtil.WriteToFile(path, ip + "=" + dzc, false);
 
                                                 TransfEvent.Invoke(da_temp[i]["pp"].ToString(),
@@ -1305,6 +1309,7 @@ namespace UI
                                                 // cluster with fewer goods keeps the previous
                                                 // entries in its remaining slots.
                                                 Utility.PLU[] list = new Utility.PLU[4];
+                                                bool failed = false;
                                                 for (int bb = 0; bb < this._dt.Rows.Count;)
                                                 {
                                                     // Unselected goods are skipped only at the start of
@@ -1375,12 +1380,14 @@ namespace UI
                                                     int res = DZCAPI.rtscaleTransferPLUCluster(list);
                                                     if (res != 0)
                                                     {
-                                                        // On a failed cluster the scale is disconnected, but
-                                                        // the loop goes on with the remaining clusters. The
-                                                        // final "下传成功!" below then overwrites this message.
+                                                        // On a failed cluster the scale is disconnected and
+                                                        // the remaining clusters are skipped, so this message
+                                                        // is what the row keeps.
                                                         DZCAPI.rtscaleDisConnectEx(ip);
                                                         msg = "下传商品失败!";
                                                         MessageChange?.Invoke(Convert.ToInt32(da_temp[i]["xh"]), msg);
+                                                        failed = true;
+                                                        break;
                                                     }
                                                     else if (xcrj == "1")
                                                     {
@@ -1395,11 +1402,11 @@ namespace UI
                                                             {
                                                                 data[i1] = Convert.ToInt32(row[0]["plu"]);
                                                                 // The whole array is sent again after each key
-                                                                // found, and entries set for an earlier page stay in
-                                                                // data for the later pages.
+                                                                // found. It is cleared before each later page.
                                                                 DZCAPI.rtscaleTransferHotkey(data, 0);
                                                             }
                                                         }
+                                                        Array.Clear(data, 0, data.Length);
                                                         //页编传15-21数据
                                                         for (int i1 = 0; i1 < 7 * 12; i1++)
                                                         {
@@ -1410,6 +1417,7 @@ namespace UI
                                                                 DZCAPI.rtscaleTransferHotkey(data, 1);
                                                             }
                                                         }
+                                                        Array.Clear(data, 0, data.Length);
                                                         //标签键传下传第22-28列
                                                         for (int i1 = 0; i1 < 7 * 8; i1++)
                                                         {
@@ -1424,6 +1432,10 @@ namespace UI
 
                                                 }
 
+                                                if (failed)
+                                                {
+                                                    continue;
+                                                }
                                                 msg = "下传成功!";
 
                                                 MessageChange?.Invoke(Convert.ToInt32(da_temp[i]["xh"]), msg);
@@ -1593,7 +1605,7 @@ namespace UI
                     
                     // Re-enables the transfer button logic. This runs only when the body finishes
                     // without throwing. An exception from a brand branch that has no try/catch
-                    // leaves b false.
+                    // is handled in the completion callback, which resets b.
                     b = !b;
                     return msg;
                 };
@@ -1608,7 +1620,15 @@ namespace UI
                 // thread once the body returns.
                 act.BeginInvoke(r =>
                 {
-                    act.EndInvoke(r);
+                    try
+                    {
+                        act.EndInvoke(r);
+                    }
+                    catch (Exception ex)
+                    {
+                        b = true;
+                        Log.Info(ex.Message);
+                    }
 
                     if (mask != null)
                     {
