@@ -394,6 +394,7 @@ namespace UI
         {
             // Build runs first so that _pagetotal holds the new query's count before the pager is
             // laid out.
+            _pageindex = 0;
             Build();
             PageControls(_pagetotal);
         }
@@ -612,7 +613,8 @@ namespace UI
 
                         // Headers are set to the untranslated attribute name, unlike Fill, which
                         // passes it through LangUtil.
-                        this.dataGridView1.Columns[propertyInfo.Name].HeaderCell.Value = attribute.Name;
+                        if (this.dataGridView1.Columns[propertyInfo.Name] != null)
+                            this.dataGridView1.Columns[propertyInfo.Name].HeaderCell.Value = attribute.Name;
                     }
                 }
             }
@@ -675,7 +677,7 @@ namespace UI
             _reportColDetails = new List<ReportColDetail>();
             PropertyInfo[] properties = typeof(LsjbModel).GetProperties();
 
-            if (properties == null)
+            if (properties == null || this.dataGridView1.Columns.Count <= 0)
                 return;
             int i = 0;
             _entityCount = properties.Length;
