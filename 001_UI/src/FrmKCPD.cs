@@ -940,10 +940,6 @@ namespace UI
                         br = CheckKc(temp, id_ck);
                         if (!br.Success)
                         {
-                            using (var msg = new Messages(br.Message.FirstOrDefault(), false))
-                            {
-                                msg.ShowDialog(this);
-                            }
                             return br;
                         }
                         br.Data = temp;
