@@ -30,6 +30,7 @@ namespace UI
 
         List<Tb_Shopsp_Query> _list = new List<Tb_Shopsp_Query>();
         private List<Tb_Shopsp_Query> list = new List<Tb_Shopsp_Query>();
+        private bool _keepList = false;
 
         private List<Tb_Spfl> spflList;
         private int _row_count = 0;
@@ -61,7 +62,7 @@ namespace UI
 
         private void FrmLablePrint_Load(object sender, EventArgs e)
         {
-            new GrantBLL().Dataauthority("authority_dj_jh").FirstOrDefault();
+            _role_Dataauthoritie = new GrantBLL().Dataauthority("authority_dj_jh").FirstOrDefault();
             List<Ts_Local> list_local = new Ts_LocalBLL().Get();
             string dzc_code = list_local.FirstOrDefault(t => t.bm == "dzc_code")?.value;
             string mc_shop = LogonModel.shop?.mc ?? new Tb_ShopBLL().GetItem()?.mc;
@@ -411,7 +412,7 @@ namespace UI
             string foodName = txbFoodName.Text.Trim();
             // Without a category, search text or checked-only filter, loading is refused when the
             // shop holds more than 30000 products. Staff must then narrow the list by category.
-            if (spfl == "0" && foodName == "" && !showChecked && this._row_count > 30000)
+            if (spfl == "0" && foodName == "" && !showChecked && this._row_count > 30000 && !_keepList)
             {
                 using (Messages mess = new Messages("商品条目过多,请按分类查询", true, false))
                 {
@@ -446,7 +447,8 @@ namespace UI
                 Hashtable conditions = new Hashtable() {
                             { "___", SCBuild.Text(where, null) }
                         };
-                _list = _tb_ShopspBLL.Search(conditions);
+                if (spfl != "0" || !_keepList)
+                    _list = _tb_ShopspBLL.Search(conditions);
                 list = _list;
             }
             else if (!String.IsNullOrEmpty(foodName))
@@ -700,8 +702,9 @@ namespace UI
                     {
                         return;
                     }
-                    // _list is nulled before rebinding.
-                    _list = null;
+                    // _list takes the picked products before rebinding.
+                    _list = list;
+                    _keepList = true;
                     dgvProducts.DataSource = null;
                     BindData();
                 }
@@ -761,14 +764,15 @@ namespace UI
             List<Tb_Shopsp_Query> listpresent = dgvProducts.DataSource as List<Tb_Shopsp_Query>;
 
             int i = 0;
-            foreach (Tb_Shopsp_Query item in listpresent)
+            foreach (Tb_Shopsp_Query item in listpresent.ToList())
             {
                 if (Convert.ToBoolean(dgvProducts.Rows[i].Cells["select_check"].Value))
                 {
-                    _list.Remove(item);
+                    _list.RemoveAll(a => a.id == item.id);
                 }
                 i++;
             }
+            _keepList = true;
             BindData();
         }
 
@@ -970,9 +974,9 @@ namespace UI
                         }
                         foreach (Tb_Shopsp_Query item in list)
                         {
-                            // Contains uses reference equality here, so only the same object
-                            // instance is treated as a duplicate.
-                            if (!_listCheckSp.Contains(item))
+                            // Matches by id, so a reloaded instance of a checked product is
+                            // treated as a duplicate.
+                            if (!_listCheckSp.Any(a => a.id == item.id))
                                 _listCheckSp.Add(item);
                         }
 
@@ -1208,6 +1212,7 @@ namespace UI
 
         private void treeView1_AfterSelect(object sender, TreeViewEventArgs e)
         {
+            _keepList = false;
             BindData(e.Node.Name);
         }
         /// <summary>
