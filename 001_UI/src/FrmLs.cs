@@ -1188,10 +1188,9 @@ namespace UI
 
                         if (_pos_czsp_gjzj && shopsp.flag_czfs == 1)
                         {
-                            // The match is a substring test against one string, so "KG", "kg" and
-                            // "公斤" all qualify. An empty unit is ruled out earlier by the dw != ""
-                            // check.
-                            if ("KG, kg, 公斤".Contains(shopsp.dw))
+                            // The unit must equal "KG", "kg" or "公斤" exactly. An empty unit is
+                            // ruled out earlier by the dw != "" check.
+                            if (new[] { "KG", "kg", "公斤" }.Contains(shopsp.dw))
                             {
                                 // When the option is on and the unit is kilograms, a per-kg price
                                 // is shown per jin by halving it. For example, 30 per KG is drawn
@@ -1301,10 +1300,8 @@ namespace UI
                             if (!model.is_pic)
                             {
                                 var filePath = AppDomain.CurrentDomain.BaseDirectory + @"AI\Images\Temp\feature.jpg";
-                                if (!File.Exists(filePath))
+                                if (File.Exists(filePath))
                                 {
-                                    return;
-                                }
 
                                 FileInfo[] files = null;
                                 if (!Directory.Exists(PublicUtil.PicPath))
@@ -1328,6 +1325,7 @@ namespace UI
                                 var path = PublicUtil.PicPath + "\\" + model.id_sp + "." + tx;
 
                                 File.Copy(filePath, path, true);
+                                }
                             }
                         }
 
@@ -3149,7 +3147,10 @@ namespace UI
                     return;    
                 }
                 _dzc_is_link = "1"; 
-                this.ShowScale();
+                if (control == null)
+                {
+                    this.ShowScale();
+                }
             }
             else
             {
@@ -3767,7 +3768,7 @@ namespace UI
             {
                 // In descending order the row position counts from the end. For example, 10 lines
                 // where the current xh is 10 gives position 1, the first row of page 0.
-                int lineXH = _lines.Count - _line.xh + 1;
+                int lineXH = _lines.FindIndex(a => a.xh == _line.xh) + 1;
                 int pagexh = _pageindex * _pagesize + 1;
                 int pagexh1 = (_pageindex + 1) * _pagesize;
 
@@ -3790,7 +3791,8 @@ namespace UI
                 // (15+6-1)/6 = 3 pages, and the last index is 2.
                 int totalPage = ((_lines.Count + _pagesize - 1) / _pagesize);
                 _pageindex = totalPage - 1;
-                if (_pageindex * _pagesize + 1 < _line.xh && _line.xh < (_pageindex + 1) * _pagesize)
+                int linePos = _lines.FindIndex(a => a.xh == _line.xh) + 1;
+                if (_pageindex * _pagesize + 1 < linePos && linePos < (_pageindex + 1) * _pagesize)
                 {
 
                     limits = _lines.Skip(_pageindex * _pagesize).Take(_pagesize).ToList<Line>();
@@ -3799,7 +3801,7 @@ namespace UI
                 {
                     // If the current line lies outside the last page, the page holding it is
                     // chosen instead. For example, xh 4 with size 6 gives page 0.
-                    _pageindex = (_line.xh - 1) / _pagesize;
+                    _pageindex = (linePos - 1) / _pagesize;
                     limits = _lines.Skip(_pageindex * _pagesize).Take(_pagesize).ToList<Line>();
                 }
             }
