@@ -1954,6 +1954,7 @@ namespace UI
                     var ctr = (Label)ctr_paihao;
                     ctr.Text = LangUtil.GetLanguageText("桌/牌号") + "：" + LangUtil.GetLanguageText("无");
                     _paihao = "";
+                    return;
                 }
                 // 取范围
                 if (autopaihao == "1")
