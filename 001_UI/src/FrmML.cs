@@ -345,9 +345,8 @@ namespace UI
                 {
                     _pagesize = 20;
                 }
-                // Reloads the current page index with the new size. The pager itself is not
-                // rebuilt, because Build is called without the flag.
-                Build();
+                // Reloads from the first page with the new size and rebuilds the pager.
+                Build(true);
             }
         }
 
@@ -368,8 +367,8 @@ namespace UI
 
         private void btnSearch_Click(object sender, EventArgs e)
         {
-            // Only a search rebuilds the pager and resets to page 1. Paging clicks call Build()
-            // and keep the existing pager.
+            // A search or a page size change rebuilds the pager and resets to page 1. Paging
+            // clicks call Build() and keep the existing pager.
             Build(true);
         }
 
@@ -402,6 +401,10 @@ namespace UI
                     return;
                 }
                 
+            }
+            if (b)
+            {
+                _pageindex = 0;
             }
             // "page" is the 0-based page index and "pageSize" is rows per page; the service
             // returns the total row count in outstr.
