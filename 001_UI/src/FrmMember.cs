@@ -331,6 +331,7 @@ namespace UI
                     {
                         messages.ShowDialog();
                     }
+                    b_exec = false;
                 }
                 else if (br.Success && br.Data != null)
                 {
@@ -448,7 +449,7 @@ namespace UI
 
             if (keyData == (Keys.F | Keys.Control))
             {
-                btn_face_Click(null, null);
+                label_face_Click(null, null);
                 return false;
             }
 
