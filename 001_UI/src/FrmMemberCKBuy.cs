@@ -30,6 +30,7 @@ namespace UI
         private Member _member;
         private FlowLayoutPanel _select_panel;
         private List<Model.Tb_Hy_TimeCard_Query> bodyList = new List<Tb_Hy_TimeCard_Query>();
+        private List<Model.Tb_Hy_TimeCard_Query> _showList = new List<Tb_Hy_TimeCard_Query>();
         private List<Tb_Pay> _list;
         private List<Ts_Key> listKey = new BLL.Ts_KeyBLL().GetCustomList();
         private string sort_field = string.Empty;
@@ -84,17 +85,17 @@ namespace UI
             {
                 if (_bodyindex < 1) return;
                 _bodyindex--;
-                FillBody(body, bodyList, bodyList.Skip(_bodyindex * _bodysize).Take(_bodysize).ToList());
+                FillBody(body, _showList, _showList.Skip(_bodyindex * _bodysize).Take(_bodysize).ToList());
             };
             this.bodyNext.Click += (o, e) =>
             {
                 // Page count by ceiling division. For example, 23 cards at 6 rows per page gives
                 // (23 + 5) / 6 = 4 pages, so the last page index is 3 and Next stops there.
-                int totalindex = (bodyList.Count + _bodysize - 1) / _bodysize;
+                int totalindex = (_showList.Count + _bodysize - 1) / _bodysize;
                 if (_bodyindex == totalindex - 1) return;
 
                 _bodyindex++;
-                FillBody(body, bodyList, bodyList.Skip(_bodyindex * _bodysize).Take(_bodysize).ToList());
+                FillBody(body, _showList, _showList.Skip(_bodyindex * _bodysize).Take(_bodysize).ToList());
             };
             this._list = new BLL.Tb_PayBLL().Get();
             this.label1.Text = ParamController._money_symbol;
@@ -164,6 +165,7 @@ namespace UI
             // The remaining cards are listed in order of their creation date.
             alllist = alllist.Where(a => removes.All(t => !a.id.Equals(t.id))).OrderBy(a => a.rq_create).ToList();
             bodyList = Utility.EntityUtil.Mapper<Model.Tb_Hy_TimeCard_Query, Model.Tb_Hy_TimeCard>(alllist);
+            _showList = bodyList;
             BuildBody(body);
             FillBody(body, bodyList);
             _user = new BLL.Tb_UserBLL().usertojbr();
@@ -1121,16 +1123,16 @@ namespace UI
                 if (content != null) select_row_color(content);
                 if (index > _bodysize)
                 {
-                    int totalindex = (bodyList.Count + _bodysize - 1) / _bodysize;
+                    int totalindex = (_showList.Count + _bodysize - 1) / _bodysize;
                     if (_bodyindex == totalindex - 1) return;
                     _bodyindex++;
-                    FillBody(body, bodyList, bodyList.Skip(_bodyindex * _bodysize).Take(_bodysize).ToList());
+                    FillBody(body, _showList, _showList.Skip(_bodyindex * _bodysize).Take(_bodysize).ToList());
                 }
                 else if (index <= 0)
                 {
                     if (_bodyindex < 1) return;
                     _bodyindex--;
-                    FillBody(body, bodyList, bodyList.Skip(_bodyindex * _bodysize).Take(_bodysize).ToList());
+                    FillBody(body, _showList, _showList.Skip(_bodyindex * _bodysize).Take(_bodysize).ToList());
                 }
             }
         }
@@ -1261,12 +1263,15 @@ namespace UI
             txbFoodName.Text = "";
             if (val.Length == 0)
             {
-                FillBody(body, bodyList);
+                _bodyindex = 0;
+                _showList = bodyList;
+                FillBody(body, _showList);
                 return;
             }
             // A search always starts from the first page of the matches.
             _bodyindex = 0;
-            FillBody(body, bodyList.Where(a => a.mc.Contains(val)).ToList());
+            _showList = bodyList.Where(a => a.mc.Contains(val)).ToList();
+            FillBody(body, _showList);
         }
 
         protected override void Dispose(bool disposing)
