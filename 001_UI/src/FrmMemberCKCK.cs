@@ -874,9 +874,9 @@ namespace UI
 
                 foreach (var item in list_TimeCard_CardConsume)
                 {
-                    // Lookup is by card type only, so when several selected rows share an
-                    // id_timecard, every consume record takes the price of the first matching row.
-                    var item_tmp = list.Where(a => a.id_timecard == item.id_timecard).FirstOrDefault();
+                    // Each consume record was built from the selected row at the same position,
+                    // numbered from 1 in xh, so it takes that row's price.
+                    var item_tmp = list.ElementAtOrDefault(int.Parse(item.xh) - 1);
                     var id_sp = item.id_sp;
                     var shopsp = list_sp.Where(a => a.id_sp == id_sp).FirstOrDefault();
                     if (item_tmp != null && shopsp != null)
@@ -1015,12 +1015,15 @@ namespace UI
 
                 details.Mapper<Td_Pos_2_Query, Td_Pos_2>();
 
-                // The bill is saved first and the card uses are deducted next. The result of the
-                // save is overwritten, so only the deduction decides whether the transfer and
-                // printing go ahead.
+                // The bill is saved first and the card uses are deducted only when the save
+                // succeeds; the deduction's result then decides whether the transfer and printing
+                // go ahead.
                 var result = new SaveBillBLL().Save(param_head, details, list_sk, true, true, true);
 
-                result = new Tb_Hy_TimeCardBLL().TimesCardConsume(parameter);
+                if (result.Success)
+                {
+                    result = new Tb_Hy_TimeCardBLL().TimesCardConsume(parameter);
+                }
 
                 if (result.Success)
                 {
@@ -1132,9 +1135,9 @@ namespace UI
                 }
                 return;
             }
-            // A refund works on the unmerged per-card row; with several rows of the same card
-            // type, the first one is taken.
-            var item = this.bodyList_all.FirstOrDefault(a => a.id_timecard == list.FirstOrDefault().id_timecard);
+            // A refund works on the unmerged per-card row; with several rows merged into the
+            // selected one, the first of them is taken.
+            var item = this.bodyList_all.FirstOrDefault(a => a.id_timecard == list[0].id_timecard && a.id_sp == list[0].id_sp && a.dj_xs == list[0].dj_xs);
             using (var frm = new FrmMemberCKTK(_member, item))
             {
                 if (frm.ShowDialog(this) == DialogResult.OK)
