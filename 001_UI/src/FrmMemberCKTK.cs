@@ -568,7 +568,7 @@ namespace UI {
                              Td_Pos_Sk sk = new Td_Pos_Sk() {
                                  dh_pay = online_pay.dh_Pay,
                                  id_pay = online_pay.id_pay,
-                                 je = online_pay.je
+                                 je = je
                              };
                              s = new RefundBLL().ScanCodeRefund(td_Pos_1, sk, ""
                                  , flag_type, online_pay.dh_Pay, ""
