@@ -43,18 +43,19 @@ namespace UI
                 // Page index 0 is the first page, so Previous does nothing while already there.
                 if (_bodyindex < 1) return;
                 _bodyindex--;
-                getdata();
+                getdata(_keyword);
             };
 
             // Next has no upper bound here, and going past the last page simply makes getdata
             // return an empty list.
             bodyNext.Click += (o, ee) => {
                 _bodyindex++;
-                getdata();
+                getdata(_keyword);
             };
         }
 
         private int _bodyindex = 0;
+        private string _keyword = string.Empty;
         #endregion
 
         #region 窗体事件
@@ -568,9 +569,9 @@ namespace UI
         {
             var kw=this.txtSearch.Text;
             // A new search always starts again from the first page. The box is cleared afterwards,
-            // so paging with the arrows continues to use the previous keyword only through the
-            // state held on the server.
+            // so paging with the arrows continues to use the keyword kept in _keyword.
             _bodyindex = 0;
+            _keyword = kw;
             getdata(kw);
             txtSearch.Text = "";
         }
