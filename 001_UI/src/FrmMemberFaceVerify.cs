@@ -154,6 +154,7 @@ namespace UI
                             if (transfInfo != null)
                                 transfInfo(false);
                         }
+                        break;
                     }
                     if (context != null)
                     {
@@ -164,7 +165,15 @@ namespace UI
                             {
                                 if (!control.IsDisposed && control.IsHandleCreated)
                                 {
-                                    _hypic = rgbVideoSource.GetCurrentVideoFrame();
+                                    Bitmap frame = rgbVideoSource.GetCurrentVideoFrame();
+                                    Bitmap oldFrame;
+                                    lock (rgbVideoImageLocker)
+                                    {
+                                        oldFrame = _hypic;
+                                        _hypic = frame;
+                                    }
+                                    if (oldFrame != null)
+                                        oldFrame.Dispose();
                                     if (_hypic != null)
                                     {
                                         TransfEventText?.Invoke("验证中，请稍后...");
@@ -184,8 +193,16 @@ namespace UI
                         else
                         {
                             bitmap = null;
-                            bitmap = (Bitmap)_hypic.Clone();
+                            lock (rgbVideoImageLocker)
+                            {
+                                bitmap = (Bitmap)_hypic.Clone();
+                            }
                             MultiFaceInfo multiFaceInfo = FaceUtil.DetectFace(videoEngine, bitmap);
+                            if (multiFaceInfo.faceNum <= 0)
+                            {
+                                bitmap.Dispose();
+                                continue;
+                            }
                             // These scales map engine coordinates back onto the player. For a
                             // 266-wide player and a 640-wide frame the scale is about 0.416, so
                             // rect.left 320 becomes x ≈ 133.
@@ -202,6 +219,11 @@ namespace UI
                             // The liveness check uses the image-mode engine with liveness enabled,
                             // not the video-mode engine that found the face.
                             LivenessInfo personData = FaceUtil.LivenessInfo_RGB(videoRGBImageEngine, bitmap, singleFaceInfo, ref result);
+                            bitmap.Dispose();
+                            if (!(result.Equals((int)ErrorInfo.MOK) && personData.num > 0 && personData.isLive[0].Equals(1)))
+                            {
+                                num++;
+                            }
                         }
                     }
 
