@@ -126,6 +126,7 @@ namespace UI
                             Thread.Sleep(1000);
                             continue;
                         }
+                        Bitmap liveImage = null;
                         try
                         {
                             if (token.IsCancellationRequested)
@@ -144,10 +145,12 @@ namespace UI
                                 Thread.Sleep(500);
                                 continue;
                             }
-                            Bitmap liveImage = null;
                             // The frame is cloned so that detection works on its own copy while
                             // the Paint handler keeps replacing _hypic on the UI thread.
-                            liveImage = (Bitmap)_hypic.Clone();
+                            lock (FaceController.rgbVideoImageLocker)
+                            {
+                                liveImage = (Bitmap)_hypic.Clone();
+                            }
 
                             MultiFaceInfo multiFaceInfo = FaceUtil.DetectFace(FaceController.videoEngine, (System.Drawing.Image)liveImage);
 
@@ -236,8 +239,11 @@ namespace UI
                                                     // exists while hyfeatures and leftImageFeatureList
                                                     // come from the same load.
                                                     _memberpic = StreamUtil.ConvertBitmap(fe.pic_path);
-                                                    this.DialogResult = DialogResult.OK;
-                                                    this.Close();
+                                                    BeginInvoke(new MethodInvoker(() =>
+                                                    {
+                                                        this.DialogResult = DialogResult.OK;
+                                                        this.Close();
+                                                    }));
                                                 }
                                             }
                                         }
@@ -363,6 +369,13 @@ namespace UI
                         catch (Exception ex)
                         {
                             Log.Error(ex);
+                        }
+                        finally
+                        {
+                            if (liveImage != null)
+                            {
+                                liveImage.Dispose();
+                            }
                         }
                     }
                 }
@@ -543,7 +556,7 @@ namespace UI
 
         /// <summary>
         /// Each repaint of the player stores the current frame as the worker's input. The lock is
-        /// taken on the shared locker, but the worker reads _hypic without taking it. Errors are
+        /// taken on the shared locker, which the worker also takes to copy _hypic. Errors are
         /// swallowed so painting is never interrupted.
         /// </summary>
         private void rgbVideoSource_Paint(object sender, PaintEventArgs e)
@@ -556,7 +569,12 @@ namespace UI
                 }
                 lock (FaceController.rgbVideoImageLocker)
                 {
+                    Bitmap previous = _hypic;
                     _hypic = rgbVideoSource.GetCurrentVideoFrame();
+                    if (previous != null)
+                    {
+                        previous.Dispose();
+                    }
                 }
             }
             catch (Exception)
@@ -582,6 +600,7 @@ namespace UI
                         FaceController.videoRGBImageEngine.ASFFaceFeatureCompare(feature, leftImageFeatureList[j], ref similarity, FaceController.compareModel);
                         if (similarity >= FaceController.threshold)
                         {
+                            leftImageFeatureList[j].similarity = similarity;
                             result.Add(leftImageFeatureList[j]);
                             Log.Info($"人脸识别成功 会员id:{leftImageFeatureList[j].id_hy} 阈值:{similarity}");
                         }
