@@ -25,6 +25,8 @@ namespace UI
         public event TransfDelegate TransfEvent;
         public Image _hypic;
         public byte[] _feature;
+        private Image _shotFrame;
+        private volatile bool _shooting;
         private VideoCapabilities[] videoCapabilities;
         string ranCode = string.Empty;
         MemberBLL memberBLL = new MemberBLL();
@@ -182,7 +184,12 @@ namespace UI
         {
             // Whatever frame the player holds at click time is taken. Enter in ProcessCmdKey also
             // reaches this handler.
-            _hypic = rgbVideoSource.GetCurrentVideoFrame();
+            if (_shooting)
+            {
+                return;
+            }
+            _shooting = true;
+            _shotFrame = rgbVideoSource.GetCurrentVideoFrame();
             // Face processing is moved off the UI thread so the video preview keeps running while
             // the engine works.
             Task.Run(new Action(ProcessCapturedImage));
@@ -637,7 +644,7 @@ namespace UI
         {
             try
             {
-                Image image = _hypic;
+                Image image = _shotFrame;
                 //按比例缩放图片
                 CheckImageWidthAndHeight(ref image);
                 //调整图片宽高为4的倍数
@@ -660,18 +667,24 @@ namespace UI
                 {
                     //执行方法，还出一个信息提示参数，弹框提示
                     Log.Info("人脸检测返回结果:" + result);
-                    using (var form = new Messages(message, false))
+                    this.Invoke((Action)(() =>
                     {
-                        form.ShowDialog();
-                    }
+                        using (var form = new Messages(message, false))
+                        {
+                            form.ShowDialog();
+                        }
+                    }));
                     return;
                 }
                 if (faceFeature.feature == null)
                 {
-                    using (var form = new Messages("未成功提取到人脸,请重试", false))
+                    this.Invoke((Action)(() =>
                     {
-                        form.ShowDialog();
-                    }
+                        using (var form = new Messages("未成功提取到人脸,请重试", false))
+                        {
+                            form.ShowDialog();
+                        }
+                    }));
                     return;
                 }
                 // This second detection runs only to get a face rectangle for cropping. When
@@ -711,10 +724,17 @@ namespace UI
             }
             catch (Exception e)
             {
-                using (var form = new Messages(e.Message, false))
+                this.Invoke((Action)(() =>
                 {
-                    form.ShowDialog();
-                }
+                    using (var form = new Messages(e.Message, false))
+                    {
+                        form.ShowDialog();
+                    }
+                }));
+            }
+            finally
+            {
+                _shooting = false;
             }
         }
 
