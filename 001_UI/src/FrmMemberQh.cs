@@ -143,7 +143,7 @@ namespace UI
                 if (_listsp2s == null || _listsp2s.Count == 0)
                 {
                     br1 = td_Ls_Jc_2BLL.GetLsjcZb(_member.baseinfo.id);
-                    _listsp2s = JsonConvert.DeserializeObject<List<Td_Ls_Jc_Zb_Query>>(br1.Data.ToString());
+                    _listsp2s = br1.Success && br1.Data != null ? JsonConvert.DeserializeObject<List<Td_Ls_Jc_Zb_Query>>(br1.Data.ToString()) : new List<Td_Ls_Jc_Zb_Query>();
                 }
                 return br1;
             }, (br1) =>
@@ -267,7 +267,7 @@ namespace UI
                         }
                         using (FrmPhoneVerify frmhyVerify = new FrmPhoneVerify(phone))
                         {
-                            if (frmhyVerify.ShowDialog(this) == DialogResult.OK)
+                            if ((DialogResult)this.Invoke(new Func<DialogResult>(() => frmhyVerify.ShowDialog(this))) == DialogResult.OK)
                             {
                                 _isphoneverify = true;
                             }
@@ -320,7 +320,7 @@ namespace UI
                     {
                         // Declining to print still returns the successful result, so the form
                         // closes and no slip is saved for reprint.
-                        if (msg.ShowDialog(this) != DialogResult.OK) return br;
+                        if ((DialogResult)this.Invoke(new Func<DialogResult>(() => msg.ShowDialog(this))) != DialogResult.OK) return br;
                         Hashtable ht = new Hashtable();
                         ht.Add("dh", resul.dh);
                         ht.Add("title", "取货单");
