@@ -814,7 +814,7 @@ namespace UI
         {
             if (iscancel)
             {
-                _largesses.ForEach(a => a.sl = 0);
+                _largesses.ForEach(a => { a.sl = 0; a.LargessDetails.ForEach(b => b.sl = 0); });
             }
             foreach (var largesses_group in _largesses.GroupBy(a => a.ls_dh))
             {
