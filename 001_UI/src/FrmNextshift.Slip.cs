@@ -298,8 +298,8 @@ namespace UI {
                     new DataSourceModel {name=(showje!=1? (lsjb.body_ls.je_qt12.Digit(_je_digit)).ToString() : "***"),field="dynamic",width=(int)(rowwidth*0.45),textalign=2,sort=159.1},
                 });
             }
-            // je_ysf and je_ck both use sort values 160 and 161. OrderBy keeps equal keys in
-            // insertion order, so whichever of these two blocks runs first appears first.
+            // je_ysf uses sort values 160 and 161, and je_ck follows at 161.1 and 161.2, so each
+            // caption stays directly ahead of its own amount.
             if (lsjb.body_ls.je_ysf != 0) {
                 data.AddRange(new List<DataSourceModel>() {
                     new DataSourceModel {name="    "+ _list.Where(a=>a.flag_type==10).FirstOrDefault().mc,field="je_ys",width=(int)(rowwidth*0.45),textalign=0,sort=160},
@@ -308,8 +308,8 @@ namespace UI {
             }
             if (lsjb.body_ls.je_ck != 0) {
                 data.AddRange(new List<DataSourceModel>() {
-                    new DataSourceModel {name="    "+ _list.Where(a=>a.flag_type==8).FirstOrDefault().mc,field="je_ys",width=(int)(rowwidth*0.45),textalign=0,sort=160},
-                    new DataSourceModel {name=(showje!=1? (lsjb.body_ls.je_ck.Digit(_je_digit)).ToString() : "***"),field="dynamic",width=(int)(rowwidth*0.45),textalign=2,sort=161},
+                    new DataSourceModel {name="    "+ _list.Where(a=>a.flag_type==8).FirstOrDefault().mc,field="je_ys",width=(int)(rowwidth*0.45),textalign=0,sort=161.1},
+                    new DataSourceModel {name=(showje!=1? (lsjb.body_ls.je_ck.Digit(_je_digit)).ToString() : "***"),field="dynamic",width=(int)(rowwidth*0.45),textalign=2,sort=161.2},
                 });
             }
             if (lsjb.body_ls.je_szrmb != 0) {
@@ -825,9 +825,10 @@ namespace UI {
             if (yj_qx !="1") {
                 data.RemoveAll(a => a.field == "yj");
             } else {
-                // These deposit rows use sort values 290–313, which interleave with the pass-card
-                // rows (290–318.2). Where keys are equal, the pass-card rows were added first and
-                // come first.
+                // These deposit rows are built with sort values 290–313 and then moved to
+                // 318.3–320.6, after the pass-card rows (up to 318.2) and before the member-level
+                // section at 322.
+                int yjstart = data.Count;
                 if (lsjb.body_yj.je_xj != 0) {
                     data.AddRange(new List<DataSourceModel>() {
                     new DataSourceModel {name="    "+ _list.Where(a=>a.flag_type==1).FirstOrDefault().mc,field="je_ys",width=(int)(rowwidth*0.45),textalign=0,sort=290},
@@ -908,15 +909,16 @@ namespace UI {
                     new DataSourceModel {name=(lsjb.body_yj.je_ysf.Digit(_je_digit)).ToString(),field="dynamic",width=(int)(rowwidth*0.45),textalign=2,sort=313},
                 });
                 }
+                data.Skip(yjstart).ToList().ForEach(a => a.sort = 318.2 + (a.sort - 289) / 10);
             }
 
             // Member-deposit detail rows are built only when `hygz_qx` is exactly "1".
             if (hygz_qx !="1") {
                 data.RemoveAll(a => a.field == "hygz");
             } else {
-                // These use sort values 331–356, which interleave with the member-level section
-                // (322–369.2). Equal keys keep insertion order, so the member-level rows added
-                // earlier come first.
+                // These are built with sort values 331–356 and then moved to 369.21–369.46, after
+                // the member-level section (322–369.2) and before the cash-out rows at 370.
+                int hygzstart = data.Count;
                 if (lsjb.body_hygz.je_xj != 0) {
                     data.AddRange(new List<DataSourceModel>() {
                         new DataSourceModel {name="    "+ _list.Where(a=>a.flag_type==1).FirstOrDefault().mc,field="je_ys",width=(int)(rowwidth*0.45),textalign=0,sort=331},
@@ -1003,6 +1005,7 @@ namespace UI {
                         new DataSourceModel {name=(lsjb.body_hygz.je_ysf.Digit(_je_digit)).ToString(),field="dynamic",width=(int)(rowwidth*0.45),textalign=2,sort=356},
                     });
                 }
+                data.Skip(hygzstart).ToList().ForEach(a => a.sort = 369.2 + (a.sort - 330) / 100);
             }
 
             // Cash-in rows are numbered from 1000 up, so they follow every fixed section (the last
