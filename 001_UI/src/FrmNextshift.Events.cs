@@ -19,22 +19,26 @@ namespace UI
             {
                 // Handlers are called with null sender and args, so they must not rely on either.
                 this.btnSumbitPrint_Click(null, null);
+                return true;
             }
             else if (keyData == Keys.F1)
             {
                 this.btnSumbit_Click(null, null);
+                return true;
             }
             else if (keyData == Keys.F2)
             {
                 this.btn_buda_Click(null, null);
+                return true;
             }
             else if (keyData == Keys.F3)
             {
                 this.xLabel1_Click(null, null);
+                return true;
             }
 
-            // Every shortcut still falls through to the base handler, so the key is never marked
-            // as handled here and the focused control may also receive it.
+            // Other keys fall through to the base handler, so they are not marked
+            // as handled here and the focused control may also receive them.
             return base.ProcessCmdKey(ref msg, keyData);
         }
 
