@@ -153,6 +153,8 @@ namespace UI
                                  return b;
                              }), (result =>
                              {
+                                 if (lsjb == null || _head == null)
+                                     return;
                                  this.rq.Text = stringext.Tolang("当班时段") + "： " + lsjb.head.rq + "  ~  " + _head.rq_create;
                                  this.mc_user.Text = stringext.Tolang("收银员") + "：" + lsjb.head.mc_user;
                                  // The total count adds sales, refunds, top-ups, top-up refunds,
