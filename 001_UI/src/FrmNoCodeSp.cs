@@ -139,9 +139,8 @@ namespace UI {
                 lbl_cz_dw.Text = LangUtil.GetLanguageText("斤");
                 _localBLL.SaveUIIni(new Ts_Local { bm = " ", value = "斤" });
 
-                // _frmScale is dereferenced without a null check here. This handler therefore
-                // assumes ShowScale has already set it, as it does before calling this method.
-                if (!string.IsNullOrEmpty(_frmScale.dw_last)) {
+                // The scale's last unit is used only when ShowScale has set _frmScale.
+                if (_frmScale != null && !string.IsNullOrEmpty(_frmScale.dw_last)) {
                     lbl_sp_dw.Text = LangUtil.GetLanguageText("元") + "/" + _frmScale.dw_last;
                     lbl_cz_dw.Text = _frmScale.dw_last;
                     _localBLL.SaveUIIni(new Ts_Local { bm = "nocode_dw", value = _frmScale.dw_last });
@@ -207,11 +206,10 @@ namespace UI {
                 int.TryParse(_localBLL.Get().FirstOrDefault(t => t.bm == "dzc_is_read_wdzl")?.value, out _dzc_is_read_wdzl);
                 _dzc_realtime_show_zl = _localBLL.Get().FirstOrDefault(t => t.bm == "dzc_realtime_show_zl")?.value;
                 _dzc_show_type = _localBLL.Get().FirstOrDefault(t => t.bm == "dzc_show_type")?.value;
-                // Polls the scale about every 100 ms on a worker thread for as long as the process
-                // runs. The loop has no exit condition, so it keeps calling BeginInvoke after this
-                // dialog is closed.
+                // Polls the scale about every 100 ms on a worker thread until this dialog is
+                // closed and its handle is gone.
                 Task.Run(() => {
-                    while (true) {
+                    while (!this.IsDisposed && this.IsHandleCreated) {
                         bool state = true;
                         decimal weight = _frmScale._weight;
                         // Controls may only be touched on the UI thread, so the scale label is
@@ -284,8 +282,8 @@ namespace UI {
                         // The unit written to the item follows the kg/jin choice, and the scale's
                         // own display unit takes priority over "斤". The conversion setting checked
                         // next overrides both.
-                        model.dw = isgj ? "公斤" : (!string.IsNullOrEmpty(_frmScale._model.show_dw) ? _frmScale._model.show_dw : "斤");
-                        if (_frmScale._conver_units == "1" && _frmScale._unit == "2") {
+                        model.dw = isgj ? "公斤" : (_frmScale != null && !string.IsNullOrEmpty(_frmScale._model.show_dw) ? _frmScale._model.show_dw : "斤");
+                        if (_frmScale != null && _frmScale._conver_units == "1" && _frmScale._unit == "2") {
                             model.dw = "斤";
                         }
                         model.flag_czfs = 1;
