@@ -209,6 +209,7 @@ namespace UI
         {
             Log.Info("开始读取网上订单列表");
             long dataCount = 0;
+            bool loadFailed = false;
             string orderstutas = cb_order_status.SelectedValue.ToString();
             string search_word = txtSearch.Text;
             // 异步加载数据
@@ -323,17 +324,25 @@ namespace UI
                         }
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
                     // On failure the flag is cleared so actions are not blocked. The completion
-                    // step below still reads _heads, which may hold the previous list.
+                    // step below then shows a message instead of reading _heads.
                     exec_binddata = false;
+                    loadFailed = true;
+                    Log.Error("FrmOrderList.BindDataJd " + ex.Message);
                 }
 
                 return br;
             }, br =>
             {
                 #region 界面填充
+
+                if (loadFailed)
+                {
+                    using (var msg = new Messages("读取网上订单列表失败", true, true, "确定", "取消", 5, true)) { msg.ShowDialog(this); }
+                    return;
+                }
 
                 //界面摘要参数设置
                 label11.Text = $"{LangUtil.GetLanguageText("共")} {_headcount} {LangUtil.GetLanguageText("单")}";
@@ -952,6 +961,7 @@ namespace UI
                     }
                     control.BackColor = Color.FromArgb(233, 248, 242);
                     _td_1 = item;
+                    _bodyindex = 0;
 
                     _td_2 = _heads.body.Where(a => a.id_bill == _td_1.id).ToList();
 
@@ -1168,6 +1178,10 @@ namespace UI
                         {"id",_td_1.id},
                     };
                     br = _ddBLL.GetWscLsInfo(param);
+                    if (!br.Success)
+                    {
+                        return br;
+                    }
                     var generalResult = JsonConvert.DeserializeObject<Td_Ls_Dd_th_2>(br.Data + "");
                     list = generalResult.sps;
                     foreach (var item in list)
@@ -1392,6 +1406,10 @@ namespace UI
 
 
             string remark = "";
+            if (_td_1 == null)
+            {
+                return;
+            }
             if (ddUpdateBLL.GetCount(_td_1.id) > 0 || _td_1.jdtype == "jd")   //判断此订单是否已接单
             {
                 using (var msg = new Messages("此订单已接单，请勿重复接单", true, true, "确定", "取消", 5, true)) { msg.ShowDialog(this); }
@@ -1465,8 +1483,9 @@ namespace UI
             // mismatch.
             string _id = Guid.NewGuid().ToString();
 
-            // The member found here is also passed to printing and coupons. It stays from an
-            // earlier order if this lookup fails.
+            // The member found here is also passed to printing and coupons. It is cleared first,
+            // so it stays empty if this lookup fails.
+            _member = null;
             var retMember = new MemberBLL().GetMemberByPhone("", _td_1.id_hy);
             if (retMember.Success)
             {
