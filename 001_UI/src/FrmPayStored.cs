@@ -77,6 +77,8 @@ namespace UI
 
             comfirm.Text = "确认支付中...";
             var br = new Model.BaseResult();
+            try
+            {
             br = await Task.Run(() =>
             {
                 if (_member == null)
@@ -115,9 +117,19 @@ namespace UI
                 br = new PosHandle().GoPay_new(_member, _lines, Model.Enums.PayType.储值卡支付, Utility.EncryptUtil.Md5(password),string.Empty,"");
                 return br;
             });
-            comfirm.Text = "确认支付";
-            mask.Dispose();
-            _processing = false;
+            }
+            catch (Exception ex)
+            {
+                Log.Error(ex);
+                br = new Model.BaseResult();
+                br.Success = false;
+            }
+            finally
+            {
+                comfirm.Text = "确认支付";
+                mask.Dispose();
+                _processing = false;
+            }
             if (br.Success)
             {
                 using (var finish = new FrmPayFinnish())
