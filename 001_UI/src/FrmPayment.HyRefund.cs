@@ -159,9 +159,10 @@ namespace UI
             }
             catch (Exception e)
             {
-                // Exceptions are only logged; the caller gets br as it stood when the exception
-                // was thrown.
+                // Exceptions are logged and the caller gets br marked as failed.
                 Log.Info("FrmPayment.hy_refund" + e.Message + e.StackTrace);
+                br.Success = false;
+                br.Message.Add("会员退款失败");
             }
             return br;
         }
