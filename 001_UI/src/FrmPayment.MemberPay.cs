@@ -449,6 +449,7 @@ namespace UI
 
                                     couponBack.BackgroundImage = UI.Properties.Resources.coupon_first;
                                     select_coupon = false;
+                                    _coupons_select.Remove(_coupon);
                                     _coupon = null;
                                     // If saving fails, the row added under dh_pay is removed and
                                     // the amount collected is rebuilt from the remaining rows.
