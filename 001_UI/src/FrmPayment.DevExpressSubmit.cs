@@ -149,6 +149,8 @@ namespace UI
                                 catch (Exception ex)
                                 {
                                     Log.Info("生成抖音券收款记录失败" + ex.Message);
+                                    br.Success = false;
+                                    br.Message = "生成抖音券收款记录失败" + ex.Message;
                                 }
 
                                 return br;
@@ -216,13 +218,14 @@ namespace UI
 
                             }
                             String dh_pay = "";
+                            Member_More member_more = this._member_mores.FirstOrDefault(a => a != null && a.id_hy == this.txt_hyid.Text) ?? this._member_mores.LastOrDefault();
                             Model.BaseResult res = await Task.Run(() =>
                             {
                                 BaseResult result = new BaseResult();
                                 result.Success = true;
                                 if (!this.select_jfdx || (this.select_jfdx && this.shishou != 0))
                                 {
-                                    result = new BLL.Td_Pos_SkBLL().Update(this._sks, this._head, this._pay, this.shishou, ref dh_pay, ref this.yishou, _member_mores.LastOrDefault() == null ? 0 : _member_mores.LastOrDefault().czkye, _member_mores.LastOrDefault()?.membercard, string.Empty, string.Empty, _member_mores.LastOrDefault()?.id_hy);
+                                    result = new BLL.Td_Pos_SkBLL().Update(this._sks, this._head, this._pay, this.shishou, ref dh_pay, ref this.yishou, member_more == null ? 0 : member_more.czkye, member_more?.membercard, string.Empty, string.Empty, member_more?.id_hy);
                                 }
                                 if (this._pay.flag_type == 1)
                                 {
