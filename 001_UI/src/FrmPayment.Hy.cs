@@ -285,6 +285,15 @@ namespace UI
             catch (Exception ex)
             {
                 Log.Info(ex.Message);
+                yishou = _sks.Sum(t => t.je);
+                if (yishou < _head.je_ys)
+                {
+                    PaymentResult(new BaseResult { Success = true });
+                }
+                using (Messages mf = new Messages(ex.Message, true, false))
+                {
+                    mf.ShowDialog(this);
+                }
             }
         }
 
@@ -304,7 +313,8 @@ namespace UI
         private void txt_jfdx_je_Leave(object sender, EventArgs e)
         {
             var jedx_pay = _allpays.FirstOrDefault(t => t.flag_type == 7 && t.flag_stop == 0);
-            var p_jedx = decimal.Parse(this.txt_jfdx_je.Text);
+            decimal p_jedx;
+            decimal.TryParse(this.txt_jfdx_je.Text, out p_jedx);
             if (p_jedx <= 0)
             {
                 using (Messages mf = new Messages("抵现金额不能等于0!", true, false))
