@@ -399,9 +399,9 @@ namespace UI
             this._pay_key = pay_key;
             this._sk_refund = sk_refund;
             this._head = head_refund;
-            // Overwrites the bz argument assigned just above: when no head_refund is passed, _bz
-            // ends up null rather than the caller's value.
-            this._bz = head_refund?.bz;
+            // Overwrites the bz argument assigned just above when head_refund is passed; otherwise
+            // the caller's value is kept.
+            this._bz = head_refund != null ? head_refund.bz : bz;
             this._id_bill = id;
             this._dh = dh;
             if (_head != null)
