@@ -802,7 +802,7 @@ namespace UI
 
             if (keyData == Keys.Escape)
             {
-                this.Close();
+                this.btnClose_Click(null, null);
             }
 
             // These modifier-only combinations return false before the shortcut table is checked,
@@ -1148,11 +1148,10 @@ namespace UI
                     return;
                 }
                 decimal hyye = shishou;
-                decimal? czkje = _member.je.je_qm + _member.je.je_qm_zs;
-                // The stored-value payment is refused when the entry exceeds the principal plus
-                // bonus balance, or when that balance is zero. A null balance compares false and
-                // so does not block here.
-                if (hyye > czkje ||
+                decimal? czkje = _member.je?.je_qm + _member.je?.je_qm_zs;
+                // The stored-value payment is refused when the member has no balance record, when
+                // the entry exceeds the principal plus bonus balance, or when that balance is zero.
+                if (_member.je == null || hyye > czkje ||
                     (_member.je.je_qm + _member.je.je_qm_zs) == 0 ||
                     czkje == decimal.Zero)
                 {
@@ -1484,11 +1483,11 @@ namespace UI
                     }
                 }
                 this.Log.Info("选择储值卡退款");
-                pay_czk_je_ye = Convert.ToDecimal(this._member.je.je_qm + this._member.je.je_qm_zs - shishou);
+                pay_czk_je_ye = Convert.ToDecimal(this._member.je?.je_qm + this._member.je?.je_qm_zs - shishou);
                 this._id_pay_czk = this._pay.id;
                 membercard = _member?.baseinfo?.membercard;
             }
-            else if (_pay.flag_type == 4 || _pay.flag_type == 5 || _pay.flag_type == 10 || _pay.flag_type == 9 || _pay.flag_type == 12 || _pay.flag_type == 66)
+            else if (_pay.flag_type == -1 || _pay.flag_type == 4 || _pay.flag_type == 5 || _pay.flag_type == 10 || _pay.flag_type == 9 || _pay.flag_type == 12 || _pay.flag_type == 66)
             {
                 if (!shishou.Equals(this.daishou))
                 {
