@@ -266,6 +266,9 @@ namespace UI
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
+            if (_processing)
+                return;
+
             using (var frm = new FrmPaymentNotice())
             {
                 if (frm.ShowDialog(this) == DialogResult.OK)
@@ -607,7 +610,8 @@ namespace UI
                 }
                 catch (Exception ex)
                 {
-                    br.Success = false;
+                    if (_payresult == null)
+                        br.Success = false;
                     Log.Info("收款失败" + ex.Message);
                     return br;
                 }
