@@ -197,9 +197,9 @@ namespace UI
                 textBox1.Text = _rqCode;
                 pay();
             }
-            // The figure sent to TransfEventYsJe adds dabaoFee once per line. With 3 lines and a
-            // fee of 2, that adds 6.
-            decimal _je_pay = _lines.Sum(t => t.je_ys + dabaoFee - t.je_moling_zd) - yishou;
+            // The figure sent to TransfEventYsJe adds dabaoFee once to the lines' total. With 3
+            // lines and a fee of 2, that adds 2.
+            decimal _je_pay = _lines.Sum(t => t.je_ys - t.je_moling_zd) + dabaoFee - yishou;
             if (TransfEventYsJe != null)
             {
                 TransfEventYsJe(_je_pay);
@@ -276,8 +276,8 @@ namespace UI
                 }
                 return;
             }
-            // Discount codes are locked before paying. On failure the dialog closes, but the
-            // method keeps running.
+            // Discount codes are locked before paying. On failure the dialog closes and the
+            // method stops.
             if (_lines.Any(a => !string.IsNullOrEmpty(a.zkm)))
             {
 
@@ -294,6 +294,7 @@ namespace UI
                         box.ShowDialog();
                     }
                     Close();
+                    return;
                 }
             }
             var auth_code = textBox1.Text.Trim();
@@ -339,9 +340,9 @@ namespace UI
 
             string dh_pay = string.Empty;
             // Amount due for the scan: the sum of (je_ys − je_moling_zd) minus what is already
-            // booked. For example, 100 − 0.2 − 30 stored-value = 69.8. The packing fee is not
-            // added here, unlike on load.
-            decimal _je_pay = _lines.Sum(t => t.je_ys - t.je_moling_zd) - yishou;
+            // booked. For example, 100 − 0.2 − 30 stored-value = 69.8. The packing fee is
+            // added on top, as on load.
+            decimal _je_pay = _lines.Sum(t => t.je_ys - t.je_moling_zd) + dabaoFee - yishou;
             // This check comes after the member lookup and Process() but before the sale is saved.
             // A second Enter or NFC result arriving mid-payment is dropped here, so the bill is
             // not saved or charged twice.
@@ -357,7 +358,7 @@ namespace UI
             // forward. _je_pay is worked out before this, so it excludes any stored-value part
             // booked in Process().
             var result = new BLL.Td_Pos_SkBLL().Update(_sks, _head, tb_pay, _je_pay, ref dh_pay, ref yishou, 0, string.Empty, string.Empty, string.Empty, _member?.baseinfo?.id);
-            if (_sks == null)
+            if (_sks == null || !result.Success)
             {
                 using (Utility.Messages box = new Utility.Messages("生成收款记录失败", false))
                 {
@@ -789,6 +790,11 @@ namespace UI
                 {
                     _processing = false;
                     FormBaseShowDlalog.Log.Info(ex.Message);
+                    using (Messages box = new Messages(ex.Message, true))
+                    {
+                        box.ShowDialog(this);
+                    }
+                    Close();
                 }
             }
             else
@@ -1210,7 +1216,12 @@ namespace UI
                 catch (Exception ex)
                 {
                     Log.Info("FrmPaymentScan.hy_pay" + ex.Message + ex.StackTrace);
-
+                    if (br.Data == null && _sks.Where(t => t.id_pay == _id_pay_czk).Sum(t => t.je) != 0)
+                    {
+                        br.Success = false;
+                        br.Level = Model.Enums.ErrorLevel.异常;
+                        br.Message.Add("储值卡扣款失败");
+                    }
                 }
                 return br;
             });
