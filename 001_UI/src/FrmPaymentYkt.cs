@@ -218,6 +218,19 @@ namespace UI
                 {
                     _processing = false;
                     Log.Info(ex.Message);
+                    if (context != null)
+                    {
+                        context.Post(t =>
+                        {
+                            if (TransfEventSks != null)
+                            {
+                                TransfEventSks(br);
+                            }
+                            label3.Image = null;
+                            DialogResult = DialogResult.OK;
+                            Close();
+                        }, null);
+                    }
                 }
 
             }
