@@ -1498,7 +1498,7 @@ namespace UI
                         line.id_shop = item.id_shop;
                         line.id = Guid.NewGuid().ToString();
                         line.id_sp = item.id_sp;
-                        line.id_spfl = shopsp.id_spfl;
+                        line.id_spfl = shopsp?.id_spfl;
                         line.mc = shopsp?.mc;
                         line.bm = shopsp?.bm;
                         line.barcode = shopsp?.barcode;
@@ -1510,7 +1510,7 @@ namespace UI
                         line.dj_hy = item.dj_hy;
                         line.dj_ls = item.dj_ls;
                         line.dj_tj = item.dj_tj;
-                        line.dj_jh = shopsp.dj_jh;
+                        line.dj_jh = shopsp == null ? 0 : shopsp.dj_jh;
                         line.dw = item.dw;
                         line.id_billcx = item.id_billcx;
                         line.id_billcx_zsz = item.id_billcx_zsz;
@@ -1530,7 +1530,7 @@ namespace UI
                         line.xh = item.xh;
                         line.jf_sp = item.jf_sp;
                         line.jf_yd = item.jf_yd;
-                        line.flag_nozk = shopsp.flag_nozk;
+                        line.flag_nozk = shopsp == null ? 0 : shopsp.flag_nozk;
                         line.flag_zk = item.zk == 1 ? 0 : 1;
                         line.flag_th = true;
                         line.id_timecard = item.id_timecard;
@@ -2010,7 +2010,11 @@ namespace UI
 
                             break;
                         case "modify_je":
-                            _line = _lines.FirstOrDefault(t => t.xh == _line.xh);
+                            _line = _lines.FirstOrDefault(t => t.xh == _line?.xh);
+                            if (_line == null)
+                            {
+                                return false;
+                            }
                             if (_line.dj_tj > 0)
                             {
                                 using (var messages = new Messages("特价商品不允许优惠", false))
@@ -2049,7 +2053,11 @@ namespace UI
 
                             break;      //商品优惠
                         case "modify_sl":
-                            _line = _lines.FirstOrDefault(t => t.xh == _line.xh);
+                            _line = _lines.FirstOrDefault(t => t.xh == _line?.xh);
+                            if (_line == null)
+                            {
+                                return false;
+                            }
                             if (_line.flag_zs)
                             {
                                 using (var messages = new Messages("赠送商品不允许修改数量", false))
@@ -2153,7 +2161,7 @@ namespace UI
 
                             break;        //改单价
                         case "modify_zk":
-                            _line = _lines.FirstOrDefault(t => t.xh == _line.xh);
+                            _line = _lines.FirstOrDefault(t => t.xh == _line?.xh);
                             if (_line == null)
                             {
                                 return false;
@@ -2372,11 +2380,11 @@ namespace UI
                 line.dj = item.dj;
                 line.dj_hy = item.dj_hy;
                 line.dj_ls = item.dj_ls;
-                line.dj_jh = shopsp.dj_jh;
+                line.dj_jh = shopsp == null ? 0 : shopsp.dj_jh;
                 line.dj_tj = item.dj_tj;
                 line.dw = item.dw;
-                line.color = shopsp.color;
-                line.size = shopsp.size;
+                line.color = shopsp?.color;
+                line.size = shopsp?.size;
 
                 line.id_billcx = item.id_billcx;
                 line.id_billcx_zsz = item.id_billcx_zsz;
@@ -2396,7 +2404,7 @@ namespace UI
                 line.xh = item.xh;
                 line.jf_sp = item.jf_sp;
                 line.jf_yd = item.jf_yd;
-                line.flag_nozk = shopsp.flag_nozk;
+                line.flag_nozk = shopsp == null ? 0 : shopsp.flag_nozk;
                 line.flag_zk = item.zk == 1 ? 0 : 1;
                 line.flag_th = true;
                 line.id_timecard = item.id_timecard;
@@ -2743,7 +2751,7 @@ namespace UI
 
                 // Lines paid by time card cannot go back through the mobile route, so the whole
                 // original-route refund is refused.
-                if (body.Where(a => a.id_timecard != "").Count() > 0)
+                if (body.Where(a => !string.IsNullOrEmpty(a.id_timecard)).Count() > 0)
                 {
                     using (var msg = new Messages("存在次卡商品,不能使用原路退款", true))
                     {
@@ -2871,7 +2879,7 @@ namespace UI
                 param.Add("_orderRefund", true);
 
                 // Builds the refund bill from the lines. It may modify _lines, _head and body by
-                // reference. A failure is shown but does not stop the flow.
+                // reference. A failure is shown and stops the flow.
                 var result = new BillController().Process(param, ref this._lines, ref _head, ref body);
                 if (!result.Success)
                 {
@@ -2879,6 +2887,7 @@ namespace UI
                     {
                         msg.ShowDialog();
                     }
+                    return;
                 }
 
                 // The amount returned through the mobile payment is the bill total less the
@@ -3016,13 +3025,14 @@ namespace UI
                     {
                         try
                         {
-                            // Any exception is only logged, and br keeps its previous value. The
-                            // result checked below may therefore be the earlier Save result.
+                            // Any exception is logged and marks br as failed, so the check
+                            // below treats it as a failed refund.
                             br = new BLL.Td_Ls_1cBLL().BillRefund(_head, body, _sks, _allpays, _member, _head.dh, istry, ref _timescard);
                         }
                         catch (Exception ex)
                         {
                             Log.Info("部分原路退款异常: " + ex.Message + ex.StackTrace);
+                            br.Success = false;
                         }
                         return br;
                     });
