@@ -141,7 +141,7 @@ namespace UI
         private void txtCount_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Backspace (char 8) always passes. Any other key is accepted only if it is a digit
-            // from 1 to 9, and a leading '0' is rejected as well.
+            // from 0 to 9, and a leading '0' is rejected.
             if (e.KeyChar != (char)8)
             {
                 if ((sender as TextBox).Text.Length < 1 && e.KeyChar == '0')
@@ -149,7 +149,7 @@ namespace UI
                     e.Handled = true;
                     return;
                 }
-                if ((e.KeyChar < '1' || e.KeyChar > '9')
+                if ((e.KeyChar < '0' || e.KeyChar > '9')
                                   )
                 {
                     e.Handled = true;
@@ -169,7 +169,7 @@ namespace UI
         private void btnRefund_Click(object sender, EventArgs e)
         {
             // If no refundable payment was found for the bill, the button does nothing.
-            if (_sk == null) return;
+            if (_sk == null || _pay == null) return;
             BLL.Td_Ls_1cBLL td_Ls_1CBLL = new BLL.Td_Ls_1cBLL();
             string tuireason = string.Empty;
             if (rdoWrong.Checked)
