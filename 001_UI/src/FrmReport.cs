@@ -116,6 +116,9 @@ namespace UI
                     case "menu10":
                         power = BmFunction.HyCzMxCx;
                         break;
+                    case "menu09":
+                        power = BmFunction.None;
+                        break;
 
                     case "menu11":
                         power = BmFunction.JbCapCashDetail;
