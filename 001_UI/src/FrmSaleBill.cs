@@ -740,7 +740,10 @@ namespace UI
                         _keyValues.Add(info.Name, _propertyInfo.Name);
                         // Grid headers are set to the raw attribute names here, not the
                         // language-translated text Fill uses.
-                        dataGridView1.Columns[info.Name].HeaderCell.Value = _propertyInfo.Name;
+                        if (dataGridView1.Columns[info.Name] != null)
+                        {
+                            dataGridView1.Columns[info.Name].HeaderCell.Value = _propertyInfo.Name;
+                        }
                     }
                 }
             }
@@ -824,6 +827,10 @@ namespace UI
             this._entityCount = properties.Length;
             foreach (PropertyInfo info in properties)
             {
+                if (this.dataGridView1.Columns[info.Name] == null)
+                {
+                    continue;
+                }
                 object[] customAttributes = info.GetCustomAttributes(false);
                 if ((customAttributes != null) && (customAttributes.Length > 0))
                 {
