@@ -180,8 +180,8 @@ namespace UI
 
                 decimal dj_ls = entity.dj_ls.Digit(_dj_digit);
 
-                // Unit check is a substring test against the text "KG, kg, 公斤".
-                if (_pos_czsp_gjzj && !string.IsNullOrEmpty(entity.dw) && "KG, kg, 公斤".Contains(entity.dw))
+                // Unit check is an exact match against "KG", "kg" or "公斤".
+                if (_pos_czsp_gjzj && !string.IsNullOrEmpty(entity.dw) && new[] { "KG", "kg", "公斤" }.Contains(entity.dw))
                 {
                     dj_ls /= 2;
                 }
