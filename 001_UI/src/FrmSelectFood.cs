@@ -153,6 +153,7 @@ namespace UI
             // empty, _categoryCounts is at least 1, and the first page opens on it.
             fatherSpfl.Insert(0, new Tb_Spfl() { mc = "全部", sort_id = 0, id = "0" });
             spflList = fatherSpfl;
+            _categoryIndex = 0;
             // This is ceiling division, so a partial last page still counts. For example, 12
             // categories at 11 per page gives (12 + 10) / 11 = 2 pages. It relies on BuildCategory
             // having set _categorySize above, so the two calls must stay in this order.
@@ -556,7 +557,7 @@ namespace UI
                         }
                         else
                         {
-                            checkList.Remove((Tb_Shopsp)label2.Parent.Tag);
+                            checkList.RemoveAll(t => Equals(t, label2.Parent.Tag));
                         }
                     }
                 }
@@ -631,11 +632,13 @@ namespace UI
                 if (flag_check != null && flag_check is Label label)
                 {
                     label.Image = Properties.Resources.check_off;
+                    label.Tag = false;
                     // The check image is restored from checkList by product id, so ticks survive
-                    // paging. The label's Tag is not changed here.
+                    // paging. The label's Tag follows the image.
                     if (checkList.FirstOrDefault(t => t.id == item.id) != null)
                     {
                         label.Image = Properties.Resources.check_on;
+                        label.Tag = true;
                     }
                 }
             }
