@@ -228,7 +228,7 @@ namespace UI
 
                 // Enter on the last row, or beyond it, with an empty search box acts as Save,
                 // which matches the "(Ent)" shown on the save button.
-                if (ucDataGridView1.flpLines.CurrentCell.RowIndex >= _list.Count - 1)
+                if (ucDataGridView1.flpLines.CurrentCell != null && ucDataGridView1.flpLines.CurrentCell.RowIndex >= _list.Count - 1)
                 {
                     btn_selectsp_Click(null, null);
                     return base.ProcessCmdKey(ref msg, keyData);
@@ -483,7 +483,7 @@ namespace UI
                         return;
                 }
                 var data = MiniExcel.Query<Model.Lang>(dialog.FileName, excelType: ExcelType.UNKNOWN).ToList();
-                List<Lang_Query> _list = Utility.EntityUtil.Mapper<Lang_Query, Lang>(data).OrderBy(a => a.value).ToList();
+                _list = Utility.EntityUtil.Mapper<Lang_Query, Lang>(data).OrderBy(a => a.value).ToList();
 
                 BuildBody(_list);
             }
@@ -571,7 +571,7 @@ namespace UI
                         using (Messages frm = new Messages("操作失败:" + br.Message?.FirstOrDefault(), true))
                         {
                             frm.ShowDialog(this);
-                            this.DialogResult = DialogResult.OK;
+                            this.DialogResult = DialogResult.None;
                         }
                     }
                 });
