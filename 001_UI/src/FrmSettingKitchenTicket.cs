@@ -184,6 +184,8 @@ namespace UI
                 {
                     this.cb_print_type_Click(cb_printtype_label, null);
                 }
+                // The template list is bound by now; the saved template is selected in it.
+                this.cmbTemplate.SelectedItem = _templteList.FirstOrDefault(s => s.Id == _model.id_template);
                 if (_model.size == 58)
                 {
                     this.cb_print_size_Click(cb_printsize_58, null);
@@ -1018,13 +1020,13 @@ namespace UI
 
             // The print call reads its order data, template type, configuration id and target
             // printer from these fixed keys.
-            Hashtable data = new Hashtable { { "_head", _head }, { "_lines", _lines }, { "_sks", _sks }, { "_templatetype", _model.templatetype }, { "_printId",_model.id }, { "_printName", this.comboBox1.SelectedValue + "" } };
+            Hashtable data = new Hashtable { { "_head", _head }, { "_lines", _lines }, { "_sks", _sks }, { "_templatetype", _model.templatetype }, { "_printId",_model.id }, { "_printName", this.printName.SelectedValue + "" } };
             var template = this.cmbTemplate.SelectedItem as Ts_Print_Template;
 
             BaseResult result=new BaseResult();
             // Only templates with flag_online 0 are sent to the kitchen printer. For the others
             // the result stays a new, empty BaseResult.
-            if (template.flag_online == 0)
+            if (template?.flag_online == 0)
             {
                 result = printerBLL.Print_Cf(data);
             }
@@ -1179,8 +1181,8 @@ namespace UI
             if (port != null)
             {
                 this.printPort.Text = port.Name;
-                // This sets the Windows default printer, passing the queue's port name.
-                SetDefaultPrinter(port.Name);
+                // This sets the Windows default printer, passing the queue's name.
+                SetDefaultPrinter(name);
             }
         }
 
@@ -1373,7 +1375,7 @@ namespace UI
                                         // (width 300) with columns "40", "30" and "30", the first
                                         // cell gets 300 × 40 / 100 = 120 px. float.Parse throws if
                                         // a width is not numeric.
-                                        int width_th = Convert.ToInt32(width * (float.Parse(itemth.width) / itemComponent.thead.tableRowSet[0].columnSet.Sum(s => float.Parse(s.width))));
+                                        int width_th = Convert.ToInt32(Math.Floor(width * (float.Parse(itemth.width) / itemComponent.thead.tableRowSet[0].columnSet.Sum(s => float.Parse(s.width)))));
                                         int fontSize = 12;
                                         int fontSize_temp = int.Parse(itemComponent.valueStyle?.fontSize ?? "1");
                                         // In table cells the size only grows for steps above 1, so
@@ -1421,7 +1423,7 @@ namespace UI
                                         // row width, not as a share of a sum like the header. For
                                         // example, "25" on a 300 px row gives 75 px. A width of
                                         // "0" makes the cell take the full row width.
-                                        int width_td = Convert.ToInt32(width * (float.Parse(itemtd.width) / 100));
+                                        int width_td = Convert.ToInt32(Math.Floor(width * (float.Parse(itemtd.width) / 100)));
                                         int fontSize = 12;
                                         int fontSize_temp = int.Parse(itemtd.valueStyle?.fontSize ?? "1");
                                         if (fontSize_temp > 1) { fontSize = fontSize + fontSize_temp * 2; }
