@@ -22,7 +22,7 @@ namespace UI
     {
         Label canvas;
 
-        bool _Flag = true;
+        bool _Flag = false;
         public Ts_LabelFormat _labelModel;
 
         /// <summary>
@@ -245,7 +245,7 @@ namespace UI
                 {
                     if (dialog.ShowDialog(this) == DialogResult.OK)
                     {
-                        this.SaveLabel_Click(null, null);
+                        if (!SaveLabel()) return;
                     }
                 }
 
@@ -356,6 +356,15 @@ namespace UI
                 else if (label.LabelField.Contains("qrcode"))
                 {
                     vLabel.Image = BarcodeUtil.Builder(NType.Qrcode, "二维码", label.Width, label.Height, label.Angle, 3, _multiple);
+                }
+                // A picture is drawn from the image bytes kept in its name; one saved with the field
+                // name in their place stays text.
+                else if (label.LabelField == "img_byte" && label.LabelName != label.LabelField)
+                {
+                    vLabel.Text = "";
+                    vLabel.Tag = label.LabelName;
+                    vLabel.BackgroundImage = Image.FromStream(new MemoryStream(HttpServerUtility.UrlTokenDecode(label.LabelName)));
+                    vLabel.BackgroundImageLayout = ImageLayout.Stretch;
                 }
                 canvas.Controls.Add(vLabel);
                 vLabel.BringToFront();
@@ -496,9 +505,9 @@ namespace UI
                 xh = modelLabel_Exists.Xh;
             }
 
-            // Throws if the width or height boxes hold anything other than an integer.
-            int label_height = MillimeterToPixel(int.Parse(this.txt_height.Text));
-            int label_width = MillimeterToPixel(int.Parse(this.txt_width.Text));
+            // Falls back to the canvas size if the width or height boxes hold anything other than an integer.
+            int label_height = int.TryParse(this.txt_height.Text, out int height_mm) ? MillimeterToPixel(height_mm) : canvas.Height;
+            int label_width = int.TryParse(this.txt_width.Text, out int width_mm) ? MillimeterToPixel(width_mm) : canvas.Width;
             return new Ts_LabelFormat
             {
                 ID = id,
@@ -1214,7 +1223,7 @@ namespace UI
         // 键盘微动效果
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            if (keyData == Keys.Delete)
+            if (keyData == Keys.Delete && !(Control.FromHandle(msg.HWnd) is TextBox))
             {
                 this.DeleteItem_Click(null, null);
             }
@@ -1411,9 +1420,9 @@ namespace UI
                 int y = Convert.ToInt32(PixelToMillimeter(float.Parse(vLabel.Location.Y.ToString())));
                 this.lblX.Value = x;
                 this.lblY.Value = y;
-                // Height and width are given here in raw pixels, not millimetres like elsewhere.
-                this.lblHeight.Value = vLabel.Height;
-                this.lblWidth.Value = vLabel.Width;
+                // Height and width are given here in millimetres, like elsewhere.
+                this.lblHeight.Value = (decimal)PixelToMillimeter(vLabel.Height);
+                this.lblWidth.Value = (decimal)PixelToMillimeter(vLabel.Width);
                 vLabel.BringToFront();
 
                 vLabel.MouseDown += this.Label_MouseDown;
@@ -1490,8 +1499,8 @@ namespace UI
 
                 this.lblX.Value = PixelToMillimeter(vLabel.Location.X);
                 this.lblY.Value = PixelToMillimeter(vLabel.Location.Y);
-                this.lblHeight.Value = vLabel.Height;
-                this.lblWidth.Value = vLabel.Width;
+                this.lblHeight.Value = (decimal)PixelToMillimeter(vLabel.Height);
+                this.lblWidth.Value = (decimal)PixelToMillimeter(vLabel.Width);
                 canvas.Controls.Remove(txt);
 
                 vLabel.MouseDown += this.Label_MouseDown;
