@@ -157,12 +157,13 @@ namespace UI
                 return br;
             }, br =>
             {
-                // Both branches set DialogResult to OK, so the caller sees OK whether or not the
-                // download succeeded; the message object is created but never shown.
+                // Only a successful download closes the dialog with OK; either outcome is shown
+                // to the user first.
                 if (br.Success)
                 {
                     using (Messages msg = new Messages("下载成功", true))
                     {
+                        msg.ShowDialog(this);
                         DialogResult = DialogResult.OK;
                     }
                 }
@@ -170,7 +171,7 @@ namespace UI
                 {
                     using (Messages msg = new Messages("下载失败" + br.Message?.FirstOrDefault(), true))
                     {
-                        DialogResult = DialogResult.OK;
+                        msg.ShowDialog(this);
                     }
                 }
             }, true);
