@@ -382,15 +382,11 @@ namespace UI
             try
             {
                 lblTitle.Focus();
-                _cate_area.items.distinguish_cate = cb_cate_style.SelectedValue.ToString();
-                _cate_area.items.row_count = int.Parse(txt_row_val.Text);
-                _cate_area.items.column_count = int.Parse(txt_col_val.Text);
-                _cate_area.items.frame_spacing = int.Parse(txt_margin_val.Text);
-                _cate_area.items.font_size = int.Parse(txt_fontsize_val.Text);
-                _cate_area.items.show_has_goods = ck_show.Checked ? "1" : "0";
-                // cate_list is rebuilt from scratch in on-screen row order, one entry per body
-                // row.
-                _cate_area.items.cate_list.Clear();
+                int row_count = int.Parse(txt_row_val.Text);
+                int column_count = int.Parse(txt_col_val.Text);
+                int frame_spacing = int.Parse(txt_margin_val.Text);
+                int font_size = int.Parse(txt_fontsize_val.Text);
+                var cate_list = new List<Model.Other.cate_area_items_list>();
                 for (int j = 0; j < container.Controls.Count - 1; j++)
                 {
                     Model.Other.cate_area_items_list _temp = new Model.Other.cate_area_items_list();
@@ -409,12 +405,23 @@ namespace UI
                     if (ary_item04 != null)
                     {
                         // The sort number is whatever the user typed. Convert.ToInt32 throws on
-                        // non-numeric text, and the empty catch below then leaves the form open
-                        // with no message.
+                        // non-numeric text, and the catch below then shows the message and leaves
+                        // the form open.
                         _temp.sort_num = Convert.ToInt32(ary_item04.Text);
                     }
-                    _cate_area.items.cate_list.Add(_temp);
+                    cate_list.Add(_temp);
                 }
+                _cate_area.items.distinguish_cate = cb_cate_style.SelectedValue.ToString();
+                _cate_area.items.row_count = row_count;
+                _cate_area.items.column_count = column_count;
+                _cate_area.items.frame_spacing = frame_spacing;
+                _cate_area.items.font_size = font_size;
+                _cate_area.items.show_has_goods = ck_show.Checked ? "1" : "0";
+                // cate_list is rebuilt from scratch in on-screen row order, one entry per body
+                // row.
+                _cate_area.items.cate_list.Clear();
+                foreach (var item in cate_list)
+                    _cate_area.items.cate_list.Add(item);
                 // Listeners are notified only after _cate_area has been fully updated.
                 TransfEvent?.Invoke();
                 // Any open on-screen keyboard is closed before redirecting, as in Exit_Click.
@@ -431,8 +438,13 @@ namespace UI
                 MainController._FrmSettingLayoutLs = new FrmSettingLayoutLs(_jsonname, _jsontemplate);
                 c.FrmMain.Redirect(c.FrmSettingLayoutLs);
             }
-            catch (Exception)
-            { }
+            catch (Exception ex)
+            {
+                using (Messages msg = new Messages(ex.Message, false))
+                {
+                    msg.ShowDialog();
+                }
+            }
         }
 
         private void xPanel8_Paint(object sender, PaintEventArgs e)
@@ -620,9 +632,9 @@ namespace UI
         /// </summary>
         private void txt_row_val_Leave(object sender, EventArgs e)
         {
-            // int.Parse throws on empty or non-numeric text. The same holds for the other Leave
-            // handlers.
-            int num = int.Parse(txt_row_val.Text);
+            // Empty or non-numeric text reads as 0 and is clamped. The same holds for the other
+            // Leave handlers.
+            int.TryParse(txt_row_val.Text, out int num);
             if (_cate_area.location == "top" && num < 1)
             {
                 num = 1;
@@ -645,7 +657,7 @@ namespace UI
 
         private void txt_margin_val_Leave(object sender, EventArgs e)
         {
-            int num = int.Parse(txt_margin_val.Text);
+            int.TryParse(txt_margin_val.Text, out int num);
             if (num < 6)
             {
                 num = 6;
@@ -660,7 +672,7 @@ namespace UI
 
         private void txt_col_val_Leave(object sender, EventArgs e)
         {
-            int num = int.Parse(txt_col_val.Text);
+            int.TryParse(txt_col_val.Text, out int num);
             if (num < 1)
             {
                 num = 1;
@@ -675,7 +687,7 @@ namespace UI
 
         private void txt_fontsize_val_Leave(object sender, EventArgs e)
         {
-            int num = int.Parse(txt_fontsize_val.Text);
+            int.TryParse(txt_fontsize_val.Text, out int num);
             if (num < 8)
             {
                 num = 8;
