@@ -127,40 +127,40 @@ namespace UI
                     // Either the old name or the new one counts as present, so a list that still
                     // uses the old name does not get a second entry. That old name is renamed
                     // further down.
-                    if (_fun_area.items.fun_list.Where(a => a.fun_name == "交易异常" || a.fun_name == "待核销单据").Count() == 0)
+                    if (_fun_area.items.fun_list.Where(a => a.fun_name == "交易异常" || a.fun_name == "待核销单据" || a.fun_name == LangUtil.GetLanguageText("待核销单据")).Count() == 0)
                     {
                         _fun_area.items.fun_list.Add(new fun_area_fun_list() { fun_name = "待核销单据", sort_num = 14, visible = "1" });
                     }
                 }
-                if (_fun_area.items.fun_list.Where(a => a.fun_name == "查库存").Count() == 0)    //加入查库存功能点
+                if (_fun_area.items.fun_list.Where(a => a.fun_name == "查库存" || a.fun_name == LangUtil.GetLanguageText("查库存")).Count() == 0)    //加入查库存功能点
                 {
                     _fun_area.items.fun_list.Add(new fun_area_fun_list() { fun_name = "查库存", sort_num = 22, visible = "1" });
                 }
-                if (_fun_area.items.fun_list.Where(a => a.fun_name == "写卡").Count() == 0)  //加入写卡功能点
+                if (_fun_area.items.fun_list.Where(a => a.fun_name == "写卡" || a.fun_name == LangUtil.GetLanguageText("写卡")).Count() == 0)  //加入写卡功能点
                 {
                     _fun_area.items.fun_list.Add(new fun_area_fun_list() { fun_name = "写卡", sort_num = 23, visible = "1" });
                 }
-                if (_fun_area.items.fun_list.Where(a => a.fun_name == "寄货").Count() == 0)  //加入寄货功能点
+                if (_fun_area.items.fun_list.Where(a => a.fun_name == "寄货" || a.fun_name == LangUtil.GetLanguageText("寄货")).Count() == 0)  //加入寄货功能点
                 {
                     _fun_area.items.fun_list.Add(new fun_area_fun_list() { fun_name = "寄货", sort_num = 24, visible = "1" });
                 }
-                if (_fun_area.items.fun_list.Where(a => a.fun_name == "取货").Count() == 0)  //加入取货功能点
+                if (_fun_area.items.fun_list.Where(a => a.fun_name == "取货" || a.fun_name == LangUtil.GetLanguageText("取货")).Count() == 0)  //加入取货功能点
                 {
                     _fun_area.items.fun_list.Add(new fun_area_fun_list() { fun_name = "取货", sort_num = 25, visible = "1" });
                 }
-                if (_fun_area.items.fun_list.Where(a => a.fun_name == "不促销").Count() == 0)  //加入不促销功能点
+                if (_fun_area.items.fun_list.Where(a => a.fun_name == "不促销" || a.fun_name == LangUtil.GetLanguageText("不促销")).Count() == 0)  //加入不促销功能点
                 {
                     _fun_area.items.fun_list.Add(new fun_area_fun_list() { fun_name = "不促销", sort_num = 26, visible = "1" });
                 }
-                if (_fun_area.items.fun_list.Where(a => a.fun_name == "练习模式").Count() == 0)  //加入练习模式功能点
+                if (_fun_area.items.fun_list.Where(a => a.fun_name == "练习模式" || a.fun_name == LangUtil.GetLanguageText("练习模式")).Count() == 0)  //加入练习模式功能点
                 {
                     _fun_area.items.fun_list.Add(new fun_area_fun_list() { fun_name = "练习模式", sort_num = 27, visible = "1" });
                 }
-                if (_fun_area.items.fun_list.Where(a => a.fun_name == "抖音团购券核销").Count() == 0)  //加入团购券核销功能点
+                if (_fun_area.items.fun_list.Where(a => a.fun_name == "抖音团购券核销" || a.fun_name == LangUtil.GetLanguageText("抖音团购券核销")).Count() == 0)  //加入团购券核销功能点
                 {
                     _fun_area.items.fun_list.Add(new fun_area_fun_list() { fun_name = "抖音团购券核销", sort_num = 28, visible = "1" });
                 }
-                if (_fun_area.items.fun_list.Where(a => a.fun_name == "快速传秤").Count() == 0)    //加入快速传秤功能点
+                if (_fun_area.items.fun_list.Where(a => a.fun_name == "快速传秤" || a.fun_name == LangUtil.GetLanguageText("快速传秤")).Count() == 0)    //加入快速传秤功能点
                 {
                     _fun_area.items.fun_list.Add(new fun_area_fun_list() { fun_name = "快速传秤", sort_num = 21, visible = "1" });
                 }
@@ -568,7 +568,8 @@ namespace UI
         private void txt_margin_Val_Leave(object sender, EventArgs e)
         {
             List<Label> funclist = xFlowLayoutPanel1.Controls.Find<Label>(false);
-            int func_margin = int.Parse(txt_margin_Val.Text);
+            if (!int.TryParse(txt_margin_Val.Text, out int func_margin))
+                func_margin = _fun_area.items.frame_spacing;
             // A typed value is clamped to the same 6 to 16 range before it is applied to the
             // preview.
             if (func_margin < 6)//小于最小值
@@ -579,6 +580,7 @@ namespace UI
             {
                 func_margin = 16;
             }
+            txt_margin_Val.Text = func_margin.ToString();
             foreach (var label in funclist)
             {
                 label.Margin = new Padding(0, 0, 0, func_margin);
@@ -624,6 +626,7 @@ namespace UI
             {
                 func_fontsize = 24;
             }
+            txt_fontsize_Val.Text = func_fontsize.ToString();
             foreach (var label in funclist)
             {
                 label.Font = new System.Drawing.Font(PublicUtil.DefaultFontName, func_fontsize, GraphicsUnit.Pixel);
@@ -659,7 +662,7 @@ namespace UI
                 _fun_area.items.font_size = int.Parse(txt_fontsize_Val.Text);
                 // The list is rebuilt from the table rows in their on-screen order, so the row
                 // order becomes the saved order. The sort numbers are read as typed.
-                _fun_area.items.fun_list.Clear();
+                var _newlist = new List<fun_area_fun_list>();
 
                 for (int i = 0; i <= container.Controls.Count - 1; i++)
                 {
@@ -684,8 +687,10 @@ namespace UI
                         _obj.sort_num = Convert.ToInt32(_txt04.Text);
                     }
 
-                    _fun_area.items.fun_list.Add(_obj);
+                    _newlist.Add(_obj);
                 }
+                _fun_area.items.fun_list.Clear();
+                _fun_area.items.fun_list.AddRange(_newlist);
 
                 //显示更新UI
                 TransfEvent?.Invoke();
