@@ -767,9 +767,13 @@ namespace UI
             {
                 val = val - 1;
             }
+            // The Font constructor rejects sizes of 0 or less, so such a step is ignored.
+            if (val <= 0)
+            {
+                return;
+            }
             txt_fontsize_Val.Text = val.ToString();
-            // The size is in pixels, matching how bindUI builds fonts. There is no lower bound,
-            // and the Font constructor rejects sizes of 0 or less.
+            // The size is in pixels, matching how bindUI builds fonts.
             _control.Font = new Font(_control.Font.FontFamily, val, GraphicsUnit.Pixel);
         }
         #endregion
