@@ -649,7 +649,7 @@ namespace UI
             if (_jsontemplate.goods_Area.cate_Area.location == "top") _jsontemplate.goods_Area.height = _jsontemplate.goods_Area.height - _jsontemplate.goods_Area.cate_Area.height;
 
             //搜索位置
-            if (_jsontemplate.goods_Area.search_box.location.Contains("bottom")) _jsontemplate.goods_Area.height = _jsontemplate.goods_Area.height - _jsontemplate.goods_Area.search_box.height;
+            if (cb_sreach_dock.SelectedValue.ToString().Contains("bottom")) _jsontemplate.goods_Area.height = _jsontemplate.goods_Area.height - _jsontemplate.goods_Area.search_box.height;
 
             // binddata(false) refreshes the template from the form without writing a file or
             // leaving the page. The sub-editors opened from the "set" labels depend on this to
