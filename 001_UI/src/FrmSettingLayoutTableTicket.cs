@@ -134,7 +134,8 @@ namespace UI
 
         private void txt_col_val_Leave(object sender, EventArgs e)
         {
-            var val = int.Parse(txt_row_val.Text);
+            int val;
+            int.TryParse(txt_row_val.Text, out val);
             if (val < 1)
             {
                 val = 1;
@@ -144,7 +145,8 @@ namespace UI
 
         private void txt_margin_val_Leave(object sender, EventArgs e)
         {
-            var val = int.Parse(txt_fongt_size_val.Text);
+            int val;
+            int.TryParse(txt_fongt_size_val.Text, out val);
             // Typed font sizes are clamped differently from the buttons. Below 6 becomes 6, up to
             // 30 is kept, and above 30 resets to 16.
             if (val < 6)
