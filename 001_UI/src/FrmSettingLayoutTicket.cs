@@ -478,6 +478,10 @@ namespace UI
 
         private void cb_ticket_item_SelectedValueChanged(object sender, EventArgs e)
         {
+            if (this.cb_ticket_item.SelectedValue == null)
+            {
+                return;
+            }
             string name = this.cb_ticket_item.SelectedValue.ToString();
             Control sender1 = this.panel_ticket_item.Controls.Find(name, false).FirstOrDefault<Control>();
             if (sender1 != null)
@@ -2288,13 +2292,14 @@ namespace UI
                 // Moving focus to the title fires Leave on whichever text box is being edited.
                 // That handler applies the typed value to the control before it is read below.
                 this.lblTitle.Focus();  //移走光标
+                int rowHeight = int.Parse(this.txt_row_height.Text);
                 this._ticket_area.items.member_visible = this.ck_hy_visible.Checked ? "1" : "0";
                 this._ticket_area.items.user_visible = this.ck_yyy_visible.Checked ? "1" : "0";
                 this._ticket_area.items.scan_visible = this.ck_scanpay_visible.Checked ? "1" : "0";
                 // The colour is saved as a decimal ARGB integer string, not as a hex code. For
                 // example, opaque white is 0xFFFFFFFF, which becomes "-1".
                 this._ticket_area.items.background_color = this.panel_ticket_item.BackColor.ToArgb().ToString();
-                this._ticket_area.items.height = int.Parse(this.txt_row_height.Text);
+                this._ticket_area.items.height = rowHeight;
 
                 foreach (Control control in this.panel_ticket_item.Controls)
                 {
@@ -2334,8 +2339,12 @@ namespace UI
                 MainController._FrmSettingLayoutLs = new FrmSettingLayoutLs(this._jsonname, this._jsontemplate);
                 mainController.FrmMain.Redirect(mainController.FrmSettingLayoutLs);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                using (Messages msg = new Messages(ex.Message, false))
+                {
+                    msg.ShowDialog();
+                }
                 return;
             }
         }
