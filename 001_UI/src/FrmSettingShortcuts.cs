@@ -481,13 +481,13 @@ namespace UI
             if (resl == null)
                 return;
             // In the first callback, every row is saved one by one, and any save returning <= 0
-            // marks the whole result as failed. The second callback shows the first message and
-            // goes back only on success.
+            // marks the whole result as failed. The second callback shows the first message on
+            // success, otherwise the last one, and goes back only on success.
             this.DoWorkAsync((br) =>
             {
                 br.Success = true;
                 // The success text is added first, so it is the message shown by FirstOrDefault in
-                // the callback.
+                // the callback on success.
                 br.Message.Add("操作成功,重启系统生效");
                 foreach (Ts_Key item in resl)
                 {
@@ -500,7 +500,7 @@ namespace UI
                 return br;
             }, (br) =>
             {
-                using (var msg = new Messages(br.Message.FirstOrDefault(), true, false, null, null, 5, true))
+                using (var msg = new Messages(br.Success ? br.Message.FirstOrDefault() : br.Message.LastOrDefault(), true, false, null, null, 5, true))
                 {
                     msg.ShowDialog(this);
                 }
@@ -604,6 +604,8 @@ namespace UI
                 // The list from getlist is taken on the calling thread, before the upload work
                 // starts.
                 var reslist = getlist();
+                if (reslist == null)
+                    return;
                 this.DoWorkAsync((br) =>
                 {
                     br = new Ts_KeyBLL().AddShortkeys(reslist);
@@ -837,6 +839,8 @@ namespace UI
             // _list inside this loop does not disturb the enumeration. Rows are matched to items
             // by position, which holds because that list is the grid's data source.
             List<Ts_Sp_Key_Query> list = dgvProducts.DataSource as List<Ts_Sp_Key_Query>;
+            if (list == null)
+                return;
             List<Ts_Sp_Key_Query> list1 = new List<Ts_Sp_Key_Query>();
             int iRow = 0;
             foreach (var rd in list)
@@ -1176,7 +1180,7 @@ namespace UI
                     return br;
                 }, (br) =>
                 {
-                    using (var msg = new Messages(br.Message.FirstOrDefault(), true, false, null, null, 5, true))
+                    using (var msg = new Messages(br.Success ? br.Message.FirstOrDefault() : br.Message.LastOrDefault(), true, false, null, null, 5, true))
                     {
                         msg.ShowDialog(this);
                     }
