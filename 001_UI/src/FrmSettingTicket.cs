@@ -960,9 +960,9 @@ namespace UI
                 cb_printsize_80.Image = Properties.Resources.btn_radio_on;
                 cb_printsize_58.Image = Properties.Resources.btn_radio;
             }
-            // _template is dereferenced without a null check. ReadTemplate calls this method when
-            // _template is null, so that path reaches here with nothing selected.
-            if (_template.flag_online == 0)
+            // ReadTemplate calls this method when _template is null, so that path reaches here
+            // with nothing selected and shows the local preview.
+            if (_template == null || _template.flag_online == 0)
             {
                 BuildControls();
             }
@@ -1054,8 +1054,8 @@ namespace UI
                 var port = queue.QueuePort;
                 printPort.Text = port.Name;
                 // Choosing a printer also changes the Windows default printer for the machine. The
-                // call receives the port name, not the queue name.
-                SetDefaultPrinter(port.Name);
+                // call receives the queue name.
+                SetDefaultPrinter(queue.Name);
             }
         }
 
