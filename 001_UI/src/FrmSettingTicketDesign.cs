@@ -134,8 +134,8 @@ namespace UI
         private void InitData()
         {
             var width = canvas.Width - 20;
-            _template = new BLL.Ts_Print_TemplateBLL().Get(new { Id = _id_template }).FirstOrDefault();
-            if (_template != null)
+            _template = _template ?? new BLL.Ts_Print_TemplateBLL().Get(new { Id = _id_template }).FirstOrDefault();
+            if (_template != null && !string.IsNullOrEmpty(_template.Attribute))
             {
                 int i = 0;
                 this.txt_template_name.Text = _template?.Name;
@@ -526,7 +526,7 @@ namespace UI
                             TemplateAttribute tempctr = new TemplateAttribute();
                             tempctr.Text = lbl.Text;
                             tempctr.Field = field; 
-                            tempctr.Bold =false ;
+                            tempctr.Bold =lbl.Font.Bold ;
                             tempctr.FontFamily = "微软雅黑";
                             // The font size is truncated to a whole number when saved.
                             tempctr.FontSize = (int)lbl.Font.Size;
@@ -840,8 +840,8 @@ namespace UI
                     return;
                 }
             }
-            // The stored attribute is cleared before reloading. InitData then reads the template
-            // again from the database by id.
+            // The stored attribute is cleared before reloading. InitData then keeps the loaded
+            // template and rebuilds the default layout.
             if (_template != null)
                 _template.Attribute = "";
             _listhead = new List<DataSourceModel>();
@@ -891,7 +891,8 @@ namespace UI
                 // keeps it. Rows without a field (blank rows and separators) match nothing useful
                 // here.
                 var tempitem = (panelctl.Tag as List<DataSourceModel>).Where(a => a.field == select_lbl.Name).FirstOrDefault();
-                tempitem.fontsize = reselectsize;
+                if (tempitem != null)
+                    tempitem.fontsize = reselectsize;
             }
             BuildControls();
             
@@ -908,7 +909,8 @@ namespace UI
             if (panelctl != null)
             {
                 var tempitem = (panelctl.Tag as List<DataSourceModel>).Where(a => a.field == select_lbl.Name).FirstOrDefault();
-                tempitem.textalign = 0;
+                if (tempitem != null)
+                    tempitem.textalign = 0;
                 //特殊多行对齐
                 if (select_lbl.Name == "detail_mc1" || select_lbl.Name == "detail_sl1" || select_lbl.Name == "detail_dj1" || select_lbl.Name == "detail_je1")
                 {
@@ -935,7 +937,8 @@ namespace UI
             if (panelctl != null)
             {
                 var tempitem = (panelctl.Tag as List<DataSourceModel>).Where(a => a.field == select_lbl.Name).FirstOrDefault();
-                tempitem.textalign = 1;
+                if (tempitem != null)
+                    tempitem.textalign = 1;
                 //特殊多行对齐
                 if (select_lbl.Name == "detail_mc1" || select_lbl.Name == "detail_sl1" || select_lbl.Name == "detail_dj1" || select_lbl.Name == "detail_je1")
                 {
@@ -960,7 +963,8 @@ namespace UI
             if (panelctl != null)
             {
                 var tempitem = (panelctl.Tag as List<DataSourceModel>).Where(a => a.field == select_lbl.Name).FirstOrDefault();
-                tempitem.textalign = 2;
+                if (tempitem != null)
+                    tempitem.textalign = 2;
                 //特殊多行对齐
                 if (select_lbl.Name == "detail_mc1" || select_lbl.Name == "detail_sl1" || select_lbl.Name == "detail_dj1" || select_lbl.Name == "detail_je1")
                 {
