@@ -126,9 +126,9 @@ namespace UI
             // On first load the saved online choice is restored; if it is gone, the list falls
             // back to the first local template, and the preview is then built explicitly because
             // the handler is detached while SelectedItem is set.
-            if (currentTemplate != null && IsFirstLoad)
+            if (IsFirstLoad)
             {
-                var yl = _templteList.FirstOrDefault(s => s.Id == currentTemplate.id_online && s.flag_online == currentTemplate?.flag_online);
+                var yl = _templteList.FirstOrDefault(s => s.Id == currentTemplate?.id_online && s.flag_online == currentTemplate?.flag_online);
                 if (yl == null)
                 {
                     yl = _templteList.FirstOrDefault(s => s.flag_online == 0);
@@ -266,7 +266,7 @@ namespace UI
                                 // example, widths 5, 2 and 3 on 300 px give 150, 60 and 90 px. If
                                 // every width is 0, the division yields NaN and Convert.ToInt32
                                 // throws.
-                                var cellWidth = System.Convert.ToInt32(tempWidth * (float.Parse(cellSet.width) / data.thead.tableRowSet[0].columnSet.Sum(s => float.Parse(s.width))));
+                                var cellWidth = System.Convert.ToInt32(Math.Floor(tempWidth * (float.Parse(cellSet.width) / data.thead.tableRowSet[0].columnSet.Sum(s => float.Parse(s.width)))));
                                 int lineHeight = 14;
                                 int size = int.Parse(data.valueStyle?.fontSize ?? "1");
                                 lineHeight += size * 2;
@@ -313,7 +313,7 @@ namespace UI
                                         // Body cells are sized against the header totals and not
                                         // against their own row, so the columns line up under the
                                         // headings.
-                                        var cellWidth = System.Convert.ToInt32(tempWidth * (float.Parse(cellSet.width) / data.thead.tableRowSet[0].columnSet.Sum(s => float.Parse(s.width))));
+                                        var cellWidth = System.Convert.ToInt32(Math.Floor(tempWidth * (float.Parse(cellSet.width) / data.thead.tableRowSet[0].columnSet.Sum(s => float.Parse(s.width)))));
                                         int lineHeight = 14;
                                         int size = int.Parse(cellSet.valueStyle?.fontSize ?? "1");
                                         lineHeight += size * 2;
@@ -957,8 +957,8 @@ namespace UI
             // The settings row is reloaded before binding because BindPrintTemplate's first-load
             // path renders the preview, which reads _template through FillControls.
             _template = new BLL.Ts_Print_TemplateBLL().Get(new { Id = templateId }).FirstOrDefault();
-            BindPrintTemplate();
             ReadTemplate();
+            BindPrintTemplate();
         }
 
         private void PrintPaperWidth_SelectionChangeCommitted(object sender, EventArgs e)
@@ -1076,9 +1076,8 @@ namespace UI
         {
             int.TryParse(PICHEAD_WIDTH.Text, out int widthHead);
             int.TryParse(PICHEAD_HEIGHT.Text, out int heightHead);
-            // Both the header and the footer picture are resized on any size keystroke; this
-            // assumes both labels exist, which the handover and top-up samples do not provide for
-            // the footer.
+            // Both the header and the footer picture are resized on any size keystroke; the
+            // footer is skipped when the handover and top-up samples provide no footer label.
             Control headPic = canvas.Controls.Find("xp_headpic", false).FirstOrDefault();
             headPic.Width = widthHead;
             headPic.Height = heightHead;
@@ -1090,6 +1089,10 @@ namespace UI
             int.TryParse(PICFOOT_WIDTH.Text, out int widthFoot);
             int.TryParse(PICFOOT_HEIGHT.Text, out int heightFoot);
             Control footPic = canvas.Controls.Find("xp_footpic", false).FirstOrDefault();
+            if (footPic == null)
+            {
+                return;
+            }
             footPic.Width = widthFoot;
             footPic.Height = heightFoot;
             int x1 = (canvas.Width - footPic.Width) / 2;
@@ -1385,7 +1388,7 @@ namespace UI
                         string json = JsonConvert.SerializeXmlNodes(document);
                         _template = JsonConvert.DeserializeObject<Model.Ts_Print_Template>(json);
                     }
-                    catch { }
+                    catch { _template = null; }
                     var msg = string.Empty;
                     if (_template != null)
                     {
@@ -1619,9 +1622,9 @@ namespace UI
             {
                 System.Printing.PrintPort queueSet = printQueue.QueuePort;
                 printPort.Text = queueSet.Name;
-                // The port name is passed as the default printer name, and the value shown in
-                // printPort is that port and not the queue name.
-                SetDefaultPrinter(queueSet.Name);
+                // The queue name is passed as the default printer name, and the value shown in
+                // printPort is the queue's port.
+                SetDefaultPrinter(printQueue.Name);
             }
         }
 
