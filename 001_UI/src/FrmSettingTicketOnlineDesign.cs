@@ -225,10 +225,10 @@ namespace UI
 
                                 // A column's width is its share of the summed widths of the first
                                 // header row, scaled to controlwidth. For example, widths 2, 1 and
-                                // 1 at 195 px give 97.5, which Convert.ToInt32 rounds to even
-                                // (98), then 48.75 rounded to 49 twice. A zero sum gives a
+                                // 1 at 195 px give 97.5, which is rounded down to 97, then 48.75
+                                // rounded down to 48 twice. A zero sum gives a
                                 // non-finite value, and Convert.ToInt32 throws on it.
-                                int w = Convert.ToInt32((float.Parse(columnset.width) / (component.thead.tableRowSet[0].columnSet).Sum(s => float.Parse(s.width))) * controlwidth);
+                                int w = Convert.ToInt32(Math.Floor((float.Parse(columnset.width) / (component.thead.tableRowSet[0].columnSet).Sum(s => float.Parse(s.width))) * controlwidth));
 
                                 int fontsize = 12;
                                 int fontsize_val= int.Parse(component.valueStyle?.fontSize ?? "1");
@@ -287,7 +287,7 @@ namespace UI
                                 // Body cells divide by the header's first-row total, not the body
                                 // row's own total, so body columns line up under the header
                                 // columns.
-                                int w = Convert.ToInt32((float.Parse(columnset.width) / (component.thead.tableRowSet[0].columnSet).Sum(s => float.Parse(s.width))) * controlwidth);
+                                int w = Convert.ToInt32(Math.Floor((float.Parse(columnset.width) / (component.thead.tableRowSet[0].columnSet).Sum(s => float.Parse(s.width))) * controlwidth));
 
 
                                 int fontsize = 12;
