@@ -442,7 +442,7 @@ namespace UI
                     if (result.Count == 1)
                     {
                         //dgvProducts没有在筛选之前打上标识 因为商品数量越多dgv的数据绑定就越慢 
-                        if (dgvProducts.Rows.Count != list.Count)
+                        if (dgvProducts.DataSource != list)
                         {
                             foreach (var item in list)
                             {
@@ -798,7 +798,7 @@ namespace UI
             _listsptj2 = _tb_shopspbll.Search(wherelist).Join(_listCheckSp, b => b.id, c => c, (b, c) => b).ToList();
             // The caller is told "all selected" when the selection is at least as large as the
             // current page.
-            if (_listsptj2.Count >= _list.Count)
+            if (_list != null && _listsptj2.Count >= _list.Count)
             {
                 _Isdefaultall = true;
             }
