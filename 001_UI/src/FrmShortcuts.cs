@@ -197,7 +197,7 @@ namespace UI
             var list = new Ts_KeyBLL().Get().OrderBy(t => t.sort_id).ToList();
             // BuildBody creates rows 1 through _bodysize, so this value fixes how many data rows
             // the table has. The field is static and shared by every instance of this form.
-            _bodysize = list.Count - 1;
+            _bodysize = list.Count;
             container.Width = container.ClientSize.Width;
             BuildBody(container);
             container.AutoScroll = true;
