@@ -387,9 +387,10 @@ public class FrmSkhz_Adl : FormBase
 			{
 				_pagesize = 20;
 			}
-			// Build runs with B false, so the pager, including its page count, is not rebuilt for
-			// the new size.
-			Build();
+			// Build runs with B true from the first page, so the pager, including its page count, is
+			// rebuilt for the new size.
+			_pageindex = 0;
+			Build(B: true);
 		}
 	}
 
@@ -410,8 +411,8 @@ public class FrmSkhz_Adl : FormBase
 	}
 
 	/// <summary>
-	/// B is true only for a new search. Only then is the pager rebuilt from the new total, which
-	/// resets to page 1. Page clicks pass false so the pager stays as it is.
+	/// B is true only for a new search or a new page size. Only then is the pager rebuilt from the
+	/// new total, which resets to page 1. Page clicks pass false so the pager stays as it is.
 	/// </summary>
 	private void Build(bool B = false)
 	{
@@ -761,6 +762,10 @@ public class FrmSkhz_Adl : FormBase
 			File.Delete(path);
 		}
 		_reportColDetails = new List<Model.ReportColDetail>();
+		if (dataGridView1.Columns.Count <= 0)
+		{
+			return;
+		}
 		PropertyInfo[] properties = typeof(Model.SybbAdlModel).GetProperties();
 		if (properties == null)
 		{
