@@ -346,9 +346,9 @@ namespace UI
                 // to 20.
                 int.TryParse(combo.SelectedValue + "", out _pagesize);
                 if (_pagesize == 0) _pagesize = 20;
-                // The rows reload with the new page size, but the page buttons are not rebuilt
-                // because Build is called without true.
-                Build();
+                // The rows reload with the new page size from the first page, and the page
+                // buttons are rebuilt because Build is called with true.
+                Build(true);
             }
         }
         private void Label_Click(object sender, EventArgs e)
@@ -438,8 +438,8 @@ namespace UI
             Build(true);
         }
         /// <summary>
-        /// b is true only for a new search, which also rebuilds the pager. Paging calls pass false
-        /// and keep the pager as it is.
+        /// b is true only for a new search or a new page size, which also rebuilds the pager. Paging
+        /// calls pass false and keep the pager as it is.
         /// </summary>
         private void Build(bool b = false)
         {
@@ -471,8 +471,8 @@ namespace UI
                     return;
                 }
             }
-            // page is the 0-based _pageindex. A new search passes the current value, and
-            // PageControls resets it to 0 only after the results come back.
+            // page is the 0-based _pageindex. A new search asks for page 0, and
+            // PageControls resets _pageindex to 0 after the results come back.
             Hashtable ht8 = new Hashtable
             {
                 { "id_spfl",ids},
@@ -481,7 +481,7 @@ namespace UI
                 { "mc_sp",txt_mc.Text},
                 { "zjm",txt_zjm.Text},
                 { "flag_state",comboBox4.SelectedValue},
-                { "page",_pageindex},
+                { "page",b ? 0 : _pageindex},
                 { "pageSize",_pagesize}
             };
             if (_shopsp != null)
@@ -815,7 +815,7 @@ namespace UI
             }
             _reportColDetails = new List<ReportColDetail>();
             var propArr = typeof(SPKCModel).GetProperties();
-            if (propArr == null) return;
+            if (propArr == null || dataGridView1.Columns.Count == 0) return;
             int index = 0;
             _entityCount = propArr.Length;
             foreach (var prop in propArr)
