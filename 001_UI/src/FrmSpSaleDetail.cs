@@ -341,9 +341,9 @@ namespace UI
                 Int32.TryParse(combox.SelectedValue + "", out _pagesize);
                 if (_pagesize == 0)
                     _pagesize = 20;
-                // Reloads the data without rebuilding the pager, so the page index and page labels
-                // stay as they were.
-                Build();
+                // Reloads the data from the first page and rebuilds the pager for the new size.
+                _pageindex = 0;
+                Build(true);
             }
         }
 
@@ -460,11 +460,12 @@ namespace UI
         //点击搜索
         private void btnSearch_Click(object sender, EventArgs e)
         {
+            _pageindex = 0;
             Build(true);
         }
         /// <summary>
-        /// b is true only for a new search, and only then is the pager rebuilt. Page and size
-        /// changes reuse the pager that is already shown.
+        /// b is true only for a new search or a new page size, and only then is the pager rebuilt.
+        /// Page changes reuse the pager that is already shown.
         /// </summary>
         private void Build(bool b = false)
         {
