@@ -326,7 +326,7 @@ namespace UI
                 {
                     _pagesize = 20;
                 }
-                Build();
+                Build(true);
             }
         }
 
@@ -434,6 +434,10 @@ namespace UI
             string datee = Convert.ToDateTime(this.date_e.Text).ToString("yyyy-MM-dd HH:mm:ss");
             string id_spfl = txt_spfl.Tag==null?"":txt_spfl.Tag.ToString();
             string djlx = cb_djlx.SelectedValue + "";
+            if (b)
+            {
+                _pageindex = 0;
+            }
 
             this.DoWorkAsync((BaseResult br) =>
             {
