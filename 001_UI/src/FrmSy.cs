@@ -497,6 +497,7 @@ namespace UI
         {
             // Build must run first: it sets _pagetotal, which PageControls uses for the page
             // count.
+            _pageindex = 0;
             Build(false);
             PageControls(_pagetotal);
         }
