@@ -115,15 +115,23 @@ namespace UI
                         }
                     }
                 }
-                // A new price is stored only when it differs from the stored price, so typing the
-                // stored price back keeps any earlier new price unchanged.
+                // Typing the stored price back sets the new price to the stored price, which undoes
+                // any earlier new price: a new price equal to the stored one counts as unchanged.
                 if (xj != _line.dj_ls)
                 {
                     _line.dj_ls_new = xj;
                 }
+                else
+                {
+                    _line.dj_ls_new = _line.dj_ls;
+                }
                 if (yh != _line.dj_hy)
                 {
                     _line.dj_hy_new = yh;
+                }
+                else
+                {
+                    _line.dj_hy_new = _line.dj_hy;
                 }
 
                 // DialogResult is set before the event fires, so handlers see OK.
