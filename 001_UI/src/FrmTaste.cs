@@ -148,12 +148,11 @@ namespace UI
         //回显数据
         private void FrmTaste_Load(object sender, EventArgs e)
         {
-            // The header name, unit and remark come from the first item of the list passed in, not
-            // from _model.
-            this.lbl_mc.Text = _list[0].mc + "  " + _list[0].dw;
-            this.lbl_dj.Text = _list[0].dj_ls.Digit(_dj_digit).ToString();
+            // The header name, unit and remark come from _model, the item that matches the line.
+            this.lbl_mc.Text = _model.mc + "  " + _model.dw;
+            this.lbl_dj.Text = _model.dj_ls.Digit(_dj_digit).ToString();
 
-            this.btn_bz.Tag = this._list[0].bz;
+            this.btn_bz.Tag = this._model.bz;
 
             // Type 1 loads flavour groups and type 2 loads add-on groups. Flavours are built
             // first, so they appear above add-ons in the panel.
@@ -187,8 +186,8 @@ namespace UI
             _line.je_payyh_fp = _lineLast.je_payyh_fp;
             _line.dj_ls = _model.dj_ls.Digit(this._dj_digit);
             // A line with an empty id is new and takes the catalogue price. A line that has an id
-            // keeps its own unit price, rounded to the unit-price digits.
-            _line.dj = (_lineLast.id == null || _lineLast.id == "") ? _model.dj_ls : _lineLast.dj.Digit(this._dj_digit);
+            // keeps its own unit price without its earlier add-ons, rounded to the unit-price digits.
+            _line.dj = (_lineLast.id == null || _lineLast.id == "") ? _model.dj_ls : (_lineLast.dj - _lineLast.dj_jl).Digit(this._dj_digit);
             _line.id_shopsp = this._model.id;
             _line.dw = this._model.dw;
             _line.je = (_line.dj * _line.sl).Digit(this._je_digit);
@@ -224,6 +223,9 @@ namespace UI
                 _line.dj_hy2 = (_line.dj_hy2 + price).Digit(_dj_digit);
                 _line.dj_hy3 = (_line.dj_hy3 + price).Digit(_dj_digit);
                 _line.dj_jl = price.Digit(_dj_digit);
+                _line.je = (_line.dj * _line.sl).Digit(this._je_digit);
+                _line.je_ys = _line.je;
+                _line.je_zk = (_line.dj * _line.sl * _line.zk).Digit(this._je_digit);
             }
             // The remark is kept in btn_bz.Tag rather than in a text box. It starts from the
             // item's bz and is replaced by the remark dialog.
@@ -262,7 +264,7 @@ namespace UI
 
             Control val = parentcon.Controls.Find("val", false).FirstOrDefault();
             decimal d_val;
-            decimal.TryParse(val.Text.Replace("¥", ""), out d_val);
+            decimal.TryParse(val.Text.Replace(ParamController._money_symbol, ""), out d_val);
             if (((Label)sender).Name == "add")
             {
                 d_sl++;
@@ -654,6 +656,7 @@ namespace UI
                 if (Xparentcon != null)
                 {
                     //加料单选是进行处理
+                    _selectedTasteGroup = list_group_jl.FirstOrDefault(g => g.mc == (Xparentcon.Tag as Tb_Taste_Query)?.group_mc);
                     if (_selectedTasteGroup != null && _selectedTasteGroup.flag_multiple == 0)
                     {
                         foreach (XFlowLayoutPanel c in Xparentcon.Parent.Controls)
