@@ -498,21 +498,32 @@ namespace UI
                 return;
             }
 
+            List<int> removeIdx = new List<int>();
+            for (int i = 0; i < dataGridView1.Rows.Count; i++)
+            {
+                DataRowView drv = dataGridView1.Rows[i].DataBoundItem as DataRowView;
+                if (drv != null && Convert.ToBoolean(this.dataGridView1.Rows[i].Cells["select_check"].Value))
+                {
+                    removeIdx.Add(drv.Row.Table.Rows.IndexOf(drv.Row));
+                }
+            }
+            removeIdx.Sort();
+
             Func<DataTable> act = () =>
             {
                 int index = 0;
                 // The removal works on a copy of DistTable, and the copy replaces DistTable when
                 // the loop finishes.
                 DataTable dt1 = DistTable.Copy();
-                for (int i = 0; i < dataGridView1.Rows.Count; i++)
+                foreach (int rowIndex in removeIdx)
                 {
-                    if (Convert.ToBoolean(this.dataGridView1.Rows[i].Cells["select_check"].Value) && DistTable != null && DistTable.Rows.Count > 0)
+                    if (DistTable != null && DistTable.Rows.Count > 0)
                     {
-                        // Each earlier removal shifts the later rows up by one, so the grid row
+                        // Each earlier removal shifts the later rows up by one, so the table row
                         // index is reduced by the count already removed. For example, if rows 1
-                        // and 3 are checked, the code removes index 1 and then index 2. This
-                        // relies on the grid rows and DistTable rows being in the same order.
-                        dt1.Rows.RemoveAt(i - index);
+                        // and 3 are checked, the code removes index 1 and then index 2. The
+                        // indexes are the bound table row positions, in ascending order.
+                        dt1.Rows.RemoveAt(rowIndex - index);
                         index++;
                     }
                 }
@@ -581,6 +592,7 @@ namespace UI
                 }
 
                 DataRow drow = dtNew.NewRow();
+                drow["select_check"] = true;
                 drow["id"] = selRow["id"];
                 drow["mc"] = selRow["mc"];
                 drow["zh"] = cmbGroupNo.SelectedValue;
