@@ -655,6 +655,7 @@ namespace UI
             this.Load += new System.EventHandler(this.FrmViceScreen_Load);
             this.panel4.ResumeLayout(false);
             this.panel3.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.wmplayer)).EndInit();
             this.panel2.ResumeLayout(false);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
