@@ -237,13 +237,19 @@ namespace UI
                                     wmplayer.uiMode = "none";
                                     wmplayer.stretchToFit = true;
                                     wmplayer.Visible = true;
+                                    // The player is sized to the playing video's source size plus a
+                                    // 2 px border, once that size is known.
+                                    wmplayer.PlayStateChange += (s, ev) =>
+                                    {
+                                        var iwidth = wmplayer.currentMedia?.imageSourceWidth ?? 0;
+                                        var iheight = wmplayer.currentMedia?.imageSourceHeight ?? 0;
+                                        if (iwidth > 0 && iheight > 0)
+                                        {
+                                            wmplayer.Width = iwidth + 2;
+                                            wmplayer.Height = iheight + 2;
+                                        }
+                                    };
                                     wmplayer.Ctlcontrols.play();
-                                    // The player is sized to the first video's source size plus a
-                                    // 2 px border.
-                                    var iwidth = wmplayer.currentMedia.imageSourceWidth;
-                                    var iheight = wmplayer.currentMedia.imageSourceHeight;
-                                    wmplayer.Width = iwidth + 2;
-                                    wmplayer.Height = iheight + 2;
                                 }
                             }
                         }

@@ -77,11 +77,13 @@ namespace AxWMPLib
             {
                 player.currentMedia = player.currentPlaylist.get_Item(0);
             }
+            player.OnPlayStateChange();
         }
 
         public void stop()
         {
             player.currentMedia = null;
+            player.OnPlayStateChange();
         }
     }
 
@@ -104,6 +106,14 @@ namespace AxWMPLib
         public IWMPMedia currentMedia { get; set; }
 
         public IWMPControls Ctlcontrols { get; private set; }
+
+        /// <summary>播放状态改变（play、stop 之后）</summary>
+        public event System.EventHandler PlayStateChange;
+
+        internal void OnPlayStateChange()
+        {
+            PlayStateChange?.Invoke(this, System.EventArgs.Empty);
+        }
 
         public string uiMode { get; set; } = "full";
 
