@@ -103,9 +103,10 @@ namespace UI
             Log.Info(string.Format("修改重量, 商品({0}-{1})  原数量: {2}  现数量:{3}", _line.bm, _line.mc, _line.sl,
                 weight.Digit(_sl_digit)));
             // The weight is rounded before the line total is computed, so je always equals dj
-            // times the stored quantity. For example, dj 12.5 and weight 0.3 give je 3.75.
+            // times the stored quantity, rounded to _je_digit. For example, dj 12.5 and weight 0.3
+            // give je 3.75.
             _line.sl = weight.Digit(_sl_digit); //确定数据
-            _line.je = _line.dj * _line.sl;
+            _line.je = (_line.dj * _line.sl).Digit(_je_digit);
             TransfEvent?.Invoke(_line); //通知
             Close();
         }
