@@ -162,14 +162,14 @@ namespace UI
             _body = list;
             if (filterlist != null)
                 output = filterlist;
-            // Page row i is drawn into container control i + 1. The loop stops two controls short
-            // of the container's count.
-            for (int i = 0; i < container.Controls.Count - 2; i++)//去掉分页
+            // Page row i is drawn into container control i. The loop covers every row in the
+            // container.
+            for (int i = 0; i < container.Controls.Count; i++)//去掉分页
             {
                 Tb_Promote item = null;
                 if (output.Count > i)
                     item = output[i];
-                Control plrow = container.Controls[i + 1];
+                Control plrow = container.Controls[i];
                 // Rows past the end of the current page are hidden instead of removed, so they can
                 // be reused on the next page.
                 if (item is null)
