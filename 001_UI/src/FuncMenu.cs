@@ -452,8 +452,11 @@ namespace UI
 
                     frmOrderGd.ShowDialog(_frmLs);
                 }
-                pendingLable.Text = new Td_Ls_Gd_1BLL().GetCount().ToString();
-                pendingLable.Visible = pendingLable.Text == "0" ? false : true;
+                if (pendingLable != null)
+                {
+                    pendingLable.Text = new Td_Ls_Gd_1BLL().GetCount().ToString();
+                    pendingLable.Visible = pendingLable.Text == "0" ? false : true;
+                }
 
                 // In scan-order mode, the table number label and the dine-in or takeaway choice
                 // are refreshed from the recalled order. A flag_type of 1 selects dine-in, and
@@ -555,7 +558,8 @@ namespace UI
             if (_frmLs._lines == null || _frmLs._lines.Count == 0)
             {
                 var ctr = _panelFuncMenu.Controls.Find("挂单", true).FirstOrDefault();
-                ctr.Text = LangUtil.GetLanguageText("取单");
+                if (ctr != null)
+                    ctr.Text = LangUtil.GetLanguageText("取单");
             }
 
             if (BLL.DjqHelper.IsStart == "1")
