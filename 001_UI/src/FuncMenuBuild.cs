@@ -190,21 +190,21 @@ namespace UI
             if (_panel_fun_area.Dock == System.Windows.Forms.DockStyle.Top || _panel_fun_area.Dock == System.Windows.Forms.DockStyle.Bottom)
             {
                 // Horizontal layout: the width is split into 13 equal slots, each less one
-                // frame_spacing. For example, a width of 1300 with spacing 4 gives buttons 96
-                // wide, and 1300 / (96 + 4) = 13 buttons fit.
+                // frame_spacing. Each button also takes a margin of frame_spacing on both sides,
+                // and one slot is kept for the "more" button.
                 btnWidth = (_panel_fun_area.Width / 13) - _fun_area.items.frame_spacing;
                 isLeft = true;
                 _panel_fun_area.Height = (btnHeight + (_fun_area.items.frame_spacing * 2));
-                num = _panel_fun_area.Width / (btnWidth + _fun_area.items.frame_spacing);
+                num = Math.Max(0, _panel_fun_area.Width / (btnWidth + (_fun_area.items.frame_spacing * 2)) - 1);
             }
             else
             {
                 btnWidth = (_panel_fun_area.Width) - (_fun_area.items.frame_spacing * 2);
                 isLeft = false;
-                // Vertical layout: the number of buttons that fit is the panel height divided by
-                // one button plus its spacing. For example, height 500 with spacing 6 gives 500 /
-                // 50 = 10.
-                num = _panel_fun_area.Height / (btnHeight + _fun_area.items.frame_spacing);
+                // Vertical layout: the number of buttons that fit is the panel height, less the
+                // 100-pixel bottom panel holding the "more" button, divided by one button plus its
+                // spacing.
+                num = Math.Max(0, (_panel_fun_area.Height - 100) / (btnHeight + _fun_area.items.frame_spacing));
             }
 
             // The configured page size (fun_amount) is capped by what physically fits. A larger
