@@ -322,8 +322,9 @@ namespace UI
                     frmq.TransfEvent += delegate (decimal str)
                     {
                         oldcount = str;
-                        // The quantity is written straight into the selected row. UpdateLine then
-                        // applies the maximum-total check and pricing.
+                        // The quantity is written into a copy of the selected row, so the original
+                        // row can be put back. UpdateLine then applies the maximum-total check and pricing.
+                        _frmLs._line = Utility.EntityUtil.Mapper<Model.Line, Model.Line>(_frmLs._line);
                         _frmLs._line.sl = str;
                         if (DjqHelper.IsStart == "1")
                         {
@@ -417,9 +418,13 @@ namespace UI
                         item.xh = i++;
                     }
 
-                    if (_frmLs._lines.FirstOrDefault(t => t.xh == _frmLs._line.xh + 1) == null)
+                    if (_frmLs._lines.FirstOrDefault(t => t.xh == _frmLs._line.xh) == null)
                     {
-                        _frmLs._lines.FirstOrDefault(t => t.xh == _frmLs._line.xh - 1);
+                        _frmLs._line = _frmLs._lines.FirstOrDefault(t => t.xh == _frmLs._line.xh - 1);
+                    }
+                    else
+                    {
+                        _frmLs._line = _frmLs._lines.FirstOrDefault(t => t.xh == _frmLs._line.xh);
                     }
 
                     PriceFactory p = new PriceFactory();
