@@ -94,6 +94,11 @@ namespace UI
                     }
                     frmSelf.Show();
 
+                    TransfEventSearch = null;
+                    TransfEventFpPlusZpLine = null;
+                    TransfEventFpPlusZpMember = null;
+                    TransfEventLineFill = null;
+
                     FrmLs frmLs = controller.FrmLs as FrmLs;
                     if (frmLs != null)
                     {
@@ -131,9 +136,10 @@ namespace UI
                         HardwareHandle.TransfEventLineFill += new HardwareHandle.TransfDelegateLineFill(
                             (member, lines, isbindmember) =>
                             {
+                                frmLs = (new MainController()).FrmLs as FrmLs;
+
                                 if (isbindmember)
                                 {
-                                    frmLs = (new MainController()).FrmLs as FrmLs;
 
                                     frmLs._member = member;
 
@@ -303,7 +309,7 @@ namespace UI
             // Only the "self" source forwards the search to the subscribed sale form. Any other
             // type returns null.
             if (type == "self")
-                return await TransfEventSearch?.Invoke(str);
+                return await (TransfEventSearch?.Invoke(str) ?? Task.FromResult<BaseResult>(null));
             return null;
         }
 
