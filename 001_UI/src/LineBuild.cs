@@ -615,12 +615,13 @@ namespace UI
             if (limits != null)
             {
                 // An empty page past the first, for example after removing the last line on page
-                // 3, steps back one page. In that case show_list stays the full list, so panels
-                // are filled from its start rather than from the recomputed limits.
+                // 3, steps back one page. In that case the panels are filled from the recomputed
+                // limits.
                 if (limits.Count == 0 && pageindex > 0)
                 {
                     pageindex--;
                     limits = lines.Skip(pageindex * pagesize).Take(pagesize).ToList();
+                    show_list = limits;
                 }
                 else
                 {
@@ -964,10 +965,9 @@ namespace UI
                                         sb.Append($"{taste2.text}");
                                         sb.Append($"*{taste2.sl.Digit(0)}");
                                     }
-                                    // This removes the first character of the text. That drops the
-                                    // leading "/" only when neither gg nor meal items were added
-                                    // before it.
-                                    if (sb.Length > 0)
+                                    // This removes a leading "/", which is there only when neither
+                                    // gg nor meal items were added before it.
+                                    if (sb.Length > 0 && sb[0] == '/')
                                     {
                                         sb.Remove(0, 1);
                                     }
@@ -1071,13 +1071,16 @@ namespace UI
             Control ctlno = contain.Parent.Parent.Parent.Parent.Controls.Find("linenum", true)?.FirstOrDefault();
             if (ctlno != null)
             {
-                if (contain.Parent.Parent.Parent.Tag is List<Model.Line> lines)
+                if (contain.Parent.Tag is List<Model.Line> lines)
                 {
-                    // The Tag and TabIndex are read from ancestors of the container, not the
-                    // container itself. If no line matches, lin is null and reading sl throws.
-                    var lin = lines.FirstOrDefault(t => t.xh == contain.Parent.Parent.TabIndex);
+                    // The Tag and TabIndex are read from the container. If no line matches, the
+                    // quantity box is left as it is.
+                    var lin = lines.FirstOrDefault(t => t.xh == contain.Parent.TabIndex);
 
-                    ctlno.Text = lin.sl.ToString();
+                    if (lin != null)
+                    {
+                        ctlno.Text = lin.sl.ToString();
+                    }
                 }
             }
         }
@@ -1348,7 +1351,9 @@ namespace UI
             if (_frmLs._lines == null || _frmLs._lines.Count == 0)
             {
                 // When the cart is empty, the hold-order button changes to retrieve-order.
-                _frmLs.PanelMiddle.Controls.Find("挂单", true).FirstOrDefault().Text = LangUtil.GetLanguageText("取单");
+                var ctr = _frmLs.PanelMiddle.Controls.Find("挂单", true).FirstOrDefault();
+                if (ctr != null)
+                    ctr.Text = LangUtil.GetLanguageText("取单");
             }
 
         }
