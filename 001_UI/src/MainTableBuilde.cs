@@ -177,10 +177,11 @@ namespace UI
 
             //按钮
             int tmv = titlemenus.Count;
-            // Each title button is 45 px wide, so the panel width caps how many are made. With 9
-            // entries and a 400 px wide title bar, count is 8. Because the list is sorted
-            // descending, the lowest-Sort entry (More) is the one left out.
-            int count = TitleBarPanle.Width / 45;
+            // Each title button is 45 px wide plus the label's default margin of 3 px on each
+            // side, so the panel width caps how many are made. With 9 entries and the 398 px wide
+            // panel, count is 7. Because the list is sorted descending, the lowest-Sort entries
+            // (btnyiwen and btnMore) are the ones left out.
+            int count = panel.Width / (45 + 6);
             if (titlemenus.Count < count)
             {
                 count = tmv;
