@@ -32,7 +32,7 @@ namespace UI
                     BackColor =  Color.White,
                     Location = new Point(0, 0),//新创建的控件 都是从box左上角进行填充，所以控件 坐标一直设为 (0,0)
                     Margin = new Padding(_margin,0,0,0), //间距
-                    Size = new Size(itemWidth, itemHeigth),
+                    Size = new Size(itemWidth, itemHeigth / _ycount),
                     BackgroundImage = Resources.icon_pay_img,
                     BackgroundImageLayout=ImageLayout.Stretch
                 };
