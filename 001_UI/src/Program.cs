@@ -103,8 +103,10 @@ namespace UI
                         new DbUpdateBLL().Update();
                         _MainForm = new FrmMain();
                         // Application.Run blocks until the main window closes; after it returns,
-                        // execution falls through into the normal startup below.
+                        // Main ends here.
                         Application.Run(_MainForm);
+                        GC.KeepAlive(mutex);
+                        return;
                     }
 
                 }
@@ -304,6 +306,7 @@ namespace UI
 
             _MainForm = new FrmMain();
             Application.Run(_MainForm);
+            GC.KeepAlive(mutex);
         }
 
         private static void CurrentDomain_UnhandledException(object sender, UnhandledExceptionEventArgs e)
