@@ -106,7 +106,7 @@ namespace UI
             int wlist = headList.Where(a => a.isshow).Sum(a => a.width_rate);
             // A grid that has not been laid out yet reports width 0. In that case the width is
             // taken from the primary screen, less 100 px.
-            if (width == 0)
+            if (_Panle_Lines.Width == 0)
             {
                 width = Screen.PrimaryScreen.Bounds.Width - 70 - 30;
             }
@@ -295,10 +295,10 @@ namespace UI
                                     str.Append(t.sl.Digit(0));
                                 }
 
-                                if (str.Length > 0)
+                                if (str.Length > 0 && str[0] == '/')
                                 {
-                                    // Drops the first character of the built text, which is a
-                                    // leading "/" when only tastes and add-ons were appended.
+                                    // Drops the leading "/" of the built text, which is there
+                                    // when only tastes and add-ons were appended.
                                     str.Remove(0, 1);
                                 }
                                 c.taste_show = str.ToString();
@@ -1000,17 +1000,19 @@ namespace UI
             decimal.TryParse(new ParamController().GetParam("sz_max"), out szmax);
             if (szmax > 0)
             {
-                // If the sum of je is above the limit, the edit is undone. The old line is added
-                // back at the end of the list, without sorting by xh again.
+                // If the sum of je is above the limit, the edit is undone. The old line is put
+                // back in its place by xh and the grid is drawn again.
                 if (_FrmLsTable._lines.Sum(t => t.je) > szmax)
                 {
                     _FrmLsTable._lines.Remove(res);
                     _FrmLsTable._lines.Add(tempLine);
+                    _FrmLsTable._lines = _FrmLsTable._lines.OrderBy(t => t.xh).ToList();
                     _FrmLsTable._line = tempLine;
                     using (Messages messages = new Messages($"超过系统最大值{szmax.ToString("N")}"))
                     {
                         messages.ShowDialog(_FrmLsTable);
                     }
+                    Fill(_FrmLsTable._lines, tempLine);
                     return;
                 }
             }
