@@ -284,11 +284,15 @@ namespace UI
                     Log.Info("电子秤返回数据：" + readbuffer);
                 }
 
-                // The frame must hold at least 10 characters: the status is the third character
-                // and the weight the next seven. A shorter read throws here and ends in the catch
-                // below. Weight text that does not parse gives 0.
+                // The frame must hold at least 11 characters: the status is the third character
+                // and the weight the next eight. A shorter read is skipped and the port stays
+                // open. Weight text that does not parse gives 0.
+                if (readbuffer.Length < 11)
+                {
+                    return;
+                }
                 string status = readbuffer.Substring(2, 1);
-                decimal.TryParse(readbuffer.Substring(3, 7), out decimal weight);
+                decimal.TryParse(readbuffer.Substring(3, 8), out decimal weight);
 
                 // _MDIChild picks the display: false updates the header labels, true updates
                 // txtWeight and txtTotal. Invoke needs a created handle and runs the update on the
