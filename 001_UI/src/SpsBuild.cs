@@ -99,6 +99,7 @@ namespace UI
             {
                 _font_size = 16;
             }
+            _goods_area.items.goods_name.font_size = (int)_font_size;
             //商品框宽度
             int content_width =   container.Width - 7;
             //商品框高度
@@ -231,7 +232,7 @@ namespace UI
             // The stock label is added only when this shop setting is "1".
             string no_fkc_xs = new Ts_Parm_ShopBLL().Get("no_fkc_xs");
             //循环一下 去商品显示框
-            for (int i = 1; i <= count + 1; i++)
+            for (int i = 1; i <= count + (ishowFY ? 1 : 0); i++)
             {
                 Panel panel1 = new Panel();
                 panel1.Name = "content_border";
