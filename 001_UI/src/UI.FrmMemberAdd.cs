@@ -344,11 +344,12 @@ namespace UI
             decimal jf_qc;
             decimal.TryParse(txtJf.Text.Trim(), out jf_qc);
             var not_verify_hy_phone = new BLL.Ts_ParmBLL().Get("not_verify_hy_phone");
+            int hy_isphoneverify = _hy_isphoneverify;
             // If not_verify_hy_phone is "1" and the number is not 11 digits, SMS verification is
             // switched off so such a number can still be saved.
             if(not_verify_hy_phone == "1" && phone.Length != 11)
             {
-                _hy_isphoneverify = 0;
+                hy_isphoneverify = 0;
             }
             if (string.IsNullOrEmpty(hy_name) && _hy_name_required)
             {
@@ -373,7 +374,7 @@ namespace UI
             else if(customDateTime2.Value < DateTime.Now)
             {
                 msg = "失效日期不能小于当前日期!";
-            }else if(_hy_isphoneverify == 1)
+            }else if(hy_isphoneverify == 1)
             {
                 // If the phone has not been verified yet, this opens the verification flow and
                 // stops. Staff must press confirm again after it succeeds.
