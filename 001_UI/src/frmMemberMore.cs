@@ -218,6 +218,10 @@ namespace UI
                                             return;
                                         }
                                     }
+                                    else
+                                    {
+                                        return;
+                                    }
                                 }
                             }
                             else
@@ -226,6 +230,7 @@ namespace UI
                                 {
                                     frm.ShowDialog();
                                 }
+                                return;
                             }
                         }
                         else
@@ -459,11 +464,11 @@ namespace UI
             {
                 ck_default_hy.Checked = (less == "0") ? false : true;
             }
+            hy_shopshare = memberBLL.GetParam("hy_shopshare");
             //默认为当前会员卡支付
             if (ck_default_hy.Checked && _member_mores.Count <= 0)
             {
                 lbl_total_price.Text = Utility.DecimalExtension.Digit(_je_ys, _je_digit) + "";
-                hy_shopshare = memberBLL.GetParam("hy_shopshare");
                 txtValue.Text = _member.baseinfo.membercard == "" ? _member.baseinfo.phone : _member.baseinfo.membercard;
                 lbl_hy_ye.Text = (Utility.DecimalExtension.Digit(_member.je.je_qm + _member.je.je_qm_zs, _je_digit) + "");
                 label10.Visible = lbl_hy_ye.Visible = true;
