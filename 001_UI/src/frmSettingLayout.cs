@@ -114,13 +114,6 @@ namespace UI
             List<Ts_Local> loadList = new Ts_LocalBLL().Get();
             InitData();
             string hotsptitle = loadList.FirstOrDefault(t => t.bm == "hotsptitle")?.value;
-            // Setting Checked here fires btnStartUsing_CheckedChanged, which writes both settings
-            // straight back.
-            if (loadList.FirstOrDefault(t => t.bm == "hotspstart")?.value == "1")
-            {
-                btnStartUsing.Checked = true;
-                BindData();
-            }
             // An empty or missing saved title falls back to the default label text.
             if (hotsptitle != null && hotsptitle != "")
             {
@@ -129,6 +122,13 @@ namespace UI
             else
             {
                 searchText1.Text = "常用商品";
+            }
+            // Setting Checked here fires btnStartUsing_CheckedChanged, which writes both settings
+            // straight back.
+            if (loadList.FirstOrDefault(t => t.bm == "hotspstart")?.value == "1")
+            {
+                btnStartUsing.Checked = true;
+                BindData();
             }
             bindUI();
             this.panel_Layout_Set.Visible = true;
@@ -149,7 +149,7 @@ namespace UI
             if (File.Exists(AppDomain.CurrentDomain.BaseDirectory + "\\perform1.json") == true)
             {
 
-                if (this.panel_Layout_Set.Controls.Find<XLabel>(true).FirstOrDefault(a=>a.Name == "perform1") == null)
+                if (this.panel_Layout_Set.Controls.Find<CheckBox>(true).FirstOrDefault(a=>a.Name == "cb_perform1") == null)
                 {
                     var xPanel5 = new Utility.XPanel();
                     xPanel5._BackColor = System.Drawing.Color.White;
@@ -763,7 +763,7 @@ namespace UI
         {
             // Column 1 is the check image column. A click toggles the hidden select_check value
             // and the image together.
-            if (e.ColumnIndex == 1)
+            if (e.ColumnIndex == 1 && e.RowIndex >= 0)
             {
                 if (Convert.ToBoolean(dgvProducts.Rows[e.RowIndex].Cells["select_check"].Value))
                 {
