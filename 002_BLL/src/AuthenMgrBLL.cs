@@ -169,7 +169,7 @@ namespace BLL
             catch (Exception ex)
             {
                 Log.Error(string.Format("验证门店异常：{0}", ex.ToString()));
-                result.Success = true;
+                result.Success = false;
                 result.Message.Clear();
                 result.Message.Add("无法连接数据库！");
                 return result;
