@@ -141,8 +141,9 @@ namespace BLL
             catch (Exception ex)
             {
                 // Exceptions are logged and swallowed. The caller gets the result as filled so
-                // far, which may already have Success set from the post.
+                // far, with Success cleared.
                 Log.Error("DataAsyncBLL.Download" + ex.Message + ex.StackTrace);
+                result.Success = false;
             }
             return result;
         }
@@ -234,7 +235,7 @@ namespace BLL
                 conn.Open();
             }
             // All rows go in under one transaction. If any insert fails, the whole batch is rolled
-            // back and the error is swallowed, so the staging table stays empty.
+            // back and the error is passed on to the caller, so the staging table stays empty.
             var tran = conn.BeginTransaction();
             try
             {
@@ -277,9 +278,14 @@ namespace BLL
             catch (Exception)
             {
                 tran.Rollback();
+                throw;
             }
-            // This counts rows up to the failing one even when the batch was rolled back, so it is
-            // not a reliable count of rows stored.
+            finally
+            {
+                tran.Dispose();
+                conn.Dispose();
+            }
+            // This counts the rows inserted in the committed batch.
             return rowCount;
         }
 
