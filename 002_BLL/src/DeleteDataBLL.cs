@@ -78,6 +78,7 @@ namespace BLL
 				System.DateTime dt;
                 System.DateTime.TryParse(maxDate.ToString(), out dt);
 				var time = dt.AddDays(-day).ToString("yyyy-MM-dd")+" 23:59:59";
+				var bakOk = true;
 				if (delete_bak == "1")
 				{
 					try
@@ -86,9 +87,13 @@ namespace BLL
 					}
 					catch (Exception ex) { 
 						Log.Info("BakHistory异常"+ex.Message);
+						bakOk = false;
 					}					
 				}
-				td_ls_1cdal.DeleteHistory(time);
+				if (bakOk)
+				{
+					td_ls_1cdal.DeleteHistory(time);
+				}
 			}
 			var td_pos_1dal = new Td_Pos_1DAL(this.flagDbType);
 			var day1 = td_pos_1dal.GetMaxDate();//删除历史数据
