@@ -20,6 +20,7 @@ namespace BLL
         private static string __id_lszd;
         static bool IsConnect = false;
         static bool IsTryConnect = false;
+        private static readonly object _tryConnectLock = new object();
         public static string IsStart { get { if (_IsStart == null) { _IsStart = new Ts_LocalBLL().Get().FirstOrDefault(a => a.bm == "djq_enable")?.value ?? "0"; } return _IsStart; } set { _IsStart = value; } }
         /// <summary>
         /// While enabled, the IP, port and id getters re-query settings on every access; only when
@@ -132,12 +133,16 @@ namespace BLL
                 {
                     if (IsStart != "1") return;
                     if (IsConnect == true) return;
-                    // IsTryConnect is a plain static flag, so two tasks that check it at once can
-                    // both start loops.
-                    if (!IsTryConnect)
+                    // IsTryConnect is checked and set under a lock, so only one task starts the loop.
+                    bool startLoop;
+                    lock (_tryConnectLock)
+                    {
+                        startLoop = !IsTryConnect;
+                        if (startLoop) IsTryConnect = true;
+                    }
+                    if (startLoop)
                     {
                         Log.Info("叠加器尝试重连");
-                        IsTryConnect = true;
                         // Retries every 5 seconds with no limit until a test write returns 1; the
                         // loop runs even if the device is disabled meanwhile.
                         while (true)
