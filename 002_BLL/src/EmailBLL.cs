@@ -185,6 +185,14 @@ namespace BLL
                 catch (Exception ex)
                 {
                     Log.Info("发送邮件失败:" + ex.Message);
+                    foreach (var item in message.Attachments)
+                    {
+                        item.Dispose();
+                    }
+                    br.Success = false;
+                    br.Message.Clear();
+                    br.Message.Add("邮件发送失败，错误：" + ex.Message);
+                    return br;
                 }
 
                 // Attachments are disposed before the delete because an Attachment keeps the file
@@ -204,7 +212,7 @@ namespace BLL
             catch (Exception ex)
             {
                 Log.Error(ex);
-                br.Success = true;
+                br.Success = false;
                 br.Message.Clear();
                 br.Message.Add("邮件发送失败，错误：" + ex.Message);
             }
