@@ -274,9 +274,9 @@ namespace BLL
                 }
                 catch (Exception ex)
                 {
-                    // Exceptions are logged only. Success is not reset, so a throw before it is
-                    // assigned, such as a missing or non-numeric command setting, still returns
-                    // success.
+                    // Exceptions are logged and the result is marked as failed, so a missing or
+                    // non-numeric command setting returns failure.
+                    result.Success = false;
                     Log.Error("调用开钱箱异常：" + ex.Message);
                 }
             }
