@@ -583,6 +583,7 @@ namespace BLL
 
 
 
+                        var counted_kcsps = new HashSet<string>();
                         foreach (var kc_sp in kc_jg)
                         {
                             //一个id_shopsp 是否存在本次销售，或者当前单据要联动的，组合商品
@@ -613,6 +614,7 @@ namespace BLL
                                 // check below sees only what is left. A sale that fails this check
                                 // never gets to the combo check.
                                 kc_sp.sl_qm -= sl + ls2_sl;
+                                counted_kcsps.Add(kc_sp.id_shopsp);
                             }
 
                         }
@@ -642,7 +644,7 @@ namespace BLL
                                         // unsent sales already mapped to this stock id. Example: 2
                                         // unsent combos, part sl 3, zhl 1, and 1 unsent plain sale
                                         // give 2*3*1 + 1 = 7.
-                                        decimal ls2_sl = dhr.Sum(a => a.sl) * item.sl * item.zhl + r.Sum(a => a.sl * a.zhl);
+                                        decimal ls2_sl = counted_kcsps.Add(item.id_kcsp) ? dhr.Sum(a => a.sl) * item.sl * item.zhl + r.Sum(a => a.sl * a.zhl) : 0;
                                         // Part quantity for this line is line quantity × part size
                                         // × zhl. Example: 4 combos × 3 × 1 = 12.
                                         decimal sl = line.sl * item.sl * item.zhl;
