@@ -231,6 +231,10 @@ namespace BLL
                    { "flag_state",flag_state},
             };
             var serviceresult = WebPost<Model.ServiceResult>(ApiUrl.LangSave, param, true, 30000, true, null, null);
+            if (serviceresult == null)
+            {
+                serviceresult = new Model.ServiceResult() { State = ServiceState.Fail, Message = "请求失败" };
+            }
 
             result.Success = serviceresult.State == ServiceState.Done ? true : false;
             result.Message.Add(serviceresult.Message);
@@ -272,6 +276,10 @@ namespace BLL
                    {"id_user",id_user},
             };
             var serviceresult = WebPost<Model.ServiceResult>(ApiUrl.LangDel, param, true, 30000, true, null, null);
+            if (serviceresult == null)
+            {
+                serviceresult = new Model.ServiceResult() { State = ServiceState.Fail, Message = "请求失败" };
+            }
 
             result.Success = serviceresult.State == ServiceState.Done ? true : false;
             result.Message.Add(serviceresult.Message);
@@ -297,6 +305,10 @@ namespace BLL
                    {"name",obj.name},
             };
             var serviceresult = WebPost<Model.ServiceResult>(ApiUrl.LangModifyName, param, true, 30000, true, null, null);
+            if (serviceresult == null)
+            {
+                serviceresult = new Model.ServiceResult() { State = ServiceState.Fail, Message = "请求失败" };
+            }
 
             result.Success = serviceresult.State == ServiceState.Done ? true : false;
             result.Message.Add(serviceresult.Message);
