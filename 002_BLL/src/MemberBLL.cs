@@ -251,7 +251,7 @@ namespace BLL
                 }
                 else
                 {
-                    return mothnl.ToString().PadLeft(2, '0') + daynl.ToString().PadLeft(2, '0');
+                    return mothnl.ToString().PadLeft(2, '0');
                 }
             }
             catch (Exception ex)
@@ -642,7 +642,7 @@ namespace BLL
                     data.baseinfo = baseinfo[0];
                 }
             }
-            if (data == null)
+            if (data == null || data.baseinfo == null)
             {
                 result.Success = false;
                 result.Message.Add("未获取到相关会员信息");
@@ -1870,7 +1870,7 @@ namespace BLL
                 // id_hyfl_interface lists the member levels the rule covers, checked by substring.
                 // An empty list means all levels. Members outside the list get Data null, the same
                 // as no limit.
-                if (!string.IsNullOrEmpty(czxf_rule.id_hyfl_interface) && !czxf_rule.id_hyfl_interface.Contains(member.baseinfo.id_hyfl))//非所选择的会员等级
+                if (czxf_rule != null && !string.IsNullOrEmpty(czxf_rule.id_hyfl_interface) && !czxf_rule.id_hyfl_interface.Contains(member.baseinfo.id_hyfl))//非所选择的会员等级
                 {
                     result.Data = null;
                     return result;
@@ -2314,7 +2314,7 @@ namespace BLL
                     }
                 }
                 //抖音优惠券
-                if (_douyincoupon != null)
+                if (_douyincoupon != null && result.Success)
                 {
                     if (_douyincoupon != null)
                     {
@@ -2427,9 +2427,10 @@ namespace BLL
             }
             catch (Exception ex)
             {
-                // Exceptions are only logged. The result keeps whatever state it had, so it can
-                // still report success.
+                // Exceptions are logged and turn the result into a failure.
                 Log.Info($"FrmPayment.hy_refund" + ex.Message + ex.StackTrace);
+                result.Success = false;
+                result.Message.Add("退款出现异常");
             }
             return result;
         }
