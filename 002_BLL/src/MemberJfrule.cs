@@ -43,14 +43,14 @@ namespace BLL
                 decimal je_nojf = (pos_sks_nojf.Sum(a => a.je)).Digit(je_digit);
                 // When eligible payments exist and total non-zero, the bill rule alone decides
                 // points and the method returns here, skipping the per-item and category passes.
-                if (je != 0)
+                if (je != 0 && je + je_nojf != 0)
                 {
                     List<Tb_Hy_Jfrule> jfruleList_bill = jfruleList.Where(t => t.style == "bill").ToList();
                     if (jfruleList_bill != null && jfruleList_bill.Count > 0)
                     {
                         // Share of the bill paid with points-eligible tenders, e.g. 80 eligible
-                        // and 20 not gives 80 / (80 + 20) = 0.8. If both sums cancel to zero this
-                        // divides by zero.
+                        // and 20 not gives 80 / (80 + 20) = 0.8. Sums that cancel to zero do not
+                        // reach this block.
                         decimal band_je = je / (je + je_nojf);
                         // Only lines not excluded, not yet given item points and not flagged as
                         // counted take part; the promotion discount share is subtracted before
@@ -163,9 +163,9 @@ namespace BLL
                         {
                             a.flag_jf = 1;
                         });
-                        // Group points are stored on the first line only; the other lines keep
+                        // Group points are added to the first line only; the other lines keep
                         // jf_sp unchanged, so totals must sum across lines.
-                        item.line.FirstOrDefault().jf_sp = (jf * hy_nbjf).Digit(2);
+                        item.line.FirstOrDefault().jf_sp += (jf * hy_nbjf).Digit(2);
                     }
                 }
             }
@@ -244,6 +244,8 @@ namespace BLL
             // 4.不限门店+不限会员分类：id_shop=0，id_hyfl=0，sl_min<=数量，sl>数量，je_min<=金额，je>金额
             string id_shop_find = string.Empty;
             string id_hyfl_find = string.Empty;
+            decimal je_start = je;
+            decimal je_cx_start = je_cx;
             // Four passes from most to least specific; a later pass runs only if no earlier rule
             // produced non-zero points.
             for (int i = 0; i < 4; ++i)
@@ -284,6 +286,8 @@ namespace BLL
                     decimal jf_d;
                     foreach (Tb_Hy_Jfrule d in jfruleList_find)
                     {
+                         je = je_start;
+                         je_cx = je_cx_start;
                          je_d = d.je;
                          // Promotional amount uses its own divisor only when the rule sets one and
                          // allows points on promotions.
