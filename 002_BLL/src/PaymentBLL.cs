@@ -65,8 +65,8 @@ namespace BLL
             else if (proid == "9")
                 proid = "BESTPAY";
             // Settings are read only when the merchant or store number arrives empty. The updated
-            // mch_id reaches the request, but op_shop_id keeps shopid1 as read on entry. The store
-            // number found in settings is written only back into ht.
+            // mch_id reaches the request, and op_shop_id takes the store number found in settings
+            // when shopid1 arrived empty.
             if (mch_id == "" || shopid1 == "")
             {
                 // Hashtable.Add throws on a duplicate key, so bm_shop is removed before each
@@ -273,7 +273,7 @@ namespace BLL
                 {"method",method},//orderquery
                 {"agent_id",PublicUtil.AgentID},
                 {"version",VersionUtil.APIVERSION },
-                {"op_shop_id",shopid1},
+                {"op_shop_id",shopid1 != "" ? shopid1 : (ht["bm_shop"]?.ToString() ?? "")},
                 {"pid","YOUR_PID"},
                 {"mch_id",mch_id},
                 {"paytype",proid}
@@ -365,13 +365,14 @@ namespace BLL
             string proid = ht["pay_type"].ToString();
             string out_refund_no = ht["out_refund_no"].ToString();
             string shopid1 = ht["bm_shop"].ToString();
-            // The refund query has no mapping for 11, so a face payment is sent as paytype "11"
-            // and skips the settings lookup.
+            // Codes 5 and 11 both become WECHAT, as in the payment query.
             if (proid == "10")
                 proid = "UNIONPAY";
             else if (proid == "4")
                 proid = "ALIPAY";
             else if (proid == "5")
+                proid = "WECHAT";
+            else if (proid == "11")
                 proid = "WECHAT";
             else if (proid == "66")
                 proid = "ECNY";
@@ -380,7 +381,8 @@ namespace BLL
             else if (proid == "9")
                 proid = "BESTPAY";
             // Same settings fallback as the payment query. The same rules apply: mch_id is
-            // refreshed, op_shop_id keeps shopid1, and ht must not already hold mc_shop.
+            // refreshed, op_shop_id takes the settings store number when shopid1 arrived empty,
+            // and ht must not already hold mc_shop.
             if (mch_id == "" || shopid1 == "")
             {
                 if (ht.ContainsKey("bm_shop"))
@@ -444,18 +446,27 @@ namespace BLL
                         }
                         ht.Add("mc_shop", mc_shop);
                         break;
-                    // Unlike the payment query, only the scan code 5 is handled here. Code 11
-                    // falls to default.
+                    // As in the payment query, scan (5) and face (11) share one body.
                     case "5":
-                        Tb_Pay_Config pay_wx_mch = Pay_ConfigList.FirstOrDefault(d => d.flag_type == 5 && d.parmcode == "pay_wx_mch_id_child" && !string.IsNullOrEmpty(d.parmvalue));
-                        if (pay_wx_mch == null)
+                    case "11":
+                        if (pay_type1 == "11")
                         {
-                            result.Success = false;
-                            result.Message.Add($"商家未设置微信支付子商户号，请使用其他支付");
-                            PayLog.Info(result.Message.FirstOrDefault());
-                            return result;
+                            Tb_Pay_Config pay_faceWx_mch = Pay_ConfigList.FirstOrDefault(d => d.parmcode == "pay_wx_mch_id_face" && !string.IsNullOrEmpty(d.parmvalue));
+                            if (pay_faceWx_mch != null)
+                                mch_id = pay_faceWx_mch.parmvalue;
                         }
-                        mch_id = pay_wx_mch.parmvalue;
+                        else
+                        {
+                            Tb_Pay_Config pay_wx_mch = Pay_ConfigList.FirstOrDefault(d => d.flag_type == 5 && d.parmcode == "pay_wx_mch_id_child" && !string.IsNullOrEmpty(d.parmvalue));
+                            if (pay_wx_mch == null)
+                            {
+                                result.Success = false;
+                                result.Message.Add($"商家未设置微信支付子商户号，请使用其他支付");
+                                PayLog.Info(result.Message.FirstOrDefault());
+                                return result;
+                            }
+                            mch_id = pay_wx_mch.parmvalue;
+                        }
                         if (ht.ContainsKey("mch_id"))
                             ht.Remove("mch_id");
                         ht.Add("mch_id", mch_id);
@@ -556,7 +567,7 @@ namespace BLL
                 {"method","refundquery"},
                 {"agent_id",PublicUtil.AgentID},
                 {"version",VersionUtil.APIVERSION },
-                {"op_shop_id",shopid1},
+                {"op_shop_id",shopid1 != "" ? shopid1 : (ht["bm_shop"]?.ToString() ?? "")},
                 {"pid","YOUR_PID"},
                 {"mch_id",mch_id},
                 {"paytype",proid },
