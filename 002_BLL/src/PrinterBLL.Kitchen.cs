@@ -269,18 +269,19 @@ namespace BLL
                 {
                     // The job receives the original Hashtable. The filtered lineList only gates
                     // whether to print.
-                    b = new PrinterOnlineBLL().Print_OnlineCDBQ(ht, kitchen_flag_type, title, false);
+                    return b = new PrinterOnlineBLL().Print_OnlineCDBQ(ht, kitchen_flag_type, title, false);
                 }
                 #endregion
 
             }
             catch (Exception ex)
             {
+                b.Success = false;
                 b.Message.Add(ex.Message);
                 Log.Error(ex);
+                return b;
             }
-            // Success is set here after every path that falls through, including after a caught
-            // exception, so failures show only through Message.
+            // Success is set here only for paths that reach the end without returning earlier.
             b.Success = true;
             return b;
         }
