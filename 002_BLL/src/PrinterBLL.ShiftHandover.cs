@@ -467,6 +467,7 @@ namespace BLL
             }
             catch (Exception ex)
             {
+                result.Success = false;
                 result.Message.Add(ex.Message);
                 Log.Error(ex);
             }
