@@ -360,6 +360,7 @@ namespace UI
         {
             // Build runs first so that _pagetotal is current when the pager computes its page
             // count.
+            _pageindex = 0;
             this.Build(false);
             this.PageControls(_pagetotal);
         }
