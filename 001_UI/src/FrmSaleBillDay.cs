@@ -449,6 +449,7 @@ namespace UI
         {
             // Build must run first because it sets _pagetotal, which PageControls uses to size the
             // pager.
+            _pageindex = 0;
             Build();
             PageControls(_pagetotal);
         }
