@@ -141,6 +141,27 @@ namespace Tests.Pos
             }
         }
 
+        /// <summary>抖音团购券核销套餐(FrmDouyinCouponSpSelect, 没有收银单时): 零食双拼(2选2, 原味薯片一份 2 袋)打开即选好, 核销后存一张 13 元的团购券单</summary>
+        [Fact]
+        public void Douyin_package_voucher_with_its_goods_chosen_is_redeemed_as_a_bill()
+        {
+            // 替身的种子券 DY1000000001 另存一张新券码, 核销不占用别的测试的券
+            string code = "DY-T" + DateTime.Now.Ticks;
+            server.ServerExecute(@"insert into tb_douyin_coupon (object_id, id_masteruser, certificate_id, title, sku_id, groupon_type, market_price, original_amount, pay_amount, list_market_amount, merchant_ticket_amount, start_time, expire_time, times_count, verify_type, groupon_object)
+ select @p0, id_masteruser, @p0, title, sku_id, groupon_type, market_price, original_amount, pay_amount, list_market_amount, merchant_ticket_amount, start_time, expire_time, times_count, verify_type, groupon_object from tb_douyin_coupon where object_id = 'DY1000000001'", code);
+            var checkd = new DouyinBLL().CheckCoupon(new System.Collections.Hashtable { { "app_type", "0" }, { "object_id", code } });
+            Assert.True(checkd.Success, string.Join(",", checkd.Message));
+            var coupon = JsonConvert.DeserializeObject<List<douyinCoupon>>(checkd.Data.ToString()).Single();
+            using (var frm = new FrmDouyinCouponSpSelect(coupon, null, LogonModel.user))
+            {
+                frm.Show();
+                typeof(FrmDouyinCouponSpSelect).GetMethod("Save", Flags).Invoke(frm, null);
+                Pump(() => frm.DialogResult == DialogResult.OK);
+            }
+            string id_bill = server.ServerScalar("select audit_orderid from tb_douyin_verify where object_id = @p0", code);
+            Assert.Equal("13.0|2.0", StandIn.BillScalar("select cast(a.je_ys as real) || '|' || cast(sum(b.sl) as real) from td_ls_1 a join td_ls_2 b on b.id_bill = a.id where a.id = @p0", id_bill));
+        }
+
         /// <summary>后台参数 coupon_dxyhje_nomansong = 1 (积分抵现与会员券不算用券金额): 会员的 9 折券付一部分, 余下付现金, 单据存两条收款, 券在服务器上用掉</summary>
         [Fact]
         public void Member_coupon_and_cash_pay_a_bill_with_points_and_coupons_left_out_of_the_paid_amount()
