@@ -976,10 +976,6 @@ namespace UI
                          br = CheckKc(lines);
                          if (!br.Success)
                          {
-                             using (Utility.Messages msf = new Utility.Messages(br.Message.FirstOrDefault(), false))
-                             {
-                                 msf.ShowDialog();
-                             }
                              return br;
                          }
 
