@@ -1287,10 +1287,6 @@ namespace UI
                         br = CheckKc(sp_kc, id_ck);
                         if (!br.Success)
                         {
-                            using (Messages frm = new Messages(br.Message.FirstOrDefault(), false))
-                            {
-                                frm.ShowDialog();
-                            }
                             return br;
                         }
                         br.Data = sp_kc;
