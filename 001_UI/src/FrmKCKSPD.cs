@@ -1098,10 +1098,6 @@ namespace UI
                         br = CheckKc(spList1, id_ck);
                         if (!br.Success)
                         {
-                            using (Messages messages = new Messages(br.Message.FirstOrDefault(), false))
-                            {
-                                messages.ShowDialog();
-                            }
                             return br;
                         }
                         // On success, Data is replaced by the mapped lines, because the completion
