@@ -16,7 +16,7 @@ using static Model.Enums;
 namespace Tests.Bll
 {
     /// <summary>
-    /// 会员(FrmMemberAdd, FrmMember, FrmMemberJeCz, FrmMemberCKBuy/CKCK, FrmMemberDH, 收银时的会员), 经 MemberBLL 等到替身服务器.
+    /// 会员(FrmMemberAdd, FrmMember, FrmMemberJeCz, FrmMemberCKBuy/CKCK/CKTK, FrmMemberDH, 收银时的会员), 经 MemberBLL 等到替身服务器.
     /// </summary>
     [Collection("BLL database")]
     public class MemberTests : IClassFixture<StandIn>
@@ -107,6 +107,135 @@ namespace Tests.Bll
             Assert.True(used.Success, string.Join(",", used.Message));
             Assert.Equal(9, timescard.Single().times_qm_total);
             Assert.Equal(9, Find("", member.baseinfo.id).timescard.Single(a => a.id_timecard == WaterCard).times_qm);
+        }
+
+        /// <summary>
+        /// FrmMemberCKCK: 同一种次卡买了两张(15 元与 20 元, 各 10 次), 两行一起消费 1 次: 单据按各自的单次价 1.5 与 2 记, 共 3.5
+        /// (收银员 1001 没有查看次卡的权限, 由店长 1002 操作)
+        /// </summary>
+        [Fact]
+        public void Two_cards_of_one_type_at_different_prices_are_each_charged_their_own_price()
+        {
+            var add = bll.Add(new Hashtable { { "membercard", "" }, { "phone", "13912340002" }, { "name", "赵次卡" }, { "id_hyfl", "2e4713f4-aa32-5f12-a507-622410fa41aa" }, { "birthday", "1900-01-01" },
+                { "flag_nl", 0 }, { "flag_sex", 1 }, { "password", "654321" }, { "jf_qc", "" }, { "je_qc", 0m }, { "rq_b", DateTime.Now.ToString("yyyy-MM-dd") + " 00:00:00" },
+                { "rq_e", "2099-12-31 23:59:59" }, { "credentialno", "" }, { "address", "" }, { "falg_jf", (byte)1 }, { "falg_cz", (byte)1 }, { "zk", 1m } });
+            Assert.True(add.Success, string.Join(",", add.Message));
+            var member = Find("13912340002");
+            foreach (var je in new[] { 15m, 20m })
+            {
+                string dh = new Td_Pos_1BLL().BuildBillNumber;
+                var buy = new Tb_Hy_TimeCardBLL().TimeCardBuy(new Hashtable
+                {
+                    { "data", JsonConvert.SerializeObject(new List<Tb_Hy_TimeCard_Buy> { new Tb_Hy_TimeCard_Buy { id_hy = member.baseinfo.id, id_timecard = WaterCard, times = "10",
+                        day_b = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), day_e = DateTime.Now.AddYears(70).ToString("yyyy-MM-dd HH:mm:ss"), je = je.ToString(), sl = "1", password = EncryptUtil.Md5("654321") } }, "") },
+                    { "flag_paytype", 1 }, { "id_pay", Cash }, { "je_pay", je }, { "dh", dh }, { "id_jbr", null }, { "flag_notcheck_hypwd", "0" },
+                    { "sk_data", JsonConvert.SerializeObject(new List<Tb_Hy_TimeCard_sk> { new Tb_Hy_TimeCard_sk { flag_paytype = 1, id_pay = Cash, je_pay = je, sort_id = 1 } }, "") },
+                });
+                Assert.True(buy.Success, string.Join(",", buy.Message));
+            }
+            member = Find("", member.baseinfo.id);
+
+            foreach (var table in new[] { "tb_pos_function", "tb_user_role", "tb_role_pos_function" })
+                server.Download(table);
+            var cashier = LogonModel.user;
+            LogonModel.user = new Tb_User { id = server.ServerScalar("select id from tb_user where username = '1002'"), username = "1002", bm = "1002", name = "店长" };
+            StandIn.Reset();
+            Assert.True(new GrantBLL().GetPosUserFunction().Success);
+            var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            var messages = new List<string>();
+            try
+            {
+                using (var confirm = new Timer { Interval = 100 })
+                using (var frm = new FrmMemberCKCK(member))
+                {
+                    // 确认框与提示框都按"确定", 记下文字
+                    confirm.Tick += (s, e) => Application.OpenForms.OfType<Utility.Messages>().ToList().ForEach(m =>
+                    {
+                        messages.Add(string.Join(" ", m.Controls.Cast<Control>().Select(c => c.Text)));
+                        m.DialogResult = DialogResult.OK;
+                    });
+                    confirm.Start();
+                    frm.Show();
+                    var rows = (List<Timescard_Query>)typeof(FrmMemberCKCK).GetField("bodyList", flags).GetValue(frm);
+                    Assert.Equal(2, rows.Count);
+                    rows.ForEach(a => a.sel = true);
+                    typeof(FrmMemberCKCK).GetMethod("btn_xf_Click", flags).Invoke(frm, new object[] { null, EventArgs.Empty });
+                    var until = DateTime.Now.AddSeconds(30);
+                    while (frm.DialogResult != DialogResult.OK && !messages.Any(a => a.Contains("失败")) && DateTime.Now < until)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(20);
+                    }
+                    Assert.True(frm.DialogResult == DialogResult.OK, string.Join(" | ", messages));
+                }
+            }
+            finally
+            {
+                LogonModel.user = cashier;
+                StandIn.Reset();
+                typeof(GrantBLL).GetField("function_Query", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            }
+
+            Assert.Equal("3.5", StandIn.BillScalar("select cast(je_ys as real) from td_ls_1 where id_hy = @p0", member.baseinfo.id));
+        }
+
+        /// <summary>FrmMemberCKTK 原路返回: 微信付 15 元买的次卡退 5 元, 支付网关替身上这笔支付只退了 5 元</summary>
+        [Fact]
+        public void Times_card_refunded_by_the_original_route_returns_only_the_amount_entered()
+        {
+            var add = bll.Add(new Hashtable { { "membercard", "" }, { "phone", "13912340003" }, { "name", "钱退卡" }, { "id_hyfl", "2e4713f4-aa32-5f12-a507-622410fa41aa" }, { "birthday", "1900-01-01" },
+                { "flag_nl", 0 }, { "flag_sex", 1 }, { "password", "654321" }, { "jf_qc", "" }, { "je_qc", 0m }, { "rq_b", DateTime.Now.ToString("yyyy-MM-dd") + " 00:00:00" },
+                { "rq_e", "2099-12-31 23:59:59" }, { "credentialno", "" }, { "address", "" }, { "falg_jf", (byte)1 }, { "falg_cz", (byte)1 }, { "zk", 1m } });
+            Assert.True(add.Success, string.Join(",", add.Message));
+            var member = Find("13912340003");
+            var wx = new Tb_PayBLL().Get().First(a => a.flag_type == (int)PayType.wxpay);
+            var sale = new Td_Pos_1 { id = Guid.NewGuid().ToString(), dh = new Td_Pos_1BLL().BuildBillDhNumber, bm_djlx = "LS010", bm_djlx_origin = "", zk = 1, je_ys = 15, je_mxtotal = 15, rq = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") };
+            string dh_pay = new Td_Pos_1BLL().BuildBillNumber;
+            var paid = new SaveBillBLL().Pay(sale, new List<Td_Pos_2>(), new List<Line>(), 15m, PayType.wxpay, "134567890123456789", dh_pay);
+            Assert.True(paid.Data is Hashtable, string.Join(",", paid.Message));
+            server.SetPaid(dh_pay);
+            var buy = new Tb_Hy_TimeCardBLL().TimeCardBuy(new Hashtable
+            {
+                { "data", JsonConvert.SerializeObject(new List<Tb_Hy_TimeCard_Buy> { new Tb_Hy_TimeCard_Buy { id_hy = member.baseinfo.id, id_timecard = WaterCard, times = "10",
+                    day_b = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), day_e = DateTime.Now.AddYears(70).ToString("yyyy-MM-dd HH:mm:ss"), je = "15", sl = "1", password = EncryptUtil.Md5("654321") } }, "") },
+                { "flag_paytype", wx.flag_type }, { "id_pay", wx.id }, { "je_pay", 15m }, { "dh", dh_pay }, { "id_jbr", null }, { "flag_notcheck_hypwd", "0" },
+                { "sk_data", JsonConvert.SerializeObject(new List<Tb_Hy_TimeCard_sk> { new Tb_Hy_TimeCard_sk { flag_paytype = wx.flag_type, id_pay = wx.id, je_pay = 15, sort_id = 1, dh_Pay = dh_pay } }, "") },
+            });
+            Assert.True(buy.Success, string.Join(",", buy.Message));
+            member = Find("", member.baseinfo.id);
+            var card = member.timescard.Single().Mapper<Timescard_Query, Timescard>();
+
+            var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            var messages = new List<string>();
+            using (var confirm = new Timer { Interval = 100 })
+            using (var frm = new FrmMemberCKTK(member, card))
+            {
+                // 确认框与提示框都按"确定", 记下文字
+                confirm.Tick += (s, e) => Application.OpenForms.OfType<Utility.Messages>().ToList().ForEach(m =>
+                {
+                    messages.Add(string.Join(" ", m.Controls.Cast<Control>().Select(c => c.Text)));
+                    m.DialogResult = DialogResult.OK;
+                });
+                confirm.Start();
+                frm.Show();
+                var until = DateTime.Now.AddSeconds(30);
+                while (typeof(FrmMemberCKTK).GetField("_Order", flags).GetValue(frm) == null && DateTime.Now < until)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+                frm.Controls.Find("lbl_yingtui_je", true).Single().Text = "5";
+                ((ComboBox)frm.Controls.Find("comboBox2", true).Single()).SelectedValue = "-1";
+                typeof(FrmMemberCKTK).GetMethod("btn_xf_Click", flags).Invoke(frm, new object[] { null, EventArgs.Empty });
+                while (frm.DialogResult != DialogResult.OK && !messages.Any(a => a.Contains("失败") || a.Contains("不可")) && DateTime.Now < until)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+                Assert.True(frm.DialogResult == DialogResult.OK, string.Join(" | ", messages));
+            }
+
+            Assert.Equal("500|1500", server.ServerScalar("select refund_fee || '|' || total_fee from pos_pay_order where out_trade_no = @p0", dh_pay));
         }
 
         /// <summary>FrmMemberDH: 积分兑换商品(矿泉水 200 积分), JfEdit 扣掉积分</summary>
