@@ -189,6 +189,22 @@ namespace Tests.Pos
             }
         }
 
+        /// <summary>打包单(flag_type 2, 每件打包费 0.5, 两行)打开扫码结账窗口(FrmPaymentScan): 交给收银界面的应收(TransfEventYsJe)是商品 32.10 加一次打包费 1.50</summary>
+        [Fact]
+        public void Scan_pay_window_of_a_packing_order_hands_back_the_amount_with_the_packing_fee_once()
+        {
+            var lines = Cart();
+            lines.ForEach(a => a.dj_dabao = 0.5m);
+            decimal? je_ys = null;
+            using (var frm = new FrmPaymentScan(lines, null, null, LogonModel.user, "", "", Guid.NewGuid().ToString(), new Td_Pos_1BLL().BuildBillDhNumber, new System.Collections.Hashtable { { "flag_type", 2 } }))
+            {
+                frm.TransfEventYsJe += a => je_ys = a;
+                frm.Show();
+                Pump(() => je_ys != null);
+            }
+            Assert.Equal(33.60m, je_ys);
+        }
+
         /// <summary>会员 13800000001 的现金单整单退款: 没有储值卡或次卡要退时 hy_refund 不算失败, 退货单存入本地库</summary>
         [Fact]
         public void Member_cash_bill_is_refunded_whole()
