@@ -702,7 +702,10 @@ namespace UI
                     foreach (PropertyAttribute proobj in objattr)
                     {
                         excelFileInfo.Add(propertyInfo.Name, proobj.Name);
-                        dataGridView1.Columns[propertyInfo.Name].HeaderCell.Value = proobj.Name;
+                        if (dataGridView1.Columns[propertyInfo.Name] != null)
+                        {
+                            dataGridView1.Columns[propertyInfo.Name].HeaderCell.Value = proobj.Name;
+                        }
                     }
                 }
             }
@@ -778,6 +781,10 @@ namespace UI
             // 循环所有列 绑定中文列名
             foreach (PropertyInfo propertyInfo in properties)
             {
+                if (dataGridView1.Columns[propertyInfo.Name] == null)
+                {
+                    continue;
+                }
                 object[] objattr = propertyInfo.GetCustomAttributes(false);
                 if (objattr != null && objattr.Length > 0)
                 {
