@@ -576,7 +576,10 @@ namespace UI
                             dic.Add(info.Name, attribute.Name);
                             // The headers are set to the raw attribute name here, not the
                             // translated text that Fill shows.
-                            this.dataGridView1.Columns[info.Name].HeaderCell.Value = attribute.Name;
+                            if (this.dataGridView1.Columns[info.Name] != null)
+                            {
+                                this.dataGridView1.Columns[info.Name].HeaderCell.Value = attribute.Name;
+                            }
                         }
                     }
                 }
@@ -650,6 +653,10 @@ namespace UI
                 int num2 = 0;
                 foreach (PropertyInfo info in properties)
                 {
+                    if (this.dataGridView1.Columns[info.Name] == null)
+                    {
+                        continue;
+                    }
                     object[] customAttributes = info.GetCustomAttributes(false);
                     if ((customAttributes != null) && (customAttributes.Length > 0))
                     {
