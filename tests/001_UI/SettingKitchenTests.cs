@@ -28,5 +28,23 @@ namespace Tests.Pos
                 }
             }
         }
+
+        [Fact]
+        public void SavedTemplateIsSelectedWhenAPrinterIsEdited()
+        {
+            using (var standIn = new StandIn())
+            {
+                standIn.ServerExecute("insert into tb_print_template (id, id_masteruser, name, type, size, style, width, height, attribute, count, blank, sleep, rq_create, flag_delete, nlast) select @p0, id_masteruser, @p1, type, size, style, width, height, attribute, count, blank, sleep, rq_create, flag_delete, nlast + 10 from tb_print_template where name = '厨打小票'", "0d6f3b52-9a1e-4c7d-8e25-6b1f4a9c3e09", "大厅厨打");
+                Assert.True(new Tb_Print_TemplateBLL().GetOnlineTemplate(3, null).Success);
+                using (var frm = new FrmSettingKitchenTicket())
+                {
+                    frm._model = new Ts_Print_Config_Query { id = "kc-1", id_template = "0d6f3b52-9a1e-4c7d-8e25-6b1f4a9c3e09", templatetype = 1, size = 58, printtype = 2, printername = "", flag_online = 1 };
+                    frm._printtype = 2;
+                    frm.Show();
+                    var templates = (ComboBox)typeof(FrmSettingKitchenTicket).GetField("cmbTemplate", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+                    Assert.Equal("大厅厨打", (templates.SelectedItem as Ts_Print_Template)?.Name);
+                }
+            }
+        }
     }
 }

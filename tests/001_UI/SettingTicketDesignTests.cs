@@ -2,6 +2,8 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Model;
+using Tests.Bll;
 using UI;
 using Utility;
 using Xunit;
@@ -29,6 +31,36 @@ namespace Tests.Pos
 
                 Assert.Equal("欢迎再来", Line("foot_title").Text);
                 Assert.Equal(title, Line("head_title").Text);
+            }
+        }
+
+        [Fact]
+        public void BoldLineIsBoldWhenTheSavedTemplateIsOpenedAgain()
+        {
+            using (new Databases())
+            {
+                var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                XLabel Line(FrmSettingTicketDesign frm, string name) => ((Control)typeof(FrmSettingTicketDesign).GetField("canvas", flags).GetValue(frm)).Controls.Find<XLabel>(true).Single(a => a.Name == name);
+                string id;
+                using (var frm = new FrmSettingTicketDesign(""))
+                using (var timer = new Timer { Interval = 200 })
+                {
+                    frm.Show();
+                    typeof(FrmSettingTicketDesign).GetMethod("canvas_Click", flags).Invoke(frm, new object[] { Line(frm, "foot_title"), EventArgs.Empty });
+                    ((CheckBox)typeof(FrmSettingTicketDesign).GetField("btn_bold", flags).GetValue(frm)).Checked = true;
+                    ((TextBox)typeof(FrmSettingTicketDesign).GetField("txt_template_name", flags).GetValue(frm)).Text = "加粗结账单";
+                    // 保存成功 的提示框关掉
+                    timer.Tick += (s, e) => Application.OpenForms.OfType<Utility.Messages>().ToList().ForEach(m => m.Close());
+                    timer.Start();
+                    typeof(FrmSettingTicketDesign).GetMethod("btnSave_Click", flags).Invoke(frm, new object[] { null, EventArgs.Empty });
+                    id = ((Ts_Print_Template)typeof(FrmSettingTicketDesign).GetField("_template", flags).GetValue(frm)).Id;
+                }
+                using (var frm = new FrmSettingTicketDesign(id))
+                {
+                    frm.Show();
+                    Assert.True(Line(frm, "foot_title").Font.Bold);
+                    Assert.False(Line(frm, "head_dh").Font.Bold);
+                }
             }
         }
     }
