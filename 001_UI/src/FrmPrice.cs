@@ -236,10 +236,10 @@ namespace UI
                 _line.flag_dj = 1;
             }
             // The stored unit price is rounded to _dj_digit places and the amount is worked out
-            // from the rounded value. The amount in the log above rounds with _je_digit instead,
-            // so the two can differ.
+            // from the rounded value, rounded to _je_digit places. The amount in the log above
+            // rounds the new price with _je_digit instead, so the two can differ.
             _line.dj = d.Digit(_dj_digit);
-            _line.je = _line.dj * _line.sl;
+            _line.je = (_line.dj * _line.sl).Digit(_je_digit);
             // A line with no retail price takes the new price as its retail price, so that a later
             // return refunds the changed price.
             if (_line.dj_ls == 0)
