@@ -40,7 +40,7 @@ namespace Tests.Bll
 
         public void Dispose()
         {
-            Sql("yposmain.db", @"delete from tb_shopsp where id like 'S-%'; delete from tb_pay where id = 'S-CASH'; delete from ts_parm where id = 'S-P';
+            Sql("yposmain.db", @"delete from tb_shopsp where id like 'S-%'; delete from tb_pay where id = 'S-CASH'; delete from ts_parm where id in ('S-P', 'S-D');
  delete from tb_promote where id_bill like 'S-%'; delete from tb_promote_shop where id_bill like 'S-%'");
         }
 
@@ -146,6 +146,35 @@ namespace Tests.Bll
             Assert.Equal(9, lines[0].je_ys);
             Assert.Equal(6.4m, lines[1].je_ys);
             Assert.Contains("未查询", new SearchGoodsBLL().Search("6999999999999").Message.Single());
+        }
+
+        [Fact]
+        public void Reopened_add_on_choice_charges_the_add_on_once()
+        {
+            // Unit prices with 2 decimals, as the server's parameters give them.
+            Sql("yposmain.db", "insert into ts_parm(id, parmcode, parmvalue) values('S-D', 'dj_digit', '2')");
+            // A cart line of 2 × 可乐 (3.50) with one add-on at 1.00: its unit price already holds the add-on.
+            var sp = ((List<Tb_Shopsp>)new SearchGoodsBLL().Search("6900000000011").Data).Single();
+            var line = sp.Mapper<Line, Tb_Shopsp>();
+            line.id = Guid.NewGuid().ToString();
+            line.id_shopsp = sp.id;
+            line.sl = 2;
+            line.zk = 1;
+            line.dj = 4.5m;
+            line.dj_jl = 1;
+            line.je = line.je_ys = line.je_zk = 9;
+            line.taste = JsonConvert.SerializeObject(new Tastes { jl = new List<Taste> { new Taste { type = "加料", text = "珍珠", sl = 1, je = 1 } } });
+            Line confirmed = null;
+
+            // FrmTaste opened again on the line and confirmed unchanged.
+            using (var frm = new UI.FrmTaste(line, new List<Tb_Shopsp> { sp }))
+            {
+                frm.TransfEvent += res => confirmed = res;
+                frm.Show();
+                typeof(UI.FrmTaste).GetMethod("btnConfirm_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(frm, new object[] { null, null });
+            }
+
+            Assert.Equal((4.5m, 9m, 9m), (confirmed.dj, confirmed.je, confirmed.je_ys));
         }
 
         [Fact]
