@@ -267,7 +267,7 @@ namespace UI
             int width_rate = itemList.Sum(a => a.width_rate);
             // A width of 0 means the grid has not been laid out yet, so the screen width minus 100
             // is used instead.
-            if (width == 0)
+            if (this.flpLines.Width == 0)
                 width = Screen.PrimaryScreen.Bounds.Width - 70 - 30;
             // Widths are proportional to width_rate, using integer division. For example, a 561 px
             // grid gives 541; the product view then gets mc 216, dw 108 and sl 108, and je takes
