@@ -51,7 +51,7 @@ namespace UI
 
         /// <summary>
         /// 1 means the hy_isphoneverify setting requires SMS checks for changed phones. It is set
-        /// in Load and may be cleared on save.
+        /// in Load.
         /// </summary>
         private int _hy_isphoneverify;
 
@@ -358,13 +358,13 @@ namespace UI
 
 
             // When not_verify_hy_phone is "1", a phone that is not 11 characters turns SMS
-            // verification off. The field keeps 0 after this, so later saves from the same form
-            // skip verification too.
+            // verification off for this save only.
+            int hy_isphoneverify = _hy_isphoneverify;
             if (new Ts_ParmBLL().Get("not_verify_hy_phone") == "1")
             {
                 if (hm.Length != 11)
                 {
-                    _hy_isphoneverify = 0;
+                    hy_isphoneverify = 0;
                 }
             }
 
@@ -397,7 +397,7 @@ namespace UI
                 // Verification is on, not yet done, and the phone differs from the stored one:
                 // open the verify dialog and abort this save. The user must press save again after
                 // verifying.
-                if (_hy_isphoneverify == 1 && !_isphoneverify && hm != _member.baseinfo.phone)
+                if (hy_isphoneverify == 1 && !_isphoneverify && hm != _member.baseinfo.phone)
                 {
                     btn_PhoneVerify_Click(null, null);
                     return;
@@ -406,7 +406,7 @@ namespace UI
 
                 // Tag holds the number that passed verification. If the phone was edited after
                 // verifying, the text no longer matches Tag and the save is refused.
-                if (_hy_isphoneverify == 1 && btn_PhoneVerify.Tag != null)
+                if (hy_isphoneverify == 1 && btn_PhoneVerify.Tag != null)
                 {
                     if (btn_PhoneVerify.Tag?.ToString() != hm)
                     {
