@@ -316,6 +316,30 @@ namespace Tests.Bll
         }
 
         /// <summary>
+        /// 积分规则: 本门店本会员等级的规则(满 1000 元 1 分)得 0 分时, 按门店通用规则(1 元 1 分, 促销也积分)算整单:
+        /// 2 件 10 元, 其中 1 件促销减 2 元, 实收 18 元得 18 分
+        /// </summary>
+        [Fact]
+        public void Points_rule_giving_nothing_leaves_the_whole_amount_to_the_next_rule()
+        {
+            var member = Find("13800000002");
+            StandIn.Execute("insert into tb_hy_jfrule (id, id_shop, sort_id, day_b, day_e, id_object, style, id_hyfl, weeks, je_min, je, jf, flag_digitlx, flag_jf, flag_cxjf, flag_hyjjf, flag_delete, je_cx) " +
+                "values ('T-JFRULE', @p0, 2, '2020-01-01 00:00:00', '2099-12-31 23:59:59', '', 'bill', @p1, '', 0, 1000, 1, 2, 1, 1, 1, 0, 0)", server.IdShop, member.baseinfo.id_hyfl);
+            try
+            {
+                var lines = new List<Line> { new Line { id = Guid.NewGuid().ToString(), xh = 1, id_sp = Water, id_shopsp = Water, sl = 2, dj = 10, je = 20, je_ys = 18, sl_cx = 1, je_yh_cx = 2 } };
+                decimal jf = 0;
+
+                Assert.True(bll.CalculationIntegral(member, null, null, ref lines, ref jf).Success);
+                Assert.Equal(18, lines.Sum(a => a.jf_sp) + jf);
+            }
+            finally
+            {
+                StandIn.Execute("delete from tb_hy_jfrule where id = 'T-JFRULE'");
+            }
+        }
+
+        /// <summary>
         /// 写卡(收银界面功能按钮)把所选会员的卡号经 CardHelper 写进读卡器替身上的卡, 读卡(FrmMember)读出的号码查到同一会员; 拿走卡后读卡失败
         /// </summary>
         [Fact]

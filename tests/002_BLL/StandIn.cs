@@ -142,6 +142,12 @@ namespace Tests.Bll
                 return Scalar(conn, sql, args);
         }
 
+        public static void BillExecute(string sql, params object[] args)
+        {
+            using (var conn = Open(Path.Combine(Data, "yposbill.db")))
+                Execute(conn, sql, args);
+        }
+
         static void Main(Action<SQLiteConnection> action)
         {
             using (var conn = Open(Path.Combine(Data, "yposmain.db")))

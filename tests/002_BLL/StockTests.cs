@@ -97,6 +97,41 @@ namespace Tests.Bll
             Assert.Equal(Stock()[0], JsonConvert.DeserializeObject<SPKC>(br.Data.ToString()).rList.Single().sl_qm);
         }
 
+        /// <summary>
+        /// 不允许负库存销售(shopsp_no_fkc_xs_check): 薯片 1 袋与组合商品(苏打饼干 = 2 袋薯片)同单, 另有未上传的薯片销售;
+        /// 库存正好够本单加未上传的数量时可以卖, 少一袋时拒绝
+        /// </summary>
+        [Fact]
+        public void Sale_of_a_combo_with_its_part_counts_the_unsent_sales_once()
+        {
+            StandIn.Execute("update ts_parm_shop set parmvalue = '1' where parmcode = 'no_fkc_xs'");
+            StandIn.Execute("insert into tb_sp_jgzh (id, id_sp_cp, id_sp_yl, sl, flag_stop, flag_delete) values ('T-JGZH', @p0, @p1, 2, '0', '0')", BiscuitKc, ChipsKc);
+            StandIn.BillExecute("insert into td_ls_2 (id, id_bill, xh, id_shopsp, id_sp, sl) values ('T-LS2', 'T-LS1', 1, @p0, @p1, 1)", Chips, ChipsKc);
+            try
+            {
+                decimal unsent = decimal.Parse(StandIn.BillScalar("select total(case when id_sp = @p0 then sl else 2 * sl end) from td_ls_2 where id_sp in (@p0, @p1)", ChipsKc, BiscuitKc));
+                var lines = new List<Line>
+                {
+                    new Line { id_sp = ChipsKc, id_shopsp = Chips, id_kcsp = ChipsKc, zhl = 1, sl = 1, bm = "000001", mc = "原味薯片" },
+                    new Line { id_sp = BiscuitKc, id_shopsp = Biscuit, id_kcsp = BiscuitKc, zhl = 1, sl = 1, bm = "000002", mc = "苏打饼干" },
+                };
+                void SetChips(decimal sl) => Assert.True(kc.QuickInventory(new Hashtable { { "bz", "" }, { "id_ck", "" }, { "shopspList", JsonConvert.SerializeObject(new List<kspd_sp>
+                    { new kspd_sp { sort_id = 1, id_shopsp = Chips, id_kcsp = ChipsKc, id_sp = ChipsKc, zhl = 1, sl = sl, sl_total = sl } }, "") } }).Success);
+
+                SetChips(3 + unsent);
+                var br = kc.shopsp_no_fkc_xs_check(lines);
+                Assert.True(br.Success, string.Join(",", br.Message));
+                SetChips(2 + unsent);
+                Assert.False(kc.shopsp_no_fkc_xs_check(lines).Success);
+            }
+            finally
+            {
+                StandIn.Execute("update ts_parm_shop set parmvalue = '0' where parmcode = 'no_fkc_xs'");
+                StandIn.Execute("delete from tb_sp_jgzh where id = 'T-JGZH'");
+                StandIn.BillExecute("delete from td_ls_2 where id = 'T-LS2'");
+            }
+        }
+
         /// <summary>FrmOrderList: 服务器上未接的网上订单列出; 接单(SaveOnline, Update, Transfer) 后成为本地零售单, 不再列在未接单里, 本机的接单记录移入已上传表</summary>
         [Fact]
         public void Online_order_is_listed_and_accepted()
