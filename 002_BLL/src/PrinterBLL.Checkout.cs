@@ -860,6 +860,7 @@ namespace BLL
             }
             catch (Exception ex)
             {
+                result.Success = false;
                 result.Message.Add(ex.Message);
                 Log.Error(ex);
             }
