@@ -491,6 +491,7 @@ namespace BLL
             {
                 // Any exception in building or printing ends all remaining copies; its message is
                 // added to the result and logged.
+                result.Success = false;
                 result.Message.Add(er.Message);
                 Log.Error(er);
             }
