@@ -640,6 +640,7 @@ namespace BLL
             {
                 // Exceptions are collected as messages and logged, not rethrown. The caller only
                 // sees the result.
+                b.Success = false;
                 b.Message.Add(e.Message);
                 Log.Error(e);
             }
