@@ -28,8 +28,8 @@ namespace BLL
         /// <returns></returns>
         public BaseResult Print_Order(Hashtable ht)
         {
-            // Success starts true so an exception caught below still leaves it true; only the
-            // explicit early returns report failure.
+            // Success starts true; the explicit early returns and an exception caught below
+            // report failure.
             BaseResult result = new BaseResult();
             result.Success = true;
             try
@@ -814,6 +814,7 @@ namespace BLL
             }
             catch (Exception Err)
             {
+                result.Success = false;
                 result.Message.Add(Err.Message);
                 Log.Error(Err);
             }
