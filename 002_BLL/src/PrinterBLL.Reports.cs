@@ -332,8 +332,7 @@ namespace BLL
         public BaseResult Print_JbSpSale(System.Collections.Hashtable ht)
         {
             BaseResult r = new BaseResult();
-            // Success starts true, so a caught exception still returns Success = true with the
-            // message added.
+            // Success starts true; a caught exception turns it false and adds the message.
             r.Success = true;
             try
             {
@@ -547,6 +546,7 @@ namespace BLL
             }
             catch (Exception ex)
             {
+                r.Success = false;
                 r.Message.Add(ex.Message);
                 Log.Error(ex);
             }
