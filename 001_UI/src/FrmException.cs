@@ -142,88 +142,88 @@ namespace UI
             FrmException.is_exec = true;
             try
             {
-            this.headList = new List<Td_Pos_1>();
-
-            headList_tmp = _ts_ExceptionBLL.GetExceptionPos(this.datebegin, this.dateend, true, "");
-
-            BaseResult baseResult = new BaseResult();
-            baseResult.Success = true;
-            if (headList_tmp.Count <= 0)
-            {
-                FrmException.is_exec = false;
-                return;
-            }
-            Log.Info("异常单据 - 开始调用支付订单结果确认接口");
-            var dateNow = DateTime.Now;
-            // Checks each pending exception in turn. Only retail sales (LS010) can be completed
-            // here without the cashier; all other bill types are only read.
-            foreach (var item in this.headList_tmp)
-            {
-                // The record is read again because it may have been resolved since the list was
-                // fetched. Any non-zero flag_solved means it is already handled, so it is skipped.
-                var oldOne = _ts_ExceptionBLL.Get(item.id);
-                if (oldOne != null && oldOne.flag_solved != 0)
-                {
-                    continue;
-                }
-                var dateRes = Convert.ToDateTime(item.rq);
-                // Skips bills stamped more than two minutes after the current time. For example,
-                // at 10:00 a bill dated 10:03 is skipped, but one dated 10:01 or 09:30 is
-                // processed.
-                if (dateNow.AddMinutes(2) < dateRes)
-                {
-                    continue;
-                }
                 this.headList = new List<Td_Pos_1>();
 
-                if (item.bm_djlx == "LS010")
+                headList_tmp = _ts_ExceptionBLL.GetExceptionPos(this.datebegin, this.dateend, true, "");
+
+                BaseResult baseResult = new BaseResult();
+                baseResult.Success = true;
+                if (headList_tmp.Count <= 0)
                 {
-                    var sks = _td_Pos_SkBLL.GetList(new { id_bill = item.id });
-                    var pay_czk = this.tb_pays.Where(a => a.flag_type == 3).FirstOrDefault();
-                    var pay_jfdx = this.tb_pays.Where(a => a.flag_type == 7).FirstOrDefault();
-                    var pay_douyin = this.tb_pays.Where(a => a.flag_type == 44).FirstOrDefault();
-                    // Bills paid partly by stored-value card (flag_type 3), by type 7, or by
-                    // Douyin coupon (flag_type 44) are never completed automatically. They are
-                    // left for the cashier. The ?. lets a missing payment type be treated as
-                    // absent.
-                    if (!sks.Any(a => a.id_pay == pay_czk?.id || a.id_pay == pay_jfdx?.id || a.id_pay == pay_douyin?.id))
+                    FrmException.is_exec = false;
+                    return;
+                }
+                Log.Info("异常单据 - 开始调用支付订单结果确认接口");
+                var dateNow = DateTime.Now;
+                // Checks each pending exception in turn. Only retail sales (LS010) can be completed
+                // here without the cashier; all other bill types are only read.
+                foreach (var item in this.headList_tmp)
+                {
+                    // The record is read again because it may have been resolved since the list was
+                    // fetched. Any non-zero flag_solved means it is already handled, so it is skipped.
+                    var oldOne = _ts_ExceptionBLL.Get(item.id);
+                    if (oldOne != null && oldOne.flag_solved != 0)
                     {
-                        // isauto = true, so only payments actually confirmed by the provider can
-                        // make checkpay return true. Other payment types do not count in this
-                        // mode.
-                        if (checkpay(item, sks, true))
+                        continue;
+                    }
+                    var dateRes = Convert.ToDateTime(item.rq);
+                    // Skips bills stamped more than two minutes after the current time. For example,
+                    // at 10:00 a bill dated 10:03 is skipped, but one dated 10:01 or 09:30 is
+                    // processed.
+                    if (dateNow.AddMinutes(2) < dateRes)
+                    {
+                        continue;
+                    }
+                    this.headList = new List<Td_Pos_1>();
+
+                    if (item.bm_djlx == "LS010")
+                    {
+                        var sks = _td_Pos_SkBLL.GetList(new { id_bill = item.id });
+                        var pay_czk = this.tb_pays.Where(a => a.flag_type == 3).FirstOrDefault();
+                        var pay_jfdx = this.tb_pays.Where(a => a.flag_type == 7).FirstOrDefault();
+                        var pay_douyin = this.tb_pays.Where(a => a.flag_type == 44).FirstOrDefault();
+                        // Bills paid partly by stored-value card (flag_type 3), by type 7, or by
+                        // Douyin coupon (flag_type 44) are never completed automatically. They are
+                        // left for the cashier. The ?. lets a missing payment type be treated as
+                        // absent.
+                        if (!sks.Any(a => a.id_pay == pay_czk?.id || a.id_pay == pay_jfdx?.id || a.id_pay == pay_douyin?.id))
                         {
-                            var res = buLS(item, sks);
+                            // isauto = true, so only payments actually confirmed by the provider can
+                            // make checkpay return true. Other payment types do not count in this
+                            // mode.
+                            if (checkpay(item, sks, true))
                             {
-                                // Passes the bill number to BuildBillDhNumber after a completion
-                                // attempt, whether or not res succeeded.
-                                new BLL.Td_Pos_1BLL().BuildBillDhNumber = item.dh;
-                                Log.Info("自动补单" + (res.Success ? "成功" : "失败") + " " + item.dh);
+                                var res = buLS(item, sks);
+                                {
+                                    // Passes the bill number to BuildBillDhNumber after a completion
+                                    // attempt, whether or not res succeeded.
+                                    new BLL.Td_Pos_1BLL().BuildBillDhNumber = item.dh;
+                                    Log.Info("自动补单" + (res.Success ? "成功" : "失败") + " " + item.dh);
+                                }
                             }
-                        }
-                        else
-                        {
-                            //发异常数据到线上
-                            var _td_Pos_2BLL = new Td_Pos_2BLL();
-                            var bodys = _td_Pos_2BLL.GetList(new { id_bill = item.id });
-
-                            var headHx = EntityUtil.Mapper<Td_Pos_Hx_1, Td_Pos_1>(item);
-                            var bodyHx = EntityUtil.Mapper<Td_Pos_Hx_2, Td_Pos_2>(bodys);
-                            var sksHx = EntityUtil.Mapper<Td_Pos_Hx_Sk, Td_Pos_Sk>(sks);
-                            var dataPack = new Td_Pos_Hx_Packet()
+                            else
                             {
-                                td_Pos_Hx_1 = headHx,
-                                td_Pos_Hx_2 = bodyHx,
-                                td_Pos_Hx_Sk = sksHx
-                            };
+                                //发异常数据到线上
+                                var _td_Pos_2BLL = new Td_Pos_2BLL();
+                                var bodys = _td_Pos_2BLL.GetList(new { id_bill = item.id });
 
-                            List<Td_Pos_Hx_Packet> headdata = new List<Td_Pos_Hx_Packet>();
-                            headdata.Add(dataPack);
-                            new ExceptionOrderBLL().UploadHxData(headdata);
+                                var headHx = EntityUtil.Mapper<Td_Pos_Hx_1, Td_Pos_1>(item);
+                                var bodyHx = EntityUtil.Mapper<Td_Pos_Hx_2, Td_Pos_2>(bodys);
+                                var sksHx = EntityUtil.Mapper<Td_Pos_Hx_Sk, Td_Pos_Sk>(sks);
+                                var dataPack = new Td_Pos_Hx_Packet()
+                                {
+                                    td_Pos_Hx_1 = headHx,
+                                    td_Pos_Hx_2 = bodyHx,
+                                    td_Pos_Hx_Sk = sksHx
+                                };
+
+                                List<Td_Pos_Hx_Packet> headdata = new List<Td_Pos_Hx_Packet>();
+                                headdata.Add(dataPack);
+                                new ExceptionOrderBLL().UploadHxData(headdata);
+                            }
                         }
                     }
                 }
-            }
             }
             finally
             {

@@ -1302,29 +1302,28 @@ namespace UI
                                 var filePath = AppDomain.CurrentDomain.BaseDirectory + @"AI\Images\Temp\feature.jpg";
                                 if (File.Exists(filePath))
                                 {
+                                    FileInfo[] files = null;
+                                    if (!Directory.Exists(PublicUtil.PicPath))
+                                    {
+                                        Directory.CreateDirectory(PublicUtil.PicPath);
+                                    }
+                                    if (Directory.Exists(PublicUtil.PicPath))
+                                    {
+                                        DirectoryInfo folder = new(PublicUtil.PicPath);
+                                        files = folder.GetFiles();
+                                    }
 
-                                FileInfo[] files = null;
-                                if (!Directory.Exists(PublicUtil.PicPath))
-                                {
-                                    Directory.CreateDirectory(PublicUtil.PicPath);
-                                }
-                                if (Directory.Exists(PublicUtil.PicPath))
-                                {
-                                    DirectoryInfo folder = new(PublicUtil.PicPath);
-                                    files = folder.GetFiles();
-                                }
+                                    FileInfo imgfile = files?.FirstOrDefault(t => t.Name.Contains(model.id_sp));
+                                    if (imgfile != null)
+                                    {
+                                        imgfile.Delete();
+                                    }
 
-                                FileInfo imgfile = files?.FirstOrDefault(t => t.Name.Contains(model.id_sp));
-                                if (imgfile != null)
-                                {
-                                    imgfile.Delete();
-                                }
+                                    var pic = filePath.Split('.');
+                                    var tx = pic[pic.Length - 1];
+                                    var path = PublicUtil.PicPath + "\\" + model.id_sp + "." + tx;
 
-                                var pic = filePath.Split('.');
-                                var tx = pic[pic.Length - 1];
-                                var path = PublicUtil.PicPath + "\\" + model.id_sp + "." + tx;
-
-                                File.Copy(filePath, path, true);
+                                    File.Copy(filePath, path, true);
                                 }
                             }
                         }

@@ -79,44 +79,44 @@ namespace UI
             var br = new Model.BaseResult();
             try
             {
-            br = await Task.Run(() =>
-            {
-                if (_member == null)
+                br = await Task.Run(() =>
                 {
-                    br = new BLL.MemberBLL().GetMemberByPhone(phone, "");
+                    if (_member == null)
+                    {
+                        br = new BLL.MemberBLL().GetMemberByPhone(phone, "");
 
-                    if (!br.Success)
-                    {
-                        return br;
-                    }
+                        if (!br.Success)
+                        {
+                            return br;
+                        }
 
-                    var memberInfo = br.Data as Model.Member;
-                    var param = new Hashtable() { { "flag_type", 1 }, { "id_hy", memberInfo.baseinfo.id } };
-                    param.Add("dh", Guid.NewGuid().ToString());
-                    param.Add("pay_pwd", Utility.EncryptUtil.Md5(password));
-                    br = new BLL.CzkPayBLL().CheckMember(param);
-                    if (!br.Success)
+                        var memberInfo = br.Data as Model.Member;
+                        var param = new Hashtable() { { "flag_type", 1 }, { "id_hy", memberInfo.baseinfo.id } };
+                        param.Add("dh", Guid.NewGuid().ToString());
+                        param.Add("pay_pwd", Utility.EncryptUtil.Md5(password));
+                        br = new BLL.CzkPayBLL().CheckMember(param);
+                        if (!br.Success)
+                        {
+                            return br;
+                        }
+                        _member = memberInfo;
+                        var priceFactory = new BLL.PriceFactory();
+                        br = priceFactory.Create().Execute(_member, ref _lines, false);
+                        if (!br.Success)
+                        {
+                            return br;
+                        }
+                    }
+                    if (_member.baseinfo.flag_cz != 1)
                     {
+                        br.Success = false;
+                        br.Message.Clear();
+                        br.Message.Add("会员储值不可用！");
                         return br;
                     }
-                    _member = memberInfo;
-                    var priceFactory = new BLL.PriceFactory();
-                    br = priceFactory.Create().Execute(_member, ref _lines, false);
-                    if (!br.Success)
-                    {
-                        return br;
-                    }
-                }
-                if (_member.baseinfo.flag_cz != 1)
-                {
-                    br.Success = false;
-                    br.Message.Clear();
-                    br.Message.Add("会员储值不可用！");
+                    br = new PosHandle().GoPay_new(_member, _lines, Model.Enums.PayType.储值卡支付, Utility.EncryptUtil.Md5(password),string.Empty,"");
                     return br;
-                }
-                br = new PosHandle().GoPay_new(_member, _lines, Model.Enums.PayType.储值卡支付, Utility.EncryptUtil.Md5(password),string.Empty,"");
-                return br;
-            });
+                });
             }
             catch (Exception ex)
             {

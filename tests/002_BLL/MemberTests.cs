@@ -109,6 +109,54 @@ namespace Tests.Bll
             Assert.Equal(9, Find("", member.baseinfo.id).timescard.Single(a => a.id_timecard == WaterCard).times_qm);
         }
 
+        /// <summary>FrmMemberAdd 新增会员(密码 654321, 长期有效), 按手机号找回</summary>
+        Member AddMember(string phone, string name)
+        {
+            var add = bll.Add(new Hashtable { { "membercard", "" }, { "phone", phone }, { "name", name }, { "id_hyfl", "2e4713f4-aa32-5f12-a507-622410fa41aa" }, { "birthday", "1900-01-01" },
+                { "flag_nl", 0 }, { "flag_sex", 1 }, { "password", "654321" }, { "jf_qc", "" }, { "je_qc", 0m }, { "rq_b", DateTime.Now.ToString("yyyy-MM-dd") + " 00:00:00" },
+                { "rq_e", "2099-12-31 23:59:59" }, { "credentialno", "" }, { "address", "" }, { "falg_jf", (byte)1 }, { "falg_cz", (byte)1 }, { "zk", 1m } });
+            Assert.True(add.Success, string.Join(",", add.Message));
+            return Find(phone);
+        }
+
+        /// <summary>FrmMemberCKBuy: AddMember 的会员以 pay 付 je 元买一张 10 次的水卡(单号 dh, 支付单号 dh_Pay)</summary>
+        static void BuyTimeCard(Member member, decimal je, Tb_Pay pay, string dh, string dh_Pay = null)
+        {
+            var buy = new Tb_Hy_TimeCardBLL().TimeCardBuy(new Hashtable
+            {
+                { "data", JsonConvert.SerializeObject(new List<Tb_Hy_TimeCard_Buy> { new Tb_Hy_TimeCard_Buy { id_hy = member.baseinfo.id, id_timecard = WaterCard, times = "10",
+                    day_b = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), day_e = DateTime.Now.AddYears(70).ToString("yyyy-MM-dd HH:mm:ss"), je = je.ToString(), sl = "1", password = EncryptUtil.Md5("654321") } }, "") },
+                { "flag_paytype", pay.flag_type }, { "id_pay", pay.id }, { "je_pay", je }, { "dh", dh }, { "id_jbr", null }, { "flag_notcheck_hypwd", "0" },
+                { "sk_data", JsonConvert.SerializeObject(new List<Tb_Hy_TimeCard_sk> { new Tb_Hy_TimeCard_sk { flag_paytype = pay.flag_type, id_pay = pay.id, je_pay = je, sort_id = 1, dh_Pay = dh_Pay } }, "") },
+            });
+            Assert.True(buy.Success, string.Join(",", buy.Message));
+        }
+
+        /// <summary>
+        /// 提示框与确认框一律按"确定"并记下文字; 其间执行 act, 再跑消息循环到 done, 或到提示里有"失败"/"不可", 至多 30 秒. 返回记下的提示
+        /// </summary>
+        static List<string> Answering(Action act, Func<bool> done)
+        {
+            var messages = new List<string>();
+            using (var confirm = new Timer { Interval = 100 })
+            {
+                confirm.Tick += (s, e) => Application.OpenForms.OfType<Utility.Messages>().ToList().ForEach(m =>
+                {
+                    messages.Add(string.Join(" ", m.Controls.Cast<Control>().Select(c => c.Text)));
+                    m.DialogResult = DialogResult.OK;
+                });
+                confirm.Start();
+                act();
+                var until = DateTime.Now.AddSeconds(30);
+                while (!done() && !messages.Any(a => a.Contains("失败") || a.Contains("不可")) && DateTime.Now < until)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+            }
+            return messages;
+        }
+
         /// <summary>
         /// FrmMemberCKCK: 同一种次卡买了两张(15 元与 20 元, 各 10 次), 两行一起消费 1 次: 单据按各自的单次价 1.5 与 2 记, 共 3.5
         /// (收银员 1001 没有查看次卡的权限, 由店长 1002 操作)
@@ -116,23 +164,10 @@ namespace Tests.Bll
         [Fact]
         public void Two_cards_of_one_type_at_different_prices_are_each_charged_their_own_price()
         {
-            var add = bll.Add(new Hashtable { { "membercard", "" }, { "phone", "13912340002" }, { "name", "赵次卡" }, { "id_hyfl", "2e4713f4-aa32-5f12-a507-622410fa41aa" }, { "birthday", "1900-01-01" },
-                { "flag_nl", 0 }, { "flag_sex", 1 }, { "password", "654321" }, { "jf_qc", "" }, { "je_qc", 0m }, { "rq_b", DateTime.Now.ToString("yyyy-MM-dd") + " 00:00:00" },
-                { "rq_e", "2099-12-31 23:59:59" }, { "credentialno", "" }, { "address", "" }, { "falg_jf", (byte)1 }, { "falg_cz", (byte)1 }, { "zk", 1m } });
-            Assert.True(add.Success, string.Join(",", add.Message));
-            var member = Find("13912340002");
-            foreach (var je in new[] { 15m, 20m })
-            {
-                string dh = new Td_Pos_1BLL().BuildBillNumber;
-                var buy = new Tb_Hy_TimeCardBLL().TimeCardBuy(new Hashtable
-                {
-                    { "data", JsonConvert.SerializeObject(new List<Tb_Hy_TimeCard_Buy> { new Tb_Hy_TimeCard_Buy { id_hy = member.baseinfo.id, id_timecard = WaterCard, times = "10",
-                        day_b = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), day_e = DateTime.Now.AddYears(70).ToString("yyyy-MM-dd HH:mm:ss"), je = je.ToString(), sl = "1", password = EncryptUtil.Md5("654321") } }, "") },
-                    { "flag_paytype", 1 }, { "id_pay", Cash }, { "je_pay", je }, { "dh", dh }, { "id_jbr", null }, { "flag_notcheck_hypwd", "0" },
-                    { "sk_data", JsonConvert.SerializeObject(new List<Tb_Hy_TimeCard_sk> { new Tb_Hy_TimeCard_sk { flag_paytype = 1, id_pay = Cash, je_pay = je, sort_id = 1 } }, "") },
-                });
-                Assert.True(buy.Success, string.Join(",", buy.Message));
-            }
+            var member = AddMember("13912340002", "赵次卡");
+            var cash = new Tb_Pay { id = Cash, flag_type = 1 };
+            BuyTimeCard(member, 15m, cash, new Td_Pos_1BLL().BuildBillNumber);
+            BuyTimeCard(member, 20m, cash, new Td_Pos_1BLL().BuildBillNumber);
             member = Find("", member.baseinfo.id);
 
             foreach (var table in new[] { "tb_pos_function", "tb_user_role", "tb_role_pos_function" })
@@ -142,30 +177,18 @@ namespace Tests.Bll
             StandIn.Reset();
             Assert.True(new GrantBLL().GetPosUserFunction().Success);
             var flags = BindingFlags.NonPublic | BindingFlags.Instance;
-            var messages = new List<string>();
             try
             {
-                using (var confirm = new Timer { Interval = 100 })
                 using (var frm = new FrmMemberCKCK(member))
                 {
-                    // 确认框与提示框都按"确定", 记下文字
-                    confirm.Tick += (s, e) => Application.OpenForms.OfType<Utility.Messages>().ToList().ForEach(m =>
+                    var messages = Answering(() =>
                     {
-                        messages.Add(string.Join(" ", m.Controls.Cast<Control>().Select(c => c.Text)));
-                        m.DialogResult = DialogResult.OK;
-                    });
-                    confirm.Start();
-                    frm.Show();
-                    var rows = (List<Timescard_Query>)typeof(FrmMemberCKCK).GetField("bodyList", flags).GetValue(frm);
-                    Assert.Equal(2, rows.Count);
-                    rows.ForEach(a => a.sel = true);
-                    typeof(FrmMemberCKCK).GetMethod("btn_xf_Click", flags).Invoke(frm, new object[] { null, EventArgs.Empty });
-                    var until = DateTime.Now.AddSeconds(30);
-                    while (frm.DialogResult != DialogResult.OK && !messages.Any(a => a.Contains("失败")) && DateTime.Now < until)
-                    {
-                        Application.DoEvents();
-                        System.Threading.Thread.Sleep(20);
-                    }
+                        frm.Show();
+                        var rows = (List<Timescard_Query>)typeof(FrmMemberCKCK).GetField("bodyList", flags).GetValue(frm);
+                        Assert.Equal(2, rows.Count);
+                        rows.ForEach(a => a.sel = true);
+                        typeof(FrmMemberCKCK).GetMethod("btn_xf_Click", flags).Invoke(frm, new object[] { null, EventArgs.Empty });
+                    }, () => frm.DialogResult == DialogResult.OK);
                     Assert.True(frm.DialogResult == DialogResult.OK, string.Join(" | ", messages));
                 }
             }
@@ -183,55 +206,25 @@ namespace Tests.Bll
         [Fact]
         public void Times_card_refunded_by_the_original_route_returns_only_the_amount_entered()
         {
-            var add = bll.Add(new Hashtable { { "membercard", "" }, { "phone", "13912340003" }, { "name", "钱退卡" }, { "id_hyfl", "2e4713f4-aa32-5f12-a507-622410fa41aa" }, { "birthday", "1900-01-01" },
-                { "flag_nl", 0 }, { "flag_sex", 1 }, { "password", "654321" }, { "jf_qc", "" }, { "je_qc", 0m }, { "rq_b", DateTime.Now.ToString("yyyy-MM-dd") + " 00:00:00" },
-                { "rq_e", "2099-12-31 23:59:59" }, { "credentialno", "" }, { "address", "" }, { "falg_jf", (byte)1 }, { "falg_cz", (byte)1 }, { "zk", 1m } });
-            Assert.True(add.Success, string.Join(",", add.Message));
-            var member = Find("13912340003");
+            var member = AddMember("13912340003", "钱退卡");
             var wx = new Tb_PayBLL().Get().First(a => a.flag_type == (int)PayType.wxpay);
             var sale = new Td_Pos_1 { id = Guid.NewGuid().ToString(), dh = new Td_Pos_1BLL().BuildBillDhNumber, bm_djlx = "LS010", bm_djlx_origin = "", zk = 1, je_ys = 15, je_mxtotal = 15, rq = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") };
             string dh_pay = new Td_Pos_1BLL().BuildBillNumber;
             var paid = new SaveBillBLL().Pay(sale, new List<Td_Pos_2>(), new List<Line>(), 15m, PayType.wxpay, "134567890123456789", dh_pay);
             Assert.True(paid.Data is Hashtable, string.Join(",", paid.Message));
             server.SetPaid(dh_pay);
-            var buy = new Tb_Hy_TimeCardBLL().TimeCardBuy(new Hashtable
-            {
-                { "data", JsonConvert.SerializeObject(new List<Tb_Hy_TimeCard_Buy> { new Tb_Hy_TimeCard_Buy { id_hy = member.baseinfo.id, id_timecard = WaterCard, times = "10",
-                    day_b = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), day_e = DateTime.Now.AddYears(70).ToString("yyyy-MM-dd HH:mm:ss"), je = "15", sl = "1", password = EncryptUtil.Md5("654321") } }, "") },
-                { "flag_paytype", wx.flag_type }, { "id_pay", wx.id }, { "je_pay", 15m }, { "dh", dh_pay }, { "id_jbr", null }, { "flag_notcheck_hypwd", "0" },
-                { "sk_data", JsonConvert.SerializeObject(new List<Tb_Hy_TimeCard_sk> { new Tb_Hy_TimeCard_sk { flag_paytype = wx.flag_type, id_pay = wx.id, je_pay = 15, sort_id = 1, dh_Pay = dh_pay } }, "") },
-            });
-            Assert.True(buy.Success, string.Join(",", buy.Message));
+            BuyTimeCard(member, 15m, wx, dh_pay, dh_pay);
             member = Find("", member.baseinfo.id);
             var card = member.timescard.Single().Mapper<Timescard_Query, Timescard>();
 
             var flags = BindingFlags.NonPublic | BindingFlags.Instance;
-            var messages = new List<string>();
-            using (var confirm = new Timer { Interval = 100 })
             using (var frm = new FrmMemberCKTK(member, card))
             {
-                // 确认框与提示框都按"确定", 记下文字
-                confirm.Tick += (s, e) => Application.OpenForms.OfType<Utility.Messages>().ToList().ForEach(m =>
-                {
-                    messages.Add(string.Join(" ", m.Controls.Cast<Control>().Select(c => c.Text)));
-                    m.DialogResult = DialogResult.OK;
-                });
-                confirm.Start();
-                frm.Show();
-                var until = DateTime.Now.AddSeconds(30);
-                while (typeof(FrmMemberCKTK).GetField("_Order", flags).GetValue(frm) == null && DateTime.Now < until)
-                {
-                    Application.DoEvents();
-                    System.Threading.Thread.Sleep(20);
-                }
+                var messages = Answering(frm.Show, () => typeof(FrmMemberCKTK).GetField("_Order", flags).GetValue(frm) != null);
                 frm.Controls.Find("lbl_yingtui_je", true).Single().Text = "5";
                 ((ComboBox)frm.Controls.Find("comboBox2", true).Single()).SelectedValue = "-1";
-                typeof(FrmMemberCKTK).GetMethod("btn_xf_Click", flags).Invoke(frm, new object[] { null, EventArgs.Empty });
-                while (frm.DialogResult != DialogResult.OK && !messages.Any(a => a.Contains("失败") || a.Contains("不可")) && DateTime.Now < until)
-                {
-                    Application.DoEvents();
-                    System.Threading.Thread.Sleep(20);
-                }
+                messages.AddRange(Answering(() => typeof(FrmMemberCKTK).GetMethod("btn_xf_Click", flags).Invoke(frm, new object[] { null, EventArgs.Empty }),
+                    () => frm.DialogResult == DialogResult.OK));
                 Assert.True(frm.DialogResult == DialogResult.OK, string.Join(" | ", messages));
             }
 

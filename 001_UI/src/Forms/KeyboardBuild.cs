@@ -253,8 +253,8 @@ namespace UI.Forms
                 _FrmLs.panel_fy.Visible = false;
                 //创建键盘
                 Utility.Controls.Keyboard.KeyboardFullNew keyboard;
-                // An existing keyboardFull is reused, so any handlers added to it earlier stay
-                // attached when Build runs again.
+                // An existing keyboardFull is reused. The handlers the first Build added to it stay
+                // attached, so a later Build does not add them again.
                 bool isNewKeyboard = _FrmLs.keyboardFull == null;
                 if (isNewKeyboard)
                 {
