@@ -387,7 +387,7 @@ namespace BLL
                         tspt.Style = "1";
                         tspt.PrintName = AppDomain.CurrentDomain.BaseDirectory + "\\" + tpo1.dh + ".png";
                     }
-                    var print = new Utility.PrinterFactory().GetPrinter(printername, width, null, tspt?.Style, tspt.FontFamily);
+                    var print = new Utility.PrinterFactory().GetPrinter(printername, width, null, tspt?.Style, tspt?.FontFamily);
 
                     print.NewRow();
                     print.PrintText(Utility.LangUtil.GetLanguageText_print("会员充值赠品单",""), 18, StringAlignment.Center, 1, 0, false, true, "", FontStyle.Regular);
