@@ -384,7 +384,7 @@ namespace BLL
                     }
                     printer.NewRow();
                     printer.PrintText(LangUtil.GetLanguageText_print("单号", "") + "：" + dh, 12, System.Drawing.StringAlignment.Near, 1f, 0f, false, true, "", System.Drawing.FontStyle.Regular);
-                    string hy_name = member.baseinfo?.name;
+                    string hy_name = member.baseinfo?.name ?? "";
                     // Masking here is always applied and does not depend on a '*' in any template
                     // text.
                     if (hy_name.Length == 2)
