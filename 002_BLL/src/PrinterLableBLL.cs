@@ -96,8 +96,10 @@ namespace BLL
 
             // TryParse leaves 0 when a value is blank or not numeric. The Convert calls below
             // throw instead, so ParamInit can throw rather than return false.
-            int.TryParse(_labelformat.Width, out int width);
-            int.TryParse(_labelformat.Height, out int height);
+            decimal.TryParse(_labelformat.Width, out decimal width_value);
+            decimal.TryParse(_labelformat.Height, out decimal height_value);
+            int width = Convert.ToInt32(width_value);
+            int height = Convert.ToInt32(height_value);
             int.TryParse(_labelformat.Left_margin, out int left_margin);//左边距
             int.TryParse(_labelformat.Right_margin, out int right_margin);//右边距
             int.TryParse(_labelformat.Top_margin, out int top_margin);//上边距
@@ -113,10 +115,10 @@ namespace BLL
             {
                 int column_spacing = Convert.ToInt32(Convert.ToDecimal(_labelformat.Column_spacing)); //标签列间距
                 int row_spacing = Convert.ToInt32(Convert.ToDecimal(_labelformat.Row_spacing));       //标签行间距
-                // The spacing is added only once, however many columns there are. With width 40,
-                // column 3 and spacing 2, the paper width is 122.
-                newwidth = width * column + column_spacing; //宽度 = 标签宽 * 标签数量 + 标签间距
-                newheight = height * rows + row_spacing;    //高度 = 标签高 * 标签数量 + 标签间距
+                // The spacing and the one-unit offset are added once per gap between labels. With
+                // width 40, column 3 and spacing 2, the paper width is 126.
+                newwidth = width * column + (column - 1) * (column_spacing + 1); //宽度 = 标签宽 * 标签数量 + 标签间距
+                newheight = height * rows + (rows - 1) * (row_spacing + 1);    //高度 = 标签高 * 标签数量 + 标签间距
             }
 
             #region 标签打印机设置
@@ -232,7 +234,7 @@ namespace BLL
                         _print_item = _print_items[i];
 
                         #endregion
-                        if (ts.LabelField.Contains("barcode"))//商品条码转换器
+                        if (ts.LabelField != null && ts.LabelField.Contains("barcode"))//商品条码转换器
                         {
                             //一维码大小设置
                             if (ts.Angle == 90 || ts.Angle == 270)//为兼容标签打印机横竖打印
