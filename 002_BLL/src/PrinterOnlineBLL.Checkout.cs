@@ -285,7 +285,7 @@ namespace BLL
                     {
                         #region 预览打印
                         if (!is_refund && _posprintdelay.is_open_pos_ysdy //是否开启预览打印延时
-                               && !_posprintdelay.pos_ysdy_unmc.ToLower().Contains(printName.ToLower()) //打印机在预览打印延时影响的范围内
+                               && !_posprintdelay.pos_ysdy_unmc.ToLower().Contains((printName ?? "").ToLower()) //打印机在预览打印延时影响的范围内
                                && _posprintdelay.pos_ysdy_seconds > 0 //配置打印延时的时间大于0
                                && wxpayResult == null && output_image != "1")
                         {
@@ -323,8 +323,8 @@ namespace BLL
 
                                     if (isPrintYushou)
                                     {
-                                        printer.NewRow();
-                                        printer.Finish("");
+                                        printer?.NewRow();
+                                        printer?.Finish("");
 
                                         Log.Info($"printbll.print_jzd delay{_posprintdelay.pos_ysdy_seconds}s");
 
@@ -1207,8 +1207,8 @@ namespace BLL
                                                                     case "bz":
                                                                         text_column = item2.bz?.ToString();
                                                                         // Only the text before the first "###" is printed. A
-                                                                        // null remark stops at Contains.
-                                                                        if (item2.bz.Contains("###"))
+                                                                        // null remark skips the split.
+                                                                        if (item2.bz != null && item2.bz.Contains("###"))
                                                                         {
                                                                             text_column = text_column.Split(new string[] { "###" }, StringSplitOptions.None)[0];
                                                                         }
@@ -1563,8 +1563,8 @@ namespace BLL
             }
             catch (Exception ex)
             {
-                // Errors outside the copy loop are only added to the messages. The result still
-                // reports Success as true.
+                // Errors outside the copy loop are added to the messages and fail the result.
+                result.Success = false;
                 result.Message.Add(ex.Message);
                 Log.Error(ex);
             }
