@@ -102,7 +102,8 @@ namespace BLL
                 var templateTmp = template;
                 // The template is reloaded by id_online, and its layout and Style are used from
                 // here on. The printer name, paper size, printer style and font still come from
-                // the template passed in, which was read before this reload.
+                // the template passed in, which was read before this reload, unless image output
+                // is requested.
                 template = new Ts_Print_TemplateDAL(dbType).QueryJzdListById(new { id = template.id_online }).FirstOrDefault();
                 if (template == null)
                 {
@@ -119,11 +120,12 @@ namespace BLL
                     return result;
                 }
                 // Image output forces Style "1" and names the file after the order number in the
-                // application folder. This is set on the reloaded template, not on printName.
+                // application folder. This is set on the reloaded template and on printName.
                 if (output_image == "1")
                 {
                     template.Style = "1";
                     template.PrintName = AppDomain.CurrentDomain.BaseDirectory + "\\" + dh + ".png";
+                    printName = template.PrintName;
                 }
                 List<PrintTemplateOnlineAttr> templateAttribute = JsonConvert.DeserializeObject<List<PrintTemplateOnlineAttr>>(template?.Attribute);
                 // Each copy gets a new printer object and its own Finish, so copies are sent
@@ -133,9 +135,9 @@ namespace BLL
                     // A template with no layout prints nothing and still returns Success = true.
                     if (templateAttribute == null) { break; }
                     if (j > 0) Thread.Sleep(sleep);
-                    // The printer is built from printName and the passed-in template, not the
-                    // reloaded one.
-                    IPrinter printer3 = new PrinterFactory().GetPrinter(printName, (Model.PaperWidth)size, null, templateTmp.Style, templateTmp.FontFamily);
+                    // The printer is built from printName and the passed-in template, except that
+                    // image output uses the reloaded template's style.
+                    IPrinter printer3 = new PrinterFactory().GetPrinter(printName, (Model.PaperWidth)size, null, output_image == "1" ? template.Style : templateTmp.Style, templateTmp.FontFamily);
                     bool showC = true;
                     foreach (var pt in templateAttribute)
                     {
@@ -441,12 +443,14 @@ namespace BLL
                             }
                         }
                     }
-                    printer3.Finish();
+                    if (output_image == "1") printer3.FinishImage(dh);
+                    else printer3.Finish();
                 }
             }
             catch (Exception ex)
             {
-                // The error is logged and added to the result message.
+                // The error is logged and added to the result message, and the result fails.
+                result.Success = false;
                 result.Message.Add(ex.Message);
                 Log.Error(ex);
                 return result;
@@ -514,7 +518,7 @@ namespace BLL
                 var templateTmp = template;
                 // The layout is reloaded by id_online. The printer name, paper size, printer style
                 // and font were taken from the passed-in template before this reload and are still
-                // used.
+                // used, except that image output replaces the printer name and style.
                 template = new Ts_Print_TemplateDAL(dbType).QueryJzdListById(new { id = template.id_online }).FirstOrDefault();
                 if (template == null)
                 {
@@ -532,13 +536,14 @@ namespace BLL
                 {
                     template.Style = "1";
                     template.PrintName = AppDomain.CurrentDomain.BaseDirectory+"\\"+dh + ".png";
+                    printName = template.PrintName;
                 }
                 List<PrintTemplateOnlineAttr> templateAttribute = JsonConvert.DeserializeObject<List<PrintTemplateOnlineAttr>>(template?.Attribute);
                 for (int j = 0; j < count; j++)
                 {
                     if (templateAttribute == null) { break; }
                     if (j > 0) Thread.Sleep(sleep);
-                    IPrinter printer3 = new PrinterFactory().GetPrinter(printName, (Model.PaperWidth)size, null, templateTmp.Style, templateTmp.FontFamily);
+                    IPrinter printer3 = new PrinterFactory().GetPrinter(printName, (Model.PaperWidth)size, null, output_image == "1" ? template.Style : templateTmp.Style, templateTmp.FontFamily);
                     bool showC = true;
                     foreach (var pt in templateAttribute)
                     {
@@ -796,12 +801,14 @@ namespace BLL
                             }
                         }
                     }
-                    printer3.Finish();
+                    if (output_image == "1") printer3.FinishImage(dh);
+                    else printer3.Finish();
                 }
                 return result;
             }
             catch (Exception ex)
             {
+                result.Success = false;
                 result.Message.Add(ex.Message);
                 Log.Error(ex);
             }
