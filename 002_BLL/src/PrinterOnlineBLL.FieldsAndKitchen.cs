@@ -671,18 +671,19 @@ namespace BLL
                         #region 判断打印大类
 
                         // Config type 2 reselects from every line with IsCaiPin_, ignoring the
-                        // kitchen-category filter. Because _linesP is reassigned, later configs
-                        // filter that reselected set.
+                        // kitchen-category filter. Each printer works on its own list, so one
+                        // printer's selection never affects the next.
+                        List<Line> _linesPrint;
                         if (config.printtype == 2)
-                            _linesP = lines.Where(IsCaiPin_).ToList();
+                            _linesPrint = lines.Where(IsCaiPin_).ToList();
                         else
                         {
                             // Skips lines that are already fully printed, where nums_dy has
                             // reached nums.
-                            _linesP = _linesP.Where(t => t.sl > 0 && t.nums - t.nums_dy > 0).ToList();
+                            _linesPrint = _linesP.Where(t => t.sl > 0 && t.nums - t.nums_dy > 0).ToList();
                         }
 
-                        if (_linesP.Count <= 0)
+                        if (_linesPrint.Count <= 0)
                         {
                             // One printer with nothing to print marks the whole result failed, but
                             // the loop still goes on to the other printers.
@@ -692,7 +693,7 @@ namespace BLL
                         }
                         #endregion
 
-                        PrintRecP(_linesP, head, config, templateList, doc, vm, result);
+                        PrintRecP(_linesPrint, head, config, templateList, doc, vm, result);
                         return result;
                     }).Invoke();
                 }
