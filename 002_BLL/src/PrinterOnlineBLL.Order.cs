@@ -428,7 +428,7 @@ namespace BLL
                                                     // and balance lines only when card balances are
                                                     // combined ("1"). In "0" mode it prints like any
                                                     // other payment.
-                                                    if (pay.flag_type == (int)EnumNew.EnumPayType.储值卡 && morecardxf == "1")
+                                                    if (pay?.flag_type == (int)EnumNew.EnumPayType.储值卡 && morecardxf == "1")
                                                     {//储值卡支付
                                                         // A stored-value payment with an empty card number
                                                         // prints nothing at all.
@@ -1085,9 +1085,9 @@ namespace BLL
                                                                 cText1 = l.je_yh.Digit(je_print_digit).Format_money_symbol(_pos_print_currency_symbol, _money_symbol).ToString();
                                                                 break;
                                                             case "bz":
-                                                                cText1 = l.bz;
+                                                                cText1 = l.bz ?? "";
                                                                 //这里没有判断换行操作
-                                                                if (l.bz.Contains("###"))
+                                                                if (cText1.Contains("###"))
                                                                 {
                                                                     // Only the text before the first "###" in a note is
                                                                     // shown.
@@ -1389,7 +1389,8 @@ namespace BLL
             }
             catch (Exception ex)
             {
-                // Setup failures add a message but leave Success true.
+                // Setup failures add a message and fail the result.
+                br.Success = false;
                 br.Message.Add(ex.Message);
                 Log.Error(ex);
             }
