@@ -326,6 +326,7 @@ namespace BLL
                                         int ducetype = 3;
 
                                         string text_value = "";
+                                        isTaBlank = true;
                                         switch (component.placeholder?.Replace("#{", "").Replace("}", ""))
                                         {
                                             case "sl_total":
@@ -368,7 +369,7 @@ namespace BLL
 
                                             default:
                                                 // The default branch also resets isTaBlank through
-                                                // its out parameter. Until the next default field,
+                                                // its out parameter. Until the next text field,
                                                 // the flag keeps whatever value the last field left.
                                                 text_value = this.bgp.bgo.GetTemplateTextValue(this._head, tmpline, null, component, null, 0, out isTaBlank, this.bgp.isTest);
                                                 break;
@@ -632,7 +633,7 @@ namespace BLL
                                             Single offset = 0f;
                                             int rowNumber = 0;
                                             var tmpFontSize2 = font_size;
-                                            foreach (var line in this._lines)
+                                            foreach (var line in tmpline)
                                             {
                                                 rowNumber = 0;
                                                 foreach (Tablerowset1 tableRow in component.tbody.tableRowSet)
