@@ -74,9 +74,8 @@ namespace BLL
                             }
                             if (template == null)
                             {
-                                // This writes to the outer br and returns it, and the caller
-                                // assigns it back to br. As a result, a missing template for one
-                                // config is reported in place of the earlier configs' results.
+                                // This writes to the outer br and returns it, so the failure is
+                                // kept alongside the earlier configs' results.
                                 br.Success = false;
                                 br.Message.Add(item.name + "模板不存在");
                                 return br;
@@ -95,10 +94,9 @@ namespace BLL
                                 var ms = JsonConvert.DeserializeObject<List<Model.MealItem>>(mealLine.taocan ?? "");
                                 if (ms != null)
                                 {
-                                    // Once any meal parses, lines with taocan "[]" are also
-                                    // dropped, leaving only null-taocan lines plus the expanded
-                                    // meal items.
-                                    _linessPrint = _linessPrint.Where(t => t.taocan == null).ToList();
+                                    // Plain dishes, including lines with taocan "[]", stay in
+                                    // the list, followed by the expanded meal items.
+                                    _linessPrint = _linessPrint.Where(t => string.IsNullOrEmpty(t.taocan) || t.taocan == "[]").ToList();
                                     foreach (var item2 in ms)
                                     {
                                         var str = string.Empty;
@@ -218,7 +216,7 @@ namespace BLL
                                             string strprint = string.Empty;
                                             // Taste JSON is parsed per attribute. It is only read
                                             // by the taste/extras case.
-                                            Model.Tastes tastesPrint = JsonConvert.DeserializeObject<Model.Tastes>(line?.taste);
+                                            Model.Tastes tastesPrint = JsonConvert.DeserializeObject<Model.Tastes>(line?.taste ?? "");
 
                                             switch (attr.label)
                                             {
@@ -386,9 +384,16 @@ namespace BLL
                         return result;
                     };
 
-                    // br holds only the last config's result, so earlier configs' failures are
-                    // replaced.
-                    br = print();
+                    // br collects every config's result, so a failure in any config is kept.
+                    var printResult = print();
+                    if (!ReferenceEquals(printResult, br))
+                    {
+                        br.Success = br.Success && printResult.Success;
+                        foreach (var msg in printResult.Message)
+                        {
+                            br.Message.Add(msg);
+                        }
+                    }
                 }
 
             }
