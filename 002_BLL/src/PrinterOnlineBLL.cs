@@ -462,19 +462,18 @@ namespace BLL
                             switch (item)
                             {
                                 case "je_ys":
-                                    // The amounts are substituted after money-symbol formatting. A
-                                    // currency symbol in that text would make Compute throw, which
-                                    // the catch below logs.
-                                    formula += head.je_ys.Digit(je_print_digit).Format_money_symbol(_pos_print_currency_symbol, _money_symbol).ToString();
+                                    // The amounts are substituted as plain numbers without a money
+                                    // symbol, so Compute can evaluate them.
+                                    formula += head.je_ys.Digit(je_print_digit).ToString();
                                     break;
                                 case "je_cxyh_detail":
-                                    formula += lines.Sum(a => a.je_yh_cx + a.je_yh_cx_zsz).Digit(je_print_digit).Format_money_symbol(_pos_print_currency_symbol, _money_symbol).ToString();
+                                    formula += lines.Sum(a => a.je_yh_cx + a.je_yh_cx_zsz).Digit(je_print_digit).ToString();
                                     break;
                                 case "je_zd_yh":
-                                    formula += head.je_yhzd.Digit(je_print_digit).Format_money_symbol(_pos_print_currency_symbol, _money_symbol).ToString();
+                                    formula += head.je_yhzd.Digit(je_print_digit).ToString();
                                     break;
                                 case "dj_ls_total":
-                                    formula += lines.Sum(a => a.dj_ls * a.sl).Digit(je_print_digit).Format_money_symbol(_pos_print_currency_symbol, _money_symbol).ToString();
+                                    formula += lines.Sum(a => a.dj_ls * a.sl).Digit(je_print_digit).ToString();
                                     break;
                                 case "js":
                                     // Unlike sl_total and js, this count does not take Math.Abs,
