@@ -96,14 +96,13 @@ namespace BLL
                         // and its id is the one applied to the line.
                         if (timescards != null && timescards.Count() > 0 && lst_.Where(a => a.id == timescards[0].id_timecard).FirstOrDefault() != null) //是次卡商品
                         {
-                            // times is the sum of remaining uses across all matching cards,
-                            // although the quantity check below counts only lines for the first
-                            // card.
-                            var times = timescards.Sum(a => a.times_qm);
+                            // times is the first card's remaining uses, less the quantity on
+                            // other lines already using that card.
+                            var times = timescards[0].times_qm - list.Where(a => a.id_timecard == timescards[0].id_timecard && a.id != item.id).Sum(a => a.sl);
                             // Other lines already using the same card are counted. Once they
                             // consume all remaining uses, this line is flagged and its card link
                             // is dropped, so it sells at normal price.
-                            if (list.Where(a => a.id_timecard == timescards[0].id_timecard && a.id != item.id).Sum(a => a.sl) >= times)
+                            if (times <= decimal.Zero)
                             {
                                 item.msg = $"第[{item.xh}]行为次卡商品,并且次数已经使用完,不能销售!";
                                 item.id_timecard = "";
