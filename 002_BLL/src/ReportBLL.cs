@@ -457,7 +457,7 @@ namespace BLL
                              id_bill = ls.id_bill,
                              je = ls.je,
                              je_ye = ls.je_ye,
-                             id_pay = pay.mc
+                             id_pay = pay?.mc
                          };
 
             var result2 = from ls in ls1s
@@ -601,7 +601,7 @@ namespace BLL
                               id_user = ls.id_user,
                               id_pay = ls.id_pay,
                               je_pay = ls.je_pay.Digit(je_digit),
-                              je_xs = ls.je_pay.Digit(je_digit),
+                              je_xs = ls.je_xs.Digit(je_digit),
                               rq_firstbill = ls.rq_firstbill,
                               rq_lastbill = ls.rq_lastbill
                           };
