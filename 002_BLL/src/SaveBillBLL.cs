@@ -410,7 +410,7 @@ namespace BLL
                 // An exception record is written together with the bill and marks it as not yet
                 // moved to the retail tables. Transfer deletes it again. It keeps the payment
                 // number of the last payment line.
-                var exception = new Ts_Exception() { bz = "异常单据记录", dh = head.dh, dh_trade_no = sks.LastOrDefault().dh_pay, flag_solved = 0, is_new_version = 1, flag_type = (byte)0, id = Guid.NewGuid().ToString(), id_bill = head.id, rq_create = DateTime.Now };
+                var exception = new Ts_Exception() { bz = "异常单据记录", dh = head.dh, dh_trade_no = sks.LastOrDefault()?.dh_pay, flag_solved = 0, is_new_version = 1, flag_type = (byte)0, id = Guid.NewGuid().ToString(), id_bill = head.id, rq_create = DateTime.Now };
                 conn.Insert(exception, tran);
                 br.Data = head.dh;
                 return br;
@@ -1117,7 +1117,8 @@ from td_pos_1 where id ='" + SqlStr(id_bill) + "';", tran);
 
                 var sql = $"select ifnull(je_ys,0) from td_pos_1 where id ='{SqlStr(id_bill)}';";
                 object _je_ys = conn.ExecuteScalar<Td_Pos_1>(sql, tran);
-                object _sk_je = conn.ExecuteScalar<Td_Ls_Sk>(sql, tran);
+                var sql_sk = $"select ifnull(sum(je),0) from td_pos_sk where id_bill ='{SqlStr(id_bill)}';";
+                object _sk_je = conn.ExecuteScalar<Td_Ls_Sk>(sql_sk, tran);
 
                 decimal je_ys = 0;
                 decimal sk_je = 0;
