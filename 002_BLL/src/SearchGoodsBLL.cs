@@ -146,7 +146,7 @@ namespace BLL
                         if (model.Success && !autosearch)
                         {
                             var spList = model.Data as List<Tb_Shopsp>;
-                            if (spList != null)
+                            if (spList != null && spList.Count > 0)
                             {
                                 smspok(spList[0].mc);
                             }
