@@ -105,9 +105,7 @@ namespace BLL
                     ServiceModel serviceModel = Utility.JsonConvert.DeserializeObject<ServiceModel>(result);
                     br.Data = serviceModel;
 
-                    // These entries are written whatever code the service returns, so a failed
-                    // login can still overwrite the stored values, with null where the data is
-                    // missing.
+                    // These entries are saved only when the service returns code "200".
                     List<Ts_Local> local = new List<Ts_Local>()
                     {
                          new Ts_Local(){ bm="open_door_storelogo",value= serviceModel?.data?.storelogo },
@@ -117,9 +115,12 @@ namespace BLL
 
                     };
 
+                    if (serviceModel?.code == "200")
+                    {
                 IniUtil iniUtil = new IniUtil(Utility.PublicUtil.SettingIni);
                     iniUtil.SetValue("RemoteOpenDoor", "FixedValue", serviceModel?.data?.fixedValue);
                     localDAL.Add(local);
+                    }
 
                     // Only code "200" counts as a pass. A null serviceModel throws at this point,
                     // and the catch block then returns the failure result with no message.
