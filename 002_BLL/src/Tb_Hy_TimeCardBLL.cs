@@ -208,7 +208,7 @@ namespace BLL
                         // When the member's cards were not loaded they are fetched fresh after
                         // consumption, so their times_qm is taken as already reduced and num_total
                         // is not subtracted again. If that fetch fails, timescard stays null and
-                        // the next line throws.
+                        // the remaining total is taken as 0.
                         if (_member.timescard == null)
                         {
                             BaseResult memberResult = new MemberBLL().GetMemberById(_member.baseinfo.id);
@@ -217,7 +217,7 @@ namespace BLL
                                 Model.Member member = memberResult.Data as Model.Member;
                                 _member.timescard = member.timescard;
                             }
-                            times_qm_total = _member.timescard.Where(a => a.id_timecard == item.id_timecard).Sum(a => a.times_qm);
+                            times_qm_total = _member.timescard?.Where(a => a.id_timecard == item.id_timecard).Sum(a => a.times_qm) ?? 0m;
                         }
                         else
                         {
