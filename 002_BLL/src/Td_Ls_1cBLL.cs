@@ -135,10 +135,10 @@ namespace BLL
             List<int> conRuslt = new List<int>();
             Transaction((conn, tran) => 
             {  
-                // "union" drops duplicate rows across the two tables, so identical line rows from
-                // td_ls_1 and td_ls_1c appear once.
+                // "union all" keeps every row from both tables, so identical line rows from
+                // td_ls_1 and td_ls_1c are all kept.
                 string sql = "select * from (select a.id,a.id_bill_origin,a.bm_djlx,b.id_shopsp,b.id_bill,b.sl,b.je " +
-                    "from td_ls_1 a left join td_ls_2 b on a.id = b.id_bill) where id_bill=@id_bill or id_bill_origin=@id_bill union " +
+                    "from td_ls_1 a left join td_ls_2 b on a.id = b.id_bill) where id_bill=@id_bill or id_bill_origin=@id_bill union all " +
                     " select * from (select a.id,a.id_bill_origin,a.bm_djlx,b.id_shopsp,b.id_bill,b.sl,b.je from td_ls_1c a left join td_ls_2c b on a.id = b.id_bill) " +
                     "where id_bill=@id_bill or id_bill_origin=@id_bill ";
                   allList = conn.QueryList<OrderRefund>(sql, new { id_bill = id_bill }, transaction:tran).ToList();
@@ -179,7 +179,7 @@ namespace BLL
             List<int> conRuslt = new List<int>();
             Transaction((conn, tran) =>
             {
-                // This query uses "union all", so unlike IsAlreadyRefund1, rows found in both
+                // This query uses "union all", so like IsAlreadyRefund1, rows found in both
                 // tables are kept twice.
                 string sql = "select * from (select a.id,a.id_bill_origin,a.bm_djlx,b.id_shopsp,b.id_bill,b.sl,b.je " +
                     "from td_ls_1 a left join td_ls_2 b on a.id = b.id_bill) where id_bill=@id_bill or id_bill_origin=@id_bill union all" +
@@ -256,7 +256,7 @@ namespace BLL
                 if (conn.Count("select count(1) from td_ls_1 where id =@id ", new { id=id_bill},tran) > 0)
                 {
 					// Any bill already pointing at this sale through id_bill_origin blocks a
-					// second refund. Only the table matching the source is checked.
+					// second refund. Only td_ls_1 is checked in this branch.
 					if (conn.Count("select count(1) from td_ls_1 where id_bill_origin =@id ", new { id=id_bill},tran) > 0)
 					{
 						result1.Success = false;
@@ -294,7 +294,7 @@ namespace BLL
 				}
                 else
                 {
-					if (conn.Count("select count(1) from td_ls_1c where id_bill_origin =@id ", new { id=id_bill},tran) > 0)
+					if (conn.Count("select count(1) from (select id from td_ls_1 where id_bill_origin =@id union all select id from td_ls_1c where id_bill_origin =@id) ", new { id=id_bill},tran) > 0)
 					{
 						result1.Success = false;
 						result1.Message.Add("该订单已退款");
