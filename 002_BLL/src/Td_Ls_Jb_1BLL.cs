@@ -473,7 +473,7 @@ namespace BLL
                                   je_qt12 = b.flag_type == (int)PayType.new12 ? a.je : 0,
                                   je_ysf = b.flag_type == 10 ? a.je : 0,//银商云闪付
 
-                                   je_szrmb = b.flag_type == 10 ? a.je : 0,//数字人民币
+                                   je_szrmb = b.flag_type == 66 ? a.je : 0,//数字人民币
 
                                   je_jd = b.flag_type == 12 ? a.je : 0,//银商掌中宝
                                   je_yzf = b.flag_type == 9 ? a.je : 0,//yzf 扩展，邮政储蓄支付
@@ -539,7 +539,7 @@ namespace BLL
                                   je_qt12 = b.flag_type == (int)PayType.new12 ? a.je : 0,
                                   je_ysf = b.flag_type == 10 ? a.je : 0,//银商云闪付
 
-                                   je_szrmb = b.flag_type == 10 ? a.je : 0,//数字人民币
+                                   je_szrmb = b.flag_type == 66 ? a.je : 0,//数字人民币
 
                                   je_jd = b.flag_type == 12 ? a.je : 0,//银商掌中宝
                                   je_yzf = b.flag_type == 9 ? a.je : 0,//yzf 扩展，邮政储蓄支付
@@ -848,10 +848,10 @@ namespace BLL
             jb.bs_tk = results_tk.Count();
             jb.bs_timecard = results_timecard.Count();
             jb.bs_hyuplevel = results_timecard_dengji.Count();
-            // Same rule as above: results_hx1 has at most one row, so this is 0 whether there were
-            // redemptions or not. The per-method redemption counts come from the body2 loop over
-            // results_hx instead.
-            jb.bs_hx = results_hx1.Count() / 2;
+            // Same rule as above, taken over results_hx, which holds two rows per redemption, so
+            // the count is halved. The per-method redemption counts come from the body2 loop over
+            // results_hx.
+            jb.bs_hx = results_hx.Count() / 2;
             jb.bs_xs = sl_ys;
             jb.bs_xsth = sl_th;
             // The shift is marked as handed over only on this in-memory model. It stays open in
