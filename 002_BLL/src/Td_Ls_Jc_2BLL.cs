@@ -29,8 +29,13 @@ namespace BLL
             param.Add("id_shop", id_shop);
             param.Add("rq", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
             param.Add("shopspList", shopspList);
-            // The reply is read without a null check, so a null reply throws here.
+            // A null reply is treated as failure.
             ServiceResult ss = WebPost<ServiceResult>(Utility.ApiUrl.AddLsjc, param);
+            if (ss == null)
+            {
+                Result.Success = false;
+                return Result;
+            }
             // Success follows the server state, and the server message and data are passed back
             // unchanged.
             Result.Success = ss.State == ServiceState.Done;
@@ -56,7 +61,7 @@ namespace BLL
             param.Add("id_masteruser", id_masteruser);
             param.Add("id_shop", id_shop);
             param.Add("json_param", data);
-            // As in Add, the reply is used without a null check.
+            // The reply is used without a null check.
             ServiceResult ss = WebPost<ServiceResult>(Utility.ApiUrl.ProcedureQuery, param);
             Result.Success = ss.State == ServiceState.Done;
             Result.Message.Add(ss.Message);
@@ -74,7 +79,7 @@ namespace BLL
             param.Add("id_masteruser", id_masteruser);
             param.Add("id_shop", id_shop);
             ServiceResult ss = WebPost<ServiceResult>(Utility.ApiUrl.GetLsjcZb, param);
-            // Only this method treats a null reply as failure instead of throwing.
+            // A null reply is treated as failure instead of throwing.
             if (ss == null)
             {
                 result.Success = false;
@@ -106,8 +111,13 @@ namespace BLL
             param.Add("id_shop", id_shop);
             param.Add("rq", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
             param.Add("shopspList", shopspList);
-            // Same fields as Add, sent to the cancel endpoint; a null reply throws as well.
+            // Same fields as Add, sent to the cancel endpoint; a null reply is treated as failure.
             ServiceResult ss = WebPost<ServiceResult>(Utility.ApiUrl.AddLsqh, param);
+            if (ss == null)
+            {
+                Result.Success = false;
+                return Result;
+            }
             Result.Success = ss.State == ServiceState.Done;
             Result.Message.Add(ss.Message);
             Result.Data = ss.Data;
