@@ -247,9 +247,9 @@ namespace BLL
                                             rq_create = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss")
                                         };
                                         var result = new SearchGoodsBLL().Search(code);
-                                        // br is still its default here, so the lookup values
-                                        // override the line values only when that default is true.
-                                        if (br.Success)
+                                        // The lookup values override the line values only when
+                                        // the search succeeds.
+                                        if (result.Success)
                                         {
                                             if (result.Data is Tb_Shopsp_Query query)
                                             {
@@ -370,9 +370,12 @@ namespace BLL
             }
             catch (Exception ex)
             {
-                // br is still Success = true here, so an exception during the request is reported
-                // as success and is not queued for retry.
+                // An exception during the request is reported as a network problem so it can be
+                // queued for retry.
                 Log.Info(ex.Message);
+                br.Success = false;
+                br.Level = ErrorLevel.网络问题;
+                br.Message.Add(ex.Message);
                 return br;
             }
         }
