@@ -117,6 +117,7 @@ namespace BLL
             }
             catch (Exception ex)
             {
+                result.Success = false;
                 Log.Info(ex.Message);
             }
             return result;
@@ -192,6 +193,7 @@ namespace BLL
             }
             catch (Exception ex)
             {
+                result.Success = false;
                 Log.Info(ex.Message);
             }
             return result;
