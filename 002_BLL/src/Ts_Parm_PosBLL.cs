@@ -84,8 +84,8 @@ namespace BLL
                 foreach (Ts_Parm_Pos item in list)
                 {
                      
-                    conn.Execute("update  ts_parm_pos set parmvalue ='"+ item.parmvalue?.Replace("'", "''") +"' where id='" + item.id?.Replace("'", "''") + "';", tran);
-                    conn.Insert<Ts_Parm_Pos>(item, tran);
+                    if (conn.Execute("update  ts_parm_pos set parmvalue ='"+ item.parmvalue?.Replace("'", "''") +"' where id='" + item.id?.Replace("'", "''") + "';", tran) == 0)
+                        conn.Insert<Ts_Parm_Pos>(item, tran);
                 }
             });
         }
