@@ -60,6 +60,8 @@ namespace BLL
                     // The count is raised before the call so log lines and the stored value give
                     // the attempt number, e.g. a record at 2 logs and stores 3.
                     item.trycount = item.trycount + 1;
+                    try
+                    {
                     // jsonparm holds the original request parameters, replayed unchanged to the
                     // matching call.
                     Hashtable parm = JsonConvert.DeserializeObject<Hashtable>(item.jsonparm);
@@ -170,12 +172,18 @@ namespace BLL
                             update(item.id, item.trycount);
                         }
                     }
+                    }
+                    catch (Exception itemEx)
+                    {
+                        BLL.BaseBLL.Log.Info($"tryRequest 异常 第{item.trycount}次 单号:" + item.dh + " " + itemEx.Message);
+                        update(item.id, item.trycount);
+                    }
                 }
             }
             catch (Exception ex)
             {
-                // Any exception ends the whole batch; records not yet reached keep their counts
-                // until the next run.
+                // An exception outside a single record ends the whole batch; records not yet reached
+                // keep their counts until the next run.
                 BLL.BaseBLL.Log.Info("tryRequest 异常:" + ex.Message);
             }
         }
@@ -191,6 +199,8 @@ namespace BLL
                 foreach (var item in list)
                 {
                     item.trycount = item.trycount + 1;
+                    try
+                    {
                     Hashtable parm = JsonConvert.DeserializeObject<Hashtable>(item.jsonparm);
 
                     if (item.type == apitype.缴款单上传.ToString())
@@ -220,6 +230,12 @@ namespace BLL
                             BLL.BaseBLL.Log.Info($"重试-上传交班数据失败 第{item.trycount}次");
                             update(item.id, item.trycount);
                         }
+                    }
+                    }
+                    catch (Exception itemEx)
+                    {
+                        Log.Info($"tryRequest 异常 第{item.trycount}次 单号:" + item.dh + " " + itemEx.Message);
+                        update(item.id, item.trycount);
                     }
                 }
             }
