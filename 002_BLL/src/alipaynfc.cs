@@ -302,9 +302,10 @@ namespace BLL
 
             if (Directory.Exists(parent_path))
             {
-                // Deletes the whole parent folder recursively before reinstalling, including
-                // anything else under it.
-                Directory.Delete(parent_path, true);
+                // Removes any partial install folders before reinstalling; other content under
+                // the parent folder is kept.
+                if (Directory.Exists(nfc_path)) Directory.Delete(nfc_path, true);
+                if (Directory.Exists(nfc_ap_path)) Directory.Delete(nfc_ap_path, true);
             }
             Directory.CreateDirectory(parent_path);
 
@@ -313,7 +314,9 @@ namespace BLL
             runProcess("cmd.exe", $"curl -o abcp_release.exe https://mdn.alipayobjects.com/biometric_face/afts/file/A*S3JwToC1lxsAAAAAAAAAAAAAAbowAQ/abcp-6.4.105.1.exe&exit");
             // GetMD5Hash returns uppercase hex, so the expected hash is uppercased to match; the
             // installer only runs on a match.
-            if (GetMD5Hash(abcp_release) == install_md5.ToUpper())
+            string release_md5 = null;
+            try { release_md5 = GetMD5Hash(abcp_release); } catch (Exception e) { Log.Info(e.Message); }
+            if (release_md5 == install_md5.ToUpper())
             {
                 runProcess("cmd.exe", $"abcp_release.exe {nfc_path} {app_id}");
             }
