@@ -193,8 +193,8 @@ namespace JalriMex.ERP.UI
             {
                 GP.FillPath(new SolidBrush(_BackColor), GetGraphicsPath(rect, _radius));
                 // The border uses a path inset by one pixel on each side and a radius four
-                // smaller; with the default radius 5 the corner arcs are only 1 pixel.
-                GP.DrawPath(new Pen(_BorderColor), GetGraphicsPath(new Rectangle(1, 1, this.Width - 2, this.Height - 2), _radius - 4));
+                // smaller, but at least 1; with the default radius 5 the corner arcs are only 1 pixel.
+                GP.DrawPath(new Pen(_BorderColor), GetGraphicsPath(new Rectangle(1, 1, this.Width - 2, this.Height - 2), Math.Max(1, _radius - 4)));
             }
             else
             {
