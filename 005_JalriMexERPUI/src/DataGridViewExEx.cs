@@ -47,6 +47,8 @@ namespace JalriMex.ERP.UI
         /// </summary>
         public string[] SumField { get; set; }
 
+        private readonly List<Label> totalLabels = new List<Label>();
+
         /// <summary>
         /// 不展示的列信息
         /// </summary>
@@ -390,6 +392,7 @@ namespace JalriMex.ERP.UI
             }
             catch { }
 
+            ClearTotalLabels();
             //如果需要求总
             if (dgv.Rows.Count > 0 && SumField != null && SumField.Length > 0)
             {
@@ -397,27 +400,38 @@ namespace JalriMex.ERP.UI
             }
         }
         
+        private void ClearTotalLabels()
+        {
+            foreach (Label old in totalLabels)
+            {
+                Font font = old.Font;
+                pl_footer.Controls.Remove(old);
+                old.Dispose();
+                font.Dispose();
+            }
+            totalLabels.Clear();
+        }
+
         public void SetTotalDataInfo(Hashtable ht)
         {
+            ClearTotalLabels();
             if (this.SumField == null || this.SumField.Length == 0) return;
 
             for (int i = 0; i < dgv.Columns.Count; i++)
             {
                 DataGridViewColumn col = dgv.Columns[i];
-                // The cell template belongs to no row or column, so the values read here come from
-                // the template itself and not from the column's position in the grid.
-                int column = col.CellTemplate.ColumnIndex;
+                // The rectangle is taken from the column's position in the grid.
+                int column = col.Index;
                 int row = col.CellTemplate.RowIndex;
-                Rectangle rect = this.dgv.GetCellDisplayRectangle(row, column, false);
+                Rectangle rect = this.dgv.GetColumnDisplayRectangle(column, false);
                 if (this.SumField.Contains(col.Name))
                 {
-                    // New labels are added to the footer on every call, and the labels from
-                    // earlier calls are not removed.
+                    // New labels are added to the footer on every call, after the labels from
+                    // earlier calls are removed.
                     Label lbl = new Label();                    
-                    // The position is offset by the parent form's screen position, so ParentForm
-                    // must be non-null when this runs.
-                    lbl.Left = this.ParentForm.Left + rect.Left + 85;
-                    lbl.Top = this.ParentForm.Top + pl_footer.Top / 2 + 1;
+                    // The position is relative to the footer panel.
+                    lbl.Left = rect.Left + 85;
+                    lbl.Top = pl_footer.Top / 2 + 1;
                     lbl.Width = col.Width;
                     lbl.BackColor = Color.Transparent;
                     lbl.Font = new Font("微软雅黑", 12, FontStyle.Bold, GraphicsUnit.Pixel);
@@ -431,6 +445,7 @@ namespace JalriMex.ERP.UI
                         lbl.Text = "";
                     }
                     this.pl_footer.Controls.Add(lbl);
+                    totalLabels.Add(lbl);
                 }
             }
         }
