@@ -221,9 +221,9 @@ namespace JalriMex.ERP.UI
 
             if (keyData == Keys.F2) //存档
             {
-                // F2 raises save directly and skips SaveValid. The toolbar save button checks
-                // SaveValid first.
-                this.SaveHandle?.Invoke();
+                // F2 raises save only when SaveValid returns true, as the toolbar save button does.
+                if (this.SaveValid())
+                    this.SaveHandle?.Invoke();
                 result = true;
             }
             if (keyData == Keys.F5) //查询
