@@ -603,18 +603,17 @@ namespace JalriMex.ERP.UI
                         dgv.BeginEdit(true);
                     }
 
-                    // Past the last column, BodyAddAction is called without a null check, so Enter
-                    // on the last editable cell throws unless a subclass has set BodyAddAction.
+                    // Past the last column, BodyAddAction is called when a subclass has set it.
                     if (dgv.Columns.Count <= dgv.CurrentCell.ColumnIndex + step)
                     {
                         flag = true;
                         if (dgv.CurrentRow.Index <= dgv.Rows.Count - 1)
                         {
-                            BodyAddAction(false);
+                            BodyAddAction?.Invoke(false);
                         }
                         else
                         {
-                            BodyAddAction(true);
+                            BodyAddAction?.Invoke(true);
                         }
                     }
                     else
@@ -742,13 +741,16 @@ namespace JalriMex.ERP.UI
         /// <param name="AfterWorking"></param>
         public void ToDoDeal(System.Action DoWorking, System.Func<bool> BeforeWorking = null, System.Action AfterWorking = null)
         {
-            // Runs BeforeWorking, then DoWorking, then AfterWorking. BeforeWorking's result is
-            // ignored, so returning false does not stop the work.
+            // Runs BeforeWorking, then DoWorking, then AfterWorking. When BeforeWorking returns
+            // false, nothing else runs.
             if (BeforeWorking != null)
             {
                 if (BeforeWorking != null)
                 {
-                    BeforeWorking();
+                    if (!BeforeWorking())
+                    {
+                        return;
+                    }
                 }
                 if (DoWorking != null)
                 {
