@@ -417,6 +417,7 @@ namespace JalriMex.ERP.UI
                 mc_jbr = txtJBR.Value ?? "", // 经办人
                 id_shop = txtSQMD.Tag?.ToString() ?? "", // 收货门店
                 mc_shop = txtSQMD.Value ?? "", // 收货门店
+                je_sf = Convert.ToDecimal(txtXYYE.Value),
                 bz = txtBZ.Value // 备注
             };
         }
@@ -464,8 +465,8 @@ namespace JalriMex.ERP.UI
                 {
                     return;
                 }
-                txtSQMD.Value = list.Where(t => t.id == model.id_shop).FirstOrDefault().mc;
-                txtPSZX.Value = list.Where(t => t.id == Global.LoginInfo.id_shop_master).FirstOrDefault().mc;
+                txtSQMD.Value = list.Where(t => t.id == model.id_shop).FirstOrDefault()?.mc;
+                txtPSZX.Value = list.Where(t => t.id == Global.LoginInfo.id_shop_master).FirstOrDefault()?.mc;
             }
 
             if (!string.IsNullOrEmpty(model.id_jbr))
@@ -1147,15 +1148,17 @@ namespace JalriMex.ERP.UI
             item.flag_zs = item.dj <= 0 && !string.IsNullOrEmpty(item.bm);
 
             // A discount above 1 is refused only when the zk column was edited and
-            // jh_zk_allowgtone is "0". The value is reset to 1, and the method returns before the
-            // totals are updated.
+            // jh_zk_allowgtone is "0". The value is reset to 1 and the line amount is recomputed
+            // before the totals are updated.
             if (M2_4.dgv.CurrentCell.OwningColumn.Name == "zk" && pubSyncServBLL.GetParmValue("jh_zk_allowgtone") == "0" && item.zk > zk)
             {
                 using (Messages message = new Messages("明细中第" + item.xh + "行的折扣不能大于1！", true, false))
                 {
                     item.zk = zk;
+                    item.je = (item.dj * item.sl * item.zk).Digit(Global.je_digit).Value;
+                    item.je_zk = (item.zk * item.dj).Digit(Global.je_digit);
                     message.ShowDialog(M2_4.dgv);
-                    M2_4.dgv.Refresh(); return;
+                    M2_4.dgv.Refresh();
                 }
             }
 
