@@ -117,9 +117,9 @@ namespace JalriMex.ERP.UI
                     Dictionary<string, object> dict = new Dictionary<string, object>() { { "", "" } };
                     foreach (Tb_Shop model in list)
                     {
-                        // Store names are added without a duplicate check, so two stores with the
-                        // same name throw here.
-                        dict.Add(model.mc, model.id);
+                        // When two stores share the same name, only the first one is listed.
+                        if (!dict.ContainsKey(model.mc))
+                            dict.Add(model.mc, model.id);
                     }
 
                     headDHMD.Items = dict;
@@ -510,9 +510,14 @@ namespace JalriMex.ERP.UI
                 frm.ShowDialog(this);
             }
 
-            // Rebinds the lines but does not reload the list, so the selected row's flag_sh keeps
-            // its old value until the next search.
+            // Rebinds the lines but does not reload the list. On success the selected row's
+            // flag_sh and the status label are updated in place.
             BindData(true);
+            if (result.Success)
+            {
+                model.flag_sh = 1;
+                M2_101.Text = "已审核";
+            }
 
             return result;
         }
@@ -913,7 +918,10 @@ namespace JalriMex.ERP.UI
                 model = new Td_CgHead();
             }
 
-            txtDH.Tag = model.id == null ? "" : model.id.ToString();
+            if (OperType != "Edit")
+            {
+                txtDH.Tag = model.id == null ? "" : model.id.ToString();
+            }
             txtJBR.Value = model.id_jbr;
             txtGYS.Value = model.mc_gys;
             txtGYS.Tag = model.id_gys;
@@ -1011,12 +1019,14 @@ namespace JalriMex.ERP.UI
             model.sl_total = ((model.sl * model.zhl)).Digit(Global.sl_digit);
             model.flag_zs = model.dj <= 0 && !string.IsNullOrEmpty(model.bm);
 
-            // A discount above 1 is reported but stays in the line, and the method returns before
-            // the total row and the header are updated.
+            // A discount above 1 is reported and reset to 1, and the method returns before the
+            // total row and the header are updated.
             if(model.zk > one)
             {
                 using (Messages frm = new Messages("明细中第" + model.xh + "行的折扣不能大于1！", true, false))
                 {
+                    model.zk = one;
+                    model.je_zk = ((model.zk * model.dj)).Digit(Global.je_digit);
                     frm.ShowDialog(M2_4.dgv);
                     M2_4.dgv.Refresh();
                 }
@@ -1206,7 +1216,7 @@ namespace JalriMex.ERP.UI
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            if (keyData == Keys.Delete && M2_4.dgv.CurrentRow != null)
+            if (keyData == Keys.Delete && M2_4.dgv.CurrentRow != null && M2_4.dgv.Focused)
             {
                 if (M2_4.dgv.CurrentRow is DataGridViewRow row)
                 {
@@ -1232,7 +1242,7 @@ namespace JalriMex.ERP.UI
             {
                 FunctionBar_FunctionClick(H0.btnEdit, null);
             }
-            else if (keyData == Keys.F3)
+            else if (keyData == Keys.F3 && H0.btnSave.Visible)
             {
                 FunctionBar_FunctionClick(H0.btnSave, null);
             }
