@@ -393,8 +393,8 @@ namespace JalriMex.ERP.UI
                         zk = decimal.Parse("1").Digit(Global.zk_digit)
                     };
                     // The supplier quote and stock callbacks update ObjBody after it has been
-                    // inserted. Their values appear in the grid on the next bind or refresh, not
-                    // immediately.
+                    // inserted, the quote together with the line amount. Their values appear in
+                    // the grid on the next bind or refresh, not immediately.
                     if(GetGysSpDJ_Flag)
                     {
                         this.DoWorkAsync((res) =>
@@ -410,6 +410,8 @@ namespace JalriMex.ERP.UI
                                     var BJ_Modle = ls.LastOrDefault();
                                     ObjBody.dj = BJ_Modle.dj_jh.Digit(Global.dj_digit);
                                     ObjBody.zk = BJ_Modle.zk.Digit(Global.zk_digit);
+                                    ObjBody.je = (ObjBody.dj * ObjBody.sl * ObjBody.zk).Digit(Global.je_digit).Value;
+                                    ObjBody.je_zk = (ObjBody.zk * ObjBody.dj)?.Digit(Global.je_digit);
                                 }
                             }
                         }, true);
@@ -1036,8 +1038,8 @@ namespace JalriMex.ERP.UI
         /// <param name="is_selectRow"></param>
         public async override void GetSingleSheetData(SheetOperModel param, bool is_reflush = true, bool is_selectRow = true)
         {
-            // Reloads one receipt by number after a save. The search covers only today's receipts,
-            // so a receipt dated another day falls back to the first result.
+            // Reloads one receipt by number after a save. The search runs from the receipt date on
+            // the form to today, so it finds the receipt that was just saved.
             if (param == null)
             {
                 return;
@@ -1045,9 +1047,10 @@ namespace JalriMex.ERP.UI
             string txtKeyword1 = param.dh;
             Hashtable ht = new Hashtable();
             MaskPanel mask = new MaskPanel(this.M2_4, 30, true);
+            DateTime rq_b = txtRQ.Value < DateTime.Now ? txtRQ.Value : DateTime.Now;
             BaseResult result = await Task.Run(() =>
             {
-                ht.Add("rq_b", DateTime.Now.ToString("yyyy-MM-dd") + " 00:00:00");
+                ht.Add("rq_b", rq_b.ToString("yyyy-MM-dd") + " 00:00:00");
                 ht.Add("rq_e", DateTime.Now.ToString("yyyy-MM-dd") + " 23:59:59");
                 ht.Add("keyword", txtKeyword1);
                 ht.Add("flag_sh", "");
@@ -1416,10 +1419,12 @@ namespace JalriMex.ERP.UI
                 {
                     using (Messages message = new Messages("明细中第" + body.xh + "行的折扣不能大于1！", true))
                     {
-                        // The over-limit discount is reset to 1 before the message is shown. The
-                        // method then returns early, so the totals row and header are not
-                        // refreshed for this edit.
+                        // The over-limit discount is reset to 1 and the line amount recomputed
+                        // before the message is shown. The method then returns early, so the
+                        // totals row and header are not refreshed for this edit.
                         body.zk = zero;
+                        body.je = (body.dj * body.sl * body.zk).Digit(Global.je_digit).Value;
+                        body.je_zk = (body.zk * body.dj)?.Digit(Global.je_digit);
                         message.ShowDialog(M2_4.dgv);
                         M2_4.dgv.Refresh();
                     }
@@ -2246,7 +2251,7 @@ namespace JalriMex.ERP.UI
             if (SingleDeleteItemEnable)
             {
 
-                foreach (var row in M2_4.dgv.SelectedRows)
+                foreach (var row in M2_4.dgv.SelectedRows.Cast<DataGridViewRow>().OrderByDescending(r => r.Index).ToList())
                 {
                     var dataRow = row as DataGridViewRow;
                     if (dataRow != null && dataRow.Index < _querys.Count)
