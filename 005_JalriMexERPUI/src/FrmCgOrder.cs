@@ -659,13 +659,14 @@ namespace JalriMex.ERP.UI
         {
             if (param == null) return;
             string keyWord = param.dh;
+            DateTime sheetDate = txtRQ.Value;
             Hashtable ht = new Hashtable();
             MaskPanel mask = new MaskPanel(this, 30, true);
             BaseResult res = await Task.Run(() =>
             {
                 //这里处理数据，直接去后台更新头表明细
-                ht.Add("start_time", $"{DateTime.Now:yyyy-MM-dd} 00:00:00");
-                ht.Add("start_time_end", $"{DateTime.Now:yyyy-MM-dd} 23:59:59");
+                ht.Add("start_time", $"{sheetDate:yyyy-MM-dd} 00:00:00");
+                ht.Add("start_time_end", $"{sheetDate:yyyy-MM-dd} 23:59:59");
                 ht.Add("keyword", keyWord);
                 ht.Add("s_flag_sh", head_cbx_Status.Value.ToString());
                 return Td_CgOrderBLL.GetHead(ht);
@@ -723,13 +724,14 @@ namespace JalriMex.ERP.UI
             {
                 foreach (var vendorInfo in _querys)
                 {
+                    if (string.IsNullOrEmpty(vendorInfo.barcode)) continue;
                     var source = this.Tb_ShopspBLL.GetItemList(new Hashtable() {
                         {"barcode",vendorInfo.barcode },
-                        {"id_gys",this.txtGYS.Tag.ToString()}
+                        {"id_gys",this.txtGYS.Tag?.ToString() ?? ""}
                     });
                     if (source.Success)
                     {
-                        if (source.Data is List<Tb_ShopSPList> models && models.Count > 0)
+                        if (!(source.Data is List<Tb_ShopSPList> models && models.Count > 0))
                         {
                             new Messages("第" + vendorInfo.xh + "行的条码为:" + vendorInfo.barcode + "不是供应商:" + this.txtGYS.Value?.ToString() + " 的商品", true, false).ShowDialog(this);
                             M2_4.dgv.RefreshEdit();
@@ -902,6 +904,9 @@ namespace JalriMex.ERP.UI
             if (cgckMxModel.zk > zkint)
             {
                 new Messages($"明细中第{cgckMxModel.xh}行的折扣不能大于{zkint}！", true, false).ShowDialog(M2_4.dgv);
+                cgckMxModel.zk = zkint;
+                cgckMxModel.je = (cgckMxModel.dj * cgckMxModel.sl * cgckMxModel.zk).Digit(Global.je_digit).Value;
+                cgckMxModel.je_zk = (cgckMxModel.zk * cgckMxModel.dj).Digit(Global.je_digit);
                 M2_4.dgv.Refresh();
                 return;
             }
@@ -1155,11 +1160,11 @@ namespace JalriMex.ERP.UI
                 return;
             }
 
-            // Approval acts on the current list row, while the id sent comes from txtDH.Tag. Both
-            // must refer to the same sheet.
-            if (M1_4.dgv.CurrentRow != null && M1_4.dgv.CurrentRow is DataGridViewRow currentRow)
+            // Approval acts on the list row of the sheet shown, and the id sent comes from that
+            // same row.
+            foreach (DataGridViewRow currentRow in M1_4.dgv.Rows)
             {
-                if (currentRow.DataBoundItem is Td_CgOrderHead currentModel)
+                if (currentRow.DataBoundItem is Td_CgOrderHead currentModel && currentModel.id == txtDH.Tag?.ToString())
                 {
                     model = currentModel;
                 }
@@ -1179,7 +1184,7 @@ namespace JalriMex.ERP.UI
 
             Hashtable ht = new Hashtable()
             {
-               { "id", txtDH.Tag.ToString() }
+               { "id", model.id.ToString() }
             };
 
             if (new Messages("确定要审核吗？", false, false, "确定", "取消").ShowDialog(this) == DialogResult.OK)
@@ -1414,16 +1419,17 @@ namespace JalriMex.ERP.UI
         /// <returns></returns>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            if (keyData == Keys.Delete && M2_4.dgv.CurrentRow != null)
+            if (keyData == Keys.Delete && M2_4.dgv.Focused && M2_4.dgv.CurrentRow != null && M2_101.Text != "已审核")
             {
                 DataGridViewRow row = M2_4.dgv.CurrentRow;
                 if (row is DataGridViewRow)
                 {
                     if (row.DataBoundItem is Td_CgOrderBody model)
                     {
-                        // The bound line is removed from _querys without rebinding. The key still
-                        // goes on to the menu and base handling.
+                        // The bound line is removed from _querys and the grid is rebound. The key
+                        // still goes on to the menu and base handling.
                         _querys.Remove(model);
+                        BindData(true);
                     }
                 }
             }
