@@ -843,12 +843,13 @@ namespace JalriMex.ERP.UI
             string keyword = param.dh;
             Hashtable ht = new Hashtable();
             MaskPanel mask = new MaskPanel(this, 30);
+            DateTime sheetDate = this.txtRQ.Value;
             var res = await Task.Run(() =>
             {
-                // Only today's bills are searched, since a just-saved slip is dated today; the
-                // exact dh is then matched.
-                ht.Add("start_time", DateTime.Now.ToString("yyyy-MM-dd") + " 00:00:00");
-                ht.Add("start_time_end", DateTime.Now.ToString("yyyy-MM-dd") + " 23:59:59");
+                // The bills of the slip's own date are searched, so a just-saved slip is found
+                // whatever its date; the exact dh is then matched.
+                ht.Add("start_time", sheetDate.ToString("yyyy-MM-dd") + " 00:00:00");
+                ht.Add("start_time_end", sheetDate.ToString("yyyy-MM-dd") + " 23:59:59");
                 ht.Add("keyword", keyword);
                 ht.Add("s_flag_sh", "");
                 return Td_CgReturnBLL.GetHead(ht);
@@ -904,18 +905,19 @@ namespace JalriMex.ERP.UI
             }
 
             // When the jh_inputspbygys parameter is "1", each line's barcode is queried with the
-            // current supplier, and any non-empty result stops the save with a message naming that
+            // current supplier, and an empty result stops the save with a message naming that
             // line.
             if (pubSyncServBLL.GetParmValue("jh_inputspbygys") == "1")
             {
                 foreach (var item in this._querys)
                 {
                     // Runs one lookup per line on the UI thread before saving.
+                    if (string.IsNullOrEmpty(item.barcode)) continue;
                     var res = Tb_ShopspBLL.GetItemList(new Hashtable() { { "barcode", item.barcode }, { "id_gys", txtGYS.Tag.ToString() } });
                     if (res.Success)
                     {
                         var items = res.Data as List<Tb_ShopSPList>;
-                        if (items != null && items.Count() >0)
+                        if (items == null || items.Count() == 0)
                         {
                             using (Messages ms = new Messages("第" + item.xh + "行的条码为:" + item.barcode + "不是供应商:" + txtGYS.Value?.ToString() + " 的商品", true, false))
                             {
@@ -1089,7 +1091,7 @@ namespace JalriMex.ERP.UI
             item.sl_total = (item.sl * item.zhl).Digit(Global.sl_digit);
             item.flag_zs = (item.dj <= 0 && !string.IsNullOrEmpty(item.bm));
             // The discount cap applies only when the edited column is zk and the jh_zk_allowgtone
-            // parameter is "0". The line is reset to 1 and the method returns before the totals
+            // parameter is "0". The line is reset to 1 and recalculated before the totals
             // row and header are updated.
             if (M2_4.dgv.CurrentCell.OwningColumn.Name == "zk" && pubSyncServBLL.GetParmValue("jh_zk_allowgtone") == "0")
             {
@@ -1098,10 +1100,11 @@ namespace JalriMex.ERP.UI
                     using (Messages ms = new Messages("明细中第" + item.xh + "行的折扣不能大于1！", true, false))
                     {
                         item.zk = row;
+                        item.je = (decimal)((item.dj * item.sl) * item.zk).Digit(Global.je_digit);
+                        item.je_zk = ((item.zk) * item.dj).Digit(Global.je_digit);
                         ms.ShowDialog(M2_4.dgv);
                         M2_4.dgv.Refresh();
                     }
-                    return;
                 }
             }
             var _list = _querys.ToList();
@@ -1705,7 +1708,7 @@ namespace JalriMex.ERP.UI
         /// <returns></returns>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            if (keyData == Keys.Delete && M2_4.dgv.CurrentRow != null)
+            if (keyData == Keys.Delete && M2_4.dgv.CurrentRow != null && M2_4.dgv.Focused && !M2_4.dgv.IsCurrentCellInEditMode && this.M2_101.Text != "已审核")
             {
                 var objrow = M2_4.dgv.CurrentRow;
                 if (objrow != null)
