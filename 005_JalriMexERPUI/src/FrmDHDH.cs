@@ -60,11 +60,12 @@ namespace JalriMex.ERP.UI
                 {
                     Dictionary<string, object> items = new Dictionary<string, object>();
                     // The blank first entry means "no store". A store name that appears twice
-                    // makes Dictionary.Add throw.
+                    // keeps only its first store.
                     items.Add("", "");
                     foreach (Tb_Shop item in shops)
                     {
-                        items.Add(item.mc, item.id);
+                        if (!items.ContainsKey(item.mc))
+                            items.Add(item.mc, item.id);
                     }
                     txtDHMD.Items = items;
                 }
@@ -284,9 +285,8 @@ namespace JalriMex.ERP.UI
                 txtGYS.Dgv.DataSource = null;
                 txtGYS.Dgv.DataSource = dt;
                 txtGYS.Dgv.Columns[0].Visible = false;
-                // Column 2 is 名称, so after a refresh the name column is hidden. The first build
-                // hides zjm instead.
-                txtGYS.Dgv.Columns[2].Visible = false;
+                // After a refresh zjm is hidden, as in the first build.
+                txtGYS.Dgv.Columns["zjm"].Visible = false;
                 txtGYS.Dgv.ColumnHeadersVisible = false;
 
                 txtGYS.DropDownMenu.RowFilterVisible = true;
