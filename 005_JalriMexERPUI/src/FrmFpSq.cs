@@ -303,7 +303,8 @@ namespace JalriMex.ERP.UI
                         zk = decimal.Parse("1").Digit(Global.zk_digit)
                     };
                     // These background callbacks change item after it has been inserted and bound.
-                    // Their dj, zk and sl_kc reach the grid only on a later BindData or refresh.
+                    // The line amount is recomputed when the price arrives; sl_kc and the totals
+                    // reach the grid only on a later BindData or refresh.
                     if (this.GetGysSpDJ_Flag)
                     {
                         this.DoWorkAsync(delegate (BaseResult res)
@@ -320,6 +321,9 @@ namespace JalriMex.ERP.UI
                                     Tb_GysBjDto _bjItem = _gysbjlist.LastOrDefault<Tb_GysBjDto>();
                                     item.dj = _bjItem.dj_jh.Digit(Global.dj_digit);
                                     item.zk = _bjItem.zk.Digit(Global.zk_digit);
+                                    item.je = (item.dj * item.sl * item.zk).Digit(Global.je_digit).Value;
+                                    item.je_zk = (item.zk * item.dj).Digit(Global.je_digit);
+                                    this.M2_4.dgv.Refresh();
                                 }
                             }
                         });
@@ -488,7 +492,7 @@ namespace JalriMex.ERP.UI
             {
                 model = new Td_CgHead();
             }
-            this.txtDH.Tag = ((model.id == null) ? "" : model.id);
+            this.txtDH.Tag = ((this.txtDH.Tag == null) ? "" : this.txtDH.Tag);
             this.txtJBR.Value = model.mc_jbr;
             this.txtJBR.Tag = model.id_jbr;
             this.txtGYS.Value = model.mc_gys;
@@ -876,7 +880,7 @@ namespace JalriMex.ERP.UI
         }
 
         /// <summary>
-        /// Reloads a single receipt by number, searching only today's date range. It then either
+        /// Reloads a single receipt by number, searching from the form's receipt date to today. It then either
         /// reruns the list query or refreshes the list, optionally selecting the receipt.
         /// </summary>
         public async override void GetSingleSheetData(SheetOperModel param, bool is_reflush = true, bool is_selectRow = true)
@@ -888,11 +892,12 @@ namespace JalriMex.ERP.UI
             string txtKeyword = param.dh;
             Hashtable _httable = new Hashtable();
             MaskPanel _mask = new MaskPanel(this, 30, true, null);
+            DateTime _rq_b = (this.txtRQ.Value < DateTime.Now) ? this.txtRQ.Value : DateTime.Now;
             BaseResult _Res = await Task.Run(delegate
             {
-                // Only today is searched, so this lookup finds receipts dated today, such as one
-                // that was just saved.
-                _httable.Add("rq_b", DateTime.Now.ToString("yyyy-MM-dd") + " 00:00:00");
+                // The search runs from the receipt date on the form to today, so this lookup
+                // finds the receipt that was just saved.
+                _httable.Add("rq_b", _rq_b.ToString("yyyy-MM-dd") + " 00:00:00");
                 _httable.Add("rq_e", DateTime.Now.ToString("yyyy-MM-dd") + " 23:59:59");
                 _httable.Add("keyword", txtKeyword);
                 _httable.Add("flag_sh", "");
@@ -1209,6 +1214,8 @@ namespace JalriMex.ERP.UI
                     using (Messages _messages = new Messages("明细中第" + _index_item.xh + "行的折扣不能大于1！", true, false, null, null, 1, ""))
                     {
                         _index_item.zk = _index;
+                        _index_item.je = (_index_item.dj * _index_item.sl * _index_item.zk).Digit(Global.je_digit).Value;
+                        _index_item.je_zk = (_index_item.zk * _index_item.dj).Digit(Global.je_digit);
                         _messages.ShowDialog(this.M2_4.dgv);
                         this.M2_4.dgv.Refresh();
                     }
