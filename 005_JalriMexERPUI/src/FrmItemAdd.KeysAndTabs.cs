@@ -173,8 +173,7 @@ namespace JalriMex.ERP.UI
             else if (keyData == Keys.F10)
             {
                 // F10 cycles through tabs 1 to 3. When the package label is disabled, the package
-                // tab is skipped, and so is the barcode tab: from 2 it goes on to 3, and from 3
-                // back to 1.
+                // tab is skipped, and so is the barcode tab: from 2 and from 3 it goes back to 1.
                 SelectTabIndex++;
                 if (SelectTabIndex > 3)
                 {
@@ -189,7 +188,8 @@ namespace JalriMex.ERP.UI
                 {
                     if (!LbMultiPackage.Enabled)
                     {
-                        SelectTabIndex++;
+                        SelectTabIndex = 1;
+                        LbBasicInfo_Click(null, null);
                     }
                     else
                     {
@@ -266,8 +266,8 @@ namespace JalriMex.ERP.UI
                 if (shopList != null && shopList.Count > 0)
                 {
                     mask.Dispose();
-                    ShowMsg(txt_barcode_ext, "此条码已被占用");
-                    txt_barcode_ext.txtText.Focus();
+                    ShowMsg(txtBarcode, "此条码已被占用");
+                    txtBarcode.txtText.Focus();
                     return;
                 }
 
@@ -750,9 +750,10 @@ namespace JalriMex.ERP.UI
                 List<Tb_Sp_BarcodeList> multibarccodelist = r.Data as List<Tb_Sp_BarcodeList>;
                 if (multibarccodelist == null) return;
                 multibarccodelist = multibarccodelist.FindAll(t => t.id_masteruser == Global.LoginInfo.id_user_master && t.id_sp == itemId);
-                // Sequence numbers restart at 1 for each load and count only the barcodes that get
-                // added. Barcodes already in the list are not added a second time.
-                int xh = 0;
+                // Sequence numbers continue from the largest number already in the list and count
+                // only the barcodes that get added. Barcodes already in the list are not added a
+                // second time.
+                int xh = MultiBarcodeList.Count == 0 ? 0 : MultiBarcodeList.Max(t => int.Parse(t.xh));
                 foreach (var item in multibarccodelist)
                 {
                     if (MultiBarcodeList.Where(t => t.barcode == item.barcode).ToList().Count == 0 || MultiBarcodeList.Count == 0)
