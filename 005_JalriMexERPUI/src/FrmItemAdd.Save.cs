@@ -301,19 +301,20 @@ namespace JalriMex.ERP.UI
             btnSave.Enabled = true;
             if (result.Success)
             {
-                await Task.Run(() =>
+                bool localOk = await Task.Run(() =>
                 {
                     // Refreshes the local tb_shopsp copy from the back end. The cloud save has
                     // already succeeded at this point, so a failed refresh only warns and the flow
                     // continues.
-                    if (!ServiceBLL.Get(null, null, "tb_shopsp").Success)
-                    {
-                        using (var msg = new Messages("本地保存失败,但已保存云POS后台", true, false))
-                        {
-                            msg.ShowDialog(this);
-                        }
-                    }
+                    return ServiceBLL.Get(null, null, "tb_shopsp").Success;
                 });
+                if (!localOk)
+                {
+                    using (var msg = new Messages("本地保存失败,但已保存云POS后台", true, false))
+                    {
+                        msg.ShowDialog(this);
+                    }
+                }
 
 
                 using (var msg = new Messages("保存商品成功", true, false))
@@ -546,7 +547,7 @@ namespace JalriMex.ERP.UI
                 // Otherwise it is sent as unchecked.
                 if (checkCell.ValueType == typeof(bool))
                 {
-                    if (checkCell.Value.Equals(true))
+                    if (object.Equals(checkCell.Value, true))
                     {
                         check = true;
                     }
