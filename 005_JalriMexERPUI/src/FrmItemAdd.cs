@@ -564,7 +564,7 @@ namespace JalriMex.ERP.UI
         private void DgvMultPkg_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             var dgv = DgvMultPkg.dgv;
-            if (!dgv.CurrentCell.OwningColumn.Name.Equals("mc_dw"))
+            if (dgv.CurrentCell == null || !dgv.CurrentCell.OwningColumn.Name.Equals("mc_dw"))
             {
                 Dbz_Dw_Menu.CloseMenu();
                 return;
