@@ -39,12 +39,15 @@ namespace JalriMex.ERP.UI
                 if (dataList != null)
                 {
                     // The leading empty entry lets the shop combo show "all shops". An empty value
-                    // means LoadData skips the id_shop filter. Two shops sharing the same mc make
-                    // Add throw.
+                    // means LoadData skips the id_shop filter. When two shops share the same mc,
+                    // only the first one is listed.
                     Dictionary<string, object> dic = new Dictionary<string, object> { { "", "" } };
                     foreach (var item in dataList)
                     {
-                        dic.Add(item.mc, item.id);
+                        if (!dic.ContainsKey(item.mc))
+                        {
+                            dic.Add(item.mc, item.id);
+                        }
                     }
                     txtDHMD.Items = dic;
                 }
@@ -109,9 +112,9 @@ namespace JalriMex.ERP.UI
                 }
 
                 // Client-side keyword filter over the rows the server returned. With an empty
-                // keyword, Contains("") is true, so every row passes. A row whose dh, bz or
-                // jbr_name is null throws here.
-                var listLog = pageNavigateModel.Data.Where(t => t.dh.Contains(txtKeyword1) || t.bz.Contains(txtKeyword1) || t.jbr_name.Contains(txtKeyword1)).ToList();
+                // keyword, Contains("") is true, so every row passes. A null dh, bz or jbr_name
+                // is treated as empty.
+                var listLog = pageNavigateModel.Data.Where(t => (t.dh ?? "").Contains(txtKeyword1) || (t.bz ?? "").Contains(txtKeyword1) || (t.jbr_name ?? "").Contains(txtKeyword1)).ToList();
                 if (!string.IsNullOrEmpty(txtKeyword4))
                 {
                     listLog = listLog.Where(t => t.gys_name == txtKeyword4).ToList();
