@@ -178,6 +178,14 @@ namespace JalriMex.ERP.UI
                 bw.RunWorkerCompleted += (_o, _e) =>
                  {
                      bar = null;
+                     if (_e.Error != null)
+                     {
+                         using (Messages m = new Messages(_e.Error.Message))
+                         {
+                             m.ShowDialog(this);
+                         }
+                         return;
+                     }
                      var _res = _e.Result as BaseResult;
                      if (_res == null) return;
 
@@ -270,7 +278,7 @@ namespace JalriMex.ERP.UI
             bw.RunWorkerCompleted += (_o, _e) =>
             {
                 bar = null;
-                var __res = _e.Result as BaseResult;
+                var __res = _e.Error == null ? _e.Result as BaseResult : null;
                 if (__res != null)
                 {
                     if (__res.Success)
