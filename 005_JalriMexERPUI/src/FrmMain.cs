@@ -153,6 +153,13 @@ namespace JalriMex.ERP.UI
             if (frm == null || frm.IsDisposed)
             {
                 frm = AutoFac.Resolve<FrmUserInfo>();
+                frm.openhandle += delegate
+                {
+                    using (FrmAbout frmAbout = AutoFac.Resolve<FrmAbout>())
+                    {
+                        frmAbout.ShowDialog(this);
+                    }
+                };
             }
             frm.TopMost = true;
             frm.StartPosition = FormStartPosition.Manual;
@@ -161,13 +168,6 @@ namespace JalriMex.ERP.UI
             // 1134.
             frm.Left = this.Left + this.Width - (icoUser.Width + frm.Width);
             frm.Top = this.Top + head.Height;
-            frm.openhandle += delegate
-            {
-                using (FrmAbout frmAbout = AutoFac.Resolve<FrmAbout>())
-                {
-                    frmAbout.ShowDialog(this);
-                }
-            };
 
             frm.Show();
         }
@@ -280,6 +280,24 @@ namespace JalriMex.ERP.UI
             {
                 this.lbl_DownLoading.Visible = false;
                 ico_downloading.Enabled = true;
+                String failMsg = null;
+                if (_e.Error != null)
+                {
+                    Log.Error(_e.Error.Message);
+                    failMsg = _e.Error.Message;
+                }
+                else if (!_e.Cancelled)
+                {
+                    var res = _e.Result as Tuple<bool, String>;
+                    if (res != null && !res.Item1) failMsg = res.Item2;
+                }
+                if (failMsg != null)
+                {
+                    using (Messages msg = new Messages("同步数据失败:" + failMsg))
+                    {
+                        msg.ShowDialog(this);
+                    }
+                }
             };
             if (!bw.IsBusy) bw.RunWorkerAsync();
         }
