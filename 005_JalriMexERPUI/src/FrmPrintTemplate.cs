@@ -46,11 +46,14 @@ namespace JalriMex.ERP.UI
                         }
                         if (!pubSyncServBLL.DownPaintTemplate(printTemplate, fullTemplatePath))
                         {
-                            using (Messages msg = new Messages(printTemplate.name + "下载失败",true))
+                            this.Invoke((Action)(() =>
                             {
-                                msg.ShowDialog(this);
-                                continue;
-                            }
+                                using (Messages msg = new Messages(printTemplate.name + "下载失败", true))
+                                {
+                                    msg.ShowDialog(this);
+                                }
+                            }));
+                            continue;
                         }
                         printTemplate.filepath = fullTemplatePath;
                         allSyncTemplates.Add(printTemplate);
