@@ -59,12 +59,12 @@ namespace JalriMex.ERP.UI
         /// </summary>
         private async void DeleteEventHandle()
         {
-            foreach (var row in DgvDW.dgv.SelectedRows)
+            foreach (var row in DgvDW.dgv.SelectedRows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).ToList())
             {
-                DataGridViewRow rw = row as DataGridViewRow;
+                object rw = row;
                 if (rw != null)
                 {
-                    Tb_SPDWBody tb_SPDW = rw.DataBoundItem as Tb_SPDWBody;
+                    Tb_SPDWBody tb_SPDW = rw as Tb_SPDWBody;
                     if (tb_SPDW != null)
                     {
                         Tb_Spdw tb_ShopSPDW = new Tb_Spdw();
