@@ -419,7 +419,12 @@ namespace JalriMex.ERP.UI
                         }
                         radioButtonEx1.Checked = tmphead.auto_updatedwdj == 1;
                         radioButtonEx2.Checked = tmphead.flag_rqxs == 1;
-                        dateTimeEx1.Value = Convert.ToDateTime(tmphead.rq_xs);
+                        var rqxs = Convert.ToDateTime(tmphead.rq_xs);
+                        if (rqxs < dateTimeEx1.MinDate)
+                        {
+                            dateTimeEx1.MinDate = rqxs;
+                        }
+                        dateTimeEx1.Value = rqxs;
 
                         // The numbers start at 0 here, but BindData renumbers them from 1.
                         int j = 0;
@@ -697,7 +702,7 @@ namespace JalriMex.ERP.UI
             {
                 FunctionBar_FunctionClick(H0.btnEdit, null);
             }
-            else if (keyData == Keys.F3)
+            else if (keyData == Keys.F3 && H0.btnSave.Visible)
             {
                 FunctionBar_FunctionClick(H0.btnSave, null);
             }
