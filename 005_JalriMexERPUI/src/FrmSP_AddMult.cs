@@ -54,6 +54,8 @@ namespace JalriMex.ERP.UI
         string Selectedspfl_name = "";
         int GysColumnIndex = 1;
         string SelectedGys = "";
+        TextBox hookedEditTextBox;
+        EventHandler hookedTextChanged;
         public FrmSP_AddMult()
         {
             InitializeComponent();
@@ -202,6 +204,7 @@ namespace JalriMex.ERP.UI
                     Hashtable htSave;
                     // The mode name in the grid is turned into the stored flag: 称重 becomes "1", 计件
                     // becomes "2", and anything else becomes "0".
+                    item.mc_czfs = item.flag_czfs == "称重" || item.flag_czfs == "计件" || item.flag_czfs == "普通" ? item.flag_czfs : item.mc_czfs;
                     item.flag_czfs = item.mc_czfs == "称重" ? "1" : item.mc_czfs == "计件" ? "2" : "0";
                     //防止超过国标13位条码
                     if ("1,2".Contains(item.flag_czfs) && item.barcode.Length > 5)
@@ -708,6 +711,7 @@ namespace JalriMex.ERP.UI
         private void DgvMultPkg_Dw_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
             string columnName = DgvMultAdd.dgv.CurrentCell.OwningColumn.Name;
+            HookEditTextBox(null, null);
 
             if (columnName.Equals("dw"))
             {
@@ -718,11 +722,11 @@ namespace JalriMex.ERP.UI
                 }
                 // Typing in the unit, supplier or category cell filters the open list as the text
                 // changes.
-                editTextBox.TextChanged += (sender1, e1) =>
+                HookEditTextBox(editTextBox, (sender1, e1) =>
                 {
                     string keywords = editTextBox.Text.Trim();
                     Dw_Menu.SearchByKeyword(keywords);
-                };
+                });
             }
             else if (columnName.Equals("gys"))
             {
@@ -731,11 +735,11 @@ namespace JalriMex.ERP.UI
                 {
                     return;
                 }
-                editTextBox.TextChanged += (sender1, e1) =>
+                HookEditTextBox(editTextBox, (sender1, e1) =>
                 {
                     string keywords = editTextBox.Text.Trim();
                     Gys_Menu.SearchByKeyword(keywords);
-                };
+                });
             }
             else if (columnName.Equals("spfl_name"))
             {
@@ -744,11 +748,11 @@ namespace JalriMex.ERP.UI
                 {
                     return;
                 }
-                editTextBox.TextChanged += (sender1, e1) =>
+                HookEditTextBox(editTextBox, (sender1, e1) =>
                 {
                     string keywords = editTextBox.Text.Trim();
                     SPFL_Menu.UCTreeView.DoSearch(keywords);
-                };
+                });
             }
             else if (columnName.Equals("bm") || columnName.Equals("barcode"))
             {
@@ -757,11 +761,11 @@ namespace JalriMex.ERP.UI
                 {
                     return;
                 }
-                editTextBox.TextChanged += (sender1, e1) =>
+                HookEditTextBox(editTextBox, (sender1, e1) =>
                 {
                     dbz_newBarcode = editTextBox.Text.Trim();
                     return;
-                };
+                });
 
             }
             else if (DgvMultAdd.dgv.CurrentCell.OwningColumn.DataPropertyName == "flag_czfs")
@@ -773,6 +777,19 @@ namespace JalriMex.ERP.UI
                 comboBox.SelectedIndexChanged += FrmSP_Add_SelectedIndexChanged;  // 添加计量方式的选择改变事件
             }
 
+        }
+        private void HookEditTextBox(TextBox box, EventHandler handler)
+        {
+            if (hookedEditTextBox != null && hookedTextChanged != null)
+            {
+                hookedEditTextBox.TextChanged -= hookedTextChanged;
+            }
+            hookedEditTextBox = box;
+            hookedTextChanged = handler;
+            if (box != null && handler != null)
+            {
+                box.TextChanged += handler;
+            }
         }
         /// <summary>
         /// 单位列显示带按钮样式
@@ -972,10 +989,10 @@ namespace JalriMex.ERP.UI
             // flag_czfs = 1 }". Taking the text after the last '=' and dropping the brace gives
             // "1".
             string flag_czfs = selectitem_old.Split('=').Last().Replace("}", "").Trim();
-            // flag_czfs_old is shared by every row, so picking the same mode again on another row
-            // does not request a new barcode. The first pick of 普通 is also skipped, because the
-            // field starts at "0".
-            if (flag_czfs.Equals(flag_czfs_old))
+            // flag_czfs_old is shared by every row, so the pick is also compared with the mode the
+            // row already holds; a new barcode is skipped only when both match. The first pick of
+            // 普通 is also skipped, because the field starts at "0".
+            if (flag_czfs.Equals(flag_czfs_old) && selectitemValue == (dgv.CurrentCell.Value?.ToString() ?? "普通"))
             {
                 return;
             }
@@ -1151,9 +1168,9 @@ namespace JalriMex.ERP.UI
         private void btnAddNewLine_Click(object sender, EventArgs e)
         {
             DgvMultAdd.dgv.Focus();
-            // xh is 1-based and follows the list count. Deleting rows matches on xh, so it has to
-            // stay unique. BindData renumbers the rows 1..n after an import or bulk edit.
-            string xh = (Data_SPList.Count + 1).ToString();
+            // xh is 1-based and one past the largest xh in the list. Deleting rows matches on xh,
+            // so it has to stay unique. BindData renumbers the rows 1..n after an import or bulk edit.
+            string xh = (Data_SPList.Select(t => int.TryParse(t.xh, out int n) ? n : 0).DefaultIfEmpty(0).Max() + 1).ToString();
             Data_SPList.Add(new Tb_ShopSPAddMult
             {
                 xh = xh
@@ -1197,13 +1214,13 @@ namespace JalriMex.ERP.UI
                 spfl = gv.Rows[gv.CurrentCell.RowIndex]
                   .Cells["spfl_name"]
                   .Value
-                  .ToString();
+                  ?.ToString() ?? "";
                 gys = gv.Rows[gv.CurrentCell.RowIndex]
                     .Cells["gys"]
-                    .Value.ToString();
+                    .Value?.ToString() ?? "";
                 dw = gv.Rows[gv.CurrentCell.RowIndex]
                     .Cells["dw"]
-                    .Value.ToString();
+                    .Value?.ToString() ?? "";
             }
 
             // Always ends on the last row's barcode cell, ready for typing.
