@@ -133,7 +133,7 @@ namespace JalriMex.ERP.UI
                 headGYS.Dgv.DataSource = null;
                 headGYS.Dgv.DataSource = dt;
                 headGYS.Dgv.Columns[0].Visible = false;
-                headGYS.Dgv.Columns[8].Visible = false;
+                headGYS.Dgv.Columns[headGYS.Dgv.Columns.Count - 1].Visible = false;
                 headGYS.DropDownMenu.RowFilterVisible = true;
             };
             headGYS.DropDown.AddEvent += () =>
