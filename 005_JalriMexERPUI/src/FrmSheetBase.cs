@@ -758,7 +758,7 @@ namespace JalriMex.ERP.UI
         {
 
             //自定义的删除操作逻辑
-            if (keyData == Keys.Delete && M2_4.DeleteKey_Enable && M2_4.dgv.Focus() && HeadMenu.btnDelete.Enabled)
+            if (keyData == Keys.Delete && M2_4.DeleteKey_Enable && M2_4.dgv.ContainsFocus && HeadMenu.btnDelete.Enabled)
             {
                 this.SetEdit();
                 // SingleDeleteItemEnable is true only for the duration of this one handler call.
@@ -793,7 +793,7 @@ namespace JalriMex.ERP.UI
             }
 
             //触发Enter事件后，需要进行的逻辑在ItemForm的SelectChanged事件中
-            if (keyData == Keys.Return && M2_4.dgv.Focus())
+            if (keyData == Keys.Return && M2_4.dgv.ContainsFocus)
             {
                 // On an approved document, Enter in the grid is swallowed, so nothing moves or
                 // goes into edit.
@@ -1465,8 +1465,11 @@ namespace JalriMex.ERP.UI
                 DataTable newDt = GetUserInfoTable();
                 headZDR.Dgv.DataSource = null;
                 headZDR.Dgv.DataSource = newDt;
-                headZDR.Dgv.Columns[0].Visible = false;
-                headZDR.Dgv.Columns[2].Visible = false;
+                headZDR.Dgv.Columns["id"].Visible = false;
+                headZDR.Dgv.Columns["zjm"].Visible = false;
+                headZDR.Dgv.Columns["邮箱"].Visible = false;
+                headZDR.Dgv.Columns["手机"].Visible = false;
+                headZDR.Dgv.Columns["电话"].Visible = false;
 
                 headZDR.Dgv.ColumnHeadersVisible = false;
                 headZDR.DropDownMenu.RowFilterVisible = true;
@@ -1599,7 +1602,7 @@ namespace JalriMex.ERP.UI
                 headGYS.Dgv.DataSource = null;
                 headGYS.Dgv.DataSource = newDt;
                 headGYS.Dgv.Columns[0].Visible = false;
-                headGYS.Dgv.Columns[2].Visible = false;
+                headGYS.Dgv.Columns["zjm"].Visible = false;
                 headGYS.Dgv.ColumnHeadersVisible = false;
                 headGYS.DropDownMenu.RowFilterVisible = true;
                 headGYS.DropDown.btnAdd.Width = 48;
