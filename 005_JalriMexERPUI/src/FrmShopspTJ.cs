@@ -550,7 +550,9 @@ namespace JalriMex.ERP.UI
             }
             radioButtonEx1.Checked = model.head.auto_updatedwdj == 1;
             radioButtonEx2.Checked = model.head.flag_rqxs == 1;
-            dateTimeEx1.Value = Convert.ToDateTime(model.head.rq_xs);
+            var rq_xs = Convert.ToDateTime(model.head.rq_xs);
+            if (rq_xs < dateTimeEx1.MinDate) dateTimeEx1.MinDate = rq_xs;
+            dateTimeEx1.Value = rq_xs;
         }
 
         /// <summary>
