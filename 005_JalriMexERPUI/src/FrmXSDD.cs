@@ -674,8 +674,8 @@ namespace JalriMex.ERP.UI
                         content.mc = model.mc;
                         content.dw = model.dw;
                         content.sl = 1;
-                        // Unlike AddTable, the unit price here is taken from dj_jh.
-                        content.dj = model.dj_jh.Digit(Global.dj_digit);
+                        // As in AddTable, the unit price here is taken from dj_pf.
+                        content.dj = model.dj_pf.Digit(Global.dj_digit);
                         content.zk = 1;
                         content.dj_ls = model.dj_ls.Digit(Global.dj_digit);
                         content.dj_pf = model.dj_pf.Digit(Global.dj_digit);
@@ -751,7 +751,7 @@ namespace JalriMex.ERP.UI
             {
                 this.FunctionBar_FunctionClick(this.H0.btnEdit, null);
             }
-            else if (keyData == Keys.F3)
+            else if (keyData == Keys.F3 && this.H0.btnSave.Visible)
             {
                 this.FunctionBar_FunctionClick(this.H0.btnSave, null);
             }
