@@ -42,13 +42,13 @@ namespace JalriMex.ERP.UI
                     return;
                 }
 
-                // When not forced to add, Enter on any row but the grid's last one moves to the
+                // When not forced to add, Enter on any line but the last data line moves to the
                 // next row instead of adding. The grid's row count includes the total row that
-                // BindData appends.
+                // BindData appends, so the lines in _querys are counted instead.
                 if(!_addflag)
                 {
                     var dgv = M2_4.dgv;
-                    if (dgv.CurrentCell != null && dgv.CurrentCell.RowIndex + 1 < dgv.Rows.Count)
+                    if (dgv.CurrentCell != null && dgv.CurrentCell.RowIndex + 1 < _querys.Count)
                     {
                         int index = dgv.CurrentCell.RowIndex;
                         BindData(true);
@@ -450,9 +450,9 @@ namespace JalriMex.ERP.UI
             {
                 model = new Td_XsHead();
             }
-            // A null or empty rq converts to DateTime.MinValue, which is below the control's 1900
-            // MinDate.
-            txtRQ.Value = Convert.ToDateTime(model.rq);
+            // A null or empty rq shows the current date, since DateTime.MinValue is below the
+            // control's 1900 MinDate.
+            txtRQ.Value = string.IsNullOrEmpty(model.rq) ? DateTime.Now : Convert.ToDateTime(model.rq);
             txtDH.Value = model.dh;
             txtDH.Tag = model.id == null ? "" : model.id.ToString();
             txtJBR.Tag = model.id_jbr;
@@ -873,18 +873,18 @@ namespace JalriMex.ERP.UI
             _currentData.flag_zs = _currentData.dj <= decimal.Zero && !string.IsNullOrEmpty(_currentData.bm);
 
             // When parameter jh_zk_allowgtone is "0", a discount above 1 typed into the zk column
-            // is reset to 1. In that case je stays at the value computed with the rejected
-            // discount.
+            // is reset to 1, and the line, totals and header are recomputed with it.
             if (M2_4.dgv.CurrentCell.OwningColumn.Name == "zk" && pubSyncServBLL.GetParmValue("jh_zk_allowgtone") == "0" && _currentData.zk > decimal.One)
             {
                 using (Messages mess = new Messages("明细中第" + _currentData.xh + "行的折扣不能大于1！", true, false))
                 {
                     _currentData.zk = decimal.One;
+                    _currentData.je = (_currentData.dj * _currentData.sl * _currentData.zk).Digit(Global.je_digit);
+                    _currentData.je_zk = (_currentData.zk * _currentData.dj).Digit(Global.je_digit);
                     mess.ShowDialog(M2_4.dgv);
                     M2_4.dgv.Refresh();
                 }
             }
-            else
             {
                 var _bodys = _querys.ToList();
                 Td_XsBody total = new Td_XsBody()
