@@ -234,7 +234,7 @@ namespace JalriMex.ERP.UI
         {
             // Enter arrives as KeyChar 13, which equals the numeric value of Keys.Enter, so the
             // cast compares correctly.
-            if ((Keys)e.KeyChar == Keys.Enter)
+            if (isEnterJump && (Keys)e.KeyChar == Keys.Enter)
             {
                 // An empty required field blocks the move: a modal warning built from Title
                 // appears, then focus returns here.
