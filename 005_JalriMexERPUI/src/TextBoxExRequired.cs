@@ -160,7 +160,7 @@ namespace JalriMex.ERP.UI
                     Size sz = TextRenderer.MeasureText(value, this.lblTitle.Font);
                     this.lblTitle.Width = sz.Width;
                 }
-                this.lblTitle.Text = value.ToString();
+                this.lblTitle.Text = value;
             }
         }
 
