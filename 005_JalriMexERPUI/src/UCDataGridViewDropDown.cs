@@ -461,7 +461,7 @@ namespace JalriMex.ERP.UI
 
                 if (obj is DataTable)
                     return (DataTable)obj;
-                return ((DataView)obj).Table;
+                return (obj as DataView)?.Table;
             }
 
             return null;
