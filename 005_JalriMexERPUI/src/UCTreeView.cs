@@ -82,13 +82,13 @@ namespace JalriMex.ERP.UI
             }
         }
         /// <summary>
-        /// Node text is lower-cased before the match but the key is not, so a key with capitals
-        /// matches only a string Tag. The Tag is tried only when the text does not match, and child
+        /// Node text and key are both lower-cased before the text match; a string Tag is matched as
+        /// is. The Tag is tried only when the text does not match, and child
         /// nodes are always searched.
         /// </summary>
         private void SearchNodes(TreeNode pNode, string keyValue)
         {
-            if (CompareString(pNode.Text.ToLower(), keyValue))
+            if (CompareString(pNode.Text.ToLower(), keyValue.ToLower()))
             {
                 HitNode(pNode);
             }
