@@ -420,6 +420,8 @@ namespace JalriMex.ERP.UI
         protected static IniUtil ini = new IniUtil();
         [DllImport("user32.dll", EntryPoint = "GetFocus")]
         public static extern int GetFocus();
+        [DllImport("user32.dll", EntryPoint = "ReleaseDC")]
+        private static extern int ReleaseDC(IntPtr hWnd, IntPtr hDC);
         private string _Id = Guid.NewGuid().ToString("N");
         private IntPtr _FakeWndHandle;
         private Dictionary<IntPtr, IntPtr> _WndProcDict = new Dictionary<IntPtr, IntPtr>();
@@ -680,6 +682,7 @@ namespace JalriMex.ERP.UI
             // The shadow window follows the form's visibility. While _FakeWndHandle is still zero
             // this call does not target any window.
             WINAPI.ShowWindow(_FakeWndHandle, Visible ? WINAPI.SW_SHOW : WINAPI.SW_HIDE);
+            base.OnVisibleChanged(e);
         }
 
         /// <summary>
@@ -852,7 +855,7 @@ namespace JalriMex.ERP.UI
             WINAPI.SelectObject(hDC, hOld); //恢复旧位图
             WINAPI.DeleteObject(hBitMap); //删除兼容位图
             WINAPI.DeleteDC(hDC); //删除兼容设备DC
-            WINAPI.DeleteDC(windowDc);
+            ReleaseDC(_FakeWndHandle, windowDc);
             _IsRefresh = false;
         }
         /// <summary>
