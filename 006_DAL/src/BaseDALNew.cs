@@ -108,11 +108,14 @@ namespace DAL
         }
 
         /// <summary>
-        /// A transaction passed here belongs to a different connection than the one opened inside
-        /// this method.
+        /// A transaction passed here runs on its own connection, which the caller keeps and disposes.
         /// </summary>
         public IEnumerable<T> QueryList<T>(string sql, object param = null, IDbTransaction transaction = null) where T : class, new()
         {
+            if (transaction != null && transaction.Connection != null)
+            {
+                return transaction.Connection.QueryList<T>(sql, param, transaction, _commandTimeout);
+            }
             using (IDbConnection conn = GetConnection())
             {
                 return conn.QueryList<T>(sql, param, transaction, _commandTimeout);
