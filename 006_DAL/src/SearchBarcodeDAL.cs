@@ -204,7 +204,7 @@ namespace DAL
             #region 条码库里没有
             if (list.Count == 0)
             {
-                list = QueryList<Tb_Shopsp>("select id,flag_state from tb_shopsp where flag_delete = 0 and flag_state not in ('9') and barcode like @barcode", new { barcode = "%" + keyword }).ToList();
+                list = QueryList<Tb_Shopsp>("select id,flag_state,dj_ls from tb_shopsp where flag_delete = 0 and flag_state not in ('9') and barcode like @barcode", new { barcode = "%" + keyword }).ToList();
                 if (list.Count == 0)
                 {
                     result.Success = false;
