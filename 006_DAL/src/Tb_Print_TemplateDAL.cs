@@ -25,8 +25,8 @@ namespace DAL
 
         public Tb_Print_Template GetItem(object param = null)
         {
-            // Reads tb_user, not the template table; the caller's param supplies any filter.
-            string sql = string.Format("select * from tb_user");
+            // Reads the template table; the caller's param supplies any filter.
+            string sql = string.Format("select * from Tb_Print_Template");
             return this.QueryModel(sql, param);
         }
         public bool Update(Tb_Print_Template model)
@@ -41,7 +41,7 @@ namespace DAL
 
         public List<Model.Tb_Print_Template> GetList()
         {
-            string sql = string.Format("select * from tb_user db where db.flag_state = 1 and exists ( select id from tb_shop where id = db.id_shop and flag_delete !=1 and flag_state = 1)");
+            string sql = string.Format("select * from Tb_Print_Template");
             return this.QueryList<Model.Tb_Print_Template>(sql).ToList();
         }
 
