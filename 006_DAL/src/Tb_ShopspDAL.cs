@@ -189,8 +189,8 @@ namespace DAL
             if (Count(s) > 0)
             {
                 var DateTime_Now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-                s = $"\r\n             select * from tb_shopsp where id_sp='{id_sp}' and flag_tj=1 and dj_tj>0 and  rq_tj_b<= '{DateTime_Now}'  and rq_tj_e>= '{DateTime_Now}'";
-                var list = QueryList1<Tb_Shopsp_Query>(s).ToList();
+                s = $"\r\n             select * from tb_shopsp where id_sp=@id_sp and flag_tj=1 and dj_tj>0 and  rq_tj_b<= '{DateTime_Now}'  and rq_tj_e>= '{DateTime_Now}'";
+                var list = QueryList<Tb_Shopsp_Query>(s, new { id_sp }).ToList();
                 if (list.Count > 0)
                 {
                     price = list.LastOrDefault().dj_tj;
