@@ -36,7 +36,7 @@ namespace DAL
         /// </summary>
          public int GetCount(string datebegin, string dateend)
         {
-            string sql = string.Format("select count(1) from ts_exception where  rq_create>='" + SqlText.Escape(datebegin) + "' and rq_create<='" + SqlText.Escape(dateend) + "' and is_new_version=1 and flag_solved!=9   and id not in (select id_bill from td_ls_1)   and id_bill not in (select id from td_ls_1c)  ");
+            string sql = string.Format("select count(1) from ts_exception where  rq_create>='" + SqlText.Escape(datebegin) + "' and rq_create<='" + SqlText.Escape(dateend) + "' and is_new_version=1 and flag_solved!=9   and id_bill not in (select id from td_ls_1)   and id_bill not in (select id from td_ls_1c)  ");
            return base.Count(sql);
         }
 
