@@ -203,11 +203,19 @@ namespace JalriMex.CcTool.BLL
 
                 NetworkCredential nc = new NetworkCredential(username, pwd);
                 sc.Credentials = nc;
-                sc.Send(mailMessage);
-
-                foreach (var item in mailMessage.Attachments)
+                try
                 {
-                    item.Dispose();
+                    sc.Send(mailMessage);
+                }
+                finally
+                {
+                    foreach (var item in mailMessage.Attachments)
+                    {
+                        item.Dispose();
+                    }
+
+                    mailMessage.Dispose();
+                    sc.Dispose();
                 }
 
                 if (File.Exists(fileName))
