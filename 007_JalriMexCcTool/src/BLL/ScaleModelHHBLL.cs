@@ -108,11 +108,10 @@ namespace JalriMex.CcTool.BLL
 
                     string mode = items[i_hh].flag_czfs.ToString();//称重方式
                     string shelf = items[i_hh].yxq.ToString().PadLeft(3, '0');//日期
-                    string name = items[i_hh].mc.ToString();//品名
+                    string name = (items[i_hh].mc ?? "").ToString();//品名
 
-                    // dw and mc are dereferenced without a null check, so a product missing either
-                    // one throws and ends the whole send.
-                    string czunit = items[i_hh].dw.ToString().Trim();
+                    // A missing dw or mc is written as an empty value.
+                    string czunit = (items[i_hh].dw ?? "").ToString().Trim();
                     string tdds = "0";
 
                     // Only weighed items sold per 500g or 斤 get 3; every other item gets 0.
