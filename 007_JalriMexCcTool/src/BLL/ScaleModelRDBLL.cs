@@ -50,16 +50,15 @@ namespace JalriMex.CcTool.BLL
 
                 PLU[] pluData;
 
-                // Without "export" the scale is connected first; with it, clusters are still
-                // transferred without a connect call.
+                // Without "export" the scale is connected first; with it, no clusters are
+                // transferred.
                 if (!ht.ContainsKey("export"))
                 {
                     String cfgPaht = ".\\system.cfg";
                     if (ScaleModelRDBLL.rtscaleConnectEx("", cfgPaht, ips.ip) < 0)
                     {
-                        // A failed connect returns Success = true with the message "连接失败"; callers
-                        // that check only Success will not see this failure.
-                        result.Success = true;
+                        // A failed connect returns Success = false with the message "连接失败".
+                        result.Success = false;
                         result.Message.Clear();
                         result.Message.Add("连接失败");
                         MessageChange(result.Message.FirstOrDefault());
@@ -70,7 +69,7 @@ namespace JalriMex.CcTool.BLL
                 // pluData is a buffer of four reused for each cluster and cleared after every
                 // successful transfer.
                 pluData = new PLU[4];
-                for (int i = 0; i < items.Count; i++)
+                for (int i = 0; !ht.ContainsKey("export") && i < items.Count; i++)
                 {
                     Tb_Shopsp item = items[i];
 
