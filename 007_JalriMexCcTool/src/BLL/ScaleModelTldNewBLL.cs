@@ -120,6 +120,10 @@ namespace JalriMex.CcTool.BLL
                 }
 
                 var total = hps3.Count;
+                if (export && total > pageSize)
+                {
+                    pageSize = total;
+                }
                 // For example, 1201 items with a page size of 500 give 3 pages (500, 500, 201).
                 // With zero kept items there are 0 pages, so result keeps its initial failure and
                 // no file is written.
@@ -141,8 +145,8 @@ namespace JalriMex.CcTool.BLL
                     MessageChange?.Invoke(msg);
                 }
 
-                // In export mode each page rewrites the same Data.xml, so the exported file holds
-                // only the last page. The returned Data path comes from Write_xml.
+                // In export mode all kept items go into one page, so Data.xml holds every kept
+                // item. The returned Data path comes from Write_xml.
                 if (export)
                 {
                     result.Message.Clear();
@@ -221,7 +225,7 @@ namespace JalriMex.CcTool.BLL
                 // The unit code sent to the scale: items weighed by weight (flag_czfs == 1) use
                 // "500g" when dw is "500g" or "斤", and "KGM" otherwise. Every other item is
                 // counted and uses "PCS".
-                string zllx = shopsps[i].dw.ToString().Trim();
+                string zllx = (shopsps[i].dw ?? "").Trim();
                 string zlbs = "KGM";
                 if (shopsps[i].flag_czfs == 1)
                 {
