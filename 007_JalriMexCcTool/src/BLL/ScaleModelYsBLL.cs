@@ -92,12 +92,13 @@ namespace JalriMex.CcTool.BLL
                 //友声
                 string erros;
                 // Codes 0, 1 and 2 have their own messages, and any other code counts as a
-                // failure. Messages are appended after the initial "下传失败", so on success Message
-                // holds both entries.
+                // failure. Failure messages are appended after the initial "下传失败"; on success
+                // Message holds only the success text.
                 switch (intSend)
                 {
                     case 0:
                         result.Success = true;
+                        result.Message.Clear();
                         result.Message.Add("商品信息已经成功下传到电子秤");
                         break;
                     case 1:
