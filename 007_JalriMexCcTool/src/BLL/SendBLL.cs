@@ -101,6 +101,7 @@ namespace JalriMex.CcTool.BLL
                     item.dj_xj = (item.dj_xj * czzs).Digit(2);
                 }
 
+                var sentIds = dt.Select(t => t.id).ToList();
                 #region CySoft价签系統
                 // Any BRAND value other than "HANSHOWESL", including an empty one, goes to the
                 // JalriMex endpoint.
@@ -116,10 +117,13 @@ namespace JalriMex.CcTool.BLL
                 {
                     return result;
                 }
-                // This marks every unsent row, including rows added after the query at the top.
+                // This marks the rows that were sent, by the ids read at the top.
                 // The JalriMex path has already marked its pages one by one, so the "not in"
                 // filter keeps this insert from adding duplicates.
-                this.DAL.Execute("insert into tb_shopsp_esl_tmp select * from tb_shopsp_esl where id not in (select id from tb_shopsp_esl_tmp);", null);
+                this.DAL.ExecTransaction((conn, tran) =>
+                {
+                    foreach (var sentId in sentIds) Dapper.SqlMapper.Execute(conn, "insert into tb_shopsp_esl_tmp select * from tb_shopsp_esl where id not in (select id from tb_shopsp_esl_tmp) and id=@id", new { id = sentId }, tran);
+                }, IsolationLevel.ReadCommitted);
                 result.Message.Clear();
                 result.Message.Add($"{"同步电子价签系统成功".ToLang()} {dt.Count()}");
                 #endregion
@@ -257,8 +261,9 @@ namespace JalriMex.CcTool.BLL
             string ip_local = BaseUtil.ini.GetValue("REMEMBER", "IPLOCAL");
             bool flag_nosyncprice = BaseUtil.ini.GetValue("ESLSETTING", "MQTT") == "1";
             // From here on the items in list are changed in place. The caller's objects take the
-            // barcode as their id, so the pages later mark rows in tb_shopsp_esl_tmp by barcode
-            // value.
+            // barcode as their id, so the original ids are kept in rowIds to mark rows in
+            // tb_shopsp_esl_tmp.
+            var rowIds = list.Select(t => t.id).ToList();
             foreach (var item in list)
             {
                 // When the promotion price equals the regular price it is sent as 0, which means
@@ -407,7 +412,7 @@ namespace JalriMex.CcTool.BLL
                 {
                     // Pages are marked as they succeed. If a later page fails, the earlier pages
                     // stay marked and are not sent again.
-                    foreach (var item in listLimit) Dapper.SqlMapper.Execute(conn, "insert into tb_shopsp_esl_tmp select * from tb_shopsp_esl where id not in (select id from tb_shopsp_esl_tmp) and id=@id", new { id = item.id }, tran);
+                    foreach (var rowId in rowIds.Skip(i * pageSize).Take(pageSize)) Dapper.SqlMapper.Execute(conn, "insert into tb_shopsp_esl_tmp select * from tb_shopsp_esl where id not in (select id from tb_shopsp_esl_tmp) and id=@id", new { id = rowId }, tran);
                 }, IsolationLevel.ReadCommitted);
             }
             return result;
@@ -511,8 +516,9 @@ namespace JalriMex.CcTool.BLL
             }
         }
         /// <summary>
-        /// Sends items to the Hanshow endpoint in batches of 1000. Result reflects only the last
-        /// batch that got a non-empty reply. Success is true only when resultCode is 1001.
+        /// Sends items to the Hanshow endpoint in batches of 1000. Sending stops at the first
+        /// rejected batch, and Result reflects the last batch that got a non-empty reply.
+        /// Success is true only when resultCode is 1001.
         /// </summary>
         BaseResult HanshowEsl(List<ThirdItem> listMax)
         {
@@ -596,6 +602,7 @@ namespace JalriMex.CcTool.BLL
                         result.Success = model.resultCode == 1001;
                         result.Message.Clear();
                         result.Message.Add(model.message);
+                        if (!result.Success) break;
                     }
                 }
 
@@ -710,9 +717,8 @@ namespace JalriMex.CcTool.BLL
                         item.dj_yj = (item.dj_yj * czzs).Digit(2);
                     }
                     int index = -1;
-                    // These are separate copies of the items. In incremental mode itemClone is
-                    // narrowed further for each scale, so later scales only see items that earlier
-                    // scales kept.
+                    // These are separate copies of the items. itemClone is copied again for each
+                    // scale and narrowed for that scale only.
                     var itemClone = items.Mapper<Tb_Shopsp, Tb_Shopsp>();
                     List<Tb_Shopsp> itemsValue = items.Mapper<Tb_Shopsp, Tb_Shopsp>();
                     foreach (var item in ips)
@@ -853,6 +859,7 @@ namespace JalriMex.CcTool.BLL
                             }
                             else
                             {
+                                itemClone = items.Mapper<Tb_Shopsp, Tb_Shopsp>();
                                 //增量
                                 if (tempType == "2")
                                 {
