@@ -219,7 +219,7 @@ namespace JalriMex.CcTool.BLL
                 {
                     tcp3001.SendTcpDataAsync(CodingUtil.CodingStrToByte("66" + hex16));
                 }
-                if (hex16.Substring(0, 30).EndsWith("00a80100cf00f00f010001"))
+                if (hex16.Length >= 30 && hex16.Substring(0, 30).EndsWith("00a80100cf00f00f010001"))
                 {
                     tcp3001.SendTcpDataAsync(CodingUtil.CodingStrToByte("06"));
                     Task.Run(() =>
@@ -248,7 +248,7 @@ namespace JalriMex.CcTool.BLL
                                     for (int j = 0; j < priceStr.Length; j = j + 2)
                                     {
                                         var s = priceStr.Substring(8 - j - 2, 2);
-                                        if (s != "00")
+                                        if (s != "00" || priceStr1.Length > 0)
                                             priceStr1.Append(s);
                                     }
                                 }
@@ -314,7 +314,7 @@ namespace JalriMex.CcTool.BLL
                             Log.Info("得到完整XML数据：" + s1);
                             XmlDocument xmlDoc = new XmlDocument();
                             xmlDoc.XmlResolver = null;
-                            xmlDoc.LoadXml(data2UTF8);
+                            xmlDoc.LoadXml(s1);
                             var xmlMessages = xmlDoc.SelectNodes("Message");
                             if (xmlMessages == null) return;
                             foreach (XmlNode xmlMessage in xmlMessages)
@@ -387,7 +387,7 @@ namespace JalriMex.CcTool.BLL
                     }
                 }
                 //bcom
-                if (hex16.Substring(0, 30).EndsWith("00440000cf000000010001") || hex16.Substring(0, 30).EndsWith("00440000cf00f00f010001"))
+                if (hex16.Length >= 30 && (hex16.Substring(0, 30).EndsWith("00440000cf000000010001") || hex16.Substring(0, 30).EndsWith("00440000cf00f00f010001")))
                 {
                     tcp3001.SendTcpDataAsync(CodingUtil.CodingStrToByte("06"));
                     Task.Run(() =>
@@ -728,6 +728,7 @@ namespace JalriMex.CcTool.BLL
                     {
                         Log.Info("上捞模式");
                         _send_start = true;
+                        _strList2.Clear();
                         var count = DAL.Count<Tb_Shopsp>(null);
                         var sCount = count.ToString("x4");
                         var sdata = $"aa00000000603300000000104d{sCount}0000000000000000000000000000ba51";
@@ -750,7 +751,7 @@ namespace JalriMex.CcTool.BLL
                     //以下是构造的商品信息列表，根据长度但是要4的整倍数commitEvent
                     else if (_send_start)
                     {
-                        if (_index1 == 0)
+                        if (_index1 == 0 && _strList2.Count == 0)
                         {
                             foreach (Tb_Shopsp item in DAL.QueryList<Tb_Shopsp>(null))
                             {
