@@ -86,7 +86,7 @@ namespace JalriMex.CcTool.BLL
             catch (Exception ex)
             {
                 Log.Info("批量新增/更新快捷键失败：" + ex.Message);
-                res.Success = true;
+                res.Success = false;
                 res.Message.Add("操作失败:" + ex.Message);
                 return res;
             }
@@ -170,7 +170,7 @@ namespace JalriMex.CcTool.BLL
             catch (Exception ex)
             {
                 Log.Info("批量新增/更新快捷键失败：" + ex.Message);
-                res.Success = true;
+                res.Success = false;
                 res.Message.Add("操作失败:" + ex.Message);
                 return res;
             }
@@ -199,7 +199,7 @@ namespace JalriMex.CcTool.BLL
             catch (Exception ex)
             {
                 Log.Info("删除快捷键失败：" + ex.Message);
-                res.Success = true;
+                res.Success = false;
                 res.Message.Add("删除失败:" + ex.Message);
                 return res;
             }
