@@ -65,11 +65,11 @@ namespace JalriMex.CcTool.BLL
                     item.dw = "斤";
                 }
 
-                if (item.mc.Contains("&"))
+                if (item.mc?.Contains("&") == true)
                 {
                     item.mc = item.mc.Replace("&", "");
                 }
-                if (item.mc.Contains("'"))
+                if (item.mc?.Contains("'") == true)
                 {
                     item.mc = item.mc.Replace("'", "");
                 }
@@ -92,7 +92,7 @@ namespace JalriMex.CcTool.BLL
 
                 if (string.IsNullOrEmpty(item.zjm))
                 {
-                    item.zjm = PinYin.WordsHelper.GetFirstPinyin(item.mc);
+                    item.zjm = PinYin.WordsHelper.GetFirstPinyin(item.mc ?? "");
                 }
 
                 item.mc_czfs = item.flag_czfs == (int)FunType.INT_CZ ? "称重" : item.flag_czfs == (int)FunType.INT_BJ ? "计件" : "普通";
@@ -212,7 +212,7 @@ namespace JalriMex.CcTool.BLL
             {
                 foreach (var item in listUpdateMqtt)
                 {
-                    var db_model = DAL.QueryList<Tb_Shopsp>("select rq_create,dj_ls,dj_tj dj_cx,dj_hy from tb_shopsp_cc where barcode='" + SqlValue(item.barcode) + "'").FirstOrDefault();
+                    var db_model = DAL.QueryList<Tb_Shopsp>("select rq_create,dj_ls,dj_tj,dj_hy from tb_shopsp_cc where barcode='" + SqlValue(item.barcode) + "'").FirstOrDefault();
                     var rq_create = db_model?.rq_create;
                     // The incoming row is applied only if its rq_create is strictly newer than the
                     // stored one. Equal timestamps are skipped. A stored row with an empty
@@ -550,7 +550,7 @@ namespace JalriMex.CcTool.BLL
                     // transaction. A failure rolls back both the history rows and the updates.
                     foreach (var item in listNeedUpdate)
                     {
-                        var db_model = DAL.QueryList<Tb_Shopsp>("select rq_create,dj_ls,dj_tj dj_cx,dj_hy from tb_shopsp_cc where barcode='" + SqlValue(item.barcode) + "'").FirstOrDefault();
+                        var db_model = DAL.QueryList<Tb_Shopsp>("select rq_create,dj_ls,dj_tj,dj_hy from tb_shopsp_cc where barcode='" + SqlValue(item.barcode) + "'").FirstOrDefault();
                         if (db_model != null)
                         {
                             var flow = UpdateFlow(db_model, item, priceFlow);
