@@ -46,6 +46,8 @@ namespace JalriMex.CcTool.BLL
             catch (Exception ex)
             {
                 Log.Info("Exception=>" + ex.Message);
+                br.Success = false;
+                br.Message.Add(ex.Message);
             }
             return br;
         }
@@ -146,8 +148,15 @@ namespace JalriMex.CcTool.BLL
             };
             string Sign = SignUtil.SignRequest(dic, Global.SignKey);
             dic.Add("sign", Sign);
-            br = DoPost(yunpos_domain + ApiUrl.GetGoodList, dic);
-            if (!br.Success) return;
+            BaseResult res = DoPost(yunpos_domain + ApiUrl.GetGoodList, dic);
+            br.Success = res.Success;
+            br.Data = res.Data;
+            if (!br.Success)
+            {
+                br.Message.Clear();
+                foreach (var m in res.Message) br.Message.Add(m);
+                return;
+            }
             List<Tb_Shopsp> mList = JsonConvert.DeserializeObject<List<Tb_Shopsp>>(string.Format("{0}", br.Data), true);
             if ((mList != null) && (mList.Count > 0))
             {
