@@ -135,7 +135,7 @@ namespace JalriMex.CcTool.BLL
                     foreach (var item in list)
                     {
                         // Reading stops at the first row with an empty name, so rows after a blank
-                        // line are dropped. They remain in the list, however, without xh or id.
+                        // line are dropped. They are removed from the list.
                         if (string.IsNullOrEmpty(item.mc))
                         {
                             break;
@@ -180,13 +180,16 @@ namespace JalriMex.CcTool.BLL
                             }
                         }
                     }
+                    list.RemoveRange(i, list.Count - i);
                 }
                 #endregion
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Log.Info("Exception=>" + ex.Message);
+                return result;
             }
-            // The result is always reported as successful, including when an exception occurred.
+            // The result is reported as successful when the read completes without an exception.
             // The count reflects whatever list existed at that point.
             result.Message.Clear();
             result.Message.Add(string.Format("读取成功{0}条", list.Count));
