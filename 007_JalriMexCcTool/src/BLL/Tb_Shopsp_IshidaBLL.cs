@@ -45,9 +45,9 @@ namespace JalriMex.CcTool.BLL
 
                 if (arr.Length > 1)
                 {
-                    // The mode field is trimmed before comparing. "0" means weighed (kg), and any
+                    // The mode field is trimmed before comparing. "0" or "00" means weighed (kg), and any
                     // other value means counted.
-                    item.flag_czfs = arr[1].Trim() == "0" ? 1 : 2;       //00 kg 01 unit
+                    item.flag_czfs = (arr[1].Trim() == "00" || arr[1].Trim() == "0") ? 1 : 2;       //00 kg 01 unit
                     item.dw = item.flag_czfs == 1 ? "kg" : "个";
                 }
                 if (arr.Length > 5)
