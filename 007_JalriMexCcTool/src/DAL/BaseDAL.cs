@@ -135,7 +135,7 @@ namespace JalriMex.CcTool.DAL
                 // the catch here returns 0.
                 ExecTransaction((conn, tran) =>
                     {
-                        res = conn.Execute(sql, tran);
+                        res = conn.Execute(sql, param, tran);
                     });
             }
             catch (Exception ex) { }
