@@ -12,10 +12,9 @@ namespace JalriMex.CcTool.DAL
     {
         #region 构造函数
         /// <summary>
-        /// Static, so constructing another MSSQLDAL replaces the connection string used by all
-        /// existing instances.
+        /// Connection string used by this instance only.
         /// </summary>
-        private static String _conn { get; set; }
+        private String _conn { get; set; }
 
         //构造函数
         public MSSQLDAL(String conn)
