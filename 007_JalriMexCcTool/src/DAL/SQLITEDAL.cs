@@ -46,7 +46,7 @@ namespace JalriMex.CcTool.DAL
                     {
                         conn.Open();
                         cmd.CommandText = sql;
-                        cmd.Parameters.AddRange(parameters);
+                        cmd.Parameters.AddRange(Array.ConvertAll(parameters, p => new SQLiteParameter(p.ParameterName, p.Value)));
                         return cmd.ExecuteNonQuery();
                     }
                 }
@@ -71,7 +71,7 @@ namespace JalriMex.CcTool.DAL
                     {
                         conn.Open();
                         cmd.CommandText = sql;
-                        cmd.Parameters.AddRange(parameters);
+                        cmd.Parameters.AddRange(Array.ConvertAll(parameters, p => new SQLiteParameter(p.ParameterName, p.Value)));
                         return cmd.ExecuteScalar();
                     }
                 }
@@ -96,7 +96,7 @@ namespace JalriMex.CcTool.DAL
                 using (SQLiteDataAdapter sda = new SQLiteDataAdapter(sql, _conn))
                 {
                     DataTable dt = new DataTable();
-                    sda.SelectCommand.Parameters.AddRange(parameters);
+                    sda.SelectCommand.Parameters.AddRange(Array.ConvertAll(parameters, p => new SQLiteParameter(p.ParameterName, p.Value)));
                     sda.Fill(dt);
                     return dt;
                 }
