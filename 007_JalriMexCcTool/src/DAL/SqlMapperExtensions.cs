@@ -302,7 +302,7 @@ namespace JalriMex.CcTool.DAL
         {
             // Flag 1 adds "top 1" to the generated select. That form applies only when sql starts
             // with "where".
-            sql = BuildSqlStart(typeof(T), sql, 1);
+            sql = BuildSqlStart(typeof(T), sql, connection is SQLiteConnection ? 0 : 1);
 
             return connection.Query<T>(sql, param, transaction, true, commandTimeout).FirstOrDefault();
         }
@@ -358,6 +358,9 @@ namespace JalriMex.CcTool.DAL
             if (argsDict != null)
                 BuildConditionSql(argsDict, argsDict.Keys);
 
+            if (connection is SqlConnection && page.IsWhereTwo)
+                argsDict = page.Where as IDictionary<string, object>;
+
             var grid = connection.QueryMultiple(sql, argsDict, transaction);
             PageData<T> pageData = new PageData<T>
             {
@@ -397,7 +400,7 @@ namespace JalriMex.CcTool.DAL
         private static string CreatePageBySQLITE(Type type, PageParameters page, object param)
         {
             var sb = new StringBuilder();
-            var argsDict = PackingObjToDict(param);
+            var argsDict = PackingObjToDict(param is IDictionary<string, object> ? new Dictionary<string, object>((IDictionary<string, object>)param) : param);
             var sqlWhere = string.Empty;
 
             if (argsDict != null && argsDict.Any())
@@ -522,7 +525,7 @@ namespace JalriMex.CcTool.DAL
         {
             try
             {
-                var dt = connection.Query<Dictionary<string, object>>("PRAGMA table_info(" + tableName + ")");
+                var dt = connection.Query<object>("PRAGMA table_info(" + tableName + ")").Cast<IDictionary<string, object>>();
                 // A match in any value of a row counts, not only in the name column. Any error,
                 // including a missing table, returns false.
                 return dt.Any(c => c != null && c.Values.Any(value => value != null && string.Equals(value.ToString(), columnName, StringComparison.OrdinalIgnoreCase)));
@@ -605,7 +608,8 @@ namespace JalriMex.CcTool.DAL
 
             // This is a direct cast of the scalar, so TResult must match the type the provider
             // returns for the sum.
-            return (TResult)connection.ExecuteScalar(sb.ToString(), param, transaction, commandTimeout);
+            var result = connection.ExecuteScalar(sb.ToString(), param, transaction, commandTimeout);
+            return result == null || result is DBNull ? default(TResult) : (TResult)result;
         }
         #endregion
 
@@ -937,7 +941,7 @@ namespace JalriMex.CcTool.DAL
         /// <returns></returns>
         private static string BuildSqlPart(IDictionary<string, object> dictPar, SqlBaseCondition baseCond, string field, ref int index)
         {
-            char mark = ':';
+            char mark = '@';
             string sbd = string.Empty;
 
             //需要解决重复参数问题及更新时参数单位问题
@@ -951,7 +955,7 @@ namespace JalriMex.CcTool.DAL
 
             if (baseCond is SqlBasicCondition)
             {
-                // Parameters are written with a ':' mark, for example "Age = :__Param__1".
+                // Parameters are written with a '@' mark, for example "Age = @__Param__1".
                 sbd = string.Format(" {0} {1} {2}{3} and", field, baseCond.SqlOpt, mark, keyName);
                 dictPar.Add(keyName, ((SqlBasicCondition)baseCond).Value);
             }
@@ -968,7 +972,7 @@ namespace JalriMex.CcTool.DAL
             else if (baseCond as SqlBtCondition != null)
             {
                 // A range uses two parameters with suffixes __1 and __2, for example
-                // ":__Param__3__1 and :__Param__3__2".
+                // "@__Param__3__1 and @__Param__3__2".
                 sbd = string.Format(" {0} {1} {2}{3}__1 and {4}{5}__2 and", field, baseCond.SqlOpt, mark, keyName, mark, keyName);
                 dictPar.Add(keyName + "__1", ((SqlBtCondition)baseCond).Value1);
                 dictPar.Add(keyName + "__2", ((SqlBtCondition)baseCond).Value2);
