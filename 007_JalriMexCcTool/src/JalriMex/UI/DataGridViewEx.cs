@@ -73,7 +73,7 @@ namespace JalriMex.UI
             {
                 // With EveryCellSelect, a click in any other column toggles that row's check cell.
                 // Values other than true and false are left alone.
-                if (e.RowIndex >= 0 && dgv.Columns[e.ColumnIndex].Name != "check" && EveryCellSelect)
+                if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && dgv.Columns[e.ColumnIndex].Name != "check" && EveryCellSelect)
                 {
                     if (!dgv.Columns.Contains("check"))
                     {
@@ -117,12 +117,17 @@ namespace JalriMex.UI
                 }
                 else if (e.RowIndex > -1)
                 {
+                    if (dgv.IsCurrentCellDirty)
+                    {
+                        dgv.CommitEdit(DataGridViewDataErrorContexts.Commit);
+                    }
+
                     // With no rows, flag stays true. The header is invalidated only when its state
                     // actually changes.
                     var flag = true;
                     foreach (DataGridViewRow row in dgv.Rows)
                     {
-                        if (row.Cells["check"].Value.Equals(false))
+                        if (false.Equals(row.Cells["check"].Value))
                         {
                             flag = false;
                             break;
@@ -275,7 +280,7 @@ namespace JalriMex.UI
                     dgv.Columns["check"].HeaderCell.Value = "全不选".ToLang();
                     for (int i = 0; i < dgv.Rows.Count; i++)
                     {
-                        if (!(bool)dgv.Rows[i].Cells["check"].Value)
+                        if (false.Equals(dgv.Rows[i].Cells["check"].Value))
                         {
                             dgv.Columns["check"].HeaderCell.Value = "全选".ToLang();
                             break;
@@ -288,7 +293,10 @@ namespace JalriMex.UI
                     for (int i = 0; i < dgv.Rows.Count; i++)
                     {
                         // action1 cell texts are translated in place, row by row.
-                        dgv.Rows[i].Cells["action1"].Value = dgv.Rows[i].Cells["action1"].Value.ToString().ToLang();
+                        if (dgv.Rows[i].Cells["action1"].Value != null)
+                        {
+                            dgv.Rows[i].Cells["action1"].Value = dgv.Rows[i].Cells["action1"].Value.ToString().ToLang();
+                        }
                     }
                 }
 
@@ -307,7 +315,7 @@ namespace JalriMex.UI
                         bool allChecked = true;
                         foreach (DataGridViewRow dgr in dgv.Rows)
                         {
-                            if (dgr.Cells["check"].Value.Equals(false))
+                            if (false.Equals(dgr.Cells["check"].Value))
                             {
                                 allChecked = false;
                                 break;
