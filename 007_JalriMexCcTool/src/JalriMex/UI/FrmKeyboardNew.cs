@@ -191,8 +191,8 @@ namespace JalriMex.UI
         /// <param name="e"></param>
         private void Character_00_MouseDown(object sender, MouseEventArgs e)
         {
-            SendKeys.Send("{0}");
-            SendKeys.Send("{0}");
+            SendKeys.SendWait("{0}");
+            SendKeys.SendWait("{0}");
             TransfEvent?.Invoke();
         }
 
@@ -310,7 +310,7 @@ namespace JalriMex.UI
             // Select-all must run before backspace so the whole field is deleted; if selection
             // fails, backspace removes one character.
             SendKeys.SendWait("^a");
-            SendKeys.Send("{BACKSPACE}");
+            SendKeys.SendWait("{BACKSPACE}");
             TransfEvent?.Invoke();
         }
 
