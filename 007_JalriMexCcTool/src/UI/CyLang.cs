@@ -86,11 +86,12 @@ namespace JalriMex.CcTool.UI
         static readonly SemaphoreSlim _fileLock = new SemaphoreSlim(1, 1);
         /// <summary>
         /// Runs the save on a pool thread so closing the window does not wait on file I/O; the
-        /// close itself is never cancelled or delayed here.
+        /// close is never cancelled, and is delayed only when the last open form closes so the
+        /// save finishes before the process exits.
         /// </summary>
         public static void FormClosing(object sender, FormClosingEventArgs e)
         {
-            Task.Run(async () =>
+            var task = Task.Run(async () =>
             {
                 await _fileLock.WaitAsync();
                 try
@@ -116,6 +117,15 @@ namespace JalriMex.CcTool.UI
                     _fileLock.Release();
                 }
             });
+
+            if (Application.OpenForms.Count <= 1)
+            {
+                try
+                {
+                    task.Wait();
+                }
+                catch (AggregateException) { }
+            }
         }
         #endregion
     }
