@@ -147,6 +147,11 @@ namespace JalriMex.CcTool.UI
             bw.RunWorkerCompleted += new RunWorkerCompletedEventHandler(delegate (object _o, RunWorkerCompletedEventArgs _e)
             {
                 bar = null;
+                if (_e.Error != null)
+                {
+                    ini.SetValue("Product", "State", "Fail");
+                    return;
+                }
                 if (_e.Result is Tuple<bool, string> result)
                 {
                     ini.SetValue("Product", "State", result.Item1 ? null : "Fail");
