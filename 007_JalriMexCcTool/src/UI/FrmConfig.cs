@@ -274,8 +274,10 @@ namespace JalriMex.CcTool.UI
 				{
 					WebRequest webRequest = WebRequest.Create(strUri);
 					webRequest.Timeout = 3000;
-					webRequest.GetResponse();
-					return true;
+					using (webRequest.GetResponse())
+					{
+						return true;
+					}
 				}
 				catch (Exception ex)
 				{
