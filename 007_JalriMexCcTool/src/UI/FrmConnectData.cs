@@ -137,11 +137,11 @@ namespace JalriMex.CcTool.UI
             string FlagCzfs0 = ini.GetValue("Product", "FlagCzfs0");
             string FlagCzfs1 = ini.GetValue("Product", "FlagCzfs1");
             string FlagCzfs2 = ini.GetValue("Product", "FlagCzfs2");
-            // The weighing-mode boxes fall back to 1, 2 and 0 only when FlagCzfs0 is missing.
+            // Each weighing-mode box falls back to 1, 2 and 0 when its own value is missing.
             // Save_Click writes null for any box left at its default, so these defaults
             // round-trip.
-            lbl0801.Value = string.IsNullOrEmpty(FlagCzfs0) ? "1" : FlagCzfs1;
-            lbl0802.Value = string.IsNullOrEmpty(FlagCzfs0) ? "2" : FlagCzfs2;
+            lbl0801.Value = string.IsNullOrEmpty(FlagCzfs1) ? "1" : FlagCzfs1;
+            lbl0802.Value = string.IsNullOrEmpty(FlagCzfs2) ? "2" : FlagCzfs2;
             lbl0803.Value = string.IsNullOrEmpty(FlagCzfs0) ? "0" : FlagCzfs0;
 
             /* 同步特价 */
@@ -477,9 +477,9 @@ namespace JalriMex.CcTool.UI
             btnDB.Visible = false;
             txtPRODUCT.Visible = true;
 
-            // ScaleType is written immediately on every switch, before Save is pressed. It is
-            // overwritten below for database-backed products.
-            ini.SetValue("Product", "ScaleType", code);
+            // ScaleType is written immediately on every switch made by the user, before Save is
+            // pressed. It is overwritten below for database-backed products.
+            if (!init) ini.SetValue("Product", "ScaleType", code);
             if (code == "EMPTY")
             {
                 ini.SetValue("Product", "ScaleType", null);
@@ -863,7 +863,7 @@ namespace JalriMex.CcTool.UI
             {
                 if (lbl04.Value && string.IsNullOrEmpty(itemShop)) { Result = "连锁店门店编码不可为空"; }
             }
-            else if (DbType == "MSSQL")
+            if (DbType == "MSSQL" && string.IsNullOrEmpty(Result))
             {
                 if (string.IsNullOrEmpty(itemServer)) { Result = "服务器不可为空"; }
                 else if (string.IsNullOrEmpty(itemDB)) { Result = "数据库不可为空"; }
