@@ -72,7 +72,7 @@ namespace JalriMex.CcTool.UI
                 List<Dictionary<string, object>> dataList = GetExportData(_list);
 
                 // 导出Excel
-                MiniExcelLibs.MiniExcel.SaveAs(saveDialog.FileName, dataList);
+                MiniExcelLibs.MiniExcel.SaveAs(saveDialog.FileName, dataList, overwriteFile: true);
 
                 using (Messages msg = new Messages("导出成功", true, true))
                 {
