@@ -148,6 +148,7 @@ namespace JalriMex.CcTool.UI
         private void CreateSQL(List<DataFilter> list)
         {
             StringBuilder sb = new StringBuilder();
+            string between = "";
 
             foreach (var i in list)
             {
@@ -163,7 +164,8 @@ namespace JalriMex.CcTool.UI
 
                 string escaped = i.Value.Replace("'", "''");
                 string value = (i.Condition ?? "").Contains("like") ? "'%" + escaped + "%'" : "'" + escaped + "'";
-                sb.Append(i.Left + " " + i.Name + " " + i.Condition + " " + value + " " + i.Right + " " + i.Between + " ");
+                sb.Append(between + " " + i.Left + " " + i.Name + " " + i.Condition + " " + value + " " + i.Right + " ");
+                between = i.Between;
             }
 
             UI05.Text = sb.ToString();
