@@ -191,6 +191,8 @@ namespace JalriMex.CcTool.UI
                 uI2.Visible = (uI.Visible = flag);
                 // Bills chosen under another type do not carry over.
                 _selectList.Clear();
+                _pageindex = 0;
+                page = 0;
                 if (BillType == BILLTYPE.BTNCXD.ToString())
                 {
                     DateTimeEx uI3 = this.UI0201;
@@ -407,6 +409,8 @@ namespace JalriMex.CcTool.UI
             }
             else
             {
+                _pageindex = 0;
+                page = 0;
                 BindData();
             }
         }
