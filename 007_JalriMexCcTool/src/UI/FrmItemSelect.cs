@@ -241,6 +241,7 @@ namespace JalriMex.CcTool.UI
                 item.xh = xh;
                 item.dj_hy = item.dj_hy.Digit(2);
                 item.dj_ls = item.dj_ls.Digit(2);
+                item.check = _list.Exists(t => t.id == item.id);
             }
             UI0301.Fill(list, false);
         }
@@ -269,7 +270,7 @@ namespace JalriMex.CcTool.UI
         private void DataGridView_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             // Checked rows on the current page are added to the running selection, one entry per
-            // id, so choices survive paging; nothing is removed here.
+            // id, so choices survive paging; unchecked rows on the current page are removed.
             if (!(UI0301.DataGridView.DataSource is SortableBindingList<Tb_Shopsp> list)) return;
 
             foreach (var item in list)
@@ -277,6 +278,10 @@ namespace JalriMex.CcTool.UI
                 if (item.check && !_list.Exists(t => t.id == item.id))
                 {
                     _list.Add(item);
+                }
+                else if (!item.check)
+                {
+                    _list.RemoveAll(t => t.id == item.id);
                 }
             }
         }
