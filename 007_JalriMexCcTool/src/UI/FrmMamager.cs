@@ -135,7 +135,7 @@ namespace JalriMex.CcTool.UI
 
             // A refresh runs only when there is something to refresh. This avoids the "save first"
             // path on an empty start.
-            if (list.Any())
+            if (list.Any() && list != ApiShopspList)
             {
                 BtnRefresh();
             }
@@ -798,6 +798,8 @@ namespace JalriMex.CcTool.UI
                         list = (dgv.DataSource as BindingList<Tb_Shopsp>).ToList();
                     }
 
+                    var oldList = list.ToList();
+
                     if (list.Count <= 0)
                     {
                         list = items;
@@ -827,7 +829,7 @@ namespace JalriMex.CcTool.UI
                     }
 
                     //调价单回填商品后，PLU为空，而特价会误传
-                    foreach (var m in list)
+                    foreach (var m in list.Where(t => !oldList.Contains(t)))
                         m.dj_yj = m.dj_ls;
 
                     BindData(list);
@@ -1074,11 +1076,11 @@ namespace JalriMex.CcTool.UI
         //1、后台自动线程一直在挂着
         public void AsyncAuto()
         {
-            // The loop never ends and runs on a thread-pool thread. Each call to Async sleeps at
-            // least one minute.
+            // The loop runs until the form is disposed and runs on a thread-pool thread. Each call
+            // to Async sleeps at least one minute.
             Task.Run(() =>
             {
-                while (true)
+                while (!this.IsDisposed)
                 {
                     Async();
                 }
@@ -1155,6 +1157,8 @@ namespace JalriMex.CcTool.UI
                         list = (dgv.DataSource as BindingList<Tb_Shopsp>).ToList();
                     }
 
+                    var oldList = list.ToList();
+
                     if (list.Count <= 0)
                     {
                         list = items;
@@ -1183,7 +1187,7 @@ namespace JalriMex.CcTool.UI
                     }
 
                     //调价单回填商品后，PLU为空，而特价会误传
-                    foreach (var m in list)
+                    foreach (var m in list.Where(t => !oldList.Contains(t)))
                         m.dj_yj = m.dj_ls;
 
                     BindData(list);
