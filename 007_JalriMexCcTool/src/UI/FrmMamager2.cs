@@ -256,8 +256,10 @@ namespace JalriMex.CcTool.UI
                             }));
                         }
                     }
-                    catch
-                    { }
+                    catch (Exception ex)
+                    {
+                        Log.Info("MQTT多线程异常=>" + ex.Message);
+                    }
 
                     await Task.Delay(1000);
                 }
@@ -623,6 +625,7 @@ namespace JalriMex.CcTool.UI
             {
                 await LoadData();
             }
+            if (dgv1.dgv.DataSource is BindingList<Tb_Shopsp> reloadedList) sourceList = reloadedList;
             List<Tb_Shopsp> list = new List<Tb_Shopsp>(sourceList);
             // If any row is checked, only checked rows are used; otherwise all rows are used.
             if (sourceList.FirstOrDefault(t => t.check) != null)
@@ -1021,6 +1024,7 @@ namespace JalriMex.CcTool.UI
                 frm = AutoFac.Resolve<FrmPopupMenu>();
             }
 
+            frm.ReutrnModel -= BtnSend_Click;
             frm.ReutrnModel += BtnSend_Click;
             frm.TopMost = true;
             frm.StartPosition = FormStartPosition.Manual;
