@@ -433,6 +433,8 @@ namespace JalriMex.CcTool.UI
 
         private long countSuccess1 = 0;
         private long countSuccess2 = 0;
+        private volatile bool sending = false;
+        private volatile bool scaleChanged = false;
 
         private void AsyncAuto()
         {
@@ -494,6 +496,7 @@ namespace JalriMex.CcTool.UI
                         {
                             return;
                         }
+                        scaleChanged = true;
                     }
 
                     List<Tb_Shopsp> list = GetList();
@@ -541,6 +544,11 @@ namespace JalriMex.CcTool.UI
         /// </summary>
         private async void Async2()
         {
+            if (sending)
+            {
+                return;
+            }
+            sending = true;
             try
             {
                 string flag = ini.GetValue("Product", "AutoSend");
@@ -564,10 +572,11 @@ namespace JalriMex.CcTool.UI
                     FileInfo fileInfo = new FileInfo(fileName);
                     DateTime.TryParse(ini.GetValue("Product", "LastWriteTime"), out DateTime oldFileUpdateTime);
                     DateTime.TryParse(fileInfo.LastWriteTime.ToString("yyyy-MM-dd HH:mm:ss"), out DateTime newFileUpdateTime);
-                    if (newFileUpdateTime <= oldFileUpdateTime)
+                    if (newFileUpdateTime <= oldFileUpdateTime && !scaleChanged)
                     {
                         return;
                     }
+                    scaleChanged = false;
                 }
 
                 List<Tb_Shopsp> list = GetList();
@@ -657,6 +666,7 @@ namespace JalriMex.CcTool.UI
             }
             finally
             {
+                sending = false;
                 System.Threading.Thread.Sleep(100);
             }
         }
