@@ -544,7 +544,7 @@ namespace JalriMex.CcTool.UI
                         return false;
                     }
 
-                    if (list.Where(t => string.IsNullOrEmpty(item.bm_dzc)).Count() > 1)
+                    if (string.IsNullOrEmpty(item.bm_dzc))
                     {
                         using (Messages msg = new Messages("请选择品牌", true, true))
                         {
@@ -554,7 +554,7 @@ namespace JalriMex.CcTool.UI
                         return false;
                     }
 
-                    if (list.Where(t => string.IsNullOrEmpty(item.name)).Count() > 1)
+                    if (string.IsNullOrEmpty(item.name))
                     {
                         using (Messages msg = new Messages("填写名称", true, true))
                         {
