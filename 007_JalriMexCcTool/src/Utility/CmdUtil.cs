@@ -32,7 +32,9 @@ namespace JalriMex.CcTool.Utility
                         UseShellExecute = false
                     };
                     Process process = new Process { StartInfo = start };
+                    process.ErrorDataReceived += (s, e) => { if (e.Data != null) Log.Info("执行CMD错误：" + e.Data); };
                     process.Start();
+                    process.BeginErrorReadLine();
                     // Output is read to the end before WaitForExit so the child cannot stall on a
                     // full output buffer while this side waits.
                     Log.Info("执行CMD返回：" + process.StandardOutput.ReadToEnd());
@@ -54,7 +56,9 @@ namespace JalriMex.CcTool.Utility
                 {
                     process2.StartInfo.WorkingDirectory = dir;
                 }
+                process2.ErrorDataReceived += (s, e) => { if (e.Data != null) Log.Info("执行CMD错误：" + e.Data); };
                 process2.Start();
+                process2.BeginErrorReadLine();
                 // "&exit" makes cmd.exe quit after the command. Without it the shell waits for
                 // more input and ReadToEnd never returns.
                 process2.StandardInput.WriteLine(cmd + "&exit");
