@@ -122,7 +122,16 @@ namespace JalriMex.CcTool.Utility
 
                 // Nullable and other types go through their TypeConverter. Any exception in this
                 // method gives null.
-                return TypeDescriptor.GetConverter(destinationType).ConvertFrom(value);
+                TypeConverter converter = TypeDescriptor.GetConverter(destinationType);
+                if (!converter.CanConvertFrom(value.GetType()))
+                {
+                    if (destinationType.IsEnum)
+                    {
+                        return Enum.ToObject(destinationType, value);
+                    }
+                    return Convert.ChangeType(value, destinationType);
+                }
+                return converter.ConvertFrom(value);
             }
             catch (Exception)
             {
