@@ -133,7 +133,7 @@ namespace JalriMex.CcTool.Utility
                 {
                     // With no progress, the current row draws its label in SelectionForeColor to
                     // match that row's selected text.
-                    if (DataGridView.CurrentRow.Index == rowIndex)
+                    if (DataGridView.CurrentRow != null && DataGridView.CurrentRow.Index == rowIndex)
                     {
                         g.DrawString(showString, cellStyle.Font, new SolidBrush(cellStyle.SelectionForeColor), cellBounds.X + 30, cellBounds.Y + 10);
                     }
