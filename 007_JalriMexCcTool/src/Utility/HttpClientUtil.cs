@@ -313,16 +313,16 @@ namespace JalriMex.CcTool.Utility
                     }
                 }
 
-                // 2. GET请求下载，追加写入本地文件
+                // 2. GET请求下载，覆盖写入本地文件
                 using (var response =
                     client.GetAsync(fileUrl, HttpCompletionOption.ResponseHeadersRead).Result)
                 {
-                    using (var fileStream = new FileStream(fileName, FileMode.Append, FileAccess.Write))
+                    using (var fileStream = new FileStream(fileName, FileMode.Create, FileAccess.Write))
                     using (var responseStream = response.Content.ReadAsStreamAsync().Result)
                     {
                         var buffer = new byte[8192];
                         int bytesRead;
-                        long totalRead = localFileSize;
+                        long totalRead = 0;
 
                         while ((bytesRead = responseStream.ReadAsync(buffer, 0, buffer.Length).Result) > 0)
                         {
