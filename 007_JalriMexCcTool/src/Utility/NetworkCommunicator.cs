@@ -107,15 +107,17 @@ namespace JalriMex.CcTool.Utility
 
         private void StartTcpReceiving()
         {
+            var client = _tcpClient;
+            var stream = _tcpStream;
             Task.Run(async () =>
             {
                 byte[] buffer = new byte[_tcpBufferSize];
 
-                while (!_tcpCancellationTokenSource.IsCancellationRequested && _tcpClient?.Connected == true)
+                while (!_tcpCancellationTokenSource.IsCancellationRequested && client == _tcpClient && client?.Connected == true)
                 {
                     try
                     {
-                        int bytesRead = await _tcpStream.ReadAsync(buffer, 0, buffer.Length, _tcpCancellationTokenSource.Token);
+                        int bytesRead = await stream.ReadAsync(buffer, 0, buffer.Length, _tcpCancellationTokenSource.Token);
                         if (bytesRead > 0)
                         {
                             byte[] receivedData = new byte[bytesRead];
@@ -124,13 +126,14 @@ namespace JalriMex.CcTool.Utility
                         }
                         else
                         {
-                            OnTcpDisconnected?.Invoke("远程主机已关闭连接");
+                            if (client == _tcpClient)
+                                OnTcpDisconnected?.Invoke("远程主机已关闭连接");
                             break;
                         }
                     }
                     catch (Exception ex)
                     {
-                        if (!_tcpCancellationTokenSource.IsCancellationRequested)
+                        if (!_tcpCancellationTokenSource.IsCancellationRequested && client == _tcpClient)
                         {
                             OnErrorOccurred?.Invoke("TCP接收错误: " + ex.Message);
                             OnTcpDisconnected?.Invoke(ex.Message);
