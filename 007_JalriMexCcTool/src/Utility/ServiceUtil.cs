@@ -50,12 +50,12 @@ namespace JalriMex.CcTool.Utility
         {
             try
             {
-                // WaitForStatus has no time limit here, so this blocks until Running is reported.
+                // WaitForStatus waits at most about 20 s, as Stop does, for Running to be reported.
                 // Any error, including a missing service, returns false.
                 if (!GetStatus().Equals(CustomServiceStatus.Running))
                 {
                     GetService().Start();
-                    GetService().WaitForStatus(ServiceControllerStatus.Running);
+                    GetService().WaitForStatus(ServiceControllerStatus.Running, TimeSpan.FromSeconds(20));
                     GetService().Refresh();
                 }
             }
