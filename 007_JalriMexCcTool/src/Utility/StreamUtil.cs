@@ -49,7 +49,7 @@ namespace JalriMex.CcTool.Utility
             try
             {
                 // Returns false on any failure instead of throwing.
-                fileStream = new FileStream(fileName, FileMode.OpenOrCreate);
+                fileStream = new FileStream(fileName, FileMode.Create);
                 fileStream.Write(bytes, 0, bytes.Length);
             }
             catch
