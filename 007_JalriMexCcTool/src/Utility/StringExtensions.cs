@@ -78,7 +78,7 @@ namespace JalriMex.CcTool.Utility
                 return null;
             value = value.Trim();
 
-            if (TimeSpan.TryParse(value, out TimeSpan time))
+            if (value.Contains(':') && TimeSpan.TryParse(value, out TimeSpan time))
             {
                 int hours = time.Hours;
                 int minutes = time.Minutes;
