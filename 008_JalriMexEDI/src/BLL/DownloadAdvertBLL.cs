@@ -34,6 +34,7 @@ namespace JalriMex.EDI.BLL
                     }
 
                     Log.Info("开始下载广告......");
+                    bool failed = false;
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
                         var nlast = dt.Rows[i]["nlast"].ToString();
@@ -71,12 +72,16 @@ namespace JalriMex.EDI.BLL
 
                         if (success)
                         {
-                            if (!string.IsNullOrEmpty(nlast))
+                            if (!string.IsNullOrEmpty(nlast) && !failed)
                             {
-                                // The watermark moves forward one successful row at a time.
+                                // The watermark moves forward one successful row at a time, until the first failed row.
                                 DAL2.UpdateLocal("tb_advert_nlast", nlast);
                             }
                             Log.Info("     广告" + fileName + "下载成功");
+                        }
+                        else
+                        {
+                            failed = true;
                         }
                     }
                     Log.Info("广告下载完成");
