@@ -35,6 +35,7 @@ namespace JalriMex.EDI.BLL
                         Directory.CreateDirectory(dir);
                     }
 
+                    var failed = false;
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
                         var nlast = dt.Rows[i]["nlast"].ToString();
@@ -67,8 +68,12 @@ namespace JalriMex.EDI.BLL
                             }
 
                             var success = HttpUtil.DownLoad(pic_path, path, null);
-                            // The watermark moves forward even when the download failed.
-                            if (!string.IsNullOrEmpty(nlast))
+                            if (!success)
+                            {
+                                failed = true;
+                            }
+                            // The watermark stops moving forward once any download in this run has failed.
+                            if (!failed && !string.IsNullOrEmpty(nlast))
                             {
                                 DAL2.UpdateLocal("tb_sppic_nlast", nlast);
                             }
