@@ -98,7 +98,7 @@ namespace JalriMex.EDI.BLL
                                     _tablepk = new List<TablePK>();
                                 }
                                 _tablepk.Add(new TablePK { name = tablename, pk = "id" });
-                                break;
+                                continue;
                             }
                             DataTable tb = DAL2.GetDataTable($"PRAGMA table_info('{tablename}');");
                             foreach (DataRow d in tb.Rows) {
@@ -187,7 +187,7 @@ namespace JalriMex.EDI.BLL
                                 continue;
                             }
                             vv = dr[c];
-                            if (c.DataType == typeof(DateTime)) {
+                            if (c.DataType == typeof(DateTime) && vv != null && vv != DBNull.Value) {
                                 dateTime = Convert.ToDateTime(vv);
                                 vv = dateTime.ToString("yyyy-MM-dd HH:mm:ss");
                             }
@@ -204,6 +204,8 @@ namespace JalriMex.EDI.BLL
                             sbsql2.Append(string.Format(",'{0}'", vv));
                             if (c.DataType != typeof(decimal) && c.DataType != typeof(float) && c.DataType != typeof(double) && c.DataType != typeof(long) && c.DataType != typeof(byte) && c.DataType != typeof(float) && c.DataType != typeof(int)) {
                                 vv = string.Format("'{0}'", vv);
+                            } else if (vv == null || vv == DBNull.Value) {
+                                vv = "null";
                             }
 
                             string columnname = c.ColumnName;
