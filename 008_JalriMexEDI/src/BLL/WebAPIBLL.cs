@@ -580,8 +580,8 @@ namespace JalriMex.EDI.BLL
             {
                 Log.Error("     重发历史业务数据异常：" + exception.Message);
             }
-            // After an exception, execution falls through to here and returns true.
-            return true;
+            // After an exception, execution falls through to here and returns false.
+            return false;
         }
     }
 }
