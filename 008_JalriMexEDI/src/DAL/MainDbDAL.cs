@@ -266,6 +266,12 @@ namespace JalriMex.EDI.DAL
 				{
 					Log.Error("     导入临时表" + tableName + ", 错误=>" + ex.Message);
 					transaction.Rollback();
+					RowsAffected = 0;
+				}
+				finally
+				{
+					transaction.Dispose();
+					sqliteconn.Dispose();
 				}
 				return RowsAffected;
 			}
@@ -279,9 +285,12 @@ namespace JalriMex.EDI.DAL
 		public int InsertOrUpdate(string table_name, string im_from, string im_filter)
 		{
 			int result = 0;
-			DAL.ExecuteNonQuery("delete from " + table_name + " where exists(select * from " + im_from + " where " + im_filter + ");");
-			result = DAL.ExecuteNonQuery("insert into " + table_name + " select * from " + im_from + ";");
-			DAL.ExecuteNonQuery("delete from " + im_from + ";");
+			DAL.ExecTransaction((conn, tran) =>
+			{
+				conn.ExecuteNonQuery("delete from " + table_name + " where exists(select * from " + im_from + " where " + im_filter + ");", tran);
+				result = conn.ExecuteNonQuery("insert into " + table_name + " select * from " + im_from + ";", tran);
+				conn.ExecuteNonQuery("delete from " + im_from + ";", tran);
+			});
 			Log.Info(string.Format("     导入正式表：{0}，记录数：{1}", table_name, result));
 			ClearCache(table_name);
 			return result;
