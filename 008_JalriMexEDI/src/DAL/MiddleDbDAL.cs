@@ -47,7 +47,7 @@ namespace JalriMex.EDI.DAL
                         continue;
                     }
                     vv = dr[dc];
-                    if (dc.DataType == typeof(DateTime)) {
+                    if (dc.DataType == typeof(DateTime) && vv != DBNull.Value) {
                         vv = Convert.ToDateTime(vv).ToString("yyyy-MM-dd HH:mm:ss");
                     }
                     if (vv != null && vv.ToString().Contains("'")) {
