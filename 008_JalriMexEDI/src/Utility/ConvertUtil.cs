@@ -94,6 +94,10 @@ namespace JalriMex.EDI.Utility
                     byte.TryParse(value.ToString(), out var i);
                     return i;
                 }
+                if (type.Equals(typeof(string)))
+                {
+                    return value.ToString();
+                }
                 return TypeDescriptor.GetConverter(type).ConvertFrom(value);
             }
             catch (Exception)
@@ -144,7 +148,7 @@ namespace JalriMex.EDI.Utility
                         DataRow dataRow = dataTable.NewRow();
                         foreach (string key in dictionary.Keys)
                         {
-                            dataRow[key] = dictionary[key];
+                            dataRow[key] = dictionary[key] ?? DBNull.Value;
                         }
                         dataTable.Rows.Add(dataRow);
                     }
@@ -153,6 +157,7 @@ namespace JalriMex.EDI.Utility
             catch (Exception ex)
             {
                 Log.Error("ToDataTable=>Exception=>" + ex.Message);
+                throw;
             }
             return dataTable;
         }
