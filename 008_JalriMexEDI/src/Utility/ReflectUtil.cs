@@ -39,11 +39,11 @@ namespace JalriMex.EDI.Utility
                 if (propertyInfo[i] != null && dataRow[i] != DBNull.Value)
                 {
                     object val = dataRow[i];
-                    // Convert.ChangeType cannot target Nullable<T> properties and throws
-                    // InvalidCastException for them.
+                    // Convert.ChangeType cannot target Nullable<T> directly, so the
+                    // underlying type is used for such properties.
                     if (propertyInfo[i].PropertyType != val.GetType())
                     {
-                        val = Convert.ChangeType(val, propertyInfo[i].PropertyType);
+                        val = Convert.ChangeType(val, Nullable.GetUnderlyingType(propertyInfo[i].PropertyType) ?? propertyInfo[i].PropertyType);
                     }
 
                     propertyInfo[i].SetValue(o, val, null);
