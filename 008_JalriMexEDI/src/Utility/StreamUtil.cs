@@ -118,9 +118,10 @@ namespace JalriMex.EDI.Utility
                 int filelength = 0;
                 filelength = (int)fs.Length;
                 Byte[] image = new Byte[filelength];
-                // The read leaves the position at the end; FromStream then parses the same stream
-                // from there.
+                // The read leaves the position at the end; it is rewound before FromStream parses
+                // the same stream.
                 fs.Read(image, 0, filelength);
+                fs.Position = 0;
                 Image result = System.Drawing.Image.FromStream(fs);
                 fs.Close();
                 // Copying into a new Bitmap keeps the result usable after the file stream is
@@ -180,9 +181,8 @@ namespace JalriMex.EDI.Utility
 
             try
             {
-                // OpenOrCreate does not truncate: writing a shorter array over an existing longer
-                // file leaves the old tail bytes.
-                fStream = new FileStream(FileName, FileMode.OpenOrCreate);
+                // Create truncates an existing file before writing.
+                fStream = new FileStream(FileName, FileMode.Create);
                 fStream.Write(ReadByte, 0, ReadByte.Length);
             }
             catch
@@ -217,6 +217,7 @@ namespace JalriMex.EDI.Utility
                 filelength = (int)fs.Length;
                 Byte[] image = new Byte[filelength];
                 fs.Read(image, 0, filelength);
+                fs.Position = 0;
                 Image temp = System.Drawing.Image.FromStream(fs);
                 fs.Close();
                 result = new Bitmap(temp);
