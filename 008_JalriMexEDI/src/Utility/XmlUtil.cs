@@ -87,7 +87,7 @@ namespace JalriMex.EDI.Utility
             try
             {
                 MemoryStream stream = new MemoryStream();
-                Encoding utf8 = Encoding.UTF8;
+                Encoding utf8 = new UTF8Encoding(false);
                 xmlWriter = new XmlTextWriter(stream, utf8);
                 // WriteXml writes no XML declaration here, so one is prepended below.
                 xmlDS.WriteXml(xmlWriter);
@@ -95,8 +95,8 @@ namespace JalriMex.EDI.Utility
                 byte[] arr = new byte[count];
                 stream.Seek(0, SeekOrigin.Begin);
                 stream.Read(arr, 0, count);
-                // A UTF-8 byte-order mark written by the writer would appear as a leading U+FEFF,
-                // which Trim removes.
+                // The encoding emits no UTF-8 byte-order mark, so no leading U+FEFF appears
+                // after the prepended declaration.
                 str = "<?xml version=\"1.0\" standalone=\"yes\"?>" + utf8.GetString(arr).Trim();
             }
             catch
