@@ -17,15 +17,34 @@ namespace Utility
     {
         /// <summary>
         /// This runs func on a thread-pool thread and marshals act back through
-        /// control.BeginInvoke. An exception thrown by func comes out of EndInvoke on the pool
-        /// thread and is not caught here.
+        /// control.BeginInvoke. An exception thrown by func is turned into a BaseResult with
+        /// ErrorLevel.ERROR, and act is skipped once the control is disposed.
         /// </summary>
         public static void AsynFunc(this Control control, Func<BaseResult> func, Action<BaseResult> act)
         {
             func.BeginInvoke(result =>
             {
-                BaseResult r = func.EndInvoke(result);
-                control.BeginInvoke(act, r);
+                try
+                {
+                    BaseResult r;
+                    try
+                    {
+                        r = func.EndInvoke(result);
+                    }
+                    catch (Exception ex)
+                    {
+                        r = new BaseResult();
+                        r.Message.Add(ex.Message);
+                        r.Level = ErrorLevel.ERROR;
+                    }
+                    if (control.IsDisposed || !control.IsHandleCreated)
+                        return;
+                    control.BeginInvoke(act, r);
+                }
+                catch (Exception ex)
+                {
+                    Log.Error("AsyncExtension.AsynFunc" + ex.Message + ex.StackTrace);
+                }
             }, null);
         }
         private static ILog Log = LogManager.GetLogger("SYSLOG");
@@ -235,7 +254,17 @@ namespace Utility
                   {
                       SynchronizationContext _rec = obj.AsyncState as SynchronizationContext;
                       //提取结果
-                      var result = func.EndInvoke(obj);
+                      BaseResult result;
+                      try
+                      {
+                          result = func.EndInvoke(obj);
+                      }
+                      catch (Exception ex)
+                      {
+                          result = new BaseResult();
+                          result.Message.Add(ex.Message);
+                          result.Level = ErrorLevel.ERROR;
+                      }
                       // act is posted before the overlay is hidden, and both go through the UI
                       // context in that order.
                       _rec.Post(act, result);
