@@ -26,9 +26,9 @@ namespace Utility
             {
                 if (type == NType.EAN8)
                 {
-                    // An EAN8 request whose text is not 13 characters long is drawn as EAN13
+                    // An EAN8 request whose text is 13 characters long is drawn as EAN13
                     // instead.
-                    if (barcode.Length != 13)
+                    if (barcode.Length == 13)
                         type = NType.EAN13;
                 }
                 // The native encoder writes to one fixed file in the application folder, so calls
