@@ -56,10 +56,10 @@ namespace Utility
         {
             T result = null;
  
-            // Only the descendants of each top-level control are searched, not the top-level
-            // controls themselves.
+            // Each top-level control is compared first, then its descendants are searched.
             for (int i = 0; i < form.Controls.Count; i++)
             {
+                if (form.Controls[i].Name == controlsName && form.Controls[i] is T) { return (T)form.Controls[i]; }
                 result = GetControl<T>(form.Controls[i], controlsName);
                 if (null != result)
                 {
