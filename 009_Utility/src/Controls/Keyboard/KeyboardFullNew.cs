@@ -327,10 +327,11 @@ namespace Utility.Controls.Keyboard
                     return; // 直接返回，不处理退格
                 }
                 // 2. 记录输入开始时间（仅在第一个字符时）
-                if (_scanBuffer.Length == 0)
+                if (_scanBuffer.Length == 0 || txtKeyword3.TextLength == 0)
                 {
                     // Timing starts at the first buffered character and is reset when Enter clears
-                    // the buffer.
+                    // the buffer or the box is empty.
+                    _scanBuffer.Clear();
                     _inputStartTime = DateTime.Now;
                 }
 
