@@ -80,7 +80,7 @@ namespace Utility
                     //因此大于100000时返回原值
                     if (s.Length  > 5)
                     {
-                        s = "1";
+                        return value;
                     }
                     // The int cast throws OverflowException when the product is outside the int
                     // range. The catch then returns the value unchanged.
