@@ -188,6 +188,13 @@ namespace Utility
         {
             XLabel lbl = sender as XLabel;
             lbl._BackColor = Color.FromArgb(0x68, 0x86, 0x9A);
+            if (isautosearch)
+            {
+                SendKeys.SendWait("{0}");
+                SendKeys.SendWait("{0}");
+                TransfEvent?.Invoke();
+                return;
+            }
             SendKeys.Send("{0}");
             SendKeys.Send("{0}");
         }
