@@ -197,8 +197,8 @@ namespace Utility
             XLabel lbl = sender as XLabel;
             lbl._BackColor = Color.FromArgb(104, 134, 154);
             // Two separate zeros, then the search callback runs even when isautosearch is false.
-            SendKeys.Send("{0}");
-            SendKeys.Send("{0}");
+            SendKeys.SendWait("{0}");
+            SendKeys.SendWait("{0}");
             TransfEvent?.Invoke();
         }
 
