@@ -26,6 +26,10 @@ namespace Utility
         //鼠标捕获改变消息
         private const uint WM_CAPTURECHANGED = 0x0215;
 
+        //释放通过GetDC获取的窗口DC
+        [DllImport("user32.dll")]
+        private static extern int ReleaseDC(IntPtr hWnd, IntPtr hDC);
+
         //唯一ID
         private string id = Guid.NewGuid().ToString("N");
 
@@ -337,12 +341,13 @@ namespace Utility
                 GDI32DLL.SelectObject(compDC, hOldBitmap); //清除用完的位置图像数据
                 GDI32DLL.DeleteObject(hBitmap); //删除用过的对象
                 GDI32DLL.DeleteDC(compDC); //删除用完的兼容DC
-                GDI32DLL.DeleteDC(screenDC); //删除用完的兼容DC
+                ReleaseDC(fakeWndHandle, screenDC); //释放用完的窗口DC
 
                 IsRefresh = false;
             }
             catch (Exception ex)
             {
+                IsRefresh = false;
                 Log.Info("FrmMessageBase RefreshFakeWnd" + ex.Message);
             }
         }
