@@ -38,7 +38,7 @@ namespace Utility
                     jsonBuilder.Append("\':\'");
                     // Quotes are stripped so a value cannot end its quoted string. DBNull is
                     // written as an empty string.
-                    jsonBuilder.Append(dt.Rows[i][j].ToString().Replace("\"", "").Replace("'", ""));
+                    jsonBuilder.Append(dt.Rows[i][j].ToString().Replace("\\", "\\\\").Replace("\"", "").Replace("'", ""));
                     jsonBuilder.Append("\',");
                 }
                 // Removes the comma left after the last column.
@@ -79,14 +79,14 @@ namespace Utility
                         if (dataTable.Columns.Count == 0)
                             foreach (string key in dictionary.Keys)
                             {
-                                dataTable.Columns.Add(key, dictionary[key].GetType());
+                                dataTable.Columns.Add(key, dictionary[key] == null ? typeof(object) : dictionary[key].GetType());
                             }
 
                         //Rows
                         DataRow dataRow = dataTable.NewRow();
                         foreach (string key in dictionary.Keys)
                         {
-                            dataRow[key] = dictionary[key];
+                            dataRow[key] = dictionary[key] ?? DBNull.Value;
                         }
                         dataTable.Rows.Add(dataRow); //循环添加行到DataTable中
                     }
