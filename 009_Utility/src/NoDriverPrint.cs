@@ -168,7 +168,11 @@ namespace Utility
                     freeColumns = total + leadlen - totalwidth - length;
                 }
                 else
+                {
                     totalwidth = 0;
+                    if (stringAlignment != StringAlignment.Near)
+                        freeColumns = Math.Max(0, total - length);
+                }
                 if (freeColumns >= 0)
                 {
                     //固定形式打印时，右对齐打印，类似于验证码。
