@@ -100,8 +100,13 @@ namespace Utility
                 throw new CryptographicException("Invalid RSA public key: expected INTEGER for modulus");
 
             int modLength = ReadLength(keyData, ref position);
+            if (modLength > 1 && keyData[position] == 0x00)
+            {
+                position++;
+                modLength--;
+            }
             byte[] modulus = new byte[modLength];
-            // Modulus bytes are copied as stored, including any leading 0x00 sign byte that DER
+            // Modulus bytes are copied without the leading 0x00 sign byte that DER
             // adds when the top bit is set.
             Array.Copy(keyData, position, modulus, 0, modLength);
             position += modLength;
