@@ -92,7 +92,8 @@ namespace Utility.Scale
             catch (Exception)
             {
                 Log.Info("获取重量异常");
-                return 0;
+                ad_zl = 0M;
+                return 1;
             }
         }
 
