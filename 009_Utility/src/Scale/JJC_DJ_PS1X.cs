@@ -83,9 +83,10 @@ namespace Utility.Scale
                 as_flag_state = arr[0];
 
                 decimal d;
-                // For example "S,+,1,250" joins to "1.250". When TryParse fails, d stays 0 with no
-                // error. Fewer than four fields throw, and the catch returns 0.
-                decimal.TryParse((arr[2]+"."+arr[3]).Trim(),out d);
+                // For example "S,+,1,250" joins to "1.250". When TryParse fails, the method returns 1.
+                // Fewer than four fields throw, and the catch returns 1.
+                if (!decimal.TryParse((arr[2]+"."+arr[3]).Trim(),out d))
+                    return 1;
                 if (arr[1] == "-")
                     d *= -1;
 
@@ -96,7 +97,7 @@ namespace Utility.Scale
             catch (Exception)
             {
                 Log.Info("获取重量异常");
-                return 0;
+                return 1;
             }
         }
 
