@@ -83,10 +83,20 @@ namespace Utility.Scale
                 startIndex = 9;
             }
             // Assuming a reply of "  1.250P", startIndex is 7 and Substring(2, 5) yields "1.250".
-            decimal num2 = Convert.ToDecimal(buffer.Substring(2, startIndex - 2));
+            decimal num2;
+            try
+            {
+                num2 = Convert.ToDecimal(buffer.Substring(2, startIndex - 2));
+            }
+            catch (Exception ex)
+            {
+                msg = "称重秤<托利多PC>解析数据错误：" + ex.Message;
+                Log.Info(msg);
+                return 1;
+            }
             ad_zl = num2;
-            // Returns 1 even after a successful read, and exceptions are not caught here.
-            return 1;
+            // Returns 0 after a successful read.
+            return 0;
         }
 
         public int of_set_peel(decimal ad_zl)
