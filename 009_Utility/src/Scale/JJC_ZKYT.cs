@@ -52,9 +52,9 @@ namespace Utility.Scale
 
             try
             {
-                // ToUInt16 throws for baud rates above 65535, such as 115200, which is caught and
+                // ToUInt32 throws for baud rates outside the uint range, which is caught and
                 // returns -1.
-                if (OpenADCom_stdcall(Convert.ToUInt16(icom_num), Convert.ToUInt16(ibaud)))
+                if (OpenADCom_stdcall(Convert.ToUInt16(icom_num), Convert.ToUInt32(ibaud)))
                 {
                     ib_link_jjc = true;
                     Log.Info("称重秤<中科英泰>端口打开");
