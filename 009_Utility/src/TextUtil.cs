@@ -87,9 +87,8 @@ namespace Utility
             }
             catch (Exception)
             {
-                // Every failure is swallowed, so the caller cannot tell whether anything was
-                // written.
-                return;
+                // Failures are passed on to the caller.
+                throw;
             }
             finally
             {
@@ -108,7 +107,7 @@ namespace Utility
         /// <param name="content"></param>
         public static void WriteToFileUTF8NEW(string name, string content, bool isCover = false)
         {
-            // Unlike WriteToFileUTF8, neither branch writes a BOM and exceptions reach the caller.
+            // Unlike WriteToFileUTF8, neither branch writes a BOM.
             FileStream stream = null;
             try
             {
