@@ -156,8 +156,8 @@ namespace System.Windows.Forms
             }
             set
             {
-                // A null value throws here, because ToString is called on it.
-                txtText.Text = value.ToString();
+                // A null value clears the text.
+                txtText.Text = value ?? string.Empty;
             }
         }
         /// <summary>
@@ -172,8 +172,8 @@ namespace System.Windows.Forms
             }
             set
             {
-                // A null value throws here, as with Value.
-                txtTips.Text = value.ToString();
+                // A null value clears the placeholder, as with Value.
+                txtTips.Text = value ?? string.Empty;
             }
         }
         /// <summary>
