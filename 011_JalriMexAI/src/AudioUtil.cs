@@ -10,7 +10,7 @@ namespace JalriMex.AI
 {
     /// <summary>
     /// Offline speech-to-text built on the native msc.dll. Each conversion logs in, runs one
-    /// recognition session, and logs out only when it succeeds.
+    /// recognition session, then ends the session and logs out.
     /// </summary>
     public class AudioUtil : BaseUtil
     {
@@ -121,7 +121,7 @@ namespace JalriMex.AI
             {
                 result.Message.Clear();
                 result.Message.Add("没有读取到任何内容");
-                return result;
+                return Finish(IntPtr.Zero, result);
             }
 
             call_count++;
@@ -133,7 +133,7 @@ namespace JalriMex.AI
             {
                 result.Message.Clear();
                 result.Message.Add("开始一次语音识别失败！");
-                return result;
+                return Finish(sessionID, result);
             }
 
             // The whole buffer is written in one call, and a second write then marks the end of
@@ -143,7 +143,7 @@ namespace JalriMex.AI
             {
                 result.Message.Clear();
                 result.Message.Add("写入识别的音频失败！"+ ret);
-                return result;
+                return Finish(sessionID, result);
             }
 
             // Sending MSP_AUDIO_SAMPLE_LAST with no data marks the end of the audio, so that the
@@ -153,10 +153,10 @@ namespace JalriMex.AI
             {
                 result.Message.Clear();
                 result.Message.Add("写入音频失败！" + ret);
-                return result;
+                return Finish(sessionID, result);
             }
             // Polls until the status reports complete, sleeping 1 ms on each pass. An early return
-            // here skips MSPLogout.
+            // here still ends the session and logs out.
             while (RecogStatus.MSP_REC_STATUS_COMPLETE != recogStatus)
             {
                 IntPtr rsltPtr = MSCDLL.QISRGetResult(sessionID, ref recogStatus, 0, ref errorCode);
@@ -165,21 +165,21 @@ namespace JalriMex.AI
                 {
                     result.Message.Clear();
                     result.Message.Add("获取结果失败：" + errorCode);
-                    return result;
+                    return Finish(sessionID, result);
                 }
 
-                // Counts the characters in the pointer's numeric text, not in the result string,
-                // and adds them to the 4096 limit.
-                int len = rsltPtr.ToString().Length;
+                // Counts the characters in the result string and adds them to the 4096 limit.
+                string rslt = Marshal.PtrToStringAnsi(rsltPtr);
+                int len = rslt == null ? 0 : rslt.Length;
                 resultLength += len;
 
                 if (resultLength > 4096)
                 {
                     result.Message.Clear();
                     result.Message.Add("缓存空间不够" + resultLength);
-                    return result;
+                    return Finish(sessionID, result);
                 }
-                result_builder.Append(Marshal.PtrToStringAnsi(rsltPtr));
+                result_builder.Append(rslt);
                 Thread.Sleep(1);
             }
 
@@ -192,8 +192,16 @@ namespace JalriMex.AI
             // Message[0] keeps the raw text.
             result.Data = result_builder.Replace("。", "").Replace(".", "");
 
-            MSCDLL.MSPLogout();
+            return Finish(sessionID, result);
+        }
 
+        private static BaseResult Finish(IntPtr sessionID, BaseResult result)
+        {
+            if (sessionID != IntPtr.Zero)
+            {
+                MSCDLL.QISRSessionEnd(sessionID, string.Empty);
+            }
+            MSCDLL.MSPLogout();
             return result;
         }
     }
