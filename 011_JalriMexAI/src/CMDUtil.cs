@@ -30,6 +30,7 @@ namespace JalriMex.AI
                         process.StartInfo.WorkingDirectory = dir;
                     }
                     process.Start();
+                    process.BeginErrorReadLine();
                     // "&exit" ends the shell once the command finishes; without it, ReadToEnd
                     // would block forever.
                     process.StandardInput.WriteLine(cmd + "&exit");
@@ -66,6 +67,7 @@ namespace JalriMex.AI
                         Process P = new Process();
                         P.StartInfo = info;
                         P.Start();
+                        P.BeginErrorReadLine();
                         Log.Info("执行CMD返回：" + P.StandardOutput.ReadToEnd());
                         P.WaitForExit();
                         P.Close();
