@@ -162,9 +162,11 @@ namespace JalriMex.AI
                     rows = conn.BatchInsert<TModel>(model, trans, 500, 180);
                     trans.Commit();
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
                     trans.Rollback();
+                    Log.Error($@"DbContext=>BatchInsert=>Exception=>{ex.Message}");
+                    throw;
                 }
 
                 return rows;
