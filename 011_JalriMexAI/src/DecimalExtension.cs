@@ -48,9 +48,9 @@ namespace JalriMex.AI
 
         {
             if (flag) return Digit(value, lenght);
-            string strDig = string.Empty;
+            string strDig = "1";
             if (lenght > 0) strDig = "1" + "0".PadRight(lenght, '0');
-            return Convert.ToDecimal((int)(value * Convert.ToDecimal(strDig)) / Convert.ToDecimal(strDig));
+            return Convert.ToDecimal(decimal.Truncate(value * Convert.ToDecimal(strDig)) / Convert.ToDecimal(strDig));
         }
     }
 }
