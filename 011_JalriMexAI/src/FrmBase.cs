@@ -212,6 +212,8 @@ namespace JalriMex.AI
         }
         #region 更新窗体
         private bool _IsRefresh = false;
+        [DllImport("user32.dll")]
+        private static extern int ReleaseDC(IntPtr hWnd, IntPtr hDC);
         /// <summary>
         /// 更新窗体
         /// 动态更新窗体，背景+控件+光标
@@ -301,7 +303,7 @@ namespace JalriMex.AI
             WINAPI.SelectObject(memDc, oldBitmap);
             WINAPI.DeleteObject(bitmap);
             WINAPI.DeleteDC(memDc);
-            WINAPI.DeleteDC(screenDc);
+            ReleaseDC(this._FakeWndHandle, screenDc);
             this._IsRefresh = false;
         }
         #endregion
@@ -360,6 +362,7 @@ namespace JalriMex.AI
 
         protected override void OnVisibleChanged(EventArgs e)
         {
+            base.OnVisibleChanged(e);
             WINAPI.ShowWindow(this._FakeWndHandle, this.Visible ? WINAPI.SW_SHOW : WINAPI.SW_HIDE);
         }
 
