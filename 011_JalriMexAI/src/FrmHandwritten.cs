@@ -61,9 +61,13 @@ namespace JalriMex.AI {
                 foreach (RecognitionAlternate a in recalts) { alts += a.ToString() + " "; }
             }
             FullCACText = alts.Trim();
-            Control.CheckForIllegalCrossThreadCalls = false;
-            GetString(FullCACText);
-            Control.CheckForIllegalCrossThreadCalls = true;
+            string txt = FullCACText;
+            if (InvokeRequired) {
+                if (IsDisposed || !IsHandleCreated) return;
+                BeginInvoke(new Action(() => GetString(txt)));
+            } else {
+                GetString(txt);
+            }
         }
         private void GetString(string txt) {
             try {
