@@ -74,7 +74,7 @@ namespace JalriMex.AI
             {
                 // The last page index is one less than the page count, e.g. with 3 pages the
                 // indexes run 0 to 2.
-                if (_pageindex == _pagecount - 1) return;
+                if (_pageindex >= _pagecount - 1) return;
 
                 _pageindex += 1;
 
@@ -131,7 +131,8 @@ namespace JalriMex.AI
             // here directly.
             bw.RunWorkerCompleted += (_o, _e) =>
             {
-                lblCount.Text = string.Format("AI学习总数：{0}", _e.Result);
+                if (_e.Error == null)
+                    lblCount.Text = string.Format("AI学习总数：{0}", _e.Result);
 
                 BindData();
 
