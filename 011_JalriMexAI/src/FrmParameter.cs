@@ -71,9 +71,8 @@ namespace JalriMex.AI
                 {
                     foreach (FilterInfo device in ms_videoDevices)
                     {
-                        // Two cameras with the same name make Add throw. The catch below then
-                        // skips the remaining list setup, but LoadParameter still runs.
-                        cameraDic.Add(device.Name, device.Name);
+                        // Two cameras with the same name share one entry in the list.
+                        cameraDic[device.Name] = device.Name;
                     }
                 }
                 M221.Items = cameraDic;
