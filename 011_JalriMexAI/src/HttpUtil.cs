@@ -269,10 +269,8 @@ namespace JalriMex.AI
                     fs.Write(buffer, 0, readLen); //写缓冲池
                     readLen = stream.Read(buffer, 0, buffer.Length); //读如缓冲池
                     //计算进度
-                    if (fileLength <= 0)
-                    { fileLength = 1; }
                     // Computed in long before converting: 5,242,880 of 10,485,760 bytes gives 50.
-                    int percent = Convert.ToInt32(localFileSize * 100 / fileLength);
+                    int percent = fileLength > 0 ? Convert.ToInt32(localFileSize * 100 / fileLength) : 0;
                     if (percent > 100)
                     { 
                         percent = 100;
@@ -390,9 +388,9 @@ namespace JalriMex.AI
             StreamReader sr = null;
             try
             {
-                stream.Write(itemBoundaryBytes, 0, itemBoundaryBytes.Length);
                 foreach (KeyValuePair<string, string> item in parameters)
                 {
+                    stream.Write(itemBoundaryBytes, 0, itemBoundaryBytes.Length);
                     StringBuilder sbFile = new StringBuilder();
                     sbFile.Append("Content-Disposition:form-data; name=\"" + item.Key + "\"; filename=\"" + item.Key + "\"\r\n\r\n" + item.Value);
 
@@ -478,7 +476,7 @@ namespace JalriMex.AI
             // Posts the raw string as StringContent and returns the body whatever the status. On
             // failure it returns the exception message, so an error and a reply are both plain
             // strings to the caller.
-            HttpClient httpClient = new HttpClient();
+            HttpClient httpClient = new HttpClient(new HttpClientHandler { AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate });
             httpClient.DefaultRequestHeaders.Connection.Add("keep-alive");
             httpClient.DefaultRequestHeaders.Add("Accept-Encoding", "gzip,deflate");
             httpClient.DefaultRequestHeaders.Add("UserAgent", "python - requests / 2.18.4");
@@ -507,7 +505,7 @@ namespace JalriMex.AI
         {
             // Same contract as the string DoPost: body for any status, exception message on
             // failure, blocking on .Result.
-            HttpClient httpClient = new HttpClient();
+            HttpClient httpClient = new HttpClient(new HttpClientHandler { AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate });
             httpClient.DefaultRequestHeaders.Connection.Add("keep-alive");
             httpClient.DefaultRequestHeaders.Add("Accept-Encoding", "gzip,deflate");
             httpClient.DefaultRequestHeaders.Add("UserAgent", "python - requests / 2.18.4");
