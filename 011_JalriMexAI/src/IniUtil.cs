@@ -32,7 +32,7 @@ namespace JalriMex.AI
             else
             {
                 string DirPath = Path.GetDirectoryName(INIPath);
-                if (!Directory.Exists(DirPath))
+                if (!string.IsNullOrEmpty(DirPath) && !Directory.Exists(DirPath))
                 {
                     Directory.CreateDirectory(DirPath);
                 }
@@ -40,7 +40,7 @@ namespace JalriMex.AI
             this.INIPATH = INIPath;
         }
 
-        public IniUtil()
+        public IniUtil() : this(null)
         {
         }
 
