@@ -139,14 +139,13 @@ namespace JalriMex.AI
             {
                 return "W";
             }
-            else if ((iCnChar >= 52980) && (iCnChar <= 53640))
+            else if ((iCnChar >= 52980) && (iCnChar <= 53688))
             {
                 return "X";
             }
             else if ((iCnChar >= 53689) && (iCnChar <= 54480))
             {
-                // Codes from 53641 to 53688 fall between the X and Y ranges and return the
-                // character unchanged.
+                // The "Y" range starts directly after the "X" range.
                 return "Y";
             }
             else if ((iCnChar >= 54481) && (iCnChar <= 55289))
