@@ -44,6 +44,7 @@ namespace JalriMex.AI
             }
 
             bar.Value = progress;
+            bar.Visible = true;
             label1.Text = $"{e.UserState}";
         }
 
@@ -56,7 +57,7 @@ namespace JalriMex.AI
             Focus();
             // After completion, any loss of focus closes the result view.
             LostFocus += ProcessBar_LostFocus;
-            if (e.Result is BaseResult result)
+            if (e.Error == null && !e.Cancelled && e.Result is BaseResult result)
             {
                 label2.Image = result.Success ? Properties.Resources.icoFinish : Properties.Resources.icoFail;
                 label1.Text = result.Message.FirstOrDefault();
