@@ -248,7 +248,7 @@ namespace BLL
                     // The delayed print applies only to first prints to paper, when the delay is
                     // switched on with a positive number of seconds and the printer name does not
                     // contain any excluded name (case-insensitive).
-                    if (!buda && _posprintdelay.is_open_pos_ysdy && !_posprintdelay.pos_ysdy_unmc.ToLower().Contains(printer.ToLower()) && _posprintdelay.pos_ysdy_seconds > 0
+                    if (!buda && _posprintdelay.is_open_pos_ysdy && !_posprintdelay.pos_ysdy_unmc.ToLower().Contains((printer ?? "").ToLower()) && _posprintdelay.pos_ysdy_seconds > 0
                          && wxpayResult == null && isOutputImage != "1")
                     {
                         #region 打印延时
