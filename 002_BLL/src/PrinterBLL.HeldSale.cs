@@ -57,8 +57,8 @@ namespace BLL
                 }
 
                 // Style "2" may print with an empty printer name. Every other style needs a
-                // printer name at this point.
-                if (string.IsNullOrEmpty(prtName) && ts_Print_Template.Style != "2")
+                // printer name here or on the template.
+                if (string.IsNullOrEmpty(prtName) && string.IsNullOrEmpty(ts_Print_Template?.PrintName) && ts_Print_Template.Style != "2")
                 {
                     b.Success = false;
                     b.Message.Add("未设置打印机");
