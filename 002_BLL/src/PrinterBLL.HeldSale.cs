@@ -547,12 +547,12 @@ namespace BLL
 
                                 // LS030 documents add a full-width row under each item with the
                                 // list price and the absolute points deducted. It uses the amount
-                                // column's font and alignment.
+                                // column's font and alignment, or the item row's when there is none.
                                 if (h1.bm_djlx == "LS030")
                                 {
                                     Printer.NewRow();
                                     Printer.PrintText($"{LangUtil.GetLanguageText_print("原价", "")}:{l.dj_ls} {LangUtil.GetLanguageText_print("扣减积分", "")}:{Math.Abs(l.jf_sp)}",
-                                        je.FontSize, je.textalign == "1" ? StringAlignment.Center : je.textalign == "0" ? StringAlignment.Near : StringAlignment.Far, 1f, 0f, t.Bold);
+                                        (je ?? t).FontSize, (je ?? t).textalign == "1" ? StringAlignment.Center : (je ?? t).textalign == "0" ? StringAlignment.Near : StringAlignment.Far, 1f, 0f, t.Bold);
                                 }
 
 
