@@ -575,12 +575,12 @@ namespace BLL
                                 }
                                 // Points-exchange bills add the retail price and the points
                                 // deducted under each item, using the amount column's font and
-                                // alignment.
+                                // alignment, or the item row's when there is none.
                                 if (head.bm_djlx == "LS030")
                                 {
                                     ipr.NewRow();
-                                    ipr.PrintText(string.Format("{0}:{1} {2}:{3}", LangUtil.GetLanguageText_print("原价", ""), line.dj_ls, LangUtil.GetLanguageText_print("扣减积分", ""), Math.Abs(line.jf_sp)), detail_je.FontSize, detail_je.textalign == "1" ? StringAlignment.Center :
-                                        (detail_je.textalign == "0" ? StringAlignment.Near : StringAlignment.Far), 1.0f, 0, attri.Bold, true, "", FontStyle.Regular);
+                                    ipr.PrintText(string.Format("{0}:{1} {2}:{3}", LangUtil.GetLanguageText_print("原价", ""), line.dj_ls, LangUtil.GetLanguageText_print("扣减积分", ""), Math.Abs(line.jf_sp)), (detail_je ?? attri).FontSize, (detail_je ?? attri).textalign == "1" ? StringAlignment.Center :
+                                        ((detail_je ?? attri).textalign == "0" ? StringAlignment.Near : StringAlignment.Far), 1.0f, 0, attri.Bold, true, "", FontStyle.Regular);
                                 }
                             }
                         }
