@@ -565,7 +565,7 @@ namespace BLL
                                         if (_head.bm_djlx == "LS030") //积分打印
                                         {
                                             printer.NewRow();
-                                            printer.PrintText(string.Format("{0}:{1} {2}:{3}", LangUtil.GetLanguageText_print("原价", ""), line.dj_ls, LangUtil.GetLanguageText_print("扣减积分", ""), Math.Abs(line.jf_sp)), detail_je_tr.FontSize, detail_je_tr.textalign == "1" ? StringAlignment.Center : (detail_je_tr.textalign == "0" ? StringAlignment.Near : StringAlignment.Far), 1, bold: tr.Bold);
+                                            printer.PrintText(string.Format("{0}:{1} {2}:{3}", LangUtil.GetLanguageText_print("原价", ""), line.dj_ls, LangUtil.GetLanguageText_print("扣减积分", ""), Math.Abs(line.jf_sp)), (detail_je_tr ?? tr).FontSize, (detail_je_tr ?? tr).textalign == "1" ? StringAlignment.Center : ((detail_je_tr ?? tr).textalign == "0" ? StringAlignment.Near : StringAlignment.Far), 1, bold: tr.Bold);
                                         }
                                     }
                                 }
