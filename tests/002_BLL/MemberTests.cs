@@ -202,6 +202,21 @@ namespace Tests.Bll
             Assert.Equal("3.5", StandIn.BillScalar("select cast(je_ys as real) from td_ls_1 where id_hy = @p0", member.baseinfo.id));
         }
 
+        /// <summary>收银时次卡商品(矿泉水)分两行各 6 瓶, 会员的水卡只剩 10 次: RefreshFormula 把第二行减到余下的 4 次, 两行合计不超过卡上的次数</summary>
+        [Fact]
+        public void Two_lines_of_a_times_card_good_use_no_more_than_the_card_holds()
+        {
+            var member = AddMember("13912340004", "孙次卡");
+            BuyTimeCard(member, 15m, new Tb_Pay { id = Cash, flag_type = 1 }, new Td_Pos_1BLL().BuildBillNumber);
+            member = Find("", member.baseinfo.id);
+            var lines = new[] { 1, 2 }.Select(xh => new Line { id = Guid.NewGuid().ToString(), xh = xh, id_sp = Water, id_shopsp = Water, mc = "矿泉水", sl = 6, dj = 2, dj_ls = 2, je = 12, zk = 1 }).ToList();
+
+            new RefreshFormula().Refresh(ref lines, null, member, true);
+
+            Assert.Equal(new[] { 6m, 4m }, lines.Select(a => a.sl));
+            Assert.All(lines, a => Assert.Equal(WaterCard, a.id_timecard));
+        }
+
         /// <summary>FrmMemberCKTK 原路返回: 微信付 15 元买的次卡退 5 元, 支付网关替身上这笔支付只退了 5 元</summary>
         [Fact]
         public void Times_card_refunded_by_the_original_route_returns_only_the_amount_entered()

@@ -145,6 +145,25 @@ namespace Tests.Bll
             Assert.Equal("该订单已退款", second.Message.Single());
         }
 
+        /// <summary>FrmRefundCause 整单退(OrderBack) 已上传的单(已转入 td_ls_1c): 退货单写入 td_ls_1; 同一单再退一次得到 "该订单已退款"</summary>
+        [Fact]
+        public void Whole_refund_of_an_uploaded_sale_is_refused_the_second_time()
+        {
+            var (sale, _, _) = Bill(null, "LS010", "", 10, true, ("R-1", 2, 3.5m));
+            new Td_Ls_1BLL().Upload(false);
+            Assert.Equal("1", StandIn.BillScalar("select count(*) from td_ls_1c where id = @p0", sale.id));
+            var order = new Td_Ls_1cBLL().GetList1(sale.dh).Single(a => a.id == sale.id);
+            var sk = new Td_Ls_SkcBLL().GetListBeforeNotUpload(sale.id).First(a => a.je > 0);
+
+            var first = new Td_Ls_1cBLL().OrderBack(order, sk, "质量问题", (int)PayType.现金);
+
+            Assert.True(first.Success, string.Join(",", first.Message));
+            var second = new Td_Ls_1cBLL().OrderBack(order, sk, "质量问题", (int)PayType.现金);
+            Assert.False(second.Success);
+            Assert.Equal("该订单已退款", second.Message.Single());
+            Assert.Equal("1", StandIn.BillScalar("select count(*) from td_ls_1 where id_bill_origin = @p0", sale.id));
+        }
+
         /// <summary>FrmHH: 退回一瓶可乐换出一袋薯片, 现金补差价; 换货单带两行上传</summary>
         [Fact]
         public void Exchange_swaps_one_item_for_another_and_settles_the_difference()
