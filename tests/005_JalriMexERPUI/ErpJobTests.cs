@@ -341,5 +341,61 @@ namespace Tests.Erp
                 Assert.Equal("Request Error", web.DownloadString("http://127.0.0.1:5980/?type=2"));
             }
         }
+
+        [Fact]
+        public void Purchase_receipt_form_deletes_the_lines_chosen()
+        {
+            var cg = Bll<ITd_CgBLL>();
+            var goods = new[] { "6901234567892", "6901234567893", "6901234567895" }.Select(Goods).ToList();
+            var receipt = Sheet<Td_CgBody>("", goods[0], 1m, Supplier());
+            receipt["remark"] = "删行" + Tag;
+            receipt["shopspList"] = new SortableBindingList<Td_CgBody>(goods.Select(sp => new Td_CgBody { barcode = sp.barcode, id_sp = sp.id, id_shopsp = sp.id, id_kcsp = sp.id_kcsp, sl = 1m, dj = 4m, je = 4m }).ToList());
+            Ok(cg.Add(receipt));
+            string dh = ((List<Td_CgHead>)cg.GetHead(Range()).Data).First(t => t.bz == "删行" + Tag).dh;
+            using (var frm = AutoFac.Resolve<FrmCgInStock>())
+            using (Answer())
+            {
+                var dgv = frm.M2_4.dgv;
+                List<string> Lines() => dgv.Rows.Cast<Forms.DataGridViewRow>().Select(r => (r.DataBoundItem as Td_CgBody)?.barcode).Where(b => b != null).ToList();
+                frm.Opacity = 0;
+                frm.headDH.Value = dh;
+                frm.Show();
+                Until(() => Lines().Count == 3);
+                // 先点第三行再加选第一行, 按删除键的方式删除
+                dgv.ClearSelection();
+                dgv.Rows[2].Selected = true;
+                dgv.Rows[0].Selected = true;
+                frm.SingleDeleteItemEnable = true;
+                frm.FrmSheetBase_DeleteItemHandle();
+                Assert.Equal(new[] { goods[1].barcode }, Lines());
+            }
+        }
+
+        [Fact]
+        public void Purchase_order_form_shows_an_earlier_order_again_after_saving_it()
+        {
+            var order = Bll<ITd_CgOrderBll>();
+            string dh = order.CreateDH().Data.ToString();
+            var sheet = Sheet<Td_CgOrderBody>(dh, Goods("6901234567894"), 3m, Supplier());
+            sheet["rq"] = DateTime.Now.AddDays(-1);
+            Ok(order.Add(sheet));
+            using (var frm = AutoFac.Resolve<FrmCgOrder>())
+            using (Answer())
+            {
+                Td_CgOrderHead Shown() => frm.M1_4.dgv.CurrentRow?.DataBoundItem as Td_CgOrderHead;
+                frm.Opacity = 0;
+                frm.OpenAutoRetrieve = false;
+                frm.headDH.Value = dh;
+                frm.Show();
+                frm.headKDRQ1.Value = DateTime.Today.AddDays(-1);
+                frm.FrmSheetBase_QueryHandle();
+                Until(() => Shown()?.dh == dh && frm.M2_4.dgv.Rows.Count == 2 && frm.OperType == "View");
+                frm.SetEdit();
+                Assert.True(frm.Modify_Status);
+                frm.FrmSheetBase_SaveHandle();
+                Until(() => !frm.Modify_Status);
+                Assert.Equal(dh, ((TextBoxEx)frm.Controls.Find("txtDH", true)[0]).Value);
+            }
+        }
     }
 }
