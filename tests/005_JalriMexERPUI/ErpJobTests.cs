@@ -397,5 +397,69 @@ namespace Tests.Erp
                 Assert.Equal(dh, ((TextBoxEx)frm.Controls.Find("txtDH", true)[0]).Value);
             }
         }
+
+        [Fact]
+        public void Bulk_add_form_keeps_the_weighed_mode_picked_in_the_grid()
+        {
+            var sync = Bll<IDataSyncBLL>();
+            string code = "9" + Tag.Substring(5, 4);
+            using (var frm = AutoFac.Resolve<FrmSP_AddMult>())
+            using (Answer())
+            {
+                frm.Opacity = 0;
+                frm.Show();
+                var dgv = ((DataGridViewEx)frm.Controls.Find("DgvMultAdd", true)[0]).dgv;
+                Until(() => dgv.Rows.Count == 1);
+                dgv.EndEdit();
+                var row = dgv.Rows[0];
+                var line = (Tb_ShopSPAddMult)row.DataBoundItem;
+                (line.barcode, line.bm, line.mc, line.dw, line.spfl_name) = (code, code, "称重商品" + Tag, "千克", "饮料");
+                // 计量方式 picked in the grid's drop-down
+                row.Cells[dgv.Columns.OfType<Forms.DataGridViewComboBoxColumn>().Single(c => c.DataPropertyName == "flag_czfs").Index].Value = "称重";
+                ((Forms.Button)frm.Controls.Find("btnSave", true)[0]).PerformClick();
+                Until(() => row.Cells["reason"].Value?.ToString() == "保存成功");
+            }
+            sync.Get(null, null, "tb_shopsp");
+            Assert.Equal(1, Goods(code).flag_czfs);
+        }
+
+        [Fact]
+        public void Delete_key_in_a_header_box_leaves_the_order_lines()
+        {
+            var xs = Bll<ITd_XsBLL>();
+            var sp = Goods("6901234567893");
+            Ok(xs.Add(new Hashtable
+            {
+                { "id_jbr", Global.LoginInfo.id_user }, { "id_kh", ((IEnumerable<Tb_KH>)Bll<ITb_KHBLL>().GetList(null).Data).First().id }, { "pay_type", "现金" },
+                { "sh_id_shop", Global.LoginInfo.id_shop }, { "rq", DateTime.Now }, { "remark", "删除键" + Tag },
+                { "shopspList", new SortableBindingList<Td_XsBody> { new Td_XsBody { barcode = sp.barcode, id_sp = sp.id, id_shopsp = sp.id, sl = 1m, dj = sp.dj_ls, je = sp.dj_ls } } },
+            }));
+            string dh = ((List<Td_XsHead>)xs.GetHead(Range("删除键" + Tag)).Data).Single().dh;
+            using (var frm = AutoFac.Resolve<FrmXsDdNew>())
+            using (Answer())
+            {
+                Forms.DataGridViewRow Line() => frm.M2_4.dgv.Rows.Cast<Forms.DataGridViewRow>().FirstOrDefault(r => (r.DataBoundItem as Td_XsBody)?.barcode == sp.barcode);
+                frm.Opacity = 0;
+                frm.headDH.Value = dh;
+                frm.Show();
+                Until(() => (frm.M1_4.dgv.CurrentRow?.DataBoundItem as Td_XsHead)?.dh == dh && Line() != null);
+                var settled = DateTime.Now.AddSeconds(1);
+                Until(() => DateTime.Now > settled);
+                frm.M2_4.dgv.EndEdit();
+                // 勾选这一行
+                ((Td_XsBody)Line().DataBoundItem).check = true;
+                Assert.Single(frm.M2_4.GetSelectIds());
+                // 改单: 表头可编辑, 光标在备注框里
+                frm.SetEdit();
+                var remark = (TextBoxEx)frm.Controls.Find("txtBZ", true)[0];
+                remark.txtText.Focus();
+                Assert.True(remark.txtText.Focused);
+                // Delete 键, 经窗体的快捷键处理
+                var key = new Forms.Message();
+                typeof(Forms.Form).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(frm, new object[] { key, Forms.Keys.Delete });
+                Forms.Application.DoEvents();
+                Assert.NotNull(Line());
+            }
+        }
     }
 }
