@@ -690,11 +690,11 @@ namespace JalriMex.ERP.UI
 
                 // Each selected row is deleted with its own call. On success it is also removed
                 // from Data_SPFLList, and the first failure ends the loop.
-                foreach (var item in M2_2.dgv.SelectedRows)
+                foreach (var item in M2_2.dgv.SelectedRows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).ToList())
                 {
-                    if (item is DataGridViewRow row)
+                    if (item != null)
                     {
-                        var value = row.DataBoundItem;
+                        var value = item;
                         if (value is Tb_SPFLBody model)
                         {
                             var tb_Shopspfl = new Tb_Spfl();
