@@ -237,8 +237,7 @@ namespace JalriMex.ERP.UI
                     Size txtsize = TextRenderer.MeasureText(value,LbTitle.Font);
                     LbTitle.Width = txtsize.Width;
                 }
-                // A null title passes the width check but then throws on ToString.
-                LbTitle.Text = value.ToString();
+                LbTitle.Text = value;
             }
         }
         [Browsable(true)]
