@@ -75,7 +75,7 @@ namespace JalriMex.CcTool.BLL
                     string price = Convert.ToString(Math.Round(Convert.ToDouble(item.dj_ls), 2));
                     string shelf = item.yxq.ToString();
                     string mode = item.flag_czfs == 1 ? "0" : "1";
-                    string name = item.mc.ToString();
+                    string name = item.mc ?? "";
 
                     string msg = bar + "," + name + "," + bar + "," + price + ",,,," + mode + "," + shelf + ",1";
 
