@@ -9,10 +9,9 @@ namespace JalriMex.CcTool.DAL
     {
         #region 构造函数 断链自动连接
         /// <summary>
-        /// Static and kept open between calls, so all ODBCDAL instances share one connection, and
-        /// each constructor call replaces it.
+        /// Kept open between calls; each ODBCDAL instance has its own connection.
         /// </summary>
-        private static OdbcConnection connection;
+        private OdbcConnection connection;
         public ODBCDAL(string conn)
         {
             connection = new OdbcConnection(conn);
