@@ -267,7 +267,7 @@ namespace JalriMex.ERP.DAL
         {
             // Flag 1 adds "top 1" to the generated select. That form applies only when sql starts
             // with "where".
-            sql = BuildSqlStart(typeof(T), sql, 1);
+            sql = BuildSqlStart(typeof(T), sql, connection is SQLiteConnection ? 0 : 1);
 
             return connection.Query<T>(sql, param, transaction, true, commandTimeout).FirstOrDefault();
         }
@@ -322,7 +322,7 @@ namespace JalriMex.ERP.DAL
         {
             try
             {
-                var dt = connection.Query<Dictionary<string, object>>("PRAGMA table_info(" + tableName + ")");
+                var dt = connection.Query<object>("PRAGMA table_info(" + tableName + ")").Cast<IDictionary<string, object>>();
                 // A match in any value of a row counts, not only in the name column. Any error,
                 // including a missing table, returns false.
                 return dt.Any(c => c != null && c.Values.Any(value => value != null && string.Equals(value.ToString(), columnName, StringComparison.OrdinalIgnoreCase)));
@@ -405,7 +405,8 @@ namespace JalriMex.ERP.DAL
 
             // This is a direct cast of the scalar, so TResult must match the type the provider
             // returns for the sum.
-            return (TResult)connection.ExecuteScalar(sb.ToString(), param, transaction, commandTimeout);
+            var result = connection.ExecuteScalar(sb.ToString(), param, transaction, commandTimeout);
+            return result == null || result is DBNull ? default(TResult) : (TResult)result;
         }
         #endregion
 
