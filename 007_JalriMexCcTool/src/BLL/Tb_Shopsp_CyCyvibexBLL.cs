@@ -73,6 +73,8 @@ namespace JalriMex.CcTool.BLL
             catch (Exception ex)
             {
                 Log.Info("Exception=>" + ex.Message);
+                br.Success = false;
+                br.Message.Add(ex.Message);
             }
             return br;
         }
