@@ -125,6 +125,35 @@ namespace Tests.CcTool
         }
 
         [Fact]
+        public void SendToTwoScales_EachScaleGetsItsOwnSelection()
+        {
+            Environment.SetEnvironmentVariable("CCSCALE_RECORD", Path.GetTempFileName());
+            var stopped = CcToolFixture.Goods("20012", "旧梨", 4m);
+            stopped.flag_state = 0;
+            using (var scale = new StandInScale(5001))
+            {
+                var rd = Scale("RD");
+                var cy = Scale("CY");
+                cy.xh = 2;
+                var result = AutoFac.Resolve<ISendBLL>().Send(new List<Tb_Shopsp> { CcToolFixture.Goods("20011", "苹果", 5.5m), stopped }, new List<Ts_IpAddress> { rd, cy });
+
+                Assert.True(((List<Ts_IpAddress>)result.Data).All(t => t.success));
+                // Only the RD scale leaves out stopped goods; the CY scale after it still gets them.
+                Assert.Equal(new[] { "苹果", "旧梨" }, scale.Goods.Select(t => (string)t["mc"]));
+            }
+        }
+
+        [Fact]
+        public void ImportGoods_KeepsNamedGoodsWhenOneHasNoName()
+        {
+            new Tb_ShopspBLL().AddRang(new List<Tb_Shopsp> { CcToolFixture.Goods("91001", "核桃", 20m), CcToolFixture.Goods("91002", null, 3m) }, PriceFlow.Default);
+
+            var list = new Tb_ShopspBLL().GetList();
+            Assert.Equal("核桃", list.Single(t => t.barcode == "91001").mc);
+            Assert.DoesNotContain(list, t => t.barcode == "91002");
+        }
+
+        [Fact]
         public void SocketListener_StoresGoodsThatOtherSoftwareSendsToPort1688()
         {
             AutoFac.Resolve<ISocketBLL>().ListenSocket();
