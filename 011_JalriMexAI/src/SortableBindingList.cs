@@ -154,8 +154,7 @@ namespace JalriMex.AI
             if (type == typeof(long))
                 return Convert.ToInt64(o1).CompareTo(o2);
 
-            // The pattern also matches empty strings and lone "." or "+"; empty strings are mapped
-            // to 0 below, but "." would make Convert.ToDecimal throw.
+            // The pattern also matches empty strings, which are mapped to 0 below.
             if (IsNumeric(o1.ToString()) && IsNumeric(o2.ToString()))
             {
                 if (string.IsNullOrEmpty(o2.ToString()))
@@ -182,7 +181,7 @@ namespace JalriMex.AI
         /// <returns></returns>
         private static bool IsNumeric(string value)
         {
-            return System.Text.RegularExpressions.Regex.IsMatch(value, @"^[+-]?\d*[.]?\d*$");
+            return System.Text.RegularExpressions.Regex.IsMatch(value, @"^(?=$|[+-]?[.]?\d)[+-]?\d*[.]?\d*$");
         }
     }
 }
