@@ -223,7 +223,7 @@ namespace JalriMex.ERP.Utility
 
         private static bool IsNumeric(string value)
         {
-            return Regex.IsMatch(value, @"^[+-]?\d*[.]?\d*$");
+            return Regex.IsMatch(value, @"^(?=$|[+-]?[.]?\d)[+-]?\d*[.]?\d*$");
         }
     }
 }
