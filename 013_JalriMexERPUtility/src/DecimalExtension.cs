@@ -115,11 +115,11 @@ namespace JalriMex.ERP.Utility
                 case 2:
                     value = value.Digit(2).Digit(1);
                     break;
-                // Mode 3 needs text ending in exactly two decimals. "12.56" gives 12, plus one
+                // Mode 3 formats the amount with exactly two decimals. "12.56" gives 12, plus one
                 // because the tenths digit 5 is at least 5, so 13.
                 case 3:
                     //获取金额字符
-                    string sJinE = value.ToString();
+                    string sJinE = (Math.Truncate(value * 100) / 100).ToString("0.00");
                     //si金额整数=>按整数
                     decimal sJinE_Y;
                     //小数强制转换为整形
@@ -140,7 +140,7 @@ namespace JalriMex.ERP.Utility
                 // that fails to parse, the result is 0.
                 case 5:
                     //直接砍掉尾巴
-                    string dj_str = value.ToString();
+                    string dj_str = Math.Truncate(value).ToString("0.00");
                     //交易金额整数
                     decimal.TryParse(dj_str.Substring(0, dj_str.Length - 3), out value);
                     break;
