@@ -267,6 +267,32 @@ namespace Tests.CcTool
         }
 
         [Fact]
+        public void ServiceFileDownload_ReplacesAStaleLocalCopy()
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, "partial");
+
+            new Tb_ShopspBLL().Download(_fixture.Ini.GetValue("Product", "Url") + "/bsjeslservice.zip", file);
+
+            Assert.Equal(JalriMex.CcTool.Utility.JsonConvert.SerializeObject(new ServiceResult { State = "Done", Data = "{\"bm_master\":\"\"}" }), File.ReadAllText(file));
+        }
+
+        [Fact]
+        public void ServiceScript_ThatWritesMuchToItsErrorOutputRunsToItsEnd()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string script = Path.Combine(dir, "INSTALL.sh");
+            File.WriteAllText(script, "#!/bin/sh\nfor i in $(seq 100); do printf '%01000d\\n' 0 >&2; done\necho done\n");
+            var chmod = System.Diagnostics.Process.Start("chmod", "+x " + script);
+            chmod.WaitForExit();
+
+            var run = System.Threading.Tasks.Task.Run(() => CmdUtil.Execute(null, dir: dir, fileName: script));
+
+            Assert.True(run.Wait(TimeSpan.FromSeconds(30)) && run.Result);
+        }
+
+        [Fact]
         public void HostLogin_OpensTheScalePageUnderTheHostsShopAndFastSendAsksForScales()
         {
             string ipconfig = DirUtil.IPConfig;
