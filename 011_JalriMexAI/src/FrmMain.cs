@@ -1572,7 +1572,7 @@ namespace JalriMex.AI
             {
                 foreach (FilterInfo device in temp)
                 {
-                    dic.Add(device.Name, device.Name);
+                    dic[device.Name] = device.Name;
                 }
             }
 
