@@ -58,7 +58,7 @@ namespace UI
                 // This is the page count rounded up. For example, 7 tiers at 5 per page give (7 +
                 // 5 - 1) / 5 = 2 pages.
                 int _pagecount = (bodyList.Count + _bodysize - 1) / _bodysize;
-                if (_bodyindex == _pagecount - 1)
+                if (_bodyindex >= _pagecount - 1)
                     return;
                 _bodyindex++;
                 FillBody(body, bodyList, bodyList.Skip(_bodyindex * _bodysize).Take(_bodysize).ToList());
@@ -934,7 +934,7 @@ namespace UI
                 if (index > _bodysize)
                 {
                     int _pagecount = (bodyList.Count + _bodysize - 1) / _bodysize;
-                    if (_bodyindex == _pagecount - 1)
+                    if (_bodyindex >= _pagecount - 1)
                         return;
                     _bodyindex++;
                     FillBody(body, bodyList, bodyList.Skip(_bodyindex * _bodysize).Take(_bodysize).ToList());
