@@ -213,6 +213,54 @@ namespace Tests.Edi
             Assert.False(File.Exists(jpg));
         }
 
+        /// <summary>
+        /// 广告下载中途失败: 后台新增的两条广告中前一条的图片服务器上暂时没有(下载失败), 后一条下载成功;
+        /// 图片到了之后, 下一次广告下载补上前一条
+        /// </summary>
+        [Fact]
+        public void AdvertThatFailedIsFetchedOnALaterRun()
+        {
+            using (var server = Open(store))
+            {
+                foreach (var name in new[] { "advert-late.webp", "advert-next.webp" })
+                    Execute(server, "insert into tb_advert (id, id_masteruser, id_shop, sort_id, flag_type, filepath, filename, rq_play_b, rq_play_e, sj_play_b, sj_play_e, play_cs, play_sj, flag_state, id_create, rq_create, flag_delete, id_edit, rq_edit, nlast) " +
+                        "select @p0, id_masteruser, id_shop, sort_id, flag_type, replace(filepath, filename, @p1), @p1, rq_play_b, rq_play_e, sj_play_b, sj_play_e, play_cs, play_sj, flag_state, id_create, rq_create, flag_delete, id_edit, rq_edit, " +
+                        "(select max(nlast) + 1 from tb_advert) from tb_advert where filename = 'advert-welcome.webp'", Guid.NewGuid().ToString(), name);
+                Execute(server, "insert into pos_pic_file (name, body) select 'advert-next.webp', body from pos_pic_file where name = 'advert-welcome.webp'");
+            }
+            string late = Path.Combine(posDir, "Advert", "advert-late.jpg");
+
+            Pos().Command("all");
+            Pos().DownloadAdverts();
+            Assert.True(File.Exists(Path.Combine(posDir, "Advert", "advert-next.jpg")));
+            Assert.False(File.Exists(late));
+
+            using (var server = Open(store))
+                Execute(server, "insert into pos_pic_file (name, body) select 'advert-late.webp', body from pos_pic_file where name = 'advert-welcome.webp'");
+            Pos().DownloadAdverts();
+            Assert.Equal(new byte[] { 0xFF, 0xD8 }, File.ReadAllBytes(late).Take(2));
+        }
+
+        /// <summary>MQTT 推送的支付方式变更(两行, 第二行的排序号为空值 null): 两行都更新</summary>
+        [Fact]
+        public void PushedRowsWithANullNumberAreAllApplied()
+        {
+            string[] ids = { "pay-a", "pay-b" };
+            using (var pos = Open(Main))
+                foreach (var id in ids)
+                    Execute(pos, "insert into tb_pay (id, mc, flag_type, flag_stop, sort_id, nlast) values (@p0, @p0, 1, 0, 5, 1)", id);
+
+            // data 是 JSON 文本, 放在推送消息的字符串里
+            string data = "[{\"id\":\"" + ids[0] + "\",\"mc\":\"推送一\",\"sort_id\":1},{\"id\":\"" + ids[1] + "\",\"mc\":\"推送二\",\"sort_id\":null}]";
+            Pos().Push("{\"table\":\"tb_pay\",\"action\":\"update\",\"data\":\"" + data.Replace("\"", "\\\"") + "\"}");
+
+            using (var pos = Open(Main))
+            {
+                Assert.Equal("推送一|1", Scalar(pos, "select mc || '|' || sort_id from tb_pay where id = @p0", ids[0]));
+                Assert.Equal("推送二|", Scalar(pos, "select mc || '|' || ifnull(sort_id, '') from tb_pay where id = @p0", ids[1]));
+            }
+        }
+
         /// <summary>存一张零售单(表头、一行明细、一笔收款)到 td_ls_1{suffix} 等表</summary>
         void SaveBill(SQLiteConnection conn, string id, decimal total, decimal lines, string suffix = "", string rq = null)
         {
@@ -234,6 +282,9 @@ namespace Tests.Edi
 
             /// <summary>每 30 秒的 TaskAsync 中的广告下载</summary>
             public void DownloadAdverts() => new DownloadAdvertBLL().Download();
+
+            /// <summary>MQTT 推送到达时 MainController 所做的(InsertOrUpdate)</summary>
+            public void Push(string json) => new MQTTBLL().Update(json);
         }
 
         public void Dispose()
