@@ -2393,9 +2393,10 @@ namespace UI
                 }
 
                 // The clock starts on the first buffered character, so the measured time covers
-                // the whole burst up to the carriage return.
-                if (_scanBuffer.Length == 0)
+                // the whole burst up to the carriage return. An emptied box starts a new burst.
+                if (_scanBuffer.Length == 0 || ((Control)sender).Text.Length == 0)
                 {
+                    _scanBuffer.Clear();
                     _inputStartTime = DateTime.Now;
                 }
 
