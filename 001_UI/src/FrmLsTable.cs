@@ -1284,9 +1284,12 @@ namespace UI
                 }
 
                 // The timer starts at the first buffered character, so totalTime covers the whole
-                // burst up to the terminating '\r'.
-                if (_scanBuffer.Length == 0)
+                // burst up to the terminating '\r'. An emptied box starts a new burst.
+                if (_scanBuffer.Length == 0 || ((Control)sender).Text.Length == 0)
+                {
+                    _scanBuffer.Clear();
                     _inputStartTime = DateTime.Now;
+                }
 
                 // Non-terminator characters are buffered and then returned without setting
                 // Handled, so they still reach the text box as normal input.
