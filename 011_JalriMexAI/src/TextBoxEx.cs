@@ -88,8 +88,8 @@ namespace JalriMex.AI
       }
       set
       {
-        // A null value throws here because ToString is called on it.
-        this.txtText.Text = value.ToString();
+        // A null value clears the text.
+        this.txtText.Text = value ?? string.Empty;
       }
     }
 
@@ -102,7 +102,7 @@ namespace JalriMex.AI
       }
       set
       {
-        this.txtTips.Text = value.ToString();
+        this.txtTips.Text = value ?? string.Empty;
       }
     }
 
