@@ -40,7 +40,7 @@ namespace Tests.Bll
 
         public void Dispose()
         {
-            Sql("yposmain.db", @"delete from tb_shopsp where id like 'S-%'; delete from tb_pay where id = 'S-CASH'; delete from ts_parm where id in ('S-P', 'S-D');
+            Sql("yposmain.db", @"delete from tb_shopsp where id like 'S-%'; delete from tb_pay where id = 'S-CASH'; delete from ts_parm where id in ('S-P', 'S-D', 'S-N');
  delete from tb_promote where id_bill like 'S-%'; delete from tb_promote_shop where id_bill like 'S-%'");
         }
 
@@ -248,6 +248,38 @@ namespace Tests.Bll
             Assert.Contains("薯片 1 8.00 6.40", text);
             Assert.Contains("应收:15.40", text);
             Assert.Contains("找零 4.60", text);
+        }
+
+        [Fact]
+        public void Receipt_title_aligned_to_the_centre_prints_centred()
+        {
+            var lines = Sell();
+            var (head, _, sks) = Pay(lines, 20);
+            new Ts_LocalBLL().Add(new Ts_Local { bm = "print", value = "1" });
+            Sql("yposmain.db", "delete from ts_print_template where id = '100'");
+            // 小票设置 → 结账单: the title set to 居中 (textalign 1), printed driverless (style 2) to COM1.
+            var title = new TemplateAttribute { Field = "head_title", Data = "head", Text = "前台售货系统", Visible = true, FontSize = 9, textalign = "1" };
+            new Ts_Print_TemplateBLL().Insert(new Ts_Print_Template { Id = "100", Name = "结账单模板", Type = 1, Size = 58, Style = "2", Port = "COM1", Count = 1, Blank = 1, Attribute = JsonConvert.SerializeObject(new List<TemplateAttribute> { title }) });
+            string printed = Path.Combine(Dir, "Printer", "COM1.txt");
+            File.Delete(printed);
+
+            Assert.True(new PrinterBLL().Print_Jzd(new Hashtable { { "_head", head }, { "_lines", lines }, { "_sks", sks }, { "_payResult", null } }).Success);
+
+            // A line holds 32 columns and a Chinese character takes two: the title's 12 columns get 10 on each side.
+            var text = File.ReadAllText(printed).Replace("\n\r", "\n").Split('\n').ToList();
+            Assert.Contains(new string(' ', 10) + "前台售货系统" + new string(' ', 10), text);
+        }
+
+        [Fact]
+        public void Code_end_shared_by_goods_of_different_prices_finds_no_single_goods()
+        {
+            // 按条码后N位查找 (ts_parm sp_barcode_search_n 6): two goods whose barcodes end in 007771, at 5.00 and 6.00.
+            Sql("yposmain.db", @"insert into ts_parm(id, parmcode, parmvalue) values('S-N', 'sp_barcode_search_n', '6');
+ insert into tb_shopsp(id, id_shop, id_sp, id_kcsp, id_spfl, barcode, bm, mc, dw, dj_ls, dj_hy, flag_czfs, flag_state, flag_delete)
+ values('S-4', 'S', 'S-SP4', 'S-SP4', 'F1', '6900000007771', 'S1004', '纯牛奶', '盒', 5, 5, 0, 1, 0),
+       ('S-5', 'S', 'S-SP5', 'S-SP5', 'F1', '6900001007771', 'S1005', '酸牛奶', '盒', 6, 6, 0, 1, 0);");
+
+            Assert.False(new SearchGoodsBLL().Search("007771").Success);
         }
     }
 }
