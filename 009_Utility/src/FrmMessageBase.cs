@@ -484,8 +484,7 @@ namespace Utility
         //当窗口显示或隐藏时，假窗口也会显示或隐藏
         protected override void OnVisibleChanged(EventArgs e)
         {
-            // base.OnVisibleChanged is not called, so VisibleChanged subscribers are not raised
-            // from here.
+            base.OnVisibleChanged(e);
             User32DLL.ShowWindow(fakeWndHandle, Visible ? SW_SHOW : User32DLL.SW_HIDE);
         }
 
