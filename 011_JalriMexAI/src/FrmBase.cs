@@ -226,7 +226,18 @@ namespace JalriMex.AI
             if (this._IsRefresh) return;
             if (!WINAPI.IsWindow(this._FakeWndHandle)) return;
             this._IsRefresh = true;
+            try
+            {
+                this.DrawFakeWnd();
+            }
+            finally
+            {
+                this._IsRefresh = false;
+            }
+        }
 
+        private void DrawFakeWnd()
+        {
             POINT pos = new POINT(0, 0);
             POINT loc = new POINT(this.Left, this.Top);
             SIZE size = new SIZE(this._Background.Width, this._Background.Height);
