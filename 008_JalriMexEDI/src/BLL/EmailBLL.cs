@@ -262,13 +262,21 @@ namespace JalriMex.EDI.BLL
                 smtpClient.UseDefaultCredentials = true;
                 var nc = new NetworkCredential(username, pwd);
                 smtpClient.Credentials = nc;
-                smtpClient.Send(msg);
-
-                // Attachments hold the file open. They are disposed first so the delete below can
-                // succeed.
-                foreach (Attachment attach in msg.Attachments)
+                try
                 {
-                    attach.Dispose();
+                    smtpClient.Send(msg);
+                }
+                finally
+                {
+                    // Attachments hold the file open. They are disposed first, also when the send
+                    // fails, so the delete below or the next account can have the file.
+                    foreach (Attachment attach in msg.Attachments)
+                    {
+                        attach.Dispose();
+                    }
+
+                    msg.Dispose();
+                    smtpClient.Dispose();
                 }
 
                 if (System.IO.File.Exists(fileName))
