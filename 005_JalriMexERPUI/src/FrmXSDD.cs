@@ -1066,7 +1066,7 @@ namespace JalriMex.ERP.UI
             if (sfd.ShowDialog() == DialogResult.OK)
             {
                 var data = ReflectUtil.GetData<Td_XsBody>(this._querys);
-                MiniExcelLibs.MiniExcel.SaveAs(sfd.FileName, data);
+                MiniExcelLibs.MiniExcel.SaveAs(sfd.FileName, data, overwriteFile: true);
                 using (var msg = new Messages($"导出成功", false, false)) msg.ShowDialog();
             }
         }
