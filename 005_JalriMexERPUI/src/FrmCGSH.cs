@@ -1545,7 +1545,7 @@ namespace JalriMex.ERP.UI
             {
                 // Only the real lines in _querys are exported; the 合计 row is not included.
                 var data = ReflectUtil.GetData(_querys);
-                MiniExcelLibs.MiniExcel.SaveAs(saveFileDialog.FileName, data);
+                MiniExcelLibs.MiniExcel.SaveAs(saveFileDialog.FileName, data, overwriteFile: true);
                 using (Messages frm = new Messages("导出成功", true,false))
                 {
                     frm.ShowDialog();
