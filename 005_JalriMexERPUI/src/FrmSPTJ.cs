@@ -1150,7 +1150,7 @@ namespace JalriMex.ERP.UI
             {
                 // The rows are exported as they are in memory, including any blank entry row.
                 List<Dictionary<string, object>> data = ReflectUtil.GetData(_querys);
-                MiniExcelLibs.MiniExcel.SaveAs(dlg.FileName, data);
+                MiniExcelLibs.MiniExcel.SaveAs(dlg.FileName, data, overwriteFile: true);
                 using (var msg = new Messages("导出成功"))
                 {
                     // The confirmation is shown whenever SaveAs returns without an exception.
