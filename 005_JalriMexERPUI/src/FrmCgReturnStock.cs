@@ -1586,7 +1586,7 @@ namespace JalriMex.ERP.UI
                 var list = ReflectUtil.GetData(_querys);
                 // Only the product lines in _querys are written, without the totals row; the file
                 // name defaults to the current timestamp.
-                MiniExcel.SaveAs(vo.FileName, list, true, "Sheet1");
+                MiniExcel.SaveAs(vo.FileName, list, true, "Sheet1", overwriteFile: true);
                 using (Messages ms = new Messages("导出成功", true, false))
                 {
                     ms.ShowDialog();
