@@ -1240,7 +1240,7 @@ namespace JalriMex.ERP.UI
             }
             if (SingleDeleteItemEnable)
             {
-                foreach (var item in M2_4.dgv.SelectedRows)
+                foreach (var item in M2_4.dgv.SelectedRows.Cast<DataGridViewRow>().OrderByDescending(r => r.Index).ToList())
                 {
                     DataGridViewRow row = item as DataGridViewRow;
 
