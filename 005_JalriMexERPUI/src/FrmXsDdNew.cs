@@ -915,8 +915,8 @@ namespace JalriMex.ERP.UI
             return true;
         }
         /// <summary>
-        /// Reloads one order by number. The search covers only today's dates, so an order dated
-        /// another day is not found by this call.
+        /// Reloads one order by number. The search covers the order's own date, so an order dated
+        /// another day is found as well.
         /// </summary>
         public async override void GetSingleSheetData(SheetOperModel param, bool is_reflush=true, bool is_selectRow = true)
         {
@@ -927,11 +927,12 @@ namespace JalriMex.ERP.UI
             var txtKeyword1 = param.dh;
             Hashtable ht = new Hashtable();
             MaskPanel loadingMask = new MaskPanel(this);
+            DateTime sheetDate = txtRQ.Value;
 
             var queryResInfo = await Task.Run(() =>
             {
-                ht.Add("rq_b", DateTime.Now.ToString("yyyy-MM-dd") + " 00:00:00");
-                ht.Add("rq_e", DateTime.Now.ToString("yyyy-MM-dd") + " 23:59:59");
+                ht.Add("rq_b", sheetDate.ToString("yyyy-MM-dd") + " 00:00:00");
+                ht.Add("rq_e", sheetDate.ToString("yyyy-MM-dd") + " 23:59:59");
                 ht.Add("keyword", txtKeyword1);
                 ht.Add("flag_sh", "");
                 return Td_XsBLL.GetHead(ht);
