@@ -236,7 +236,8 @@ namespace JalriMex.ERP.UI
                     };
                     foreach (var model in listShop)
                     {
-                        listItems.Add(model.mc, model.id);
+                        if (!listItems.ContainsKey(model.mc))
+                            listItems.Add(model.mc, model.id);
                     }
 
                     this.headSHMD.Items = listItems;
