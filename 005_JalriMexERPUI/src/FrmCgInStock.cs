@@ -1420,15 +1420,14 @@ namespace JalriMex.ERP.UI
                     using (Messages message = new Messages("明细中第" + body.xh + "行的折扣不能大于1！", true))
                     {
                         // The over-limit discount is reset to 1 and the line amount recomputed
-                        // before the message is shown. The method then returns early, so the
-                        // totals row and header are not refreshed for this edit.
+                        // before the message is shown. The totals row and header are then
+                        // refreshed below.
                         body.zk = zero;
                         body.je = (body.dj * body.sl * body.zk).Digit(Global.je_digit).Value;
                         body.je_zk = (body.zk * body.dj)?.Digit(Global.je_digit);
                         message.ShowDialog(M2_4.dgv);
                         M2_4.dgv.Refresh();
                     }
-                    return;
                 }
             }
 
