@@ -1205,8 +1205,7 @@ namespace JalriMex.ERP.UI
             _index_item.sl_total = (_index_item.sl * _index_item.zhl).Digit(Global.sl_digit);
             _index_item.flag_zs = (_index_item.dj <= 0 && !string.IsNullOrEmpty(_index_item.bm));
             // When parameter jh_zk_allowgtone is "0", a discount above 1 is reset to 1 and the
-            // method returns early. On that early return the total row and header totals are not
-            // refreshed.
+            // line recomputed before the total row and header totals are refreshed.
             if (this.M2_4.dgv.CurrentCell.OwningColumn.Name == "zk" && pubSyncServBLL.GetParmValue("jh_zk_allowgtone") == "0")
             {
                 if (_index_item.zk > _index)
@@ -1219,7 +1218,6 @@ namespace JalriMex.ERP.UI
                         _messages.ShowDialog(this.M2_4.dgv);
                         this.M2_4.dgv.Refresh();
                     }
-                    return;
                 }
             }
             List<Td_CgBody> source = this._querys.ToList<Td_CgBody>();
