@@ -899,8 +899,8 @@ namespace JalriMex.ERP.UI
             cgckMxModel.je_zk = (cgckMxModel.zk * cgckMxModel.dj).Digit(Global.je_digit);
             cgckMxModel.sl_total = (cgckMxModel.sl * cgckMxModel.zhl).Digit(Global.sl_digit);
             cgckMxModel.flag_zs = cgckMxModel.dj <= 0 && !string.IsNullOrEmpty(cgckMxModel.bm);
-            // The amounts above are already recalculated when a discount over 1 is rejected. The
-            // method returns before the summary row and header totals are refreshed.
+            // A discount over 1 is rejected: it is reset to 1 and the line recalculated before
+            // the summary row and header totals are refreshed.
             if (cgckMxModel.zk > zkint)
             {
                 new Messages($"明细中第{cgckMxModel.xh}行的折扣不能大于{zkint}！", true, false).ShowDialog(M2_4.dgv);
@@ -908,7 +908,6 @@ namespace JalriMex.ERP.UI
                 cgckMxModel.je = (cgckMxModel.dj * cgckMxModel.sl * cgckMxModel.zk).Digit(Global.je_digit).Value;
                 cgckMxModel.je_zk = (cgckMxModel.zk * cgckMxModel.dj).Digit(Global.je_digit);
                 M2_4.dgv.Refresh();
-                return;
             }
 
             var cgList = _querys.ToList();
