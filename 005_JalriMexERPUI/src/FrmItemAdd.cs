@@ -445,6 +445,9 @@ namespace JalriMex.ERP.UI
         private void DgvMultPkg_Dw_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
             var columName = DgvMultPkg.dgv.CurrentCell.OwningColumn.Name;
+            // The editing control is reused between cells, so the unit search is taken off it
+            // first and put back only for the unit cell: it runs once per change, and only there.
+            if (e.Control is TextBox box) box.TextChanged -= DgvMultPkg_Dw_TextChanged;
 
             if (columName.Equals("mc_dw"))
             {
@@ -456,16 +459,14 @@ namespace JalriMex.ERP.UI
                     return;
                 }
 
-                // A new TextChanged handler is attached every time the unit cell enters edit mode.
-                // The editing control can be reused, so repeated edits may stack handlers that
-                // each run the search.
-                tb.TextChanged += delegate (object sender1, EventArgs e1)
-                {
-                    var keyword = tb.Text.Trim();
-                    Dbz_Dw_Menu.SearchByKeyword(keyword);
-                };
+                tb.TextChanged += DgvMultPkg_Dw_TextChanged;
                 return;
             }
+        }
+        private void DgvMultPkg_Dw_TextChanged(object sender, EventArgs e)
+        {
+            var keyword = ((TextBox)sender).Text.Trim();
+            Dbz_Dw_Menu.SearchByKeyword(keyword);
         }
         private void DgvMultPkg_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
