@@ -26,17 +26,7 @@ namespace Utility
             {
                 try
                 {
-                    BaseResult r;
-                    try
-                    {
-                        r = func.EndInvoke(result);
-                    }
-                    catch (Exception ex)
-                    {
-                        r = new BaseResult();
-                        r.Message.Add(ex.Message);
-                        r.Level = ErrorLevel.ERROR;
-                    }
+                    BaseResult r = EndInvokeResult(func, result);
                     if (control.IsDisposed || !control.IsHandleCreated)
                         return;
                     control.BeginInvoke(act, r);
@@ -46,6 +36,23 @@ namespace Utility
                     Log.Error("AsyncExtension.AsynFunc" + ex.Message + ex.StackTrace);
                 }
             }, null);
+        }
+        /// <summary>
+        /// Ends func's call; an exception it threw comes back as a BaseResult with ErrorLevel.ERROR.
+        /// </summary>
+        private static BaseResult EndInvokeResult(Func<BaseResult> func, IAsyncResult asyncResult)
+        {
+            try
+            {
+                return func.EndInvoke(asyncResult);
+            }
+            catch (Exception ex)
+            {
+                BaseResult r = new BaseResult();
+                r.Message.Add(ex.Message);
+                r.Level = ErrorLevel.ERROR;
+                return r;
+            }
         }
         private static ILog Log = LogManager.GetLogger("SYSLOG");
 
@@ -254,17 +261,7 @@ namespace Utility
                   {
                       SynchronizationContext _rec = obj.AsyncState as SynchronizationContext;
                       //提取结果
-                      BaseResult result;
-                      try
-                      {
-                          result = func.EndInvoke(obj);
-                      }
-                      catch (Exception ex)
-                      {
-                          result = new BaseResult();
-                          result.Message.Add(ex.Message);
-                          result.Level = ErrorLevel.ERROR;
-                      }
+                      var result = EndInvokeResult(func, obj);
                       // act is posted before the overlay is hidden, and both go through the UI
                       // context in that order.
                       _rec.Post(act, result);
