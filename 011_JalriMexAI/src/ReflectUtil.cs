@@ -29,10 +29,10 @@ namespace JalriMex.AI
                 {
                     foreach (var att in arrAtt)
                     {
-                        // The cast assumes every custom attribute on the property is a
-                        // PropertyAttribute; any other attribute throws InvalidCastException.
-                        PropertyAttribute des = (PropertyAttribute)att;
-                        if (!string.IsNullOrEmpty(des.Name))
+                        // Custom attributes other than PropertyAttribute on the property are
+                        // skipped.
+                        PropertyAttribute des = att as PropertyAttribute;
+                        if (des != null && !string.IsNullOrEmpty(des.Name))
                         {
                             dic.Add(new KeyValuePair<string, string>(p.Name, des.Name));
                         }
@@ -63,8 +63,8 @@ namespace JalriMex.AI
                 {
                     foreach (var att in arrAtt)
                     {
-                        PropertyAttribute des = (PropertyAttribute)att;
-                        if (!string.IsNullOrEmpty(des.Name) && des.Import)
+                        PropertyAttribute des = att as PropertyAttribute;
+                        if (des != null && !string.IsNullOrEmpty(des.Name) && des.Import)
                         {
                             dic.Add(new KeyValuePair<string, string>(p.Name, des.Name));
                         }
