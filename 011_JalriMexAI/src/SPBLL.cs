@@ -108,7 +108,8 @@ namespace JalriMex.AI
 
             #endregion
 
-            List<NotStudyModel> temp = list.Where(t => !string.IsNullOrEmpty(t.barcode)).ToList().Skip(pcp.PageIndex * pcp.PageSize).Take(pcp.PageSize).ToList();
+            list = list.Where(t => !string.IsNullOrEmpty(t.barcode)).ToList();
+            List<NotStudyModel> temp = list.Skip(pcp.PageIndex * pcp.PageSize).Take(pcp.PageSize).ToList();
 
             pn.Data = temp;
             pn.PageCount = (list.Count + pcp.PageSize - 1) / pcp.PageSize;
