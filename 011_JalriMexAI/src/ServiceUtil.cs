@@ -90,10 +90,18 @@ namespace JalriMex.AI
         public bool RestartService()
         {
 
-            // Stop returns without waiting for the Stopped state, so the following Start can fail
-            // while the service is still stopping, and RestartService then returns false.
+            // Stop returns without waiting for the Stopped state, so wait for it here (at most 20 s)
+            // before the following Start is requested.
             if (StopService())
             {
+                try
+                {
+                    sc.WaitForStatus(ServiceControllerStatus.Stopped, TimeSpan.FromSeconds(20));
+                }
+                catch (Exception)
+                {
+                    return false;
+                }
                 if (StartService())
                     return true;
                 else return false;
