@@ -106,9 +106,8 @@ namespace JalriMex.ERP.BLL
                         return result;
                     }
 
-                    // The result of this call is discarded, so a stopped till does not block
-                    // sign-in, and Login returns the registration result instead.
-                    GetPosLszd(Global.Lszd_type);
+                    // A stopped till blocks sign-in, and Login returns this check's result.
+                    result = GetPosLszd(Global.Lszd_type);
 
                     return result;
                 }
