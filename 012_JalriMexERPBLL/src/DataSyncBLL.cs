@@ -52,6 +52,7 @@ namespace JalriMex.ERP.BLL
         public BaseResult Get(Hashtable ht, BackgroundWorker bw = null, string appointItem = null)
         {
             BaseResult result = new BaseResult() { Success = true };
+            List<string> errors = new List<string>();
             string json = "";
             if (!string.IsNullOrEmpty(appointItem))
             {
@@ -74,12 +75,11 @@ namespace JalriMex.ERP.BLL
                             //把json数据转换成DataTable
                             DataTable dt = ToDataTable(arrObj);
                             dt.TableName = dic.Key;
-                            AddRange(dt, true);
-                            Add(dt.TableName);
+                            AddTable(dt, () => AddRange(dt, true), errors);
                         }
                     }
                 }
-                return result;
+                return Report(result, errors);
             }
             foreach (var item in GetTabelList)
             {
@@ -105,18 +105,18 @@ namespace JalriMex.ERP.BLL
                             //把json数据转换成DataTable
                             DataTable dt = ToDataTable(arrObj);
                             dt.TableName = dic.Key;
-                            AddRange(dt, true);
-                            Add(dt.TableName);
+                            AddTable(dt, () => AddRange(dt, true), errors);
                         }
                     }
                 }
             }
-            return result;
+            return Report(result, errors);
         }
 
         public BaseResult GetOne(BackgroundWorker bw)
         {
             BaseResult result = new BaseResult() { Success = true };
+            List<string> errors = new List<string>();
             foreach (TableNlast item in GetTabelList)
             {
                 string msg = $"正在同步[{item.Name}]数据";
@@ -141,12 +141,42 @@ namespace JalriMex.ERP.BLL
                             //把json数据转换成DataTable
                             DataTable dt = ToDataTable(arrObj);
                             dt.TableName = dic.Key;
-                            AddIncrementRange(dt, bw, msg, true);                            
-                            Add(dt.TableName);
+                            AddTable(dt, () => AddIncrementRange(dt, bw, msg, true), errors);
                             Thread.Sleep(1000);
                         }
                     }
                 }
+            }
+            return Report(result, errors);
+        }
+
+        /// <summary>
+        /// 经临时表导入一张表；导入临时表出错时记下错误并跳过这张表，其他表照常同步
+        /// </summary>
+        private void AddTable(DataTable dt, Action fill, List<string> errors)
+        {
+            try
+            {
+                fill();
+            }
+            catch (Exception e)
+            {
+                errors.Add(string.Format("同步[{0}]数据出错：{1}", dt.TableName, e.Message));
+                Log.Error("     " + errors.Last());
+                return;
+            }
+            Add(dt.TableName);
+        }
+
+        /// <summary>
+        /// 有表同步出错时结果为失败，错误信息排在最前
+        /// </summary>
+        private static BaseResult Report(BaseResult result, List<string> errors)
+        {
+            if (errors.Count > 0)
+            {
+                result.Success = false;
+                result.Message.InsertRange(0, errors);
             }
             return result;
         }
@@ -422,8 +452,8 @@ namespace JalriMex.ERP.BLL
                 DAL.ExecTransaction((conm, tran) =>
                 {
                     DAL.Execute(
-                        $"delete from {table} where id_user+id_role in " +
-                        $"(select id_user+id_role from {tableTmp});"
+                        $"delete from {table} where exists (select 1 from {tableTmp} t " +
+                        $"where t.id_user={table}.id_user and t.id_role={table}.id_role);"
                         );
                     count = DAL.Execute(
                         $"insert into {table} select * from {tableTmp};"
@@ -435,8 +465,8 @@ namespace JalriMex.ERP.BLL
                 DAL.ExecTransaction((conm, tran) =>
                 {
                     DAL.Execute(
-                        $"delete from {table} where id_user+id_shop in " +
-                        $"(select id_user+id_shop from {tableTmp});"
+                        $"delete from {table} where exists (select 1 from {tableTmp} t " +
+                        $"where t.id_user={table}.id_user and t.id_shop={table}.id_shop);"
                         );
                     count = DAL.Execute(
                         $"insert into {table} select * from {tableTmp};"
@@ -460,11 +490,11 @@ namespace JalriMex.ERP.BLL
             string delsql;
             if (table_name == "tb_user_role")
             {
-                delsql = "delete from " + table_name + " where id_user+id_role in (select id_user+id_role from " + im_from + ");";
+                delsql = "delete from " + table_name + " where exists (select 1 from " + im_from + " t where t.id_user=" + table_name + ".id_user and t.id_role=" + table_name + ".id_role);";
             }
             else if (table_name == "tb_user_shop")
             {
-                delsql = "delete from " + table_name + " where id_user+id_shop in (select id_user+id_shop from " + im_from + ");";
+                delsql = "delete from " + table_name + " where exists (select 1 from " + im_from + " t where t.id_user=" + table_name + ".id_user and t.id_shop=" + table_name + ".id_shop);";
             }
             else
             {
@@ -568,6 +598,7 @@ namespace JalriMex.ERP.BLL
             catch (Exception)
             {
                 tran.Rollback();
+                throw;
             }
             #endregion                        
             return count;
@@ -711,6 +742,7 @@ namespace JalriMex.ERP.BLL
             catch (Exception)
             {
                 tran.Rollback();
+                throw;
             }
             #endregion                        
             return count;
