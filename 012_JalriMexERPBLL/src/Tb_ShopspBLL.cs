@@ -167,8 +167,7 @@ namespace JalriMex.ERP.BLL
             var result = new BaseResult();
             try
             {
-                url = "http://upload.example:2471/Utility/UploadFilesWithTokenAPI";
-                var requestUri = new Uri(String.Format(url + "?id_masteruser=" + Id_masteruser + "&flag_slt=" + flag_slt + "&type=" + type));
+                var requestUri = new Uri(String.Format(Busin_url + url + "?id_masteruser=" + Id_masteruser + "&flag_slt=" + flag_slt + "&type=" + type));
                 var webClient = new WebClient();
                 webClient.Encoding = Encoding.UTF8;
                 var returnBytes = webClient.UploadFile(requestUri, filepath);
@@ -270,7 +269,7 @@ namespace JalriMex.ERP.BLL
                 foreach (var item in shopspList)//单据宽表改装
                 {
                     xh += 1;
-                    var id_spfl = Get_SpFlModel(item.spfl_name) == null ? "0" : Get_SpFlModel(item.spfl_name).mc;
+                    var id_spfl = Get_SpFlModel(item.spfl_name) == null ? "0" : Get_SpFlModel(item.spfl_name).id;
                     var model = JalriMex.ERP.Utility.JsonConvert.DeserializeObject<List<Tb_Shopsp_Add_Temp_1_Bulk>>("[{\"xh\":\"0\",\"id_shopsp\":\"\",\"id_sp\":\"\",\"id_kcsp\":\"\",\"id_xtsp\":\"\",\"barcode\":\"\",\"bm\":\"\",\"mc\":\"Test006\",\"zjm\":\"Test005\",\"dw_jz\":\"\",\"flag_czfs\":0,\"id_spfl\":\"2305253000000102\",\"id_gys\":\"2209209900003259\",\"dw\":\"片\",\"gg\":\"11\",\"yxq\":11,\"tax_rate_in\":0,\"tax_rate_out\":0,\"lykd\":0,\"lykd_cx\":0,\"zl\":0,\"dw2\":\"\",\"cd\":\"测试\",\"flag_state\":1,\"flag_type\":1,\"id_pp\":\" \",\"bz\":\"\",\"pic_path\":\"/static/images/default.jpg\",\"zhl\":1,\"dj_ls\":11,\"dj_jh\":0,\"dj_hy\":0,\"dj_hy2\":0,\"dj_hy3\":0,\"scrq\":\"2023-05-17\",\"dj_ps\":0,\"dj_pf\":0,\"dj_pf2\":0,\"dj_pf3\":0,\"dj_pf4\":0,\"color\":\"均色\",\"size\":\"均码\",\"sl_kc_min\":0,\"sl_kc_max\":0,\"flag_bh\":1,\"bhzq\":1,\"sl_bh_minsale\":0,\"je_qc\":0,\"sl_qc\":0,\"flag_edit\":0,\"flag_nojf\":0,\"flag_nozk\":0,\"flag_dayclear\":0,\"spfl_mc\":\"\",\"mc_gys\":\"\",\"flag_state_name\":\"正常\",\"shop_name\":\"13800000000-总部\",\"id\":\"4dab12000e6b4544a90ca48a015c1964\"}]")[0];
                     model.id = Guid.NewGuid().ToString();
                     model.xh = xh;
