@@ -29,14 +29,13 @@ namespace JalriMex.ERP.BLL
 
                 var json_param = string.Empty;
 
-                // In this branch the first field is the result of ContainsKey, so it is always
-                // "True" and not the value of id_jbr.
+                // In this branch the first field is the value of id_jbr.
                 if (ht.ContainsKey("id_jbr"))
                 {
                     // The param is a '|'-separated list whose position decides meaning: first
                     // field, shop, date from, date to, keyword, audit flag, an empty field, 0, 0.
                     json_param = JsonConvert.SerializeObject(new { job = "p_query_jh_th_head", param = string.Format
-                        ("{0}|{1}|{2}|{3}|{4}|{5}||0|0|", ht.ContainsKey("id_jbr"), Id_shop, rq_b, rq_e, keyword, flag_sh) }, "");
+                        ("{0}|{1}|{2}|{3}|{4}|{5}||0|0|", ht["id_jbr"], Id_shop, rq_b, rq_e, keyword, flag_sh) }, "");
 
                 }
                 else
