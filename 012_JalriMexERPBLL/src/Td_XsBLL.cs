@@ -89,7 +89,7 @@ namespace JalriMex.ERP.BLL
                     param = sType + "," + id
                 });
                 Dictionary<string, string> item = new Dictionary<string, string>() {
-                        { "id_masteruser", Id_user },
+                        { "id_masteruser", Id_masteruser },
                         { "id_shop", Id_shop },
                         { "json_param", pj }
                     };
