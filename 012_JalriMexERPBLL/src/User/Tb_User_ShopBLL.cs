@@ -48,9 +48,8 @@ namespace JalriMex.ERP.BLL.User
             BaseResult result = new BaseResult();
             try
             {
-                // Unlike Tb_ShopBLL.GetListBySql, this query keeps only shops whose flag_delete is
-                // not 0.
-                string sql = "SELECT shop.* FROM tb_user_shop  vs, tb_shop shop WHERE vs.id_shop = shop.id AND vs.id_user =@id_user and shop.flag_delete<>0";
+                // This query keeps only shops whose flag_delete is 0.
+                string sql = "SELECT shop.* FROM tb_user_shop  vs, tb_shop shop WHERE vs.id_shop = shop.id AND vs.id_user =@id_user and shop.flag_delete=0";
                 // ToList materialises the rows here, so a query error is caught below instead of
                 // surfacing later when the caller reads them.
                 var submitResult = DAL.QueryList<Tb_Shop>(sql, new { id_user = Id_user }).ToList();
