@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 
 namespace Utility
@@ -164,9 +165,8 @@ namespace Utility
                 object[] objList = item.GetCustomAttributes(false);
                 if (objList != null && objList.Length > 0)
                 {
-                    // Every custom attribute on the property is cast to PropertyAttribute, so a
-                    // property carrying any other attribute type throws InvalidCastException here.
-                    foreach (PropertyAttribute attr in objList)
+                    // Custom attributes other than PropertyAttribute on the property are skipped.
+                    foreach (PropertyAttribute attr in objList.OfType<PropertyAttribute>())
                     {
                         if (!string.IsNullOrEmpty(attr.Name))
                         {
