@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -421,6 +422,27 @@ namespace Tests.Erp
             }
             sync.Get(null, null, "tb_shopsp");
             Assert.Equal(1, Goods(code).flag_czfs);
+        }
+
+        [Fact]
+        public void Role_download_keeps_the_roles_of_other_users()
+        {
+            var sync = Bll<IDataSyncBLL>();
+            long Sql(string sql)
+            {
+                using (var conn = new SQLiteConnection("Data Source=" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "dbMain.db")))
+                using (var cmd = new SQLiteCommand(sql, conn))
+                {
+                    conn.Open();
+                    return Convert.ToInt64(cmd.ExecuteScalar() ?? 0L);
+                }
+            }
+            // 另一个用户的角色; 下载的两行角色都不是这一对
+            Sql("delete from tb_user_role; insert into tb_user_role(id, id_user, id_role, nlast) values('d2c7a9e4-1b3f-4a6e-8c5d-7f0e9b2a4c61', 'b3c1d2e4-5f6a-4b7c-8d9e-0f1a2b3c4d5e', 'c9e8f7a6-b5c4-4d3e-9f2a-1b0c9d8e7f6a', 0)");
+            sync.GetOne(new BackgroundWorker { WorkerReportsProgress = true });
+            Assert.Equal(1, Sql("select count(*) from tb_user_role where id_user = 'b3c1d2e4-5f6a-4b7c-8d9e-0f1a2b3c4d5e' and id_role = 'c9e8f7a6-b5c4-4d3e-9f2a-1b0c9d8e7f6a'"));
+            Assert.Equal(3, Sql("select count(*) from tb_user_role"));
+            Sql("delete from tb_user_role where id = 'd2c7a9e4-1b3f-4a6e-8c5d-7f0e9b2a4c61'");
         }
 
         [Fact]
