@@ -566,7 +566,7 @@ namespace JalriMex.ERP.BLL
                 {
                     foreach (DataColumn column in dt.Columns)
                     {
-                        if (strName.ToString().Contains(column.ColumnName))
+                        if (("," + strName + ",").Contains("," + column.ColumnName + ","))
                         {
                             object newRow = row[column];
                             if (column.DataType == typeof(DateTime))
@@ -633,7 +633,7 @@ namespace JalriMex.ERP.BLL
                 {
                     foreach (DataColumn column in dt.Columns)
                     {
-                        if (strName.ToString().Contains(column.ColumnName))
+                        if (("," + strName + ",").Contains("," + column.ColumnName + ","))
                         {
                             object newRow = row[column];
                             if (column.DataType == typeof(DateTime))
@@ -709,7 +709,7 @@ namespace JalriMex.ERP.BLL
                 {
                     foreach (DataColumn column in dt.Columns)
                     {
-                        if (strName.ToString().Contains(column.ColumnName))
+                        if (("," + strName + ",").Contains("," + column.ColumnName + ","))
                         {
                             object newRow = row[column];
                             if (column.DataType == typeof(DateTime))
