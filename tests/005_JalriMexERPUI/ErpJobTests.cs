@@ -141,6 +141,14 @@ namespace Tests.Erp
             Assert.Null(gys.GetItem(model.id).Data);
         }
 
+        [Fact]
+        public void User_shop_list_holds_the_signed_in_users_shop()
+        {
+            var shops = Bll<ITb_User_ShopBLL>().GetListBySql();
+            Ok(shops);
+            Assert.Equal(new[] { Global.LoginInfo.id_shop }, ((List<Tb_Shop>)shops.Data).Select(t => t.id));
+        }
+
         /// <summary>一张采购/申请类单据的表头与一行明细</summary>
         static Hashtable Sheet<T>(string dh, Tb_Shopsp sp, decimal sl, string id_gys = "") where T : new()
         {
