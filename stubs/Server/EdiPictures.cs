@@ -3,6 +3,9 @@
 //   /PicService/File/{name}      the picture's bytes from pos_pic_file
 //   /AdvertService/Withdraw      id: the back office withdraws an advert (flag_state 0, a new nlast), so the next
 //                                exchange brings the change and the POS deletes the advert's file
+//   /Utility/UploadFilesWithTokenAPI  ?id_masteruser, flag_slt, type + the file (multipart form): the ERP's item
+//                                picture, kept in pos_pic_file; answers a BaseResult whose Data {photo, photo_min,
+//                                photo_min1} holds its address under /PicService/File/
 // At each start the addresses are rewritten to this server's address, and a picture is made with ImageMagick's
 // `convert` (a colour gradient, .webp for adverts, .jpg for goods) for each name the tables hold that has none yet.
 using System;
@@ -67,6 +70,19 @@ namespace StandInServer
             if (body == null) return Reply.Text("no such picture: " + name, status: 404);
             string ext = Path.GetExtension(name).TrimStart('.').ToLower();
             return new Reply { ContentType = "image/" + (ext == "jpg" ? "jpeg" : ext), Body = body };
+        }
+
+        [Route("/Utility/UploadFilesWithTokenAPI")]
+        static Reply Upload(Request req, Store db)
+        {
+            byte[] body = req.Multipart(out string filename);
+            if (db.Scalar<long>("SELECT count(*) FROM tb_shop WHERE id_masteruser = @m AND flag_delete = 0", new { m = req["id_masteruser"] }) == 0)
+                return Erp.Fail("商户不存在");
+            if (body == null || body.Length == 0) return Erp.Fail("没有上传文件");
+            string name = Guid.NewGuid().ToString("N") + Path.GetExtension(filename ?? "").ToLower();
+            db.Execute("INSERT INTO pos_pic_file (name, body) VALUES (@name, @body)", new { name, body });
+            string photo = req.BaseUrl + FilePath + name;
+            return Erp.Ok(new { photo, photo_min = photo, photo_min1 = photo }, "上传成功");
         }
 
         [Route("/AdvertService/Withdraw")]
