@@ -281,7 +281,7 @@ namespace JalriMex.ERP.BLL
                     model.dw = item.dw;
                     model.flag_state = 1;
                     model.flag_czfs = byte.Parse(item.flag_czfs);
-                    model.id_gys = item.gys;
+                    model.id_gys = DAL.GetItem<Tb_Gys>(new { mc = item.gys })?.id ?? item.gys;
                     model.gys_mc = item.gys;
                     model.gg = item.gg;
                     model.cd = item.cd;
