@@ -255,6 +255,31 @@ namespace Tests.Erp
             Ok(xs.Invalid(new Hashtable { { "id", head.id } }));
         }
 
+        [Fact]
+        public void Sales_order_lines_load_for_a_user_who_is_not_the_master()
+        {
+            var xs = Bll<ITd_XsBLL>();
+            var sp = Goods("6901234567893");
+            Ok(xs.Add(new Hashtable
+            {
+                { "id_jbr", Global.LoginInfo.id_user }, { "id_kh", ((IEnumerable<Tb_KH>)Bll<ITb_KHBLL>().GetList(null).Data).First().id }, { "pay_type", "现金" },
+                { "sh_id_shop", Global.LoginInfo.id_shop }, { "rq", DateTime.Now }, { "remark", "店员" + Tag },
+                { "shopspList", new SortableBindingList<Td_XsBody> { new Td_XsBody { barcode = sp.barcode, id_sp = sp.id, id_shopsp = sp.id, sl = 1m, dj = sp.dj_ls, je = sp.dj_ls } } },
+            }));
+            var head = ((List<Td_XsHead>)xs.GetHead(Range("店员" + Tag)).Data).Single();
+            // 店员(非主账号)登录时的明细查询
+            string master = BaseBLL._id_user;
+            BaseBLL._id_user = ((IEnumerable<Tb_User>)Bll<ITb_UserBLL>().GetList(null).Data).First(u => u.id != master).id;
+            try
+            {
+                Assert.Single((List<Td_XsBody>)xs.GetBody(new Hashtable { { "id", head.id } }).Data);
+            }
+            finally
+            {
+                BaseBLL._id_user = master;
+            }
+        }
+
         /// <summary>窗体弹出的提示框一律点确定</summary>
         static Forms.Timer Answer()
         {
