@@ -223,18 +223,14 @@ namespace Tests.Bll
             Assert.DoesNotContain(held.GetList(), a => a.id == head.id);
         }
 
-        [Fact]
-        public void Receipt_shows_the_lines_and_totals_on_the_stand_in_printer()
+        /// <summary>Sells the two lines for 20 cash and prints the receipt with this checkout template, driverless (style 2)
+        /// to COM1; returns the bill and the printed lines.</summary>
+        private static (Td_Pos_1, List<string>) PrintCheckout(List<TemplateAttribute> attributes)
         {
             var lines = Sell();
             var (head, _, sks) = Pay(lines, 20);
             new Ts_LocalBLL().Add(new Ts_Local { bm = "print", value = "1" });
             Sql("yposmain.db", "delete from ts_print_template where id = '100'");
-            // The checkout template as the ticket settings save it, printed driverless (style 2) to COM1.
-            TemplateAttribute A(string field, string data, string text) => new TemplateAttribute { Field = field, Data = data, Text = text, Visible = true, FontSize = 9, textalign = "0" };
-            var attributes = new List<TemplateAttribute> { A("head_title", "head", "前台售货系统"), A("head_dh", "head", "单号"), A("", "detail", "------"), A("detail_mc", "detail", "品名"),
-                A("detail_sl", "detail", "数量"), A("detail_dj", "detail", "单价"), A("detail_je", "detail", "金额"), A("detail_mc1", "detail", "臻浓牛奶"), A("", "total", "------"),
-                A("total_ys", "total", "应收"), A("total_pay", "total", "现金") };
             new Ts_Print_TemplateBLL().Insert(new Ts_Print_Template { Id = "100", Name = "结账单模板", Type = 1, Size = 58, Style = "2", Port = "COM1", Count = 1, Blank = 1, Attribute = JsonConvert.SerializeObject(attributes) });
             string printed = Path.Combine(Dir, "Printer", "COM1.txt");
             File.Delete(printed);
@@ -242,7 +238,21 @@ namespace Tests.Bll
             var result = new PrinterBLL().Print_Jzd(new Hashtable { { "_head", head }, { "_lines", lines }, { "_sks", sks }, { "_payResult", null } });
 
             Assert.True(result.Success, string.Join(",", result.Message));
-            var text = File.ReadAllText(printed).Replace("\n\r", "\n").Split('\n').Select(a => string.Join(" ", a.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))).ToList();
+            return (head, File.ReadAllText(printed).Replace("\n\r", "\n").Split('\n').ToList());
+        }
+
+        [Fact]
+        public void Receipt_shows_the_lines_and_totals_on_the_stand_in_printer()
+        {
+            // The checkout template as the ticket settings save it.
+            TemplateAttribute A(string field, string data, string text) => new TemplateAttribute { Field = field, Data = data, Text = text, Visible = true, FontSize = 9, textalign = "0" };
+            var attributes = new List<TemplateAttribute> { A("head_title", "head", "前台售货系统"), A("head_dh", "head", "单号"), A("", "detail", "------"), A("detail_mc", "detail", "品名"),
+                A("detail_sl", "detail", "数量"), A("detail_dj", "detail", "单价"), A("detail_je", "detail", "金额"), A("detail_mc1", "detail", "臻浓牛奶"), A("", "total", "------"),
+                A("total_ys", "total", "应收"), A("total_pay", "total", "现金") };
+
+            var (head, printed) = PrintCheckout(attributes);
+
+            var text = printed.Select(a => string.Join(" ", a.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))).ToList();
             Assert.Contains("单号:" + head.dh, text);
             Assert.Contains("(特)可乐 3 3.00 9.00", text);
             Assert.Contains("薯片 1 8.00 6.40", text);
@@ -253,20 +263,12 @@ namespace Tests.Bll
         [Fact]
         public void Receipt_title_aligned_to_the_centre_prints_centred()
         {
-            var lines = Sell();
-            var (head, _, sks) = Pay(lines, 20);
-            new Ts_LocalBLL().Add(new Ts_Local { bm = "print", value = "1" });
-            Sql("yposmain.db", "delete from ts_print_template where id = '100'");
-            // 小票设置 → 结账单: the title set to 居中 (textalign 1), printed driverless (style 2) to COM1.
+            // 小票设置 → 结账单: the title set to 居中 (textalign 1).
             var title = new TemplateAttribute { Field = "head_title", Data = "head", Text = "前台售货系统", Visible = true, FontSize = 9, textalign = "1" };
-            new Ts_Print_TemplateBLL().Insert(new Ts_Print_Template { Id = "100", Name = "结账单模板", Type = 1, Size = 58, Style = "2", Port = "COM1", Count = 1, Blank = 1, Attribute = JsonConvert.SerializeObject(new List<TemplateAttribute> { title }) });
-            string printed = Path.Combine(Dir, "Printer", "COM1.txt");
-            File.Delete(printed);
 
-            Assert.True(new PrinterBLL().Print_Jzd(new Hashtable { { "_head", head }, { "_lines", lines }, { "_sks", sks }, { "_payResult", null } }).Success);
+            var (_, text) = PrintCheckout(new List<TemplateAttribute> { title });
 
             // A line holds 32 columns and a Chinese character takes two: the title's 12 columns get 10 on each side.
-            var text = File.ReadAllText(printed).Replace("\n\r", "\n").Split('\n').ToList();
             Assert.Contains(new string(' ', 10) + "前台售货系统" + new string(' ', 10), text);
         }
 

@@ -259,14 +259,7 @@ namespace Tests.Erp
         public void Sales_order_lines_load_for_a_user_who_is_not_the_master()
         {
             var xs = Bll<ITd_XsBLL>();
-            var sp = Goods("6901234567893");
-            Ok(xs.Add(new Hashtable
-            {
-                { "id_jbr", Global.LoginInfo.id_user }, { "id_kh", ((IEnumerable<Tb_KH>)Bll<ITb_KHBLL>().GetList(null).Data).First().id }, { "pay_type", "现金" },
-                { "sh_id_shop", Global.LoginInfo.id_shop }, { "rq", DateTime.Now }, { "remark", "店员" + Tag },
-                { "shopspList", new SortableBindingList<Td_XsBody> { new Td_XsBody { barcode = sp.barcode, id_sp = sp.id, id_shopsp = sp.id, sl = 1m, dj = sp.dj_ls, je = sp.dj_ls } } },
-            }));
-            var head = ((List<Td_XsHead>)xs.GetHead(Range("店员" + Tag)).Data).Single();
+            var head = SavedSalesOrder(xs, "店员" + Tag);
             // 店员(非主账号)登录时的明细查询
             string master = BaseBLL._id_user;
             BaseBLL._id_user = ((IEnumerable<Tb_User>)Bll<ITb_UserBLL>().GetList(null).Data).First(u => u.id != master).id;
@@ -278,6 +271,19 @@ namespace Tests.Erp
             {
                 BaseBLL._id_user = master;
             }
+        }
+
+        /// <summary>存一张有客户、一行商品的销售订单，返回按备注查到的单头</summary>
+        static Td_XsHead SavedSalesOrder(ITd_XsBLL xs, string remark)
+        {
+            var sp = Goods("6901234567893");
+            Ok(xs.Add(new Hashtable
+            {
+                { "id_jbr", Global.LoginInfo.id_user }, { "id_kh", ((IEnumerable<Tb_KH>)Bll<ITb_KHBLL>().GetList(null).Data).First().id }, { "pay_type", "现金" },
+                { "sh_id_shop", Global.LoginInfo.id_shop }, { "rq", DateTime.Now }, { "remark", remark },
+                { "shopspList", new SortableBindingList<Td_XsBody> { new Td_XsBody { barcode = sp.barcode, id_sp = sp.id, id_shopsp = sp.id, sl = 1m, dj = sp.dj_ls, je = sp.dj_ls } } },
+            }));
+            return ((List<Td_XsHead>)xs.GetHead(Range(remark)).Data).Single();
         }
 
         /// <summary>窗体弹出的提示框一律点确定</summary>
@@ -304,13 +310,7 @@ namespace Tests.Erp
         public void Sales_order_form_approves_and_voids_the_order_it_shows()
         {
             var xs = Bll<ITd_XsBLL>();
-            var sp = Goods("6901234567893");
-            Ok(xs.Add(new Hashtable
-            {
-                { "id_jbr", Global.LoginInfo.id_user }, { "id_kh", ((IEnumerable<Tb_KH>)Bll<ITb_KHBLL>().GetList(null).Data).First().id }, { "pay_type", "现金" },
-                { "sh_id_shop", Global.LoginInfo.id_shop }, { "rq", DateTime.Now }, { "remark", "表单" + Tag },
-                { "shopspList", new SortableBindingList<Td_XsBody> { new Td_XsBody { barcode = sp.barcode, id_sp = sp.id, id_shopsp = sp.id, sl = 1m, dj = sp.dj_ls, je = sp.dj_ls } } },
-            }));
+            SavedSalesOrder(xs, "表单" + Tag);
             Td_XsHead Stored() => ((List<Td_XsHead>)xs.GetHead(Range("表单" + Tag)).Data).Single();
             using (var frm = AutoFac.Resolve<FrmXsDdNew>())
             using (Answer())
