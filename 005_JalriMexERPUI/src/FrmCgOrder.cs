@@ -722,18 +722,18 @@ namespace JalriMex.ERP.UI
             // supplier with one backend call per line. The first line that hits stops the save.
             if (pubSyncServBLL.GetParmValue("jh_inputspbygys") == "1")
             {
-                foreach (var vendorInfo in _querys)
+                foreach (var orderLine in _querys)
                 {
-                    if (string.IsNullOrEmpty(vendorInfo.barcode)) continue;
+                    if (string.IsNullOrEmpty(orderLine.barcode)) continue;
                     var source = this.Tb_ShopspBLL.GetItemList(new Hashtable() {
-                        {"barcode",vendorInfo.barcode },
+                        {"barcode",orderLine.barcode },
                         {"id_gys",this.txtGYS.Tag?.ToString() ?? ""}
                     });
                     if (source.Success)
                     {
                         if (!(source.Data is List<Tb_ShopSPList> models && models.Count > 0))
                         {
-                            new Messages("第" + vendorInfo.xh + "行的条码为:" + vendorInfo.barcode + "不是供应商:" + this.txtGYS.Value?.ToString() + " 的商品", true, false).ShowDialog(this);
+                            new Messages("第" + orderLine.xh + "行的条码为:" + orderLine.barcode + "不是供应商:" + this.txtGYS.Value?.ToString() + " 的商品", true, false).ShowDialog(this);
                             M2_4.dgv.RefreshEdit();
                             SetEdit();
                             return false;
