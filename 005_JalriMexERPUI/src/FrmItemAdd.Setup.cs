@@ -360,15 +360,15 @@ namespace JalriMex.ERP.UI
             //序号=当前多包装中的最大序号+1
             tb_SPMultPkgBody.xh = (int.Parse(xh) + 1).ToString();
 
-            var variable = await this.CreateNewBarcodeAsync("0");
+            var barcodeModel = await this.CreateNewBarcodeAsync("0");
 
             // A null barcode means generation failed or was cancelled, and no row is added.
-            if (variable.barcode == null)
+            if (barcodeModel.barcode == null)
             {
                 return;
             }
 
-            tb_SPMultPkgBody.barcode = variable.barcode;
+            tb_SPMultPkgBody.barcode = barcodeModel.barcode;
            
             tb_SPMultPkgBody.bm = tb_SPMultPkgBody.barcode;
 
