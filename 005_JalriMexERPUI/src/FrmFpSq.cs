@@ -1013,19 +1013,19 @@ namespace JalriMex.ERP.UI
             SortableBindingList<Td_CgBody> source = this.M2_4.dgv.DataSource as SortableBindingList<Td_CgBody>;
             if (source != null)
             {
-                StringBuilder sbus_index = new StringBuilder();
+                StringBuilder overPricedLines = new StringBuilder();
                 foreach (Td_CgBody item in source)
                 {
                     // Collects the line numbers whose buying price is above the retail price.
                     // Example: "2,5," has its trailing comma removed before it is shown.
                     if (item.dj > item.dj_ls)
                     {
-                        sbus_index.Append(item.xh + ",");
+                        overPricedLines.Append(item.xh + ",");
                     }
                 }
-                if (sbus_index.Length != 0)
+                if (overPricedLines.Length != 0)
                 {
-                    using (Messages _messages = new Messages("第" + sbus_index.Remove(sbus_index.Length - 1, 1).ToString() + " 行的进货价大于零售价！\r\n确认继续保存吗？", false, false, "确定", "取消", 1, ""))
+                    using (Messages _messages = new Messages("第" + overPricedLines.Remove(overPricedLines.Length - 1, 1).ToString() + " 行的进货价大于零售价！\r\n确认继续保存吗？", false, false, "确定", "取消", 1, ""))
                     {
                         DialogResult _gb_messages = _messages.ShowDialog(this);
                         if (_gb_messages != DialogResult.OK)
