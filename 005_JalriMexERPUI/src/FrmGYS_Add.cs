@@ -231,14 +231,14 @@ namespace JalriMex.ERP.UI
                 cbx_shop.Value = "0";
             }
 
-            var kg = await System.Threading.Tasks.Task.Run<List<TbGysflVo>>(() =>
+            var gysflList = await System.Threading.Tasks.Task.Run<List<TbGysflVo>>(() =>
             {
                 return this.GetGysFlInfo();
             });
-            if (kg != null)
+            if (gysflList != null)
             {
                 Dictionary<string, object> items = new Dictionary<string, object> { };
-                foreach (var level in kg)
+                foreach (var level in gysflList)
                 {
                     // Category names are used as keys, so two categories with the same name throw
                     // here.
