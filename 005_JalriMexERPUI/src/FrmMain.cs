@@ -362,11 +362,11 @@ namespace JalriMex.ERP.UI
             paneltool.ForeColor = Color.White;
             foreach (var ctl in this.paneltool.Controls)
             {
-                var dis = ctl as Control;
-                if (dis != null)
+                var control = ctl as Control;
+                if (control != null)
                 {
-                    dis.BackColor = Color.FromArgb(49, 50, 71);
-                    dis.ForeColor = Color.White;
+                    control.BackColor = Color.FromArgb(49, 50, 71);
+                    control.ForeColor = Color.White;
                 }
             }
         }
