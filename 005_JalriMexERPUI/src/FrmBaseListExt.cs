@@ -192,9 +192,9 @@ namespace JalriMex.ERP.UI
                     case "btnBultDelete":
                         // Cancelling the confirmation leaves edit state untouched; SetEdit only
                         // runs once the user has agreed.
-                        using (var lw = new Messages("确认删除当前行吗？"))
+                        using (var confirm = new Messages("确认删除当前行吗？"))
                         {
-                            if (lw.ShowDialog(this) != System.Windows.Forms.DialogResult.OK)
+                            if (confirm.ShowDialog(this) != System.Windows.Forms.DialogResult.OK)
                             {
                                 return;
                             }
@@ -413,9 +413,9 @@ namespace JalriMex.ERP.UI
             //触发删除快捷键的明细里随便删数据 如果启用删除按键
             if (keyData == Keys.Delete && M2_2.DeleteKey_Enable)
             {
-                using (var lw = new Messages("确认删除当前行吗？"))
+                using (var confirm = new Messages("确认删除当前行吗？"))
                 {
-                    if (lw.ShowDialog(this) != DialogResult.OK)
+                    if (confirm.ShowDialog(this) != DialogResult.OK)
                     {
                         return true;
                     }
