@@ -487,8 +487,8 @@ namespace JalriMex.ERP.UI
         /// </summary>
         private void Bind(TreeNode parNode, List<Tb_Spfl> list, string nodeId)
         {
-            var smc = list.FindAll(t => t.id_father == nodeId);
-            foreach (Model.Tb_Spfl item in smc)
+            var spflList = list.FindAll(t => t.id_father == nodeId);
+            foreach (Model.Tb_Spfl item in spflList)
             {
                 TreeNode newNode = new TreeNode() { Name = item.id.ToString(), Text = item.mc };
                 parNode.Nodes.Add(newNode);
