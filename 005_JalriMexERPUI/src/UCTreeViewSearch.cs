@@ -545,11 +545,11 @@ namespace JalriMex.ERP.UI
         /// </summary>
         public virtual void TabNextControl()
         {
-            var pdb = GetFocus();
-            var p3 = Control.FromHandle((IntPtr)pdb) as ComboBox;
-            if (p3 != null)
+            var focusHandle = GetFocus();
+            var focusedComboBox = Control.FromHandle((IntPtr)focusHandle) as ComboBox;
+            if (focusedComboBox != null)
             {
-                p3.DroppedDown = true;
+                focusedComboBox.DroppedDown = true;
             }
 
         }
