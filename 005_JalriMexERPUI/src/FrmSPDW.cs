@@ -61,10 +61,9 @@ namespace JalriMex.ERP.UI
         {
             foreach (var row in DgvDW.dgv.SelectedRows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).ToList())
             {
-                object rw = row;
-                if (rw != null)
+                if (row != null)
                 {
-                    Tb_SPDWBody tb_SPDW = rw as Tb_SPDWBody;
+                    Tb_SPDWBody tb_SPDW = row as Tb_SPDWBody;
                     if (tb_SPDW != null)
                     {
                         Tb_Spdw tb_ShopSPDW = new Tb_Spdw();
