@@ -682,8 +682,7 @@ namespace JalriMex.ERP.UI
             {
                 DataSource_Dw = await this.GetData_Dw();
             }
-            var frm_search = DataSource_Dw;
-            Dw_Menu.Dgv.DataSource = frm_search;
+            Dw_Menu.Dgv.DataSource = DataSource_Dw;
             Dw_Menu.CallBackColumns = "id,单位";
             /// 关键字查找字段;
             Dw_Menu.KeyWordsFilter = "单位,zjm";
