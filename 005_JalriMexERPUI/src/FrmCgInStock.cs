@@ -1623,10 +1623,9 @@ namespace JalriMex.ERP.UI
                     }
                 }
             }
-            var data2 = _querys;
 
             List<Td_Jh_1_Query_DetailModel_AR> ds = new List<Td_Jh_1_Query_DetailModel_AR>();
-            foreach (var row2 in data2)
+            foreach (var row2 in _querys)
             {
                 Td_Jh_1_Query_DetailModel_AR td_Jh_1_Query_DetailModel_AR = new Td_Jh_1_Query_DetailModel_AR();
                 td_Jh_1_Query_DetailModel_AR.head_gys_name = headInfo.mc_gys;
