@@ -1370,10 +1370,9 @@ namespace JalriMex.ERP.UI
                 {
                     _curr_Item = (row.DataBoundItem as Td_CgHead);
                 }
-                Td_CgHead _gb_curr_Item = _curr_Item;
-                if (_gb_curr_Item != null)
+                if (_curr_Item != null)
                 {
-                    _headItem = _gb_curr_Item;
+                    _headItem = _curr_Item;
                 }
             }
             List<Td_CgBody> body = this._querys;
