@@ -1684,8 +1684,7 @@ namespace JalriMex.ERP.UI
             DataGridViewRow row = this.M1_4.dgv.CurrentRow;
             if (row != null)
             {
-                DataGridViewRow curr_row = row;
-                Td_CgHead _curr_Item = curr_row.DataBoundItem as Td_CgHead;
+                Td_CgHead _curr_Item = row.DataBoundItem as Td_CgHead;
                 if (_curr_Item != null)
                 {
                     _headItem = _curr_Item;
@@ -1761,8 +1760,7 @@ namespace JalriMex.ERP.UI
             DataGridViewRow row = this.M1_4.dgv.CurrentRow;
             if (row != null)
             {
-                DataGridViewRow curr_row = row;
-                Td_CgHead _curr_Item = curr_row.DataBoundItem as Td_CgHead;
+                Td_CgHead _curr_Item = row.DataBoundItem as Td_CgHead;
                 if (_curr_Item != null)
                 {
                     _headItem = _curr_Item;
