@@ -1372,8 +1372,7 @@ namespace JalriMex.ERP.UI
             var row = this.M1_4.dgv.CurrentRow;
             if (row != null)
             {
-                var objrow = row;
-                if (objrow.DataBoundItem is Td_CgReturnHead _head)
+                if (row.DataBoundItem is Td_CgReturnHead _head)
                 {
                     head = _head;
                 }
@@ -1460,8 +1459,7 @@ namespace JalriMex.ERP.UI
             var row = M1_4.dgv.CurrentRow;
             if (row != null)
             {
-                var objrow = row;
-                if (objrow.DataBoundItem is Td_CgReturnHead _head)
+                if (row.DataBoundItem is Td_CgReturnHead _head)
                 {
                     head = _head;
                 }
