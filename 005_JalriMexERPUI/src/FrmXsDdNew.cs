@@ -1174,8 +1174,7 @@ namespace JalriMex.ERP.UI
             var row = M1_4.dgv.CurrentRow;
             if (row != null)
             {
-                var rows = row;
-                var item = rows.DataBoundItem as Td_XsHead;
+                var item = row.DataBoundItem as Td_XsHead;
                 if (item != null)
                 {
                     head = item;
@@ -1238,8 +1237,7 @@ namespace JalriMex.ERP.UI
             var row = M1_4.dgv.CurrentRow;
             if (row != null)
             {
-                var rows = row;
-                var item = rows.DataBoundItem as Td_XsHead;
+                var item = row.DataBoundItem as Td_XsHead;
                 if (item != null)
                 {
                     head = item;
