@@ -694,8 +694,7 @@ namespace JalriMex.ERP.UI
                 {
                     if (item != null)
                     {
-                        var value = item;
-                        if (value is Tb_SPFLBody model)
+                        if (item is Tb_SPFLBody model)
                         {
                             var tb_Shopspfl = new Tb_Spfl();
                             tb_Shopspfl.id = model.id;
