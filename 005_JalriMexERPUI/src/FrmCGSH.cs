@@ -1894,8 +1894,7 @@ namespace JalriMex.ERP.UI
                 int row = currentCell.RowIndex;
                 int column = currentCell.ColumnIndex;
                 Rectangle rect = M2_4.dgv.GetCellDisplayRectangle(column, row, false);
-                string keyword = inputstr;
-                frmItem.keyword = keyword;
+                frmItem.keyword = inputstr;
                 frmItem.StartPosition = FormStartPosition.Manual;
                 // Places the popup just under the edited cell. The offsets add the list panel
                 // width and the splitter, because the grid sits in the right panel.

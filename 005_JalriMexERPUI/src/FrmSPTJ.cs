@@ -1528,8 +1528,7 @@ namespace JalriMex.ERP.UI
                 var row = currentCell.RowIndex;
                 var col = currentCell.ColumnIndex;
                 var rect = M2_4.dgv.GetCellDisplayRectangle(col, row, false);
-                var keyword = inputstr;
-                frmItem.keyword = keyword;
+                frmItem.keyword = inputstr;
                 frmItem.StartPosition = FormStartPosition.Manual;
                 // The popup sits just below the barcode cell. Its left edge is the cell's left
                 // edge, shifted by the list panel's width, the splitter width and a fixed 74 px.

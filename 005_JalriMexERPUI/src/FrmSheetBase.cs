@@ -1837,9 +1837,7 @@ namespace JalriMex.ERP.UI
 
                 Rectangle cellRect = M2_4.dgv.GetCellDisplayRectangle(columnIndex, index, false);
 
-                string keyword = inputstr;
-
-                frmItem.keyword = keyword;
+                frmItem.keyword = inputstr;
                 frmItem.StartPosition = FormStartPosition.Manual;
                 // The popup is placed in screen terms: parent form origin plus left panel width,
                 // splitter and the cell's offset. The fixed 85 and 66 pixel offsets line it up
