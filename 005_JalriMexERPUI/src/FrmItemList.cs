@@ -1165,18 +1165,18 @@ namespace JalriMex.ERP.UI
             M2_2.Fill<Tb_ShopSPList>(_query, false, null, null, null, imgs);
 
 
-            var v = M2_2.dgv;
+            var dgv = M2_2.dgv;
 
             // The three image columns are addressed by position starting at 30, so this index has
             // to move if grid columns are added or removed ahead of them.
             var _col_idx = 30;    //开始列序号，减少代码改动，插入新列之前的列都可以使用该变量
-            v.Columns[_col_idx++].Width = 33;         //图片列			
-            v.Columns[_col_idx++].Width = 43;         //图片列		
-            v.Columns[_col_idx++].Width = 33;         //图片列
+            dgv.Columns[_col_idx++].Width = 33;         //图片列			
+            dgv.Columns[_col_idx++].Width = 43;         //图片列		
+            dgv.Columns[_col_idx++].Width = 33;         //图片列
 
-            if (v.Columns.Contains("mc"))
+            if (dgv.Columns.Contains("mc"))
             {
-                v.Columns["mc"].Frozen = true;
+                dgv.Columns["mc"].Frozen = true;
             }
 
             M2_1.Text = string.Format("商品列表:({0})", _query.Count);
