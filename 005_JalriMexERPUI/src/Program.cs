@@ -92,7 +92,7 @@ namespace JalriMex.ERP.UI
             }
 
             FrmMain formMain = AutoFac.Resolve<FrmMain>();
-            Application.Run((Form)formMain);
+            Application.Run(formMain);
         }
 
         /// <summary>
