@@ -319,8 +319,8 @@ namespace JalriMex.ERP.UI
                     else
                     {
                         //进货价和零售价计算
-                        var jj = (model.dj_ls - model.dj_jh) / model.dj_ls * 100;
-                        model.mll = jj.ToString("f2") + "%";
+                        var mll = (model.dj_ls - model.dj_jh) / model.dj_ls * 100;
+                        model.mll = mll.ToString("f2") + "%";
                     }
                     Data_SPList.Add(model);
                     j++;
