@@ -81,7 +81,7 @@ namespace System.Windows.Forms
                     Location = new Point(70, 70),
                     Size = new Size(55, 50),
                 };
-                Label lblp = new Label
+                Label lblMessage = new Label
                 { 
                     AutoEllipsis = true,
                     BackColor = Color.White,
@@ -91,7 +91,7 @@ namespace System.Windows.Forms
                     Text = message,
                     TextAlign = ContentAlignment.MiddleLeft,
                 };
-                Label lblpp = new Label
+                Label lblRemark = new Label
                 {
                     AutoEllipsis = true,
                     BackColor = Color.White,
@@ -123,16 +123,16 @@ namespace System.Windows.Forms
                 {
                     // With a detail line, the message is cut to 25 pixels so it spans 70 to 95.
                     // The detail label at 95 then sits right below it.
-                    lblp.Height = 25;
-                    Controls.Add(lblpp);
+                    lblMessage.Height = 25;
+                    Controls.Add(lblRemark);
                 }
                 else
                 {
                     // Without a detail line, the message keeps its 50-pixel height, level with the
                     // icon area from 70 to 120.
-                    lblp.Top = lblX.Top;
+                    lblMessage.Top = lblX.Top;
                 }
-                Controls.Add(lblp);
+                Controls.Add(lblMessage);
                 Controls.Add(lblTitle);
                 Controls.Add(lblbtn);
                 // Docked right inside the title bar, the 35-pixel close icon sits at the bar's
@@ -173,7 +173,7 @@ namespace System.Windows.Forms
                     Location = new Point(70, 70),
                     Size = new Size(55, 50),
                 };
-                Label lblp = new Label
+                Label lblMessage = new Label
                 {
                     AutoEllipsis = true,
                     BackColor = Color.White,
@@ -183,7 +183,7 @@ namespace System.Windows.Forms
                     Text = message,
                     TextAlign = ContentAlignment.MiddleLeft,
                 };
-                Label lblpp = new Label
+                Label lblRemark = new Label
                 {
                     AutoEllipsis = true,
                     BackColor = Color.White,
@@ -227,14 +227,14 @@ namespace System.Windows.Forms
                 MoveControl(lblTitle);
                 if (!string.IsNullOrEmpty(remark))
                 {
-                    lblp.Height = 25;
-                    Controls.Add(lblpp);
+                    lblMessage.Height = 25;
+                    Controls.Add(lblRemark);
                 }
                 else
                 {
-                    lblp.Top = lblX.Top;
+                    lblMessage.Top = lblX.Top;
                 }
-                Controls.Add(lblp);
+                Controls.Add(lblMessage);
                 Controls.Add(lblTitle);
                 Controls.Add(lblBtn1);
                 Controls.Add(lblBtn2);
