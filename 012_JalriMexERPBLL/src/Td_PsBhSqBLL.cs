@@ -135,7 +135,7 @@ namespace JalriMex.ERP.BLL
                     result.Message.Add("获取明细失败");
                 }
 
-                var m = (Td_BhSqModel)JsonConvert.DeserializeObject<Td_BhSqModel>(result.Data.ToString());
+                var m = JsonConvert.DeserializeObject<Td_BhSqModel>(result.Data.ToString());
                 foreach (var mx in m.Pssq2List)
                 {
                     // Only lines whose id_sp exists in the local catalogue are filled in. Other
@@ -219,7 +219,7 @@ namespace JalriMex.ERP.BLL
                 if (result.Success && result.Data != null)
                 {
                     int xh = 0;
-                    var model = (PageNavigateModel<List<Td_BhSqHead>>)JsonConvert.DeserializeObject<PageNavigateModel<List<Td_BhSqHead>>>(result.Data.ToString());
+                    var model = JsonConvert.DeserializeObject<PageNavigateModel<List<Td_BhSqHead>>>(result.Data.ToString());
                     if (model.Data != null)
                     {
                         // Heads without an id are dropped. The rest are sorted newest first by
