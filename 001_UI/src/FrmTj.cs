@@ -938,7 +938,7 @@ namespace UI
 
             StringBuilder sb = new StringBuilder();
             StringBuilder noupdatename = new StringBuilder();
-            StringBuilder nouzhidao = new StringBuilder();
+            StringBuilder spflNotUpdateXh = new StringBuilder();
             List<tb_shopsp_tj> tb_Shopsps = new List<tb_shopsp_tj>();
             foreach (var m in _lines)
             {
@@ -995,7 +995,7 @@ namespace UI
                     {
                         if (spfl.flag_shop_notupdatedj == 1)
                         {
-                            nouzhidao.Append(string.Format("{0},", m.xh));
+                            spflNotUpdateXh.Append(string.Format("{0},", m.xh));
                             continue;
                         }
                         bool notupdatedj = false;
@@ -1013,7 +1013,7 @@ namespace UI
                         }
                         if (notupdatedj)
                         {
-                            nouzhidao.Append(string.Format("{0},", m.xh));
+                            spflNotUpdateXh.Append(string.Format("{0},", m.xh));
                             continue;
                         }
                     }
@@ -1031,9 +1031,9 @@ namespace UI
                 return;
             }
             //门店的商品不能改零售价
-            if (nouzhidao.ToString().Length > 1)
+            if (spflNotUpdateXh.ToString().Length > 1)
             {
-                var temps = nouzhidao.ToString().Substring(0, nouzhidao.Length - 1);
+                var temps = spflNotUpdateXh.ToString().Substring(0, spflNotUpdateXh.Length - 1);
                 using (var f = new Messages("序号" + temps + "的商品不能修改零售价,原因:商品分类已设置门店不允许调价", true))
                 {
                     f.ShowDialog(this);
