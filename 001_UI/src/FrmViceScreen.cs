@@ -412,21 +412,21 @@ namespace UI
             //垂直自适应
             var forheight = (container.Height - panel1_hy_yh.Height) / height;
             //序号和数量宽度的比例
-            double whdthreta = 0.23;
+            double widthRatio = 0.23;
             // Quantity, unit price and amount columns each take 23% of the width, capped at 110
             // px. At 462 px wide, 0.23 gives 106 px, so it is kept. At 600 px wide, 138 px would
             // exceed the cap, so the ratio becomes 110/600 ≈ 0.183.
-            if (forwidth * whdthreta > 110)//如果序号与价格的宽度超过110  需重新设置价格的比例
+            if (forwidth * widthRatio > 110)//如果序号与价格的宽度超过110  需重新设置价格的比例
             {
-                whdthreta = (double)110 / forwidth;
+                widthRatio = (double)110 / forwidth;
             }
             // The name column takes what the other columns leave: 1 - 2r when unit price is
             // hidden, 1 - 3r when it is shown. A hidden unit price still gets a 1% sliver.
-            var names = new (string key, string val, System.Drawing.ContentAlignment TextAlign, double whdthreta)[] {
-                (LangUtil.GetLanguageText("品名"),"mc",ContentAlignment.MiddleLeft, fp_show_dj == null ||fp_show_dj=="0"?1-2*whdthreta:1-3*whdthreta),
-                (LangUtil.GetLanguageText("数量"),"sl",ContentAlignment.MiddleRight,whdthreta),
-                (LangUtil.GetLanguageText("单价"),"dj",ContentAlignment.MiddleRight,fp_show_dj == null ||fp_show_dj=="0"?0.01:whdthreta),
-                (LangUtil.GetLanguageText("金额"),"je",ContentAlignment.MiddleRight,whdthreta),
+            var names = new (string key, string val, System.Drawing.ContentAlignment TextAlign, double widthRatio)[] {
+                (LangUtil.GetLanguageText("品名"),"mc",ContentAlignment.MiddleLeft, fp_show_dj == null ||fp_show_dj=="0"?1-2*widthRatio:1-3*widthRatio),
+                (LangUtil.GetLanguageText("数量"),"sl",ContentAlignment.MiddleRight,widthRatio),
+                (LangUtil.GetLanguageText("单价"),"dj",ContentAlignment.MiddleRight,fp_show_dj == null ||fp_show_dj=="0"?0.01:widthRatio),
+                (LangUtil.GetLanguageText("金额"),"je",ContentAlignment.MiddleRight,widthRatio),
             };
             int flpHeadW = 0;//计算
             foreach (var item in names)
@@ -451,7 +451,7 @@ namespace UI
                 }
                 else
                 {
-                    lbl.Width = (int)(forwidth * item.whdthreta);
+                    lbl.Width = (int)(forwidth * item.widthRatio);
                 }
                 flpHeadW += lbl.Width;
                 flpHead.Controls.Add(lbl);
@@ -485,7 +485,7 @@ namespace UI
                     Margin = new Padding(0),
                     AccessibleName = "nolang",
                     Text = $"{i} 金汤肥牛",
-                    Size = new System.Drawing.Size((int)(forwidth * (names.FirstOrDefault(a => a.val == "mc").whdthreta)), height)
+                    Size = new System.Drawing.Size((int)(forwidth * (names.FirstOrDefault(a => a.val == "mc").widthRatio)), height)
                 };
                 flpHeadW += label1.Width;
 
@@ -501,7 +501,7 @@ namespace UI
                     TextAlign = names.FirstOrDefault(a => a.val == "sl").TextAlign,
                     Margin = new Padding(0),
                     Text = "1.230",
-                    Size = new System.Drawing.Size((int)(forwidth * (names.FirstOrDefault(a => a.val == "sl").whdthreta)), height)
+                    Size = new System.Drawing.Size((int)(forwidth * (names.FirstOrDefault(a => a.val == "sl").widthRatio)), height)
                 };
                 flpHeadW += label3.Width;
 
@@ -518,7 +518,7 @@ namespace UI
                     Margin = new Padding(0),
                     Text = "¥136.00",
                     Visible = false,
-                    Size = new System.Drawing.Size((int)(forwidth * (names.FirstOrDefault(a => a.val == "dj").whdthreta)), height)
+                    Size = new System.Drawing.Size((int)(forwidth * (names.FirstOrDefault(a => a.val == "dj").widthRatio)), height)
                 };
                 flpHeadW += lbl_dj.Width;
 
