@@ -92,11 +92,11 @@ namespace UI
             var width = 44;
             var high = width - 1;
             FlowLayoutPanel flw;
-            // Row layout example: the designer container is 713 wide, so withfow = 693. Each item
+            // Row layout example: the designer container is 713 wide, so rowWidth = 693. Each item
             // column is (693 - 71) / 2 - 1 = 310 (an even width rounds down, so the row never overflows). With the 1px left margin before every cell, 1+70
             // + 1+310 + 1+310 = 693, which fills the row exactly.
-            var withfow = container.Width-20;
-            var itemwidth = (withfow - 71) / 2;
+            var rowWidth = container.Width-20;
+            var itemwidth = (rowWidth - 71) / 2;
             itemwidth = itemwidth - 1;
 
             var headername = new[]{
@@ -111,7 +111,7 @@ namespace UI
                 BackColor = Color.FromArgb(228, 228, 228),
                 Margin = new Padding(0),
                 Location = new Point(0, 1),
-                Size = new Size(withfow, width)
+                Size = new Size(rowWidth, width)
             };
             // The header row becomes Controls[0] of the container. Every loop that walks the rows
             // starts at index 1 and runs Count - 1 times because of it.
@@ -144,7 +144,7 @@ namespace UI
                     BackColor = Color.FromArgb(228, 228, 228),
                     Margin = new Padding(0),
                     Location = new Point(0, 1),
-                    Size = new Size(withfow, width),
+                    Size = new Size(rowWidth, width),
                     Visible = false
                 };
                 foreach (var item in headername)
