@@ -693,11 +693,11 @@ namespace UI
         /// </summary>
         private void keyboard_Click(object sender, EventArgs e)
         {
-            foreach (Form item123 in Application.OpenForms)
+            foreach (Form form in Application.OpenForms)
             {
-                if (item123 is FrmKeyboardNew)
+                if (form is FrmKeyboardNew)
                 {
-                    item123.Close();
+                    form.Close();
                     if (!first)
                     {
                         return;
