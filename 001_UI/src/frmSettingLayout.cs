@@ -1025,9 +1025,9 @@ namespace UI
             {
                 ShopspSave();
             }
-            using (var msg33 = new Messages("常用商品保存成功", false))
+            using (var msg = new Messages("常用商品保存成功", false))
             {
-                msg33.ShowDialog();
+                msg.ShowDialog();
             }
         }
 
