@@ -248,8 +248,8 @@ namespace UI
                 FileSystemInfo[] fsinfo = TablefsInfos.GetFiles();
                 builder(fsinfo,"lstable");
             }
-            string laylayouttyoutemplate = loadList.FirstOrDefault(t => t.bm == "ls_layout_template")?.value;
-            if (!string.IsNullOrEmpty(laylayouttyoutemplate))
+            string ls_layout_template = loadList.FirstOrDefault(t => t.bm == "ls_layout_template")?.value;
+            if (!string.IsNullOrEmpty(ls_layout_template))
             {
                 // Every card is unticked first, so at most one tick is shown after restoring.
                 var checklist = this.panel_Layout_Set.Controls.Find<CheckBox>(true);
@@ -258,11 +258,11 @@ namespace UI
                     c.Checked = false;
                     c.Image = UI.Properties.Resources.check_off;
                 }
-                if (laylayouttyoutemplate == "LsBuildDefault")
+                if (ls_layout_template == "LsBuildDefault")
                 {
                     this.checkBox1.Checked = true;
                     this.checkBox1.Image = Properties.Resources.check_on;
-                }else if (laylayouttyoutemplate == "LsTableBuild")//如果是键盘模板，优先使用本地存储的文件名
+                }else if (ls_layout_template == "LsTableBuild")//如果是键盘模板，优先使用本地存储的文件名
                 {
                     if(!string.IsNullOrEmpty(jsonfilename))
                     {
@@ -279,7 +279,7 @@ namespace UI
                         this.checkBox2.Image = Properties.Resources.check_on;
                     }
                 }
-                else if (laylayouttyoutemplate == "LsBuild")
+                else if (ls_layout_template == "LsBuild")
                 {
                     // A touch custom template is found by its checkbox name, "cb_" plus the file
                     // name. If no card matches, nothing stays ticked.
