@@ -651,9 +651,8 @@ namespace UI
             {
                 searchText1.Text = "常用商品";
             }
-            var tigText = searchText1.Text;
             var isSelect = btnStartUsing.Checked ? "1" : "0";
-            if (isSelect == "1" && tigText == "")
+            if (isSelect == "1" && searchText1.Text == "")
             {
                 using (var msg = new Messages("商品标签不能为空", false))
                 {
