@@ -515,11 +515,11 @@ namespace UI
             }
 
             // The name is read before _line is reassigned to the row being deleted.
-            string cCDEL = _frmLs._line.mc;
+            string mc = _frmLs._line.mc;
 
             _frmLs._line = _frmLs._lines.FirstOrDefault(t => t.xh == line_xh);
             _frmLs._lines.Remove(_frmLs._line);
-            new SearchGoodsBLL().smspok(cCDEL, 2);
+            new SearchGoodsBLL().smspok(mc, 2);
             // The remaining rows are renumbered from 1. The removed line keeps its old xh, so the
             // logs below report the row number as it was before deletion.
             int xh = 1;
