@@ -395,17 +395,17 @@ namespace UI
 
                     var print = new BLL.PrinterBLL();
 
-                    var lsGetTm = "0";//当前付款小票是否发送
+                    var pos_notprint_xp = "0";//当前付款小票是否发送
                     // t1 is assigned at the start and never set to null, so whether paper is
                     // skipped depends only on pos_notprint_xp being "1".
                     if (t1 != null)
                     {
                         //是否需要电子小票
-                        lsGetTm = (new BLL.Ts_LocalBLL()).Get().FirstOrDefault(t => t.bm == "pos_notprint_xp")?.value;
+                        pos_notprint_xp = (new BLL.Ts_LocalBLL()).Get().FirstOrDefault(t => t.bm == "pos_notprint_xp")?.value;
                     }
 
                     //当前付款小票是否发送
-                    if (t1 != null && lsGetTm == "1")
+                    if (t1 != null && pos_notprint_xp == "1")
                     {
                         Log.Info("发送电子小票,不打印纸质小票");
                     }
