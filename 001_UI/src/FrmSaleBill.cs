@@ -503,37 +503,37 @@ namespace UI
                 { "datee",_datee},
                 { "id_pay",cb_paytype.SelectedValue}
             };
-            List<Model.XsdModel> _suca = new ReportBLL().GetXsd(_hashtable).OrderBy(t => t.xh).ToList();
+            List<Model.XsdModel> _rows = new ReportBLL().GetXsd(_hashtable).OrderBy(t => t.xh).ToList();
             // The page is cut from the full sorted result, not queried per page. With _pageindex 2
             // and _pagesize 20 it skips 40 rows and takes rows 41 to 60.
-            List<Model.XsdModel> _suca1 = _suca.Skip(_pageindex * _pagesize).Take(_pagesize).ToList();
+            List<Model.XsdModel> _pageRows = _rows.Skip(_pageindex * _pagesize).Take(_pagesize).ToList();
             // The total counts receipts only, because it is read before the totals row is added.
-            _pagetotal = _suca.Count;
+            _pagetotal = _rows.Count;
             //统计
             Model.XsdModel model = new Model.XsdModel
             {
                 zk = null,
-                je_ys = _suca.Sum(t => t.je_ys).Digit(_je_digit),
-                je_ss = _suca.Sum(t => t.je_ss).Digit(_je_digit),
-                je_yh = _suca.Sum(t => t.je_yh).Digit(_je_digit),
-                je = _suca.Sum(t => t.je).Digit(_je_digit),
-                je_zh = _suca.Sum(t => t.je_zh).Digit(_je_digit),
-                jf = _suca.Sum(t => t.jf).Digit(2),
+                je_ys = _rows.Sum(t => t.je_ys).Digit(_je_digit),
+                je_ss = _rows.Sum(t => t.je_ss).Digit(_je_digit),
+                je_yh = _rows.Sum(t => t.je_yh).Digit(_je_digit),
+                je = _rows.Sum(t => t.je).Digit(_je_digit),
+                je_zh = _rows.Sum(t => t.je_zh).Digit(_je_digit),
+                jf = _rows.Sum(t => t.jf).Digit(2),
             };
             // The totals row is added after paging, so every page ends with totals for the whole
             // date range, not just for the rows on that page.
-            _suca1.Add(model);
+            _pageRows.Add(model);
 
             //解绑事件布局修改，数据加载完成后再绑定事件
             this.dataGridView1.ColumnDisplayIndexChanged -= this.DataGridView1_ColumnDisplayIndexChanged;
             this.dataGridView1.ColumnWidthChanged -= this.DataGridView1_ColumnWidthChanged;
 
-            this.Fill(_suca1);
+            this.Fill(_pageRows);
             // The same totals row is added to the full list only after Fill. Export and print
             // therefore get it as their last item, while the grid gets its own copy at the end of
             // the page.
-            _suca.Add(model);
-            _list4 = _suca;
+            _rows.Add(model);
+            _list4 = _rows;
 
 
             //绑定事件布局修改
