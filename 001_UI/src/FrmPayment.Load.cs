@@ -134,8 +134,8 @@ namespace UI
                 // These flag types are never offered as buttons; coupon (6), warehouse (8) and
                 // flag 44 are booked separately, as in the pre-booking block below.
                 _list.RemoveAll(a => a.flag_type == 88 || a.flag_type == 6 || a.flag_type == 7 || a.flag_type == 8 || a.flag_type == 77 || a.flag_type == 44);
-                var scmlwxpaystart = locals.FirstOrDefault(a => a.bm == "wx_facepay_start");
-                if (scmlwxpaystart?.value != "1")
+                var wx_facepay_start = locals.FirstOrDefault(a => a.bm == "wx_facepay_start");
+                if (wx_facepay_start?.value != "1")
                 {
                     // Face pay (flag 11) is shown only when the local setting wx_facepay_start is
                     // exactly "1"; a missing setting counts as off.
