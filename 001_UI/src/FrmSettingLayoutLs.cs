@@ -170,13 +170,13 @@ namespace UI
             // The spinner keeps the ticket width within 300..800. A step that would leave the
             // range snaps the value to the bound and leaves the preview unchanged. An in-range
             // step moves the preview by 1px per unit, not by the 1/2.8 scale used elsewhere.
-            int.TryParse(txt_xp_width_Val.Text, out int devent);
+            int.TryParse(txt_xp_width_Val.Text, out int width);
             if (sender.Equals(btn_xp_Up))
             {
-                devent = devent + 1;
+                width = width + 1;
 
-                if (devent < 300) devent = 300;
-                else if (devent > 800) devent = 800;
+                if (width < 300) width = 300;
+                else if (width > 800) width = 800;
                 else
                 {
                     int a = panel_left.Width;
@@ -186,9 +186,9 @@ namespace UI
             }
             else if (sender.Equals(btn_xp_Down))
             {
-                devent = devent - 1;
-                if (devent < 300) devent = 300;
-                else if (devent > 800) devent = 800;
+                width = width - 1;
+                if (width < 300) width = 300;
+                else if (width > 800) width = 800;
                 else
                 {
                     int a = panel_left.Width;
@@ -196,7 +196,7 @@ namespace UI
                     panel_left.Width = a;
                 }
             }
-            txt_xp_width_Val.Text = devent.ToString();
+            txt_xp_width_Val.Text = width.ToString();
             txt_xp_width_Val.Select(txt_xp_width_Val.TextLength, 0);
             label_xp.Location = new Point((panel_ticket.Width - label_xp.Width) / 2, (panel_ticket.Height - label_xp.Height) / 2);
             label_xp_set.Location = new Point((panel_ticket.Width - label_xp_set.Width) / 2, (panel_ticket.Height - label_xp_set.Height) / 2 + label_xp.Height);
@@ -206,45 +206,45 @@ namespace UI
         //功能区宽度
         private void btn_func_Click(object sender, EventArgs e)
         {
-            int.TryParse(txt_func_width_Val.Text, out int devent);
+            int.TryParse(txt_func_width_Val.Text, out int width);
             if (sender.Equals(btn_func_Up))
             {
-                devent = devent + 1;
+                width = width + 1;
             }
             else if (sender.Equals(btn_func_Down))
             {
-                devent = devent - 1;
+                width = width - 1;
             }
 
             // Function and category widths must stay within 100..200. A step outside the range is
             // ignored, not clamped, so text that does not parse (which becomes 0) makes the
             // buttons do nothing.
-            if (devent < 100 || devent > 200) return;
+            if (width < 100 || width > 200) return;
 
-            txt_func_width_Val.Text = devent.ToString();
+            txt_func_width_Val.Text = width.ToString();
             txt_func_width_Val.Select(txt_func_width_Val.TextLength, 0);
-            panel_func.Width = Convert.ToInt32(devent / 2.8);
+            panel_func.Width = Convert.ToInt32(width / 2.8);
             this.GDI();
         }
 
         //分类
         private void btn_cate_Click(object sender, EventArgs e)
         {
-            int.TryParse(txt_cate_width_Val.Text, out int devent);
+            int.TryParse(txt_cate_width_Val.Text, out int width);
             if (sender.Equals(btn_cate_Up))
             {
-                devent = devent + 1;
+                width = width + 1;
             }
             else if (sender.Equals(btn_cate_Down))
             {
-                devent = devent - 1;
+                width = width - 1;
             }
 
-            if (devent < 100 || devent > 200) return;
+            if (width < 100 || width > 200) return;
 
-            txt_cate_width_Val.Text = devent.ToString();
+            txt_cate_width_Val.Text = width.ToString();
             txt_cate_width_Val.Select(txt_cate_width_Val.TextLength, 0);
-            panel_cate.Width = Convert.ToInt32(devent / 2.8);
+            panel_cate.Width = Convert.ToInt32(width / 2.8);
         }
 
         private void ck_func_visible_CheckedChanged(object sender, EventArgs e)
@@ -298,21 +298,21 @@ namespace UI
         /// <param name="e"></param>
         private void txt_xp_width_Val_Leave(object sender, EventArgs e)
         {
-            int.TryParse(txt_xp_width_Val.Text, out int devent);
+            int.TryParse(txt_xp_width_Val.Text, out int width);
 
             // Typed values are clamped to 300..800 when focus leaves. Text that does not parse
             // becomes 0 and is raised to 300.
-            if (devent < 300)
+            if (width < 300)
             {
-                devent = 300;
-                txt_xp_width_Val.Text = devent.ToString();
+                width = 300;
+                txt_xp_width_Val.Text = width.ToString();
             }
-            if (devent > 800)
+            if (width > 800)
             {
-                devent = 800;
-                txt_xp_width_Val.Text = devent.ToString();
+                width = 800;
+                txt_xp_width_Val.Text = width.ToString();
             }
-            panel_left.Width = Convert.ToInt32(devent / 2.8);
+            panel_left.Width = Convert.ToInt32(width / 2.8);
             this.GDI();
         }
 
@@ -323,14 +323,14 @@ namespace UI
         /// <param name="e"></param>
         private void txt_func_width_Val_Leave(object sender, EventArgs e)
         {
-            int.TryParse(txt_func_width_Val.Text, out int devent);
+            int.TryParse(txt_func_width_Val.Text, out int width);
             // Typed values are clamped to 100..200 when focus leaves. Unlike the buttons, this
             // also repairs text that does not parse.
-            if (devent < 100) devent = 100;
-            if (devent > 200) devent = 200;
-            txt_func_width_Val.Text = devent.ToString();
+            if (width < 100) width = 100;
+            if (width > 200) width = 200;
+            txt_func_width_Val.Text = width.ToString();
              
-            panel_func.Width = Convert.ToInt32(devent / 2.8);
+            panel_func.Width = Convert.ToInt32(width / 2.8);
             this.GDI();
             
         }
@@ -342,11 +342,11 @@ namespace UI
         /// <param name="e"></param>
         private void txt_cate_width_Val_Leave(object sender, EventArgs e)
         {
-            int.TryParse(txt_cate_width_Val.Text, out int devent);
-            if (devent < 100) devent = 100;
-            if (devent > 200) devent = 200;
-            txt_cate_width_Val.Text = devent.ToString();
-            panel_cate.Width = Convert.ToInt32(devent / 2.8);
+            int.TryParse(txt_cate_width_Val.Text, out int width);
+            if (width < 100) width = 100;
+            if (width > 200) width = 200;
+            txt_cate_width_Val.Text = width.ToString();
+            panel_cate.Width = Convert.ToInt32(width / 2.8);
 
         }
 
