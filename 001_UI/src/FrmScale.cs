@@ -1011,12 +1011,12 @@ namespace UI
                             {
                                 zl_first = readbuffer.IndexOf('S');
                             }
-                            bool ic_iswt_buzero = readbuffer.Substring(zl_first, 1) == "S";
+                            bool stable = readbuffer.Substring(zl_first, 1) == "S";
 
                             decimal.TryParse(readbuffer.Substring(zl_first + 1, 5), out weight);
                             weight /= 1000;
 
-                            _stable_last = ic_iswt_buzero;
+                            _stable_last = stable;
                             //如果电子秤设置为斤，那么显示的数据需要✖2
                             if (_model.dzc_zl_scale == 1)
                             {
