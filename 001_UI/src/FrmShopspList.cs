@@ -860,8 +860,8 @@ namespace UI
                 checkBoxEx.Size = dgvProducts.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false).Size;
                 Point _Point = dgvProducts.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, true).Location;
                 _Point.Offset(dgvProducts.Left, dgvProducts.Top);
-                int _h = dgvProducts.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false).Size.Width;
-                int _w = dgvProducts.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false).Size.Height;
+                int _w = dgvProducts.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false).Size.Width;
+                int _h = dgvProducts.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false).Size.Height;
 
                 Rectangle rect = new Rectangle(e.CellBounds.X, e.CellBounds.Y, e.CellBounds.Width, e.CellBounds.Height);
                 checkBoxEx.Location = new Point(rect.X + (rect.Width - checkBoxEx.Width) / 2, rect.Y + (rect.Height - checkBoxEx.Height) / 2);
