@@ -1273,10 +1273,9 @@ namespace UI
         private void SelectLargess(BaseResult br)
         {
             List<Largess> data = br.Data as List<Largess>;
-            var largesses = data;
-            if (data != null && largesses.Any())
+            if (data != null && data.Any())
             {
-                using (FrmMz frm = new FrmMz(largesses, _lines, _member))
+                using (FrmMz frm = new FrmMz(data, _lines, _member))
                 {
                     frm.ShowDialog(this);
                     PriceFactory priceFactory = new PriceFactory();
