@@ -259,8 +259,7 @@ namespace UI
                 if (_pay.flag_type == 3 && _member != null && _member.je != null)
                 {
                     var je = _member.je.je_qm + _member.je.je_qm_zs;
-                    var hasje = daishou;
-                    if (je < hasje && _isPay)
+                    if (je < daishou && _isPay)
                     {
                         txtShishou.Text = DecimalExtension.Digit(je, _je_digit) + "";
                         decimal.TryParse(txtShishou.Text, out shishou);
