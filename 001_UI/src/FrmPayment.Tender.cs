@@ -215,10 +215,9 @@ namespace UI
                     this.btnMember_Click(null, null);
                     return;
                 }
-                decimal yinshou = this.yingshou;
                 // The balance compared here is je_qm plus je_qm_zs. The whole bill must fit within
                 // it only when the local setting pos_nothyzf_ye is "1".
-                if (yinshou > (this._member.je.je_qm + this._member.je.je_qm_zs))
+                if (this.yingshou > (this._member.je.je_qm + this._member.je.je_qm_zs))
                 {
                     Model.Ts_Local local = this.locals.FirstOrDefault(a => a.bm == "pos_nothyzf_ye");
                     if (local != null)
