@@ -1147,11 +1147,10 @@ namespace UI
                     }
                     return;
                 }
-                decimal hyye = shishou;
                 decimal? czkje = _member.je?.je_qm + _member.je?.je_qm_zs;
                 // The stored-value payment is refused when the member has no balance record, when
                 // the entry exceeds the principal plus bonus balance, or when that balance is zero.
-                if (_member.je == null || hyye > czkje ||
+                if (_member.je == null || shishou > czkje ||
                     (_member.je.je_qm + _member.je.je_qm_zs) == 0 ||
                     czkje == decimal.Zero)
                 {
