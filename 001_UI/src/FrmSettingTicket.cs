@@ -652,9 +652,8 @@ namespace UI
                      {
                          foreach (object ctrl in this.canvas.Controls)
                          {
-                             Label TemplateAttribute = ctrl as Label;
-                             var lbl = TemplateAttribute;
-                             if (TemplateAttribute != null)
+                             Label lbl = ctrl as Label;
+                             if (lbl != null)
                              {
                                  if (lbl.Visible == false)
                                      continue;
