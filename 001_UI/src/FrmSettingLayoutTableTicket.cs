@@ -50,7 +50,6 @@ namespace UI
                 {
                     _jsontemplate.ticket_Area.items = new List<ReportColDetail>();
                 }
-                var use_width = max_width;
                 var width_rate = headList.Sum(a => a.width_rate);
                 // sort_id counts only the added items, starting at 1. Skipped columns leave no gap
                 // in the numbering.
