@@ -670,8 +670,7 @@ namespace UI
             Label dj = (Label)sender;
             if (dj.Tag != null)
             {
-                var t = dj.Tag as Tb_Shopsp;
-                var sp = t;
+                var sp = dj.Tag as Tb_Shopsp;
                 if (sp != null && sp.dw != "")
                 {
                     Rectangle rect = new Rectangle(0, 0, dj.Width, dj.Height);
