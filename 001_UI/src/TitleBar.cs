@@ -300,15 +300,14 @@ namespace UI
                 ifPrint = "0";
             }
             Label sr = sender as Label;
-            Label label = sr;
-            if (ifPrint == "1" && label != null)
+            if (ifPrint == "1" && sr != null)
             {
-                label.Image = global::UI.Properties.Resources.print;
+                sr.Image = global::UI.Properties.Resources.print;
                 this._Tip.SetToolTip(sr, LangUtil.GetLanguageText("收款后打印小票")); //新增标签提示
             }
-            else if (label != null)
+            else if (sr != null)
             {
-                label.Image = global::UI.Properties.Resources.print_off;
+                sr.Image = global::UI.Properties.Resources.print_off;
                 this._Tip.SetToolTip(sr, LangUtil.GetLanguageText("收款后不打印小票"));
             }
 
