@@ -85,13 +85,12 @@ namespace UI
             // the selected row back from the number after the underscore.
             for (int i = 1; i <= len; i++)
             {
-                int height = item_height;
                 Panel panel = new Panel()
                 {
 
                     Name = "content_" + (i - 1),
                     Margin = new System.Windows.Forms.Padding(7, 6, 7, 0),
-                    Size = new Size(container.Width - 14, height),
+                    Size = new Size(container.Width - 14, item_height),
                     BackColor = System.Drawing.Color.Transparent,
                     Visible = false,
                     BackgroundImage = UI.Properties.Resources.line,
