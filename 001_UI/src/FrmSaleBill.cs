@@ -304,7 +304,7 @@ namespace UI
 
                 aspNetPager.Controls.Add(labelprevious);
 
-                #region keezhi
+                #region PageSize
                 Panel panel = new Panel()
                 {
                     Margin = new Padding(0),
