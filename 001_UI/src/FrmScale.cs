@@ -1124,8 +1124,8 @@ namespace UI
                 else
                 {//串口
                     // Serial tare command: "<TK>" followed by a tab character.
-                    var dha = (char)9;//字符9
-                    var mydat = "<" + "TK" + ">" + dha.ToString();
+                    var tab = (char)9;//字符9
+                    var mydat = "<" + "TK" + ">" + tab.ToString();
                     var data = Encoding.ASCII.GetBytes(mydat);
                     _serialPort.Write(data, 0, data.Count());
                 }
@@ -1159,8 +1159,8 @@ namespace UI
                 else
                 {//串口                    
                     // Serial zero command: "<ZK>" followed by a tab character.
-                    var dha = (char)9;//字符9
-                    var mydat = "<" + "ZK" + ">" + dha.ToString();
+                    var tab = (char)9;//字符9
+                    var mydat = "<" + "ZK" + ">" + tab.ToString();
                     var data = Encoding.ASCII.GetBytes(mydat);
                     _serialPort.Write(data, 0, data.Count());
                 }
