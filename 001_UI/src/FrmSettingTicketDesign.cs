@@ -507,7 +507,7 @@ namespace UI
                 }
                 return;
             }
-            List<TemplateAttribute> jks = new List<TemplateAttribute>();
+            List<TemplateAttribute> attributes = new List<TemplateAttribute>();
             // Only labels are saved. A picture panel and its image are not written into the
             // attribute JSON.
             foreach (Control itm in this.canvas.Controls)
@@ -542,7 +542,7 @@ namespace UI
                             // throws here.
                             tempctr.Data = entity.data;
                             tempctr.Name = entity.name;
-                            jks.Add(tempctr);
+                            attributes.Add(tempctr);
                         }
 
                     }
@@ -557,7 +557,7 @@ namespace UI
                 _template = new Ts_Print_Template
                 {
                     //模板属性
-                    Attribute = JsonConvert.SerializeObject(jks, ""),
+                    Attribute = JsonConvert.SerializeObject(attributes, ""),
                     Name = txt_template_name.Text,
                     Id = Guid.NewGuid().ToString(),
                     //票据
@@ -577,7 +577,7 @@ namespace UI
             }
             else
             {
-                _template.Attribute = JsonConvert.SerializeObject(jks, "");
+                _template.Attribute = JsonConvert.SerializeObject(attributes, "");
                 _template.Name = txt_template_name.Text;
                 upres = new BLL.Ts_Print_TemplateBLL().UpdateNewAll(_template);
             }
