@@ -176,7 +176,6 @@ namespace UI
             };
 
             //按钮
-            int tmv = titlemenus.Count;
             // Each title button is 45 px wide plus the label's default margin of 3 px on each
             // side, so the panel width caps how many are made. With 9 entries and the 398 px wide
             // panel, count is 7. Because the list is sorted descending, the lowest-Sort entries
@@ -184,7 +183,7 @@ namespace UI
             int count = panel.Width / (45 + 6);
             if (titlemenus.Count < count)
             {
-                count = tmv;
+                count = titlemenus.Count;
             }
             for (var i = 0; i < count; i++)
             {
@@ -249,10 +248,9 @@ namespace UI
             // Each menu label is 70 px wide, so 550 / 70 = 7 slots. That exactly fits the seven
             // menus; any eighth entry would not be shown.
             int count = NavigationBarPanle.Width / 70;
-            int menuv = menus.Count;
             if (menus.Count < count)
             {
-                count = menuv;
+                count = menus.Count;
             }
             for (var i = 0; i < count; i++)
             {
