@@ -460,10 +460,9 @@ namespace UI
             // example, a bar 700 px high and 80 px wide fits 8, and the count is then capped at
             // the 7 menus.
             int count = NavigationBarPanle.Height / NavigationBarPanle.Width;
-            int menuCount = menus.Count;
             if (menus.Count < count)
             {
-                count = menuCount;
+                count = menus.Count;
             }
             for (int i = 0; i < count; i++)
             {
