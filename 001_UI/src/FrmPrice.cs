@@ -383,7 +383,6 @@ namespace UI
             List<tb_shopsp_tj> tjs = new List<tb_shopsp_tj>();
             //组织LOG
             StringBuilder strlog = new StringBuilder();
-            Line mod = _line;
             StringBuilder sta_zyd = new StringBuilder();
             StringBuilder sta_fz = new StringBuilder();
 
@@ -391,21 +390,21 @@ namespace UI
             // when the item was created by this shop or when its price equals its retail price.
             if (shopmod.flag_type == 4)//门店
             {
-                if (shopmod.id != mod.id_shop_create && mod.dj != mod.dj_ls)
+                if (shopmod.id != _line.id_shop_create && _line.dj != _line.dj_ls)
                 {
                     // Items added by the shop of flag_type "1" cannot have their retail price
                     // changed here when sp_zyd_noupdate_dj is "1".
                     if (sp_zyd_noupdate_dj == "1"
-                        && mod.flag_czfs == 0
-                        && new Tb_ShopBLL().GetItem_flag_type("1").id == mod.id_shop_create)//0.增加
-                        sta_zyd.Append(string.Format("{0},", mod.xh));
+                        && _line.flag_czfs == 0
+                        && new Tb_ShopBLL().GetItem_flag_type("1").id == _line.id_shop_create)//0.增加
+                        sta_zyd.Append(string.Format("{0},", _line.xh));
 
-                    var spfl_upmod = spflList.FirstOrDefault(a => a.id == mod.id_spfl);
+                    var spfl_upmod = spflList.FirstOrDefault(a => a.id == _line.id_spfl);
                     if (spfl_upmod != null)
                     {
                         if (spfl_upmod.flag_shop_notupdatedj == 1)
                         {
-                            sta_fz.Append(string.Format("{0},", mod.xh));
+                            sta_fz.Append(string.Format("{0},", _line.xh));
                         }
                         else
                         {
@@ -423,7 +422,7 @@ namespace UI
                                 }
                             }
                             if (is_f)
-                                sta_fz.Append(string.Format("{0},", mod.xh));
+                                sta_fz.Append(string.Format("{0},", _line.xh));
                         }
                     }
 
@@ -432,13 +431,13 @@ namespace UI
 
             tjs.Add(new tb_shopsp_tj()
             {
-                id_shopsp = mod.id_shopsp,
-                dj_ls = mod.dj,
-                dj_hy = mod.dj_hy
+                id_shopsp = _line.id_shopsp,
+                dj_ls = _line.dj,
+                dj_hy = _line.dj_hy
             });
 
             strlog.Append(
-                string.Format("编码:{0} 名称:{1} 新单价:{2} 新会员:{3}| ", mod.bm, mod.mc, mod.dj_ls, mod.dj_hy)
+                string.Format("编码:{0} 名称:{1} 新单价:{2} 新会员:{3}| ", _line.bm, _line.mc, _line.dj_ls, _line.dj_hy)
                 );
             var djtip1 = sta_zyd.ToString();
             // Each builder holds at most one "xh," entry, so a length above 1 means this item was
