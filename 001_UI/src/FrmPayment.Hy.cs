@@ -568,12 +568,12 @@ namespace UI
                 this.panel_pos_fixed_cash.Visible = false;
                 return;
             }
-            var fored = this.locals.FirstOrDefault(a => a.bm == "pos_fixed_cash")?.value;
-            if (string.IsNullOrEmpty(fored))
+            var pos_fixed_cash = this.locals.FirstOrDefault(a => a.bm == "pos_fixed_cash")?.value;
+            if (string.IsNullOrEmpty(pos_fixed_cash))
             {
                 return;
             }
-            var result = fored?.Split(',');
+            var result = pos_fixed_cash?.Split(',');
             var values = new List<decimal>();
             foreach (var item in result)
             {
