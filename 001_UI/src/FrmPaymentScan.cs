@@ -684,8 +684,8 @@ namespace UI
                     new Hardware().AsyncCall(VoiceType.结算, _head.je_ys, tb_pay.mc, tb_pay.flag_type);
                     var select_type = "0";
                     var tomail = "";
-                    var speechFlag = _localbll.Get().FirstOrDefault(t => t.bm == "pos_xp_scfs")?.value;
-                    if (speechFlag == "2")
+                    var pos_xp_scfs = _localbll.Get().FirstOrDefault(t => t.bm == "pos_xp_scfs")?.value;
+                    if (pos_xp_scfs == "2")
                     {
                         var flag_print = _localbll.Get().FirstOrDefault(t => t.bm == "print")?.value == "1" ? true : false;
                         var ticket_box = new FrmSlectPrintTicketType(_member, flag_print);
