@@ -104,13 +104,13 @@ namespace JalriMex.CcTool.UI
             txtAutoSend.Value = ini.GetValue("PRODUCT", "AUTOSEND") == "1";
             // An AUTOSLEEP entry that is missing, unparsable or below 1 becomes 1, matching the
             // control's minimum of 1. The maximum is 1000.
-            int.TryParse(ini.GetValue("PRODUCT", "AUTOSLEEP"), out int _xslepp);
-            if (_xslepp <= 0)
+            int.TryParse(ini.GetValue("PRODUCT", "AUTOSLEEP"), out int autoSleep);
+            if (autoSleep <= 0)
             {
-                _xslepp = 1;
+                autoSleep = 1;
             }
 
-            txtAutoSleep.Value = _xslepp;
+            txtAutoSleep.Value = autoSleep;
 
             var _dzcbs = ini.GetValue("PRODUCT", "DZCBS");
             if (string.IsNullOrEmpty(_dzcbs))
