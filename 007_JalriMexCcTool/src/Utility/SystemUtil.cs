@@ -37,7 +37,7 @@ namespace JalriMex.CcTool.Utility
 
         public static bool PingIp(string strIP)
         {
-            bool boj = false;
+            bool reachable = false;
             try
             {
                 Ping ping = new Ping();
@@ -46,15 +46,15 @@ namespace JalriMex.CcTool.Utility
 
                 if (reply.Status == IPStatus.Success)
                 {
-                    boj = true;
+                    reachable = true;
                 }
             }
             catch (Exception)
             {
-                boj = false;
+                reachable = false;
             }
 
-            return boj;
+            return reachable;
         }
         
         public static string GetMacLocal()
