@@ -116,11 +116,11 @@ namespace JalriMex.CcTool.UI
             LabelEx lbl = sender as LabelEx;
             if (lbl != null)
             {
-                var olbale = flpMenus.Controls.Find<LabelEx>(false).FirstOrDefault(t => t.ForeColor == Color.White);
-                if (olbale != null)
+                var previousLabel = flpMenus.Controls.Find<LabelEx>(false).FirstOrDefault(t => t.ForeColor == Color.White);
+                if (previousLabel != null)
                 {
-                    olbale.ForeColor = Color.FromArgb(107, 107, 107);
-                    olbale._BackColor = Color.FromArgb(240, 240, 240);
+                    previousLabel.ForeColor = Color.FromArgb(107, 107, 107);
+                    previousLabel._BackColor = Color.FromArgb(240, 240, 240);
                 }
 
                 lbl.ForeColor = UIConfig.GetColor.BtnFontColor;
