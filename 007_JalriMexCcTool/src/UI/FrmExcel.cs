@@ -26,9 +26,9 @@ namespace JalriMex.CcTool.UI
 
         private void FrmExcel_Load(object sender, EventArgs e)
         {
-            var depics = ReflectUtil.GetEntityImportColumn<T>();
+            var importColumns = ReflectUtil.GetEntityImportColumn<T>();
             // 全选 and 序号 are taken out because they are grid helper columns, not importable fields.
-            depics = depics.Where(t => t.Value != "全选" && t.Value != "序号").ToList();
+            importColumns = importColumns.Where(t => t.Value != "全选" && t.Value != "序号").ToList();
 
             var dicType = new Dictionary<string, Type>();
             dicType.Add("序号", typeof(int));
@@ -40,12 +40,12 @@ namespace JalriMex.CcTool.UI
             foreach (var item in dicType)
                 dtConfig.Columns.Add(new DataColumn(item.Key, item.Value));
 
-            for (int i = 0; i < depics.Count; i++)
+            for (int i = 0; i < importColumns.Count; i++)
             {
                 var newRow = dtConfig.NewRow();
                 newRow["序号"] = i + 1;
-                newRow["列名"] = depics[i].Value;
-                newRow["字段"] = depics[i].Key;
+                newRow["列名"] = importColumns[i].Value;
+                newRow["字段"] = importColumns[i].Key;
                 newRow["导入字段"] = string.Empty;
                 dtConfig.Rows.Add(newRow);
             }
