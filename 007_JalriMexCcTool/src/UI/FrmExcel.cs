@@ -226,7 +226,7 @@ namespace JalriMex.CcTool.UI
                 {
                     var fs = ConvertUtil.FileToStream(fileName);
                     var tb = MiniExcelLibs.MiniExcel.QueryAsDataTable(fs);
-                    return tb as DataTable;
+                    return tb;
                 }
                 catch (Exception)
                 {
