@@ -109,7 +109,7 @@ namespace JalriMex.EDI.Utility
                 return null;
             }
             byte[] zippedData = Convert.FromBase64String(zippedString.ToString());
-            return (byte[])(Decompress(zippedData));
+            return Decompress(zippedData);
         }
 
         /// <summary>
@@ -123,7 +123,7 @@ namespace JalriMex.EDI.Utility
             {
                 return null;
             }
-            return (byte[])(Decompress(zippedString));
+            return Decompress(zippedString);
         }
 
         /// <summary>
