@@ -394,9 +394,8 @@ namespace JalriMex.CcTool.BLL
                     {
                         try
                         {
-                            var str2 = hex16;
-                            int num = Convert.ToInt32(str2.Substring(7, 1));
-                            var xh = str2.Substring(30);
+                            int num = Convert.ToInt32(hex16.Substring(7, 1));
+                            var xh = hex16.Substring(30);
                             var zh = 136;
                             for (int i = 0; i < num; i++)
                             {
