@@ -27,7 +27,7 @@ namespace JalriMex.CcTool.UI
 				{
 					if (args.Length == 0 && current.MainModule.FileName == process.MainModule.FileName)
 					{
-						WINAPI.ShowWindowAsync(process.MainWindowHandle, 1);
+						WINAPI.ShowWindowAsync(process.MainWindowHandle, WINAPI.SW_SHOWNORMAL);
 						WINAPI.SetForegroundWindow(process.MainWindowHandle);
 						return;
 					}
