@@ -185,8 +185,7 @@ namespace JalriMex.CcTool.DAL
         {
             using (IDbConnection conn = GetConnection())
             {
-                int result = conn.Insert(model, commandTimeout: _commandTimeout);
-                return result;
+                return conn.Insert(model, commandTimeout: _commandTimeout);
             }
         }
 
