@@ -98,8 +98,7 @@ namespace JalriMex.EDI.Utility
             MemoryStream stream = new MemoryStream(Convert.FromBase64String(base64str));
             // GDI+ requires the stream to stay open as long as the returned image is used, so it
             // is not closed.
-            System.Drawing.Image img = System.Drawing.Image.FromStream(stream);
-            return img;
+            return System.Drawing.Image.FromStream(stream);
         }
 
         /// <summary>
@@ -126,8 +125,7 @@ namespace JalriMex.EDI.Utility
                 fs.Close();
                 // Copying into a new Bitmap keeps the result usable after the file stream is
                 // closed and releases the file lock.
-                Bitmap img = new Bitmap(result);
-                return img;
+                return new Bitmap(result);
             }
             catch (Exception)
             {
