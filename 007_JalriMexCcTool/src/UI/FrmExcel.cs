@@ -225,8 +225,7 @@ namespace JalriMex.CcTool.UI
                 try
                 {
                     var fs = ConvertUtil.FileToStream(fileName);
-                    var tb = MiniExcelLibs.MiniExcel.QueryAsDataTable(fs);
-                    return tb;
+                    return MiniExcelLibs.MiniExcel.QueryAsDataTable(fs);
                 }
                 catch (Exception)
                 {
