@@ -286,17 +286,17 @@ namespace BLL
                             }
                             // Components are laid out row by row. A row break follows each
                             // component unless isFhong was cleared.
-                            foreach (var asd in t.rows)
+                            foreach (var row in t.rows)
                             {
                                 // Blank counts of 24 or more are reduced. For example, 48 becomes
                                 // 48/24+1 = 3. The new value is written back into the deserialized
                                 // template, so later copies see the reduced value. A value still
                                 // at 24 or above is reduced again.
-                                if (asd.blankNumber >= 24) //降低行距
+                                if (row.blankNumber >= 24) //降低行距
                                 {
-                                    asd.blankNumber = asd.blankNumber / 24 + 1;
+                                    row.blankNumber = row.blankNumber / 24 + 1;
                                 }
-                                foreach (var componments in asd.components)
+                                foreach (var componments in row.components)
                                 {
                                     // Row break after the component is the default. The branches
                                     // below clear it where the component already ends its own line
@@ -1345,7 +1345,7 @@ namespace BLL
                                 }
                                 // A row separator needs the row's showLine and a true pt from the
                                 // last text component.
-                                if (asd.showLine && pt)
+                                if (row.showLine && pt)
                                 {
                                     printer.PrintLine(fontSize);
                                     printer.NewRow();
