@@ -26,8 +26,8 @@ namespace BLL
                 {
                     // The name is read from the Mssql product table; if no product is found, mc is
                     // null.
-                    var milmn = DAL2.GetItem(new { id = item.id_shopsp });
-                    item.mc = milmn?.mc;
+                    var shopsp = DAL2.GetItem(new { id = item.id_shopsp });
+                    item.mc = shopsp?.mc;
                 }
             }
             return list;            
