@@ -35,10 +35,10 @@ namespace BLL
             try
             {
                 var u_setting_diyproduce =  new Ts_LocalDAL(dbType).Get().FirstOrDefault(t => t.bm == "print")?.value;
-                var xxx = "";
+                var type = "";
                 if (ht.ContainsKey("type"))
                 {
-                    xxx = ht["type"].ToString();
+                    type = ht["type"].ToString();
                 }
                 string title = string.Empty;
                 if (ht.ContainsKey("title"))
@@ -67,7 +67,7 @@ namespace BLL
                 // Printing is refused only when the local "print" setting is not "1", no "type"
                 // was passed and image output was not requested; any one of these lets the receipt
                 // through.
-                if (u_setting_diyproduce!="1" && xxx == "" && _output_image != "1")
+                if (u_setting_diyproduce!="1" && type == "" && _output_image != "1")
                 {
                     result.Success = false;
                     result.Message.Add("请先开启收款后打印小票");
