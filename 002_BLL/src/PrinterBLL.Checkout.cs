@@ -745,10 +745,10 @@ namespace BLL
                                             string show = LangUtil.GetLanguageText_print("支付优惠", "");
                                             if (flag_payment_use_hyid == "1")
                                             {
-                                                var ltlz = ts_locals.FirstOrDefault(a => a.bm == "print_zfyh_title")?.value;
-                                                if (!string.IsNullOrEmpty(ltlz))
+                                                var zfyhTitle = ts_locals.FirstOrDefault(a => a.bm == "print_zfyh_title")?.value;
+                                                if (!string.IsNullOrEmpty(zfyhTitle))
                                                 {
-                                                    show = ltlz;
+                                                    show = zfyhTitle;
                                                 }
                                             }
                                             ipr.NewRow();
