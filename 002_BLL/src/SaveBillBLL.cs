@@ -28,8 +28,7 @@ namespace BLL
 
         public bool Update(Td_Pos_Sk model)
         {
-            var bres = new Td_Pos_SkDAL(DbType.SqlLite).Update(model);
-            return bres;
+            return new Td_Pos_SkDAL(DbType.SqlLite).Update(model);
         }
         /// <summary>
         /// 保存小票
