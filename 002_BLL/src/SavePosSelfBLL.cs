@@ -135,7 +135,7 @@ namespace BLL
             #region 事物执行售货数据
             decimal czk_je_ye = 0;
             var pay_dh = string.Empty;
-            BaseResult tbr = Transaction((IDbConnection conn, IDbTransaction tran) =>
+            return Transaction((IDbConnection conn, IDbTransaction tran) =>
             {
                 Log.Info("     开始执行支付业务");
                 var openApiParam = new Hashtable();
@@ -275,7 +275,6 @@ namespace BLL
                 br.Data = td_pos_sk_List;
                 return br;
             }, Model.Enums.FlagDbType.Online, IsolationLevel.ReadCommitted);
-            return tbr;
 
             #endregion
         }
