@@ -188,12 +188,12 @@ namespace BLL
             {
                 sb.Append($"编码:{item.bm} 名称:{item.mc} 数量:{item.sl} 金额:{item.je_ys} | ");
             }
-            var glh = br.Data as Td_Ls_Gd_1;
+            var gdHead = br.Data as Td_Ls_Gd_1;
             // Lines with flag_czfs 0 count by absolute quantity and the rest count as 1 each, e.g.
             // quantities 2 and -1 plus one other line give 4.
             var beizu = $"总件数:{list.Sum(t=> t.flag_czfs == 0 ? Math.Abs(t.sl): 1).ToString("0.####")},总数量:{list.Sum(a => a.sl).Digit(sl_digit)},金额:{list.Sum(a => a.je_ys).Digit(je_digit)}";
             new Tb_SpecialLogBLL().Add(SpecialLogType.挂单, id_bill, dh, (decimal?)list.Sum(a => a.je_ys), null,beizu,"单号:"+dh);
-            Log.Info("挂单 单号: " + glh?.dh + ". 商品 " + sb.ToString());
+            Log.Info("挂单 单号: " + gdHead?.dh + ". 商品 " + sb.ToString());
             return br;
         }
 
