@@ -274,7 +274,7 @@ namespace BLL
                         // numeric type 500 print recharge fields. All other types return an empty
                         // string.
                         default:
-                            if (printtype != Printtype.充值 && (int)printtype != 500)
+                            if (printtype != Printtype.充值 && printtype != Printtype.会员充值)
                             {
                                 break;
                             }
