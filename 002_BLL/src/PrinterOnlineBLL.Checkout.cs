@@ -611,25 +611,22 @@ namespace BLL
                                             // change 9.70.
                                             if (head.je_cl > 0)
                                             {
-                                                var addone = component;
-
-                                                if (addone.isShow)
+                                                if (component.isShow)
                                                 {
-                                                    aligen = (StringAlignment)(addone.valueStyle?.align == "" ? 0 : addone.valueStyle?.align == "left" ? 0 : addone.valueStyle?.align == "center" ? 1 : 2);
+                                                    aligen = (StringAlignment)(component.valueStyle?.align == "" ? 0 : component.valueStyle?.align == "left" ? 0 : component.valueStyle?.align == "center" ? 1 : 2);
                                                     printer.NewRow();
                                                     printer.PrintText($"{LangUtil.GetLanguageText_print("存零")} {head.je_cl.Digit(je_print_digit).Format_money_symbol(_pos_print_currency_symbol, _money_symbol)}", moduleId, aligen, 1, 0, flag_jcdj, true);
                                                 }
                                             }
                                             if (head.je_zh - head.je_cl > 0)
                                             {
-                                                var zclabel = component;
-                                                if (zclabel.isShow)
+                                                if (component.isShow)
                                                 {
-                                                    aligen = (StringAlignment)(zclabel.valueStyle?.align == "" ? 0 : zclabel.valueStyle?.align == "left" ? 0 : zclabel.valueStyle?.align == "center" ? 1 : 2);
+                                                    aligen = (StringAlignment)(component.valueStyle?.align == "" ? 0 : component.valueStyle?.align == "left" ? 0 : component.valueStyle?.align == "center" ? 1 : 2);
                                                     printer.NewRow();
                                                     // An empty user label falls back to the translated
                                                     // default change label.
-                                                    printer.PrintText($"{(zclabel.user_label == "" ? LangUtil.GetLanguageText_print("找零") : zclabel.user_label)} {(head.je_zh - head.je_cl).Digit(je_print_digit).Format_money_symbol(_pos_print_currency_symbol, _money_symbol)}", moduleId, aligen, 1, 0, flag_jcdj, true);
+                                                    printer.PrintText($"{(component.user_label == "" ? LangUtil.GetLanguageText_print("找零") : component.user_label)} {(head.je_zh - head.je_cl).Digit(je_print_digit).Format_money_symbol(_pos_print_currency_symbol, _money_symbol)}", moduleId, aligen, 1, 0, flag_jcdj, true);
                                                 }
                                             }
                                         }
