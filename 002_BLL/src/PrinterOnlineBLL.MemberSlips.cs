@@ -609,10 +609,9 @@ namespace BLL
                                             var sk = sks.FirstOrDefault(a => a.flag_sk == (int)sktype.找零);
                                             if (sk != null)
                                             {
-                                                var component = item;
-                                                if (component.isShow)
+                                                if (item.isShow)
                                                 {
-                                                    StringAlignment page2 = component.valueStyle?.align == "" ? StringAlignment.Near : component.valueStyle?.align == "left" ? StringAlignment.Near : component.valueStyle?.align == "center" ? StringAlignment.Center : StringAlignment.Far;
+                                                    StringAlignment page2 = item.valueStyle?.align == "" ? StringAlignment.Near : item.valueStyle?.align == "left" ? StringAlignment.Near : item.valueStyle?.align == "center" ? StringAlignment.Center : StringAlignment.Far;
                                                     printer3.NewRow();
                                                     printer3.PrintText((Utility.LangUtil.GetLanguageText_print("找零", "") ?? "") + " " + (sk.je.Digit(je_print_digit).Format_money_symbol(_pos_print_currency_symbol, _money_symbol)), fontSize2, page2, 1f, 0, bold);
                                                 }
