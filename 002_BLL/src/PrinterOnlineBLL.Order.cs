@@ -234,11 +234,10 @@ namespace BLL
                             // The delay applies only between copies, never before the first.
                             Thread.Sleep(time);
                         }
-                        PaperWidth paperWidth1 = paperWidth;
                         PrinterFactory pf = new PrinterFactory();
                         // The printer is created from template_old's path, style and font family,
                         // not from the online template.
-                        printer = pf.GetPrinter(path, paperWidth1, null, template_old.Style, template_old.FontFamily);
+                        printer = pf.GetPrinter(path, paperWidth, null, template_old.Style, template_old.FontFamily);
                         bool pt = true;
                         int fontSize1 = 9;
                         bool b = false;
