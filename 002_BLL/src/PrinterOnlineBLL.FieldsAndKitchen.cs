@@ -666,8 +666,6 @@ namespace BLL
                 {
                     new Func<BaseResult>(() =>
                     {
-                        Td_Pos_1 doc = head;
-
                         #region 判断打印大类
 
                         // Config type 2 reselects from every line with IsCaiPin_, ignoring the
@@ -693,7 +691,7 @@ namespace BLL
                         }
                         #endregion
 
-                        PrintRecP(_linesPrint, head, config, templateList, doc, vm, result);
+                        PrintRecP(_linesPrint, head, config, templateList, head, vm, result);
                         return result;
                     }).Invoke();
                 }
@@ -852,8 +850,7 @@ namespace BLL
 
                     new Func<BaseResult>(() =>
                     {
-                        Td_Pos_1 doc = head;
-                        PrintBqP(_linesPrint, doc, config, templateList, vm, result);
+                        PrintBqP(_linesPrint, head, config, templateList, vm, result);
                         return result;
                     }).Invoke();
                 }
