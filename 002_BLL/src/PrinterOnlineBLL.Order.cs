@@ -505,11 +505,9 @@ namespace BLL
                                             // Stored change (je_cl) is printed only when positive.
                                             if (head.je_cl > 0)
                                             {
-                                                var item = componments;
-
-                                                if (item.isShow)
+                                                if (componments.isShow)
                                                 {
-                                                    align_order = (StringAlignment)(item.valueStyle?.align == "" ? 0 : item.valueStyle?.align == "left" ? 0 : item.valueStyle?.align == "center" ? 1 : 2);
+                                                    align_order = (StringAlignment)(componments.valueStyle?.align == "" ? 0 : componments.valueStyle?.align == "left" ? 0 : componments.valueStyle?.align == "center" ? 1 : 2);
                                                     printer.NewRow();
                                                     printer.PrintText(LangUtil.GetLanguageText_print("存零") + " " + head.je_cl.Digit(je_print_digit).Format_money_symbol(_pos_print_currency_symbol, _money_symbol), fontSize1, align_order, 1F, 0, b, true);
                                                 }
@@ -521,15 +519,13 @@ namespace BLL
                                             // less.
                                             if ((head.je_zh - head.je_cl) > 0)
                                             {
-                                                var item = componments;
-
-                                                if (item.isShow)
+                                                if (componments.isShow)
                                                 {
-                                                    align_order = (StringAlignment)(item.valueStyle?.align == "" ? 0 : item.valueStyle?.align == "left" ? 0 : item.valueStyle?.align == "center" ? 1 : 2);
+                                                    align_order = (StringAlignment)(componments.valueStyle?.align == "" ? 0 : componments.valueStyle?.align == "left" ? 0 : componments.valueStyle?.align == "center" ? 1 : 2);
                                                     printer.NewRow();
                                                     // The template's user_label replaces the default
                                                     // "找零" caption when it is not empty.
-                                                    printer.PrintText((item.user_label == "" ? LangUtil.GetLanguageText_print("找零") : item.user_label) + " " + (head.je_zh - head.je_cl).Digit(je_print_digit).Format_money_symbol(_pos_print_currency_symbol, _money_symbol), fontSize1, align_order, 1F, 0, b, true);
+                                                    printer.PrintText((componments.user_label == "" ? LangUtil.GetLanguageText_print("找零") : componments.user_label) + " " + (head.je_zh - head.je_cl).Digit(je_print_digit).Format_money_symbol(_pos_print_currency_symbol, _money_symbol), fontSize1, align_order, 1F, 0, b, true);
                                                 }
                                             }
                                         }
