@@ -179,7 +179,7 @@ namespace BLL
                 {
                     // Uses Write rather than WriteLine, so the only terminator after the amount is
                     // the carriage return.
-                    _serialPort.Write($@"{((char)(0x1B))}{((char)'Q')}{((char)'A')}{data}" + '\r');
+                    _serialPort.Write($@"{((char)(0x1B))}{'Q'}{'A'}{data}" + '\r');
                 }
             }
             catch (Exception ex)
