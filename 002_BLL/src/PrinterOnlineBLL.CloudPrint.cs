@@ -485,12 +485,12 @@ namespace BLL
                                             }
                                         }
                                         int idx = 1;
-                                        var iiidx = 0;
+                                        var headerRowNumber = 0;
                                         bool canNewLine = false;
                                         foreach (Tablerowset tableRow in component.thead.tableRowSet)
                                         {
                                             Single offset = 0f;
-                                            iiidx++;
+                                            headerRowNumber++;
                                             foreach (var col in tableRow.columnSet)
                                             {
                                                 if (col.isShow == false)
@@ -500,13 +500,13 @@ namespace BLL
                                                 // Before the first shown column of the second header
                                                 // row, one new row is started, but only if the first
                                                 // header row was reached.
-                                                if (iiidx == 2 && canNewLine == true)
+                                                if (headerRowNumber == 2 && canNewLine == true)
                                                 {
                                                     
                                                     canNewLine = !canNewLine;
                                                     printer.NewRow();//增加空白行
                                                 }
-                                                if (iiidx == 1)
+                                                if (headerRowNumber == 1)
                                                 {
                                                     canNewLine = true;
                                                 }
