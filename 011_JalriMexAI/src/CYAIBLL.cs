@@ -718,8 +718,8 @@ namespace JalriMex.AI
                 string ret = HttpUtil.PostFile(Global.SSOUrl + ApiUrl.Backup, parameters, zipfile, mc, filename);
 
                 Log.Info("备份AI数据返回报文：" + ret);
-                ServiceResult jett = (JsonConvert.DeserializeObject<ServiceResult>(ret) ?? new ServiceResult());
-                r.Success = (jett.State == ServiceState.Done);
+                ServiceResult sr = (JsonConvert.DeserializeObject<ServiceResult>(ret) ?? new ServiceResult());
+                r.Success = (sr.State == ServiceState.Done);
                 messege.Append("备份到云端" + (r.Success ? "成功" : "失败"));
             }
             // 记录备份日志
