@@ -23,7 +23,7 @@ namespace JalriMex.AI
             // not ordinal, so the key order may differ from a byte-order sort on the other side.
             var paras = new SortedDictionary<string, string>(parameters);
             var enumerator = paras.GetEnumerator();
-            var plat = new StringBuilder();
+            var query = new StringBuilder();
 
             while (enumerator.MoveNext())
             {
@@ -33,19 +33,19 @@ namespace JalriMex.AI
                 // server must skip empty parameters the same way.
                 if (!string.IsNullOrEmpty(key) && !string.IsNullOrEmpty(value))
                 {
-                    if (plat.Length > 0)
+                    if (query.Length > 0)
                     {
-                        plat.Append("&");
+                        query.Append("&");
                     }
-                    plat.Append(key).Append("=").Append(value);
+                    query.Append(key).Append("=").Append(value);
                 }
             }
             // Example: {b=2, a=1} with secret s gives "a=1&b=2&key=s", and its MD5 is returned as
             // 32 upper-case hex digits.
-            plat.Append( "&key=").Append(secret); 
+            query.Append( "&key=").Append(secret); 
 
             var md5 = new MD5CryptoServiceProvider();
-            var text = plat.ToString();
+            var text = query.ToString();
             var bytes = md5.ComputeHash(Encoding.UTF8.GetBytes(text));
             var build = new StringBuilder();
             for (int i = 0; i < bytes.Length; i++)
@@ -66,7 +66,7 @@ namespace JalriMex.AI
         {
             var paras = new SortedDictionary<string, string>(parameters);
             var enumerator = paras.GetEnumerator();
-            var plat = new StringBuilder();
+            var query = new StringBuilder();
 
             while (enumerator.MoveNext())
             {
@@ -74,19 +74,19 @@ namespace JalriMex.AI
                 var value = enumerator.Current.Value;
                 if (!string.IsNullOrEmpty(key) && !string.IsNullOrEmpty(value))
                 {
-                    if (plat.Length > 0)
+                    if (query.Length > 0)
                     {
-                        plat.Append("&");
+                        query.Append("&");
                     }
-                    plat.Append(key).Append("=").Append(value);
+                    query.Append(key).Append("=").Append(value);
                 }
             }
             // Same as SignRequest except the secret is appended as "&APPKEY=".
-            plat.Append("&APPKEY=").Append(secret);
+            query.Append("&APPKEY=").Append(secret);
 
             var md5 = new MD5CryptoServiceProvider();
-            var text = plat.ToString();
-            var bytes = md5.ComputeHash(Encoding.UTF8.GetBytes(plat.ToString()));
+            var text = query.ToString();
+            var bytes = md5.ComputeHash(Encoding.UTF8.GetBytes(query.ToString()));
             var build = new StringBuilder();
             for (int i = 0; i < bytes.Length; i++)
             {
@@ -110,26 +110,26 @@ namespace JalriMex.AI
         {
             var paras = new SortedDictionary<string, string>(parameters);
             var enumerator = paras.GetEnumerator();
-            var plat = new StringBuilder();
+            var query = new StringBuilder();
             while (enumerator.MoveNext())
             {
                 var key = enumerator.Current.Key;
                 var value = enumerator.Current.Value;
                 if (!string.IsNullOrEmpty(key) && !string.IsNullOrEmpty(value))
                 {
-                    if (plat.Length > 0)
+                    if (query.Length > 0)
                     {
-                        plat.Append("&");
+                        query.Append("&");
                     }
-                    plat.Append(key).Append("=").Append(value);
+                    query.Append(key).Append("=").Append(value);
                 }
             }
             // Same string form as SignRequest. Here ToString("X") has no padding, so the length
             // check is what keeps each byte at two digits.
-            plat.Append("&key=").Append(secret);
+            query.Append("&key=").Append(secret);
 
             var md5 = MD5.Create();
-            var bytes = md5.ComputeHash(Encoding.UTF8.GetBytes(plat.ToString()));
+            var bytes = md5.ComputeHash(Encoding.UTF8.GetBytes(query.ToString()));
             var build = new StringBuilder();
             for (int i = 0; i < bytes.Length; i++)
             {
@@ -153,7 +153,7 @@ namespace JalriMex.AI
         {
             var paras = new SortedDictionary<string, string>(parameters);
             var enumerator = paras.GetEnumerator();
-            var plat = new StringBuilder();
+            var query = new StringBuilder();
 
             while (enumerator.MoveNext())
             {
@@ -161,17 +161,17 @@ namespace JalriMex.AI
                 var value = enumerator.Current.Value;
                 if (!string.IsNullOrEmpty(key) && !string.IsNullOrEmpty(value))
                 {
-                    if (plat.Length > 0)
+                    if (query.Length > 0)
                     {
-                        plat.Append("&");
+                        query.Append("&");
                     }
-                    plat.Append(key).Append("=").Append(value);
+                    query.Append(key).Append("=").Append(value);
                 }
             }
-            plat.Append("&key=").Append(secret);
+            query.Append("&key=").Append(secret);
 
             var md5 = new MD5CryptoServiceProvider();
-            var text = plat.ToString();
+            var text = query.ToString();
             var bytes = md5.ComputeHash(Encoding.UTF8.GetBytes(text));
             var build = new StringBuilder();
             for (int i = 0; i < bytes.Length; i++)
@@ -191,7 +191,7 @@ namespace JalriMex.AI
         {
             var paras = new SortedDictionary<string, string>(parameters);
             var enumerator = paras.GetEnumerator();
-            var plat = new StringBuilder();
+            var query = new StringBuilder();
 
             while (enumerator.MoveNext())
             {
@@ -199,18 +199,18 @@ namespace JalriMex.AI
                 var value = enumerator.Current.Value;
                 if (!string.IsNullOrEmpty(key) && !string.IsNullOrEmpty(value))
                 {
-                    if (plat.Length > 0)
+                    if (query.Length > 0)
                     {
-                        plat.Append("&");
+                        query.Append("&");
                     }
-                    plat.Append(key).Append("=").Append(value);
+                    query.Append(key).Append("=").Append(value);
                 }
             }
             // The secret is appended directly with no separator, e.g. "a=1&b=2s".
-            plat.Append(secret);
+            query.Append(secret);
 
             var md5 = new MD5CryptoServiceProvider();
-            var text = plat.ToString();
+            var text = query.ToString();
             var bytes = md5.ComputeHash(Encoding.UTF8.GetBytes(text));
             var build = new StringBuilder();
             for (int i = 0; i < bytes.Length; i++)
