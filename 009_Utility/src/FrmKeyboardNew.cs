@@ -39,8 +39,8 @@ namespace Utility
                 item.MouseDown += Character_MouseDown;
                 item.MouseUp += Keys_MouseUp;
             }
-            var axs = flp_number.Controls.Find<XLabel>(false);
-            foreach (XLabel item in axs)
+            var numbers = flp_number.Controls.Find<XLabel>(false);
+            foreach (XLabel item in numbers)
             {
                 // "00" must bypass Character_MouseDown, which would send "{00}" as one SendKeys
                 // token rather than two zeros.
