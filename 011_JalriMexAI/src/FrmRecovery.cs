@@ -340,7 +340,6 @@ namespace JalriMex.AI
         private void BtnOK_Click(object sender, EventArgs e)
         {
             string filename = lblFileName.Text;
-            var list = dataGridView1;
             AIBackup model = new AIBackup();
             if (!string.IsNullOrEmpty(filename))
             {
@@ -350,11 +349,11 @@ namespace JalriMex.AI
             else
             {
                 // 备份数据列表
-                SortableBindingList<AIBackup> li = list.DataSource as SortableBindingList<AIBackup>;
+                SortableBindingList<AIBackup> li = dataGridView1.DataSource as SortableBindingList<AIBackup>;
                 if (li != null && li.Count > 0)
                 {
                     // Uses the row under the grid's current cell.
-                    model = li[list.CurrentRow.Index];
+                    model = li[dataGridView1.CurrentRow.Index];
                     Log.Info("选中备份数据文件：" + model.filename);
                 }
                 else
