@@ -399,7 +399,7 @@ namespace JalriMex.AI
                 }
                 stream.Write(endBoundaryBytes, 0, endBoundaryBytes.Length);
                 stream.Close();
-                WebResponse wr = (WebResponse)req.GetResponse();
+                WebResponse wr = req.GetResponse();
                 sr = new StreamReader(((HttpWebResponse)wr).GetResponseStream(), Encoding.UTF8);
                 Json = sr.ReadToEnd();
             }
