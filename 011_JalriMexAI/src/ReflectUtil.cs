@@ -286,7 +286,7 @@ namespace JalriMex.AI
 
             var field = enumType.GetField(enumItem);
 
-            object[] arr = (object[])field.GetCustomAttributes(typeof(DescriptionAttribute), true);
+            object[] arr = field.GetCustomAttributes(typeof(DescriptionAttribute), true);
             if (arr.Length > 0)
             {
                 DescriptionAttribute da = arr[0] as DescriptionAttribute;
