@@ -176,7 +176,7 @@ namespace JalriMex.AI
 
                 // The page count comes from the query result and is used as the upper bound for
                 // the Next button.
-                _pagecount = (Int32)aR.PageCount;
+                _pagecount = aR.PageCount;
 
                 List<GoodsModel> goods = aR.Data as List<GoodsModel>;
                 // The label shows a one-based page number, e.g. index 0 of 3 pages shows "1/3".
