@@ -7,7 +7,7 @@ namespace Utility
 {
   public class TextBoxEx1 : UserControl
   {
-    private IContainer components = (IContainer) null;
+    private IContainer components = null;
     private Label txtBack;
     private TextBox txtText;
     private Panel txtBorder;

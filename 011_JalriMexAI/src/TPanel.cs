@@ -8,7 +8,7 @@ namespace JalriMex.AI
   /// </summary>
   public class TPanel : Control
   {
-    private IContainer components = (IContainer) null;
+    private IContainer components = null;
 
     public TPanel()
     {

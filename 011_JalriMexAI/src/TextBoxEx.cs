@@ -7,7 +7,7 @@ namespace JalriMex.AI
 {
   public class TextBoxEx : UserControl
   {
-    private IContainer components = (IContainer) null;
+    private IContainer components = null;
     private Label txtBack;
     private TextBox txtText;
     private Panel txtBorder;
