@@ -283,7 +283,7 @@ namespace Utility.Controls.Keyboard
             if (_this.Width > 900)
             {
                 widthOffset = 4;
-                this.Height = Convert.ToInt32((double)((0.3 * _this.Width)));
+                this.Height = Convert.ToInt32(0.3 * _this.Width);
             }
             float ratioWidth = ((float)_this.Width) / ((float)this._ctl[0].Width);
             float ratioHeight = ((float)_this.Height) / ((float)this._ctl[0].Height);
@@ -341,7 +341,7 @@ namespace Utility.Controls.Keyboard
                 index++;
                 // The font follows the key height. For example, a height of 47 gives 47 / 2.5 =
                 // 18.8, which rounds to 19 px.
-                int fontPx = Convert.ToInt32((double)(((double)controll2.Height) / 2.5));
+                int fontPx = Convert.ToInt32(((double)controll2.Height) / 2.5);
                 controll2.Font = new Font("微软雅黑", (float)fontPx, FontStyle.Bold, GraphicsUnit.Pixel);
                 // The search field's box and hint are re-centred vertically, because only
                 // searchPanel itself was scaled.
