@@ -120,14 +120,14 @@ namespace Utility
         protected override void WndProc(ref Message msg)
         {
             // WM_LBUTTONDOWN -> WM_NCLBUTTONDOWN on HTCAPTION
-            if (msg.Msg == 0x0201)
+            if (msg.Msg == (int)User32DLL.Msgs.WM_LBUTTONDOWN)
             {
                 // A left press on the form's own surface becomes a caption press, so the form
                 // drags from anywhere. The form's own MouseDown and Click then do not fire for it,
                 // while child controls still get theirs.
-                msg.Msg = 0x00A1;
+                msg.Msg = (int)User32DLL.Msgs.WM_NCLBUTTONDOWN;
                 msg.LParam = IntPtr.Zero;
-                msg.WParam = new IntPtr(2);
+                msg.WParam = new IntPtr(User32DLL.HTCAPTION);
             }
             base.WndProc(ref msg);
         }
@@ -141,7 +141,7 @@ namespace Utility
                 // only after the handle is recreated.
                 if (Minimized)
                 {
-                    cp.Style |= 0x00020000; // WS_MINIMIZEBOX
+                    cp.Style |= User32DLL.WS_MINIMIZEBOX;
                     return cp;
                 }
                 else
