@@ -39,7 +39,7 @@ namespace JalriMex.AI {
         }
         private static void MouseDown(IntPtr hwnd) {
             WINAPI.ReleaseCapture();
-            WINAPI.SendMessage(hwnd, WINAPI.WM_SYSCOMMAND, 0xF012, 0);
+            WINAPI.SendMessage(hwnd, WINAPI.WM_SYSCOMMAND, WINAPI.SC_MOVE + WINAPI.HTCAPTION, 0);
         }
         private void FrmHandwritten_Load(object sender, EventArgs e){
             foreach (Button b in UI01.Controls.Find<Button>(false)){ b.Text = ""; b.Visible = false; }
