@@ -676,15 +676,15 @@ namespace UI
             }
 
 
-            decimal _work = 0;
-            // When sz_max is missing or cannot be parsed, _work stays 0 and no upper limit
+            decimal szMax = 0;
+            // When sz_max is missing or cannot be parsed, szMax stays 0 and no upper limit
             // applies.
-            decimal.TryParse(new ParamController().GetParam("sz_max"), out _work);
+            decimal.TryParse(new ParamController().GetParam("sz_max"), out szMax);
 
             //单笔大于零 并且大于限值开启 
-            if (_work > 0 && je > _work)
+            if (szMax > 0 && je > szMax)
             {
-                using (Messages ms = new Messages("超过系统最大值" + string.Format("{0:N}", _work), true) { })
+                using (Messages ms = new Messages("超过系统最大值" + string.Format("{0:N}", szMax), true) { })
                 {
                     ms.ShowDialog(this);
                 }
