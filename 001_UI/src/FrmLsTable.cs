@@ -1788,15 +1788,15 @@ namespace UI
         public bool MaxLimit()
         {
             // 最大限额不能超过多少
-            decimal blq = 0;
+            decimal max = 0;
             var tmp = new ParamController().GetParam("sz_max");
-            decimal.TryParse(tmp, out blq);
+            decimal.TryParse(tmp, out max);
             // A missing or zero sz_max means no limit. The check is against the sum of je.
-            if (blq > 0)
+            if (max > 0)
             {
-                if (_lines.Sum(t => t.je) > blq)
+                if (_lines.Sum(t => t.je) > max)
                 {
-                    using (Messages ms = new Messages("超过系统最大值" + string.Format("{0:N}", blq), true, false, null, null, 5, true))
+                    using (Messages ms = new Messages("超过系统最大值" + string.Format("{0:N}", max), true, false, null, null, 5, true))
                     {
                         ms.ShowDialog(this);
                         return false;
