@@ -429,14 +429,14 @@ namespace UI
         {
             // When columns already exist, only the data is rebound. Headers, widths and the saved
             // layout are applied once, on the first fill.
-            var tof = true;
+            var hasColumns = true;
             if (this.dataGridView1.Columns.Count <= 0)
             {
-                tof = false;
+                hasColumns = false;
             }
             this.dataGridView1.DataSource = new BindingList<T>(list);
 
-            if (tof)
+            if (hasColumns)
             {
                 return;
             }
