@@ -166,7 +166,7 @@ namespace UI
                     Size = new Size(boderwdth, boderw),
                     Visible = true
                 };
-                var gxid = new Label
+                var xhid = new Label
                 {
                     Name = "xh",
                     Margin = new Padding(1, 0, 1, 1),
@@ -240,7 +240,7 @@ namespace UI
                     Tag = jhddNoFinish.head[i]
                 };
 
-                boderflp.Controls.Add(gxid);
+                boderflp.Controls.Add(xhid);
                 boderflp.Controls.Add(dhid);
                 boderflp.Controls.Add(gysname);
                 boderflp.Controls.Add(jeid);
@@ -248,7 +248,7 @@ namespace UI
 
                 flowLayoutPanel1.Controls.Add(boderflp);
 
-                gxid.Click += new System.EventHandler(hy_Click);
+                xhid.Click += new System.EventHandler(hy_Click);
                 dhid.Click += new System.EventHandler(hy_Click);
                 gysname.Click += new System.EventHandler(hy_Click);
                 jeid.Click += new System.EventHandler(hy_Click);
@@ -258,7 +258,7 @@ namespace UI
                 // selected here.
                 if (i == 0)
                 {
-                    hy_Click(gxid, null);
+                    hy_Click(xhid, null);
                 }
             }
 
