@@ -462,13 +462,12 @@ namespace UI
 
                     }
                     _pagetotal = spMl.outstr;
-                    var n5 = lists8.ToList();
-                    _list8 = n5;
+                    _list8 = lists8.ToList();
                     // Layout handlers are detached while binding, so the column changes made by
                     // Fill are not recorded as user layout changes.
                     this.dataGridView1.ColumnDisplayIndexChanged -= new DataGridViewColumnEventHandler(DataGridView1_ColumnDisplayIndexChanged);
                     this.dataGridView1.ColumnWidthChanged -= new DataGridViewColumnEventHandler(DataGridView1_ColumnWidthChanged);
-                    Fill(n5);
+                    Fill(_list8);
                     this.dataGridView1.ColumnDisplayIndexChanged += new DataGridViewColumnEventHandler(DataGridView1_ColumnDisplayIndexChanged);
                     this.dataGridView1.ColumnWidthChanged += new DataGridViewColumnEventHandler(DataGridView1_ColumnWidthChanged);
 
