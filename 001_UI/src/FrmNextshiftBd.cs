@@ -239,20 +239,20 @@ namespace UI
             // The record is reloaded by id and user for printing. Its rq, rq_create and je_backup
             // are then overwritten with the values from the selected row, so the printout shows
             // the dates and backup amount that were listed.
-            var z2 = new Td_Ls_Jb_1BLL().GetList(Td_Ls_Jb_1.id, Td_Ls_Jb_1.id_user);
+            var lsjb = new Td_Ls_Jb_1BLL().GetList(Td_Ls_Jb_1.id, Td_Ls_Jb_1.id_user);
 
             // Exception records are fetched for the span from rq to rq_create, for this shift's
             // cashier.
-            var _exceptionpos = new BLL.Ts_ExceptionBLL().GetExceptionPos(Td_Ls_Jb_1.rq, Td_Ls_Jb_1.rq_create, true, z2.jb_1.id_user);
-            z2.jb_1.rq = Td_Ls_Jb_1.rq;
-            z2.jb_1.rq_create = Td_Ls_Jb_1.rq_create;
-            z2.jb_1.je_backup = Td_Ls_Jb_1.je_backup;
+            var _exceptionpos = new BLL.Ts_ExceptionBLL().GetExceptionPos(Td_Ls_Jb_1.rq, Td_Ls_Jb_1.rq_create, true, lsjb.jb_1.id_user);
+            lsjb.jb_1.rq = Td_Ls_Jb_1.rq;
+            lsjb.jb_1.rq_create = Td_Ls_Jb_1.rq_create;
+            lsjb.jb_1.je_backup = Td_Ls_Jb_1.je_backup;
             // PrinterBLL.Print_Jb reads these values by key, so the key strings must match what it
             // expects.
             Hashtable _ht = new Hashtable();
-            _ht.Add("_head", z2.jb_1);
-            _ht.Add("_body", z2.jb_2);
-            _ht.Add("_lsjb", z2);
+            _ht.Add("_head", lsjb.jb_1);
+            _ht.Add("_body", lsjb.jb_2);
+            _ht.Add("_lsjb", lsjb);
             _ht.Add("_exceptionpos", _exceptionpos);
             _ht.Add("_title", "补打收银交班清单".Tolang());
             Log.Info("补打收银交班清单");
