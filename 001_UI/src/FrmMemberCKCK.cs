@@ -729,7 +729,6 @@ namespace UI
             // doubling single quotes. The trailing empty entry absorbs the last comma.
             foreach (var item in list)
             {
-                var tt = item.id_sp;
                 if (item.id_sp.Contains(","))
                 {
                     foreach (var ss in item.id_sp.Split(','))
@@ -739,7 +738,7 @@ namespace UI
                 }
                 else
                 {
-                    ssp.Append("'" + tt.Replace("'", "''") + "',");
+                    ssp.Append("'" + item.id_sp.Replace("'", "''") + "',");
                 }
             }
             ssp.Append("''");
