@@ -1029,14 +1029,14 @@ namespace UI
                 // empty slice means the end of the list has been reached.
                 for (psize = 0; ; psize++)
                 {
-                    var _favItem = _jfConvertSp.rList.Skip(psize * _bodysize).Take(_bodysize).ToList();
-                    if (_favItem == null || _favItem.Count <= 0)
+                    var pageItems = _jfConvertSp.rList.Skip(psize * _bodysize).Take(_bodysize).ToList();
+                    if (pageItems == null || pageItems.Count <= 0)
                     {
                         break;
                     }
-                    if (_favItem.Where(a => a.id_sp == searchitem.First().id_sp).Count() > 0)
+                    if (pageItems.Where(a => a.id_sp == searchitem.First().id_sp).Count() > 0)
                     {
-                        searchitem = _favItem;
+                        searchitem = pageItems;
                         this._bodyindex = psize;
                         break;
                     }
