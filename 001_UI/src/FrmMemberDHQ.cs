@@ -468,8 +468,6 @@ namespace UI
                     default:
                         break;
                 }
-                var je_zk_coupon_text_str = je_zk_coupon_text;
-                var use_je_coupon_text_str = use_je_coupon_text;
                 var use_sp_coupon_text = obj.mc_coupon;
                 var use_sp_coupon_1_text = obj.mc_coupon;
                 var rq_text = obj.rq_b_coupon.ToString("yyyy.MM.dd") + "-" + obj.rq_e_coupon.ToString("yyyy.MM.dd");
@@ -477,11 +475,11 @@ namespace UI
 
                 if (je_zk_coupon != null)
                 {
-                    je_zk_coupon.Text = je_zk_coupon_text_str;
+                    je_zk_coupon.Text = je_zk_coupon_text;
                 }
                 if (use_je_coupon != null)
                 {
-                    use_je_coupon.Text = use_je_coupon_text_str;
+                    use_je_coupon.Text = use_je_coupon_text;
                 }
                 if (use_sp_coupon != null)
                 {
