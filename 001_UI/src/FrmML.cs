@@ -386,10 +386,9 @@ namespace UI
                 if (result_search.Success)
                 {
                     var q = result_search.Data as List<Tb_Shopsp>;
-                    var tb_ls = q;
-                    if(q != null && tb_ls.Count() == 1)
+                    if(q != null && q.Count() == 1)
                     {
-                        tb = tb_ls[0];
+                        tb = q[0];
                     }
                 }
                 if(tb == null)
