@@ -141,7 +141,6 @@ namespace UI
                 Name = "Previous",
                 Size = new Size(50, 60),
             };
-            var _this = this;
             prevPage.MouseDown += (o, e) =>
             {
                 if (_pageindex < 1) return;
@@ -155,7 +154,7 @@ namespace UI
                     l.Image = Properties.Resources.pagenum_on;
                     l.ForeColor = System.Drawing.Color.White;
                 }
-                _this.Build();
+                this.Build();
             };
             var nextPage = new Label
             {
@@ -180,7 +179,7 @@ namespace UI
                     l.Image = Properties.Resources.pagenum_on;
                     l.ForeColor = System.Drawing.Color.White;
                 }
-                _this.Build();
+                this.Build();
             };
             aspNetPager.Controls.Add(nextPage);
             int iamount = _pagecount;
@@ -228,7 +227,7 @@ namespace UI
                         l.Image = Properties.Resources.pagenum_on;
                         l.ForeColor = System.Drawing.Color.White;
                     }
-                    _this.Build();
+                    this.Build();
                 };
                 aspNetPager.Controls.Add(pageNum);
             }
