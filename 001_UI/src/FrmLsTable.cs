@@ -996,8 +996,7 @@ namespace UI
             var curr_arr = str.Split(',');
             BaseResult br = new BaseResult();
 
-            var shortcutKeys = listKey;
-            foreach (Ts_Key item in shortcutKeys)
+            foreach (Ts_Key item in listKey)
             {
                 var name = item.key_name;
                 string[] name_arr = null;
