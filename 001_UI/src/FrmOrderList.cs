@@ -1209,9 +1209,9 @@ namespace UI
             // Keeps only the first line for each id_sp, so the goods lookup below asks for each
             // item once. A line counts as first when FindIndex on its id_sp returns its own index.
             // For ids A, B, A this keeps indexes 0 and 1.
-            var ____list = list.Where((x, i) => list.FindIndex(s => s.id_sp == x.id_sp) == i).ToList(); // 去除重复id_sp的数据
+            var distinctLines = list.Where((x, i) => list.FindIndex(s => s.id_sp == x.id_sp) == i).ToList(); // 去除重复id_sp的数据
             var fd = new StringBuilder();
-            foreach (var item in ____list)
+            foreach (var item in distinctLines)
             {
                 // Each id is wrapped in single quotes, with any single quote inside it doubled,
                 // because the text goes straight into an SQL "in" list.
