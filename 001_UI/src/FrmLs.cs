@@ -673,7 +673,7 @@ namespace UI
             if (e == null || (e.Button == MouseButtons.Left && e.Clicks == 1))
             {
                 Label label = (Label)sender;
-                Panel pmenter = (Panel)label.Parent;
+                Panel clickedPanel = (Panel)label.Parent;
                 if (label.Tag == null)
                 {
                     return;
@@ -697,31 +697,31 @@ namespace UI
                 {
                     if (_jsontemplate.goods_Area.cate_Area.items.distinguish_cate == "1")
                     {
-                        Panel pmenter2 = control.Controls.Find<Panel>(true)?.FirstOrDefault(t => t.BackColor == System.Drawing.Color.FromArgb(252, 95, 106));
-                        if (pmenter2 != null)
+                        Panel selectedPanel = control.Controls.Find<Panel>(true)?.FirstOrDefault(t => t.BackColor == System.Drawing.Color.FromArgb(252, 95, 106));
+                        if (selectedPanel != null)
                         {
-                            pmenter2.BackColor = System.Drawing.Color.FromArgb(83, 87, 105);
+                            selectedPanel.BackColor = System.Drawing.Color.FromArgb(83, 87, 105);
                         }
-                        pmenter.BackColor = System.Drawing.Color.FromArgb(252, 95, 106);
+                        clickedPanel.BackColor = System.Drawing.Color.FromArgb(252, 95, 106);
                     }
                     else
                     {
-                        Panel pmenter2 = control.Parent.Controls.Find<Panel>(true)?.FirstOrDefault(t => t.BackColor == System.Drawing.Color.FromArgb(252, 95, 106));
-                        if (pmenter2 != null)
+                        Panel selectedPanel = control.Parent.Controls.Find<Panel>(true)?.FirstOrDefault(t => t.BackColor == System.Drawing.Color.FromArgb(252, 95, 106));
+                        if (selectedPanel != null)
                         {
-                            pmenter2.BackColor = System.Drawing.Color.FromArgb(83, 87, 105);
+                            selectedPanel.BackColor = System.Drawing.Color.FromArgb(83, 87, 105);
                         }
-                        pmenter.BackColor = System.Drawing.Color.FromArgb(252, 95, 106);
+                        clickedPanel.BackColor = System.Drawing.Color.FromArgb(252, 95, 106);
                     }
                 }
                 else
                 {
-                    Panel pmenter2 = control.Controls.Find<Panel>(true)?.FirstOrDefault(t => t.BackColor == System.Drawing.Color.FromArgb(244, 164, 159));
-                    if (pmenter2 != null)
+                    Panel selectedPanel = control.Controls.Find<Panel>(true)?.FirstOrDefault(t => t.BackColor == System.Drawing.Color.FromArgb(244, 164, 159));
+                    if (selectedPanel != null)
                     {
-                        pmenter2.BackColor = System.Drawing.Color.FromArgb(104, 134, 154);
+                        selectedPanel.BackColor = System.Drawing.Color.FromArgb(104, 134, 154);
                     }
-                    pmenter.BackColor = System.Drawing.Color.FromArgb(244, 164, 159);
+                    clickedPanel.BackColor = System.Drawing.Color.FromArgb(244, 164, 159);
                 }
 
                 if (label.Tag != null)
