@@ -183,12 +183,12 @@ namespace UI
                     {
                         panel_back.Margin = new Padding(5, _spacing, 5, _spacing);
                     }
-                    int _recip = 0;
+                    int verticalPadding = 0;
                     Label label = new Label()
                     {
                         AccessibleName = "A",
                         Margin = new Padding(0),
-                        Padding = new Padding(0, _recip, 0, _recip),
+                        Padding = new Padding(0, verticalPadding, 0, verticalPadding),
                         Size = new Size(button_width, button_height),
                         AutoSize = false,
                         BackColor = Color.Transparent,
