@@ -427,9 +427,9 @@ namespace UI
                     }
                     else if (br.Level == ErrorLevel.重新登录)
                     {
-                        using (Messages msggg = new Messages(br.Message.FirstOrDefault(), true, false))
+                        using (Messages tip = new Messages(br.Message.FirstOrDefault(), true, false))
                         {
-                            msggg.ShowDialog(this);
+                            tip.ShowDialog(this);
                         }
                         Log.Info(br.Message.FirstOrDefault());
 
