@@ -1720,11 +1720,11 @@ namespace UI
                 else if (br.Success && br.Data != null)
                 {
                     Member member = (Member)br.Data;
-                    Model.BaseResult bb = memberBLL.CheckMember(member.baseinfo);
+                    Model.BaseResult checkResult = memberBLL.CheckMember(member.baseinfo);
 
-                    if (!bb.Success)
+                    if (!checkResult.Success)
                     {
-                        using (Messages ms = new Messages(bb.Message.FirstOrDefault(), true, false, null, null, 5, true))
+                        using (Messages ms = new Messages(checkResult.Message.FirstOrDefault(), true, false, null, null, 5, true))
                         {
                             ms.ShowDialog();
                         }
