@@ -768,11 +768,11 @@ namespace UI
                                                             // tab-separated field of Return.txt. Substring keeps
                                                             // the tab, which Convert.ToInt32 tolerates as
                                                             // leading whitespace.
-                                                            String aa = TextUtil.ReadToFile(
+                                                            String returnText = TextUtil.ReadToFile(
                                                                 Path.GetFullPath(Path.Combine(currentPath, "Return.txt")));
 
                                                             switch (Convert.ToInt32(
-                                                                aa.Substring(aa.LastIndexOf("\t"))))
+                                                                returnText.Substring(returnText.LastIndexOf("\t"))))
                                                             {
                                                                 case 0:
                                                                     msg = ip + "商品信息已经成功下传到电子秤！\r\n";
