@@ -1174,10 +1174,10 @@ namespace UI
                                             }
                                         }
                                         DZCAPI.DB3DownloadPLUSimple(Path.GetFullPath(Path.Combine(currentPath, @"Ref\DownloadDefineFileName.ini")), Path.GetFullPath(Path.Combine(currentPath, @"Ref\ResultDefineFileName.txt")));
-                                        string bb = TextUtil.ReadToFile(Path.GetFullPath(Path.Combine(currentPath, @"Ref\ResultDefineFileName.txt")));
+                                        string resultText = TextUtil.ReadToFile(Path.GetFullPath(Path.Combine(currentPath, @"Ref\ResultDefineFileName.txt")));
                                         // The status text is taken after the last '=' in the
                                         // result file and shown for every selected scale.
-                                        msg = bb.Substring(bb.LastIndexOf("=") + 1);
+                                        msg = resultText.Substring(resultText.LastIndexOf("=") + 1);
                                         for (int t2 = 0; t2 < da_temp.Count(); t2++)
                                         {
                                             if (xhList.FirstOrDefault(a => a == da_temp[t2]["id"].ToString()) != null)
