@@ -893,9 +893,9 @@ namespace UI
         {
             try
             {
-                Model.Enums.BmFunction motion = Model.Enums.BmFunction.会员资料导出;
+                Model.Enums.BmFunction permission = Model.Enums.BmFunction.会员资料导出;
                 GrantBLL grant = new GrantBLL();
-                var result = grant.IsGrant(motion);
+                var result = grant.IsGrant(permission);
                 if (!result.Success)
                 {
                     // An empty or missing permission message is replaced with a fixed text.
