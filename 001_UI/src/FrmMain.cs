@@ -1186,7 +1186,7 @@ namespace UI
         }
         private void UpdateAsync()
         {
-            string ctmp = "";
+            string responseText = "";
 
             try
             {
@@ -1231,10 +1231,10 @@ namespace UI
                 dic2.Add("obj", "{AllowKey:'" + AllowKey + "',ID:'" + ID + "',Soft:'[{bm_soft:\\'" + productName + "\\',version:\\'" + version + "\\'}]'}");
 
                 Log.Info("检查是否有安装包下载");
-                ctmp = Post(host, dic2, timeout: 20000);
+                responseText = Post(host, dic2, timeout: 20000);
                 Log.Info("检查是否有安装包end");
 
-                if (ctmp == null)
+                if (responseText == null)
                 {
                     result.Success = false;
                     result.Message.Add("未连接到互联网，远程服务器连接失败！");
@@ -1245,7 +1245,7 @@ namespace UI
                 ServiceResult httpResult = new ServiceResult();
                 try
                 {
-                    httpResult = JsonConvert.DeserializeObject<ServiceResult>(ctmp);
+                    httpResult = JsonConvert.DeserializeObject<ServiceResult>(responseText);
                 }
                 catch
                 {
