@@ -803,7 +803,7 @@ namespace UI
 
             if (error.Count() > 0)
             {
-                bool fasterror = false;
+                bool linesRemoved = false;
                 for (int i = 0; i < error.Count; i++)
                 {
 
@@ -816,11 +816,11 @@ namespace UI
                     if (error[i].msg.Contains("并且次数已经使用完,不能销售"))
                     {
                         _lines.Remove(error[i]);
-                        fasterror = true;
+                        linesRemoved = true;
                     }
                 }
 
-                if (fasterror)
+                if (linesRemoved)
                 {
                     factory.Create().Execute(_member, ref _lines, false);
                     if (_realtimepromotion)
@@ -1626,7 +1626,7 @@ namespace UI
 
                 if (error.Count() > 0)
                 {
-                    bool fasterror = false;
+                    bool linesRemoved = false;
                     for (int i = 0; i < error.Count; i++)
                     {
                         using (Messages ms = new Messages(error[i].msg ?? "", true, false, null, null, 5, true))
@@ -1636,11 +1636,11 @@ namespace UI
                         if (error[i].msg.Contains("并且次数已经使用完,不能销售"))
                         {
                             _lines.Remove(error[i]);
-                            fasterror = true;
+                            linesRemoved = true;
                         }
                     }
 
-                    if (fasterror)
+                    if (linesRemoved)
                     {
                         factory.Create().Execute(_member, ref _lines, false);
                         if (_realtimepromotion)
