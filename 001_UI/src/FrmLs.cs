@@ -3025,7 +3025,7 @@ namespace UI
             List<Line> undone = _lines.Where(a => a.msg != "").ToList();
             if (undone.Count() > 0)
             {
-                bool yes = false;
+                bool linesRemoved = false;
                 for (int i = 0; i < undone.Count(); i++)
                 {
                     using (Messages war = new(undone[i].msg, single_button: true))
@@ -3038,10 +3038,10 @@ namespace UI
                     if (undone[i].msg.Contains("并且次数已经使用完,不能销售"))
                     {
                         _lines.Remove(undone[i]);
-                        yes = true;
+                        linesRemoved = true;
                     }
                 }
-                if (yes)
+                if (linesRemoved)
                 {
                     priceFactory.Create().Execute(_member, ref _lines);
                     if (limits != null)
