@@ -487,10 +487,10 @@ namespace UI
                 this.ck_cp_showchiledsp.Checked = cp_showchiledsp == "0" ? false : true;
             }
 
-            string canal_czknoje_auto_cash = list_ts_local.FirstOrDefault(t => t.bm == "is_czknoje_auto_cash")?.value ?? "0";
-            if (!string.IsNullOrEmpty(canal_czknoje_auto_cash))
+            string is_czknoje_auto_cash = list_ts_local.FirstOrDefault(t => t.bm == "is_czknoje_auto_cash")?.value ?? "0";
+            if (!string.IsNullOrEmpty(is_czknoje_auto_cash))
             {
-                this.ck_is_czknoje_auto_cash.Checked = canal_czknoje_auto_cash == "0" ? false : true;
+                this.ck_is_czknoje_auto_cash.Checked = is_czknoje_auto_cash == "0" ? false : true;
             }
             ck_is_czknoje_auto_cash.Tag = "is_czknoje_auto_cash";
 
