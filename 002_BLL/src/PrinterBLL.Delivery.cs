@@ -25,8 +25,8 @@ namespace BLL
             {
                 // Printing is refused unless the local setting with code "print" exists and holds
                 // exactly "1"; a missing row counts as off.
-                var yntk = new Ts_LocalDAL(dbType).Get().FirstOrDefault(t => t.bm == "print");
-                if (yntk?.value != "1")
+                var printSetting = new Ts_LocalDAL(dbType).Get().FirstOrDefault(t => t.bm == "print");
+                if (printSetting?.value != "1")
                 {
                     result.Success = false;
                     result.Message.Add("请先开启收款后打印小票");
