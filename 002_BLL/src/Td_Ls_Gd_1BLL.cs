@@ -43,8 +43,8 @@ namespace BLL
             BaseResult br = new BaseResult() { Success=true};
             // The hold limit comes from the local setting pos_gd_maxcount and defaults to 50 when
             // it is missing or empty.
-            var tsa = new Ts_LocalBLL().Get().FirstOrDefault(a => a.bm == "pos_gd_maxcount");
-            var value = tsa?.value;
+            var pos_gd_maxcount = new Ts_LocalBLL().Get().FirstOrDefault(a => a.bm == "pos_gd_maxcount");
+            var value = pos_gd_maxcount?.value;
             if (string.IsNullOrEmpty(value))
             {
                 value = "50";
