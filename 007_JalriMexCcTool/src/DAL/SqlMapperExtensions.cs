@@ -739,9 +739,8 @@ namespace JalriMex.CcTool.DAL
         /// <returns></returns>
         private static List<string> GetPropertyNames(Type type, int flag = 0)
         {
-            var actualType = type;
             // Separate cache keys keep the insert and update column lists apart.
-            var funcName = flag == 0 ? actualType.FullName + "_Ins" : actualType.FullName + "_Ups";
+            var funcName = flag == 0 ? type.FullName + "_Ins" : type.FullName + "_Ups";
 
             List<string> paremeterNames;
 
@@ -750,7 +749,7 @@ namespace JalriMex.CcTool.DAL
                 paremeterNames = new List<string>();
 
                 // Only public instance properties with a public getter are mapped.
-                var properties = actualType.GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.GetGetMethod(false) != null);
+                var properties = type.GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.GetGetMethod(false) != null);
 
                 foreach (var property in properties)
                 {
@@ -778,7 +777,7 @@ namespace JalriMex.CcTool.DAL
                     // If several properties are marked IsPKey, the last one scanned wins.
                     if (propertyAttr != null && propertyAttr.IsPKey)
                     {
-                        pKeyNameMap[actualType] = property.Name;
+                        pKeyNameMap[type] = property.Name;
                     }
                 }
 
