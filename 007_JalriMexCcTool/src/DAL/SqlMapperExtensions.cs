@@ -916,8 +916,8 @@ namespace JalriMex.CcTool.DAL
                 }
                 else if (args is SqlBaseCondition[]) //操作类型--->2
                 {
-                    var jjArgs = args as SqlBaseCondition[];
-                    foreach (SqlBaseCondition item in jjArgs)
+                    var conditions = args as SqlBaseCondition[];
+                    foreach (SqlBaseCondition item in conditions)
                     {
                         customSql += BuildSqlPart(dictPar, item, field, ref index);
                     }
