@@ -579,12 +579,14 @@ namespace UI
 
                 // Order matters here. The bill is saved locally first, then the voucher is
                 // redeemed with the platform, then the bill is transferred. If redemption fails,
-                // the saved bill stays and the platform is not charged.
+                // the saved bill stays and the platform is not charged. The saved bill holds its
+                // number, so the counter is advanced here and a second attempt takes the next one.
                 result = new SaveBillBLL().Save(djhead, lines, sks, true, true, true);
                 if (!result.Success)
                 {
                     return result;
                 }
+                new Td_Pos_1BLL().BuildBillDhNumber = djhead.dh;
 
                 var upaypay = _allpays.FirstOrDefault(t => t.flag_type == 44 && t.flag_stop == 0);
                 //核销
@@ -608,9 +610,6 @@ namespace UI
                     return result;
                 }
 
-                // The bill number counter is advanced only after a successful transfer, so a
-                // failed attempt reuses the same dh.
-                new Td_Pos_1BLL().BuildBillDhNumber = djhead.dh;
                 var datadic = new System.Collections.Hashtable() { { "member", null }, { "title", "团购券" }, { "_head", djhead }, { "_lines", jzlines }, { "_sks", sks } };
                 new PrinterBLL().Print_Jzd(datadic);
                 

@@ -210,6 +210,38 @@ namespace Tests.Bll
             Assert.Empty(Rows($"select 1 from ts_exception where id_bill = '{head.id}'"));
         }
 
+        /// <summary>
+        /// FrmDouyinCouponSpSelect with serial bill numbers (billnumberrule 1): the seeded voucher is used up at another
+        /// till before it is redeemed here; the bill saved before the refusal keeps its number, the next bill takes the next.
+        /// </summary>
+        [Fact]
+        public void Bill_saved_before_a_refused_voucher_keeps_its_number()
+        {
+            using (new StandIn())
+            {
+                Sql("yposmain.db", "delete from ts_local where bm = 'billnumberrule'; insert into ts_local(bm, value) values('billnumberrule', '1')");
+                StandIn.Reset();
+                var checkd = new DouyinBLL().CheckCoupon(new Hashtable { { "app_type", "0" }, { "object_id", "DY1000000001" } });
+                var coupon = JsonConvert.DeserializeObject<List<douyinCoupon>>(checkd.Data.ToString()).Single();
+                Assert.True(new DouyinBLL().AuditCoupon(new Hashtable { { "app_type", "0" }, { "object_id", coupon.object_id }, { "order_id", "S-OTHER" }, { "order_dh", "S-OTHER" },
+                    { "open_id", "" }, { "audit_count", "1" }, { "audit_amount", "13" } }).Success);
+                string shown = null;
+                using (var frm = new UI.FrmDouyinCouponSpSelect(coupon, null, LogonModel.user))
+                using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+                {
+                    timer.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.OfType<Messages>().ToList().ForEach(m => { shown = string.Join(" ", m.Controls.Cast<System.Windows.Forms.Control>().Select(c => c.Text)); m.Close(); });
+                    timer.Start();
+                    frm.Show();
+                    typeof(UI.FrmDouyinCouponSpSelect).GetMethod("Save", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(frm, null);
+                    for (var until = DateTime.Now.AddSeconds(30); shown == null && DateTime.Now < until; System.Threading.Thread.Sleep(20))
+                        System.Windows.Forms.Application.DoEvents();
+                }
+                Assert.Contains("核销失败", shown);
+                string dh = StandIn.BillScalar("select dh from td_pos_1 where bz = '团购券' order by rq_create desc limit 1");
+                Assert.NotEqual(dh, new Td_Pos_1BLL().BuildBillDhNumber);
+            }
+        }
+
         [Fact]
         public void Held_sale_is_kept_with_its_lines_and_removed_when_recalled()
         {
