@@ -208,7 +208,9 @@ namespace JalriMex.AI
             }
 
             string database = "ailenz_3";
-            string conn = $"server={host};User Id=user_a;password=YOUR_DB_PASSWORD;Database={database};sslmode=none;allowPublicKeyRetrieval=true;"; //新版数据库连接
+            // The link is encrypted whenever the server offers SSL; public key retrieval stays for a
+            // server without it, where the password travels RSA-encrypted instead.
+            string conn = $"server={host};User Id=user_a;password=YOUR_DB_PASSWORD;Database={database};sslmode=Preferred;allowPublicKeyRetrieval=true;"; //新版数据库连接
             try
             {
                 MySQLDAL mysql = new MySQLDAL(conn);
