@@ -168,6 +168,8 @@ namespace UI
 					where Convert.ToDateTime(a.rq) >= Convert.ToDateTime(datebegin) && Convert.ToDateTime(a.rq) <= Convert.ToDateTime(dateend)
 					select a).ToList();
 			}
+			// The reloaded list is shown from its first page.
+			_headindex = 0;
 			FillHead(head, headList);
 			label1.Text = string.Format("{0} （{1}）", LangUtil.GetLanguageText("挂单列表"), count);
 		}
@@ -363,6 +365,7 @@ namespace UI
 					}
 					row.BackColor = Color.FromArgb(222, 236, 250);
 					Td_Ls_Gd_2BLL td_Ls_Gd_2BLL = new Td_Ls_Gd_2BLL();
+					_bodyindex = 0;
 					_body = td_Ls_Gd_2BLL.GetList(order.id);
 					FillBody(body, _body);
 					_select_panel = row as Panel;

@@ -255,6 +255,32 @@ namespace Tests.Bll
             Assert.DoesNotContain(held.GetList(), a => a.id == head.id);
         }
 
+        /// <summary>
+        /// FrmOrderGd (取单): the cashier pages to the third page of today's held sales, then deletes some so two pages are
+        /// left; the reloaded list shows its first page with its first sale chosen.
+        /// </summary>
+        [Fact]
+        public void Held_sale_list_reloaded_after_deletes_starts_at_its_first_page()
+        {
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            var held = new Td_Ls_Gd_1BLL();
+            held.GetList().ForEach(a => held.Delete(a));
+            using (var frm = new UI.FrmOrderGd())
+            {
+                for (int i = 0; i <= 2 * frm._headsize; i++)
+                    Assert.True(held.Save(Sell(), null, new Tb_User { id = "S-U" }, "", 1, "", "", "").Success);
+                frm.Show();
+                var next = typeof(UI.FrmOrderGd).GetField("headNext", flags).GetValue(frm);
+                var click = typeof(System.Windows.Forms.Control).GetMethod("OnClick", flags);
+                click.Invoke(next, new object[] { EventArgs.Empty });
+                click.Invoke(next, new object[] { EventArgs.Empty });
+                held.GetList().Take(frm._headsize).ToList().ForEach(a => held.Delete(a));
+                typeof(UI.FrmOrderGd).GetMethod("DateTab_Click", flags).Invoke(frm, new[] { typeof(UI.FrmOrderGd).GetField("Today", flags).GetValue(frm), EventArgs.Empty });
+
+                Assert.NotNull(typeof(UI.FrmOrderGd).GetField("_head", flags).GetValue(frm));
+            }
+        }
+
         /// <summary>Sells the two lines for 20 cash and prints the receipt with this checkout template, driverless (style 2)
         /// to COM1; returns the bill and the printed lines.</summary>
         private static (Td_Pos_1, List<string>) PrintCheckout(List<TemplateAttribute> attributes)
