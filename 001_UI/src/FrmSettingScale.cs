@@ -113,12 +113,11 @@ namespace UI
 
             // Assigned to the list7 field rather than a local, because AddNewItem appends typed
             // entries to this same dictionary and rebinds it. Values are the "baud,parity,data
-            // bits,stop bits" string that gets saved. The display text and the value of the second
-            // entry differ, so picking it saves the value string.
+            // bits,stop bits" string that gets saved.
             list7 = new Dictionary<string, string>
             {
                 {"9600,N,8,1","9600,N,8,1"},
-                {"9600,E,7,1","9600,N,7,1"},
+                {"9600,E,7,1","9600,E,7,1"},
                 {"19200,N,8,1","19200,N,8,1"},
                 {"2400,N,8,1","2400,N,8,1"},
                 {"9600,O,7,1","9600,O,7,1"},
