@@ -385,7 +385,9 @@ namespace UI
                     //替换本地文件
                     LangpackService_1 tempobj = Utility.JsonConvert.DeserializeObject<LangpackService_1>(br.Data.ToString());
                     // The file is written only if the service reports the pack as enabled. The
-                    // local record is still updated when it is not.
+                    // local record takes the service's state either way, so a pack the service has
+                    // not enabled is no longer fetched again on each reload.
+                    tempData.flag_state = tempobj.lang.flag_state;
                     if (tempobj.lang.flag_state == 1)
                     {
                         var xlsxPath = langPackDir + "\\" + tempData.id + ".xlsx";
