@@ -46,8 +46,8 @@ namespace UI
                 new MenuEntity(){Name="收银", Code="FrmLs",Image=Resources.menu_dinner,Sort=10},
                 new MenuEntity(){Name="订单", Code="FrmOrderList",Image=Resources.menu_order,Sort=20},
                 new MenuEntity(){Name="会员", Code="FrmMemberlist",Image=Resources.menu_member,Sort=30},
-                new MenuEntity(){Name="调价", Code="FrmSellout",Image=Resources.menu_tj,Sort=40},
-                new MenuEntity(){Name="库存", Code="FrmSellout",Image=Resources.menu_kc,Sort=45},
+                new MenuEntity(){Name="调价", Code="FrmTj",Image=Resources.menu_tj,Sort=40},
+                new MenuEntity(){Name="库存", Code="FrmKC",Image=Resources.menu_kc,Sort=45},
                 new MenuEntity(){Name="报表", Code="FrmReport",Image=Resources.menu_report,Sort=50},
                 new MenuEntity(){Name="设置", Code="FrmSetting",Image=Resources.menu_setting,Sort=60}
             };
