@@ -34,8 +34,8 @@ namespace DAL
         /// <returns></returns>
         public bool Delete(string id_bill)
         {
-            var sql = "delete from tz_hy_cz_ck_info where id_bill='"+id_bill+"'";
-            return base.Delete(sql);
+            var sql = "delete from tz_hy_cz_ck_info where id_bill=@id_bill";
+            return base.ExecTransaction(sql, new { id_bill }) > 0;
         }
 
     }
