@@ -197,8 +197,7 @@ namespace UI
             else
             {
 
-                // Starts as success. A payment type that none of the branches below handles
-                // reaches the success message without a refund call.
+                // Starts as success; every payment type below goes through the refund call.
                 var result = new BaseResult() { Success = true };
                 string pay_pwd = string.Empty;
                 // Member-balance refunds need the member's trade password. Cancelling the password
@@ -220,7 +219,7 @@ namespace UI
                     result = td_Ls_1CBLL.OrderBack(_order, _sk, tuireason, Convert.ToInt32(_pay.flag_type), pay_pwd, "", "LS020");
 
                 }
-                else if (_pay.flag_type == ((int)Model.Enums.PayType.微信支付) || _pay.flag_type == ((int)Model.Enums.PayType.支付宝支付))
+                else
                 {
                     result = td_Ls_1CBLL.OrderBack(_order, _sk, tuireason, Convert.ToInt32(_pay.flag_type), pay_pwd, "", "LS020");
                 }
