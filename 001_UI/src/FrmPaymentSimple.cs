@@ -826,8 +826,7 @@ namespace UI
                         return;
                     }
 
-                    CouponModel nullCoupon = new CouponModel();
-                    CallCoupon(nullCoupon);
+                    CallCoupon(coupons);
                 };
                 yhqfrm.ShowDialog(this);
             }

@@ -17,7 +17,7 @@ namespace Tests.Pos
 {
     /// <summary>
     /// 结账窗口(FrmPayment)在替身服务器上: 打开时列出单据的商品与合计/应收, 现金结账打开钱箱(stubs/Printer 的 COM1.drawer),
-    /// 抖音团购券付一部分, 会员券与现金付款, 会员的现金单整单退款; 兑奖、取货、毛利报表、整单打折、整单取消的权限级别; 功能菜单的标签打印页.
+    /// 抖音团购券付一部分, 会员券与现金付款, 简易结账窗口选的券, 会员的现金单整单退款; 兑奖、取货、毛利报表、整单打折、整单取消的权限级别; 功能菜单的标签打印页.
     /// </summary>
     [Collection("BLL database")]
     public class PaymentWindowTests : IClassFixture<StandIn>
@@ -70,7 +70,7 @@ namespace Tests.Pos
         }
 
         /// <summary>窗口显示(Load, Shown 及其绑定)之后</summary>
-        static void Open(FrmPayment frm)
+        static void Open(Form frm)
         {
             bool shown = false;
             frm.Shown += (s, e) => shown = true;
@@ -186,6 +186,28 @@ namespace Tests.Pos
             finally
             {
                 StandIn.Execute("delete from ts_parm where id = 'T-DXYHJE'");
+            }
+        }
+
+        /// <summary>简易结账窗口(FrmPaymentSimple)的优惠券键: 券框(FrmCoupon)里选的 9 折券被锁定, 记作一笔优惠券收款</summary>
+        [Fact]
+        public void Simple_payment_books_the_coupon_chosen_in_the_coupon_window()
+        {
+            var member = (Member)new MemberBLL().GetMemberByPhone("13800000001", "").Data;
+            using (var frm = new FrmPaymentSimple(Cart(), member, LogonModel.user, ""))
+            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                Open(frm);
+                timer.Tick += (s, e) => Application.OpenForms.OfType<FrmCoupon>().ToList().ForEach(c =>
+                {
+                    var coupon = ((List<CouponModel>)typeof(FrmCoupon).GetField("couponModels", Flags).GetValue(c)).FirstOrDefault(a => a.couponId == "YHQ2401010002");
+                    if (coupon != null) typeof(FrmCoupon).GetMethod("btnSelectCoupon_Click", Flags).Invoke(c, new object[] { new Label { Tag = coupon }, null });
+                });
+                timer.Start();
+                typeof(FrmPaymentSimple).GetMethod("btnYHQ_Click", Flags).Invoke(frm, new object[] { null, null });
+                var couponPay = new Tb_PayBLL().Get().Single(p => p.flag_type == (int)PayType.coupon);
+                Pump(() => frm._sks?.Any(a => a.id_pay == couponPay.id) == true);
+                Assert.Equal("YHQ2401010002", ((CouponModel)typeof(FrmPaymentSimple).GetField("_coupon", Flags).GetValue(frm)).couponId);
             }
         }
 
