@@ -860,10 +860,9 @@ namespace UI
                         }
                         else
                         {
-                            // In multiple-coupon mode a coupon is added only if the selection
-                            // already holds a different one. Otherwise br is returned unchanged
-                            // with no amount.
-                            if (_coupons_select.Any(a => a.couponMangerId != coupon.couponMangerId || a.rq_b != coupon.rq_b))
+                            // In multiple-coupon mode a coupon is added unless the selection
+                            // already holds it. Otherwise br is returned unchanged with no amount.
+                            if (!_coupons_select.Any(a => a.couponMangerId == coupon.couponMangerId && a.rq_b == coupon.rq_b))
                             {
                                 _coupon = new CouponModel();
                                 _coupon.couponMangerId = coupon.couponMangerId;

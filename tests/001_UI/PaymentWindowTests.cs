@@ -17,7 +17,7 @@ namespace Tests.Pos
 {
     /// <summary>
     /// 结账窗口(FrmPayment)在替身服务器上: 打开时列出单据的商品与合计/应收, 现金结账打开钱箱(stubs/Printer 的 COM1.drawer),
-    /// 抖音团购券付一部分, 会员券与现金付款, 简易结账窗口选的券, 会员的现金单整单退款; 兑奖、取货、毛利报表、整单打折、整单取消的权限级别; 功能菜单的标签打印页.
+    /// 抖音团购券付一部分, 会员券与现金付款, 多张券模式下的第一张券, 简易结账窗口选的券, 会员的现金单整单退款; 兑奖、取货、毛利报表、整单打折、整单取消的权限级别; 功能菜单的标签打印页.
     /// </summary>
     [Collection("BLL database")]
     public class PaymentWindowTests : IClassFixture<StandIn>
@@ -67,6 +67,27 @@ namespace Tests.Pos
             var pays = new Tb_PayBLL().Get();
             Assert.Equal(string.Join(",", expected.Select(a => pays.Single(p => p.flag_type == (int)a.type).id + "|" + a.je)),
                 StandIn.BillScalar("select group_concat(id_pay || '|' || je) from (select id_pay, cast(je as real) je from td_ls_sk where id_bill = @p0 order by xh)", id_bill));
+        }
+
+        /// <summary>服务器上给会员 13800000001 另发一张种子券 YHQ2401010002 那样的 9 折券, 不占用别的测试的券</summary>
+        string NewCoupon()
+        {
+            string id = "YHQ-T" + DateTime.Now.Ticks;
+            server.ServerExecute("insert into tb_coupon_user (id, id_masteruser, id_coupon, id_hy, rq_b, rq_e, rq_create) select @p0, id_masteruser, id_coupon, id_hy, rq_b, rq_e, rq_create from tb_coupon_user where id = 'YHQ2401010002'", id);
+            return id;
+        }
+
+        /// <summary>券框(FrmCoupon)打开并列出会员的券后, 收银员点券 couponId 的"使用"</summary>
+        static System.Windows.Forms.Timer CouponPicker(string couponId)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) => Application.OpenForms.OfType<FrmCoupon>().ToList().ForEach(c =>
+            {
+                var coupon = ((List<CouponModel>)typeof(FrmCoupon).GetField("couponModels", Flags).GetValue(c)).FirstOrDefault(a => a.couponId == couponId);
+                if (coupon != null) typeof(FrmCoupon).GetMethod("btnSelectCoupon_Click", Flags).Invoke(c, new object[] { new Label { Tag = coupon }, null });
+            });
+            timer.Start();
+            return timer;
         }
 
         /// <summary>窗口显示(Load, Shown 及其绑定)之后</summary>
@@ -189,25 +210,46 @@ namespace Tests.Pos
             }
         }
 
+        /// <summary>本地设置 is_use_multipleyhq = 1 (多张券): 还没选券时在券框里选的第一张 9 折券被选上并算出用券金额</summary>
+        [Fact]
+        public void First_coupon_is_applied_in_multiple_coupon_mode()
+        {
+            StandIn.Execute("insert into ts_local (bm, value) values ('is_use_multipleyhq', '1')");
+            StandIn.Reset();
+            try
+            {
+                string couponId = NewCoupon();
+                var member = (Member)new MemberBLL().GetMemberByPhone("13800000001", "").Data;
+                using (var frm = new FrmPayment(Cart(), member, null, ""))
+                {
+                    Open(frm);
+                    using (CouponPicker(couponId))
+                        typeof(FrmPayment).GetMethod("btnYHQ_Click", Flags).Invoke(frm, new object[] { null, null });
+                    Pump(() => Get<Td_Pos_1>(frm, "_head").je_dxq > 0);
+                    Assert.Equal(couponId, Get<List<CouponModel>>(frm, "_coupons_select").Single().couponId);
+                }
+            }
+            finally
+            {
+                StandIn.Execute("delete from ts_local where bm = 'is_use_multipleyhq'");
+                StandIn.Reset();
+            }
+        }
+
         /// <summary>简易结账窗口(FrmPaymentSimple)的优惠券键: 券框(FrmCoupon)里选的 9 折券被锁定, 记作一笔优惠券收款</summary>
         [Fact]
         public void Simple_payment_books_the_coupon_chosen_in_the_coupon_window()
         {
+            string couponId = NewCoupon();
             var member = (Member)new MemberBLL().GetMemberByPhone("13800000001", "").Data;
             using (var frm = new FrmPaymentSimple(Cart(), member, LogonModel.user, ""))
-            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
             {
                 Open(frm);
-                timer.Tick += (s, e) => Application.OpenForms.OfType<FrmCoupon>().ToList().ForEach(c =>
-                {
-                    var coupon = ((List<CouponModel>)typeof(FrmCoupon).GetField("couponModels", Flags).GetValue(c)).FirstOrDefault(a => a.couponId == "YHQ2401010002");
-                    if (coupon != null) typeof(FrmCoupon).GetMethod("btnSelectCoupon_Click", Flags).Invoke(c, new object[] { new Label { Tag = coupon }, null });
-                });
-                timer.Start();
-                typeof(FrmPaymentSimple).GetMethod("btnYHQ_Click", Flags).Invoke(frm, new object[] { null, null });
+                using (CouponPicker(couponId))
+                    typeof(FrmPaymentSimple).GetMethod("btnYHQ_Click", Flags).Invoke(frm, new object[] { null, null });
                 var couponPay = new Tb_PayBLL().Get().Single(p => p.flag_type == (int)PayType.coupon);
                 Pump(() => frm._sks?.Any(a => a.id_pay == couponPay.id) == true);
-                Assert.Equal("YHQ2401010002", ((CouponModel)typeof(FrmPaymentSimple).GetField("_coupon", Flags).GetValue(frm)).couponId);
+                Assert.Equal(couponId, ((CouponModel)typeof(FrmPaymentSimple).GetField("_coupon", Flags).GetValue(frm)).couponId);
             }
         }
 
