@@ -204,15 +204,15 @@ namespace UI
 
             if (!template.Success)
             {
-                // On failure the coupon state is reset to null, not to an empty list, and the
-                // Douyin coupon receipt is dropped. The collected amount is then recomputed from
-                // the remaining receipts.
+                // On failure the coupon list is reset to an empty list and the Douyin coupon
+                // receipt is dropped. The collected amount is then recomputed from the remaining
+                // receipts.
                 using (var msg = new Messages(template.Message.FirstOrDefault(), true, false))
                 {
                     msg.ShowDialog(this);
                     couponBack.BackgroundImage = Properties.Resources.coupon_first;
                     select_coupon = false;
-                    _douyincoupon = null;
+                    _douyincoupon = new List<douyinCoupon_result>();
 
                     _sks.Remove(_sks.FirstOrDefault(s => s.mode_remark == "抖音优惠券"));
                     yishou = _sks.Sum(s => s.je);

@@ -17,7 +17,7 @@ namespace Tests.Pos
 {
     /// <summary>
     /// 结账窗口(FrmPayment)在替身服务器上: 打开时列出单据的商品与合计/应收, 现金结账打开钱箱(stubs/Printer 的 COM1.drawer),
-    /// 抖音团购券付一部分, 会员券与现金付款, 多张券模式下的第一张券, 简易结账窗口选的券, 会员的现金单整单退款; 兑奖、取货、毛利报表、整单打折、整单取消的权限级别; 功能菜单的标签打印页.
+    /// 抖音团购券付一部分(被拒的券之后也行), 会员券与现金付款, 多张券模式下的第一张券, 简易结账窗口选的券, 会员的现金单整单退款; 兑奖、取货、毛利报表、整单打折、整单取消的权限级别; 功能菜单的标签打印页.
     /// </summary>
     [Collection("BLL database")]
     public class PaymentWindowTests : IClassFixture<StandIn>
@@ -77,6 +77,15 @@ namespace Tests.Pos
             return id;
         }
 
+        /// <summary>替身的种子券 DY1000000001 另存一张新券码, 核销不占用别的测试的券</summary>
+        string NewDouyinVoucher()
+        {
+            string code = "DY-T" + DateTime.Now.Ticks;
+            server.ServerExecute(@"insert into tb_douyin_coupon (object_id, id_masteruser, certificate_id, title, sku_id, groupon_type, market_price, original_amount, pay_amount, list_market_amount, merchant_ticket_amount, start_time, expire_time, times_count, verify_type, groupon_object)
+ select @p0, id_masteruser, @p0, title, sku_id, groupon_type, market_price, original_amount, pay_amount, list_market_amount, merchant_ticket_amount, start_time, expire_time, times_count, verify_type, groupon_object from tb_douyin_coupon where object_id = 'DY1000000001'", code);
+            return code;
+        }
+
         /// <summary>券框(FrmCoupon)打开并列出会员的券后, 收银员点券 couponId 的"使用"</summary>
         static System.Windows.Forms.Timer CouponPicker(string couponId)
         {
@@ -99,10 +108,10 @@ namespace Tests.Pos
             Pump(() => shown);
         }
 
-        /// <summary>消息循环跑到 done; 弹出的提示框(Messages)记下其文字后关掉, 测试以它失败而不卡在模态框里</summary>
-        static void Pump(Func<bool> done)
+        /// <summary>消息循环跑到 done (至多 seconds 秒); 弹出的提示框(Messages)记下其文字后关掉, 测试以它失败而不卡在模态框里, 除非文字含 expected</summary>
+        static void Pump(Func<bool> done, string expected = null, int seconds = 30)
         {
-            var until = DateTime.Now.AddSeconds(30);
+            var until = DateTime.Now.AddSeconds(seconds);
             string message = null;
             using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
             {
@@ -110,7 +119,7 @@ namespace Tests.Pos
                 timer.Start();
                 while (!done())
                 {
-                    Assert.True(message == null && DateTime.Now < until, message ?? "timed out");
+                    Assert.True((message == null || expected != null && message.Contains(expected)) && DateTime.Now < until, message ?? "timed out");
                     Application.DoEvents();
                     Thread.Sleep(20);
                 }
@@ -162,14 +171,27 @@ namespace Tests.Pos
             }
         }
 
+        /// <summary>替身没有的抖音券码验券 30 次后被拒(券码不存在), 收银员再扫一张替身有的券: 照常核销, 记作抖音券收款</summary>
+        [Fact]
+        public void Douyin_voucher_is_taken_after_a_refused_one()
+        {
+            using (var frm = new FrmPayment(Cart(), null, null, ""))
+            {
+                Open(frm);
+                var call = typeof(FrmPayment).GetMethod("CallDouyinCoupon", Flags);
+                call.Invoke(frm, new object[] { new douyinCoupon { couponCode = "DY-NONE", object_id = "DY-NONE", market_price = 5 } });
+                Pump(() => Get<List<douyinCoupon_result>>(frm, "_douyincoupon")?.Count != 1, "券码不存在", 60);
+                string code = NewDouyinVoucher();
+                call.Invoke(frm, new object[] { new douyinCoupon { couponCode = code, object_id = code, market_price = 13 } });
+                Pump(() => Get<Label>(frm, "lbl_je_yhq").Visible);
+            }
+        }
+
         /// <summary>抖音团购券核销套餐(FrmDouyinCouponSpSelect, 没有收银单时): 零食双拼(2选2, 原味薯片一份 2 袋)打开即选好, 核销后存一张 13 元的团购券单</summary>
         [Fact]
         public void Douyin_package_voucher_with_its_goods_chosen_is_redeemed_as_a_bill()
         {
-            // 替身的种子券 DY1000000001 另存一张新券码, 核销不占用别的测试的券
-            string code = "DY-T" + DateTime.Now.Ticks;
-            server.ServerExecute(@"insert into tb_douyin_coupon (object_id, id_masteruser, certificate_id, title, sku_id, groupon_type, market_price, original_amount, pay_amount, list_market_amount, merchant_ticket_amount, start_time, expire_time, times_count, verify_type, groupon_object)
- select @p0, id_masteruser, @p0, title, sku_id, groupon_type, market_price, original_amount, pay_amount, list_market_amount, merchant_ticket_amount, start_time, expire_time, times_count, verify_type, groupon_object from tb_douyin_coupon where object_id = 'DY1000000001'", code);
+            string code = NewDouyinVoucher();
             var checkd = new DouyinBLL().CheckCoupon(new System.Collections.Hashtable { { "app_type", "0" }, { "object_id", code } });
             Assert.True(checkd.Success, string.Join(",", checkd.Message));
             var coupon = JsonConvert.DeserializeObject<List<douyinCoupon>>(checkd.Data.ToString()).Single();
