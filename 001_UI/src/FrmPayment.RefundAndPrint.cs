@@ -628,9 +628,8 @@ namespace UI
                 _timescard = timescard;
                 #endregion
                 #region 同步次卡流水
-                // Every body line is written here, including lines without a times card. The card
-                // id written is the line id.
-                foreach (Td_Pos_2 item in _body)
+                // One row is written for each line with a times card, under that card's id.
+                foreach (Td_Pos_2 item in _body.Where(a => a.id_timecard != ""))
                 {
                     Tz_Hy_Timecardflow tz_time = new Tz_Hy_Timecardflow
                     {
@@ -642,7 +641,7 @@ namespace UI
                         bz = "POS端消费次卡",
 
                         bm_djlx = _head.bm_djlx,
-                        id_timecard = item.id,
+                        id_timecard = item.id_timecard,
                         times = (_head.bm_djlx == "LS020" ? -item.sl : item.sl).ToString("0.##")
                     };
                     new Tz_Hy_TimecardflowBLL().Add(tz_time);

@@ -155,7 +155,7 @@ namespace BLL
 
         /// <summary>
         /// Sends one consume record per body line that has a card id, then on success rebuilds the
-        /// remaining-times summary into _timescard and writes one flow row per body line. On
+        /// remaining-times summary into _timescard and writes one flow row per such line. On
         /// failure _timescard is left as passed in and a second message is appended.
         /// </summary>
         public BaseResult ckxf(Member _member, Td_Pos_1 _head, List<Td_Pos_2> _body, ref List<Timescard_Query> _timescard)
@@ -164,8 +164,7 @@ namespace BLL
             int xh = 1;
             foreach (var item in _body)
             {
-                // Lines with an empty card id are skipped for the service call, but the flow loop
-                // below still writes a row for every body line.
+                // Lines with an empty card id are skipped for the service call and the flow rows.
                 if (item.id_timecard != "")
                 {
                     // Picks the member's card holding this product with the earliest end date, so
@@ -236,7 +235,7 @@ namespace BLL
                     }
                 }
                 _timescard = timescardList;
-                foreach (var item in _body)
+                foreach (var item in _body.Where(a => a.id_timecard != ""))
                 {
                     Tz_Hy_Timecardflow flow = new Tz_Hy_Timecardflow()
                     {
@@ -247,7 +246,7 @@ namespace BLL
                         je = 0m,
                         bz = "POS端消费次卡",
                         bm_djlx = _head.bm_djlx,
-                        id_timecard = item.id,
+                        id_timecard = item.id_timecard,
                         times = _head.bm_djlx == "LS020" ? (-Math.Abs(item.sl)).ToString("0.##") : item.sl.ToString("0.##")
                     };
                     new Tz_Hy_TimecardflowBLL().Add(flow);

@@ -83,7 +83,7 @@ namespace Tests.Bll
             Assert.Contains("现会员等级：金卡会员", File.ReadAllText(printed));
         }
 
-        /// <summary>FrmMemberCKBuy 买一张 10 次的次卡, FrmPayment 用次卡付一瓶水(ckxf): 服务器上剩 9 次</summary>
+        /// <summary>FrmMemberCKBuy 买一张 10 次的次卡, FrmPayment 用次卡付一瓶水, 另一行现金付(ckxf): 服务器上剩 9 次; 本地次卡流水只记次卡那行, 记次卡的 id</summary>
         [Fact]
         public void Times_card_is_bought_and_one_time_used()
         {
@@ -102,11 +102,19 @@ namespace Tests.Bll
 
             var head = Head(member);
             var timescard = new List<Timescard_Query>();
-            var used = new Tb_Hy_TimeCardBLL().ckxf(member, head, new List<Td_Pos_2> { new Td_Pos_2 { id = Guid.NewGuid().ToString(), id_bill = head.id, id_sp = Water, id_timecard = WaterCard, sl = 1 } }, ref timescard);
+            var used = new Tb_Hy_TimeCardBLL().ckxf(member, head, new List<Td_Pos_2> { new Td_Pos_2 { id = Guid.NewGuid().ToString(), id_bill = head.id, id_sp = Water, id_timecard = WaterCard, sl = 1 },
+                new Td_Pos_2 { id = Guid.NewGuid().ToString(), id_bill = head.id, id_sp = Water, sl = 2 } }, ref timescard);
 
             Assert.True(used.Success, string.Join(",", used.Message));
             Assert.Equal(9, timescard.Single().times_qm_total);
             Assert.Equal(9, Find("", member.baseinfo.id).timescard.Single(a => a.id_timecard == WaterCard).times_qm);
+            using (var conn = new System.Data.SQLite.SQLiteConnection("Data Source=" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "yposmain.db")))
+            using (var cmd = new System.Data.SQLite.SQLiteCommand("select group_concat(id_timecard || '|' || times) from tz_hy_timecardflow where dh = @dh", conn))
+            {
+                conn.Open();
+                cmd.Parameters.AddWithValue("@dh", head.dh);
+                Assert.Equal(WaterCard + "|1", cmd.ExecuteScalar());
+            }
         }
 
         /// <summary>FrmMemberAdd 新增会员(密码 654321, 长期有效), 按手机号找回</summary>
