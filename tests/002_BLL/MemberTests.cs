@@ -108,13 +108,7 @@ namespace Tests.Bll
             Assert.True(used.Success, string.Join(",", used.Message));
             Assert.Equal(9, timescard.Single().times_qm_total);
             Assert.Equal(9, Find("", member.baseinfo.id).timescard.Single(a => a.id_timecard == WaterCard).times_qm);
-            using (var conn = new System.Data.SQLite.SQLiteConnection("Data Source=" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "yposmain.db")))
-            using (var cmd = new System.Data.SQLite.SQLiteCommand("select group_concat(id_timecard || '|' || times) from tz_hy_timecardflow where dh = @dh", conn))
-            {
-                conn.Open();
-                cmd.Parameters.AddWithValue("@dh", head.dh);
-                Assert.Equal(WaterCard + "|1", cmd.ExecuteScalar());
-            }
+            Assert.Equal(WaterCard + "|1", StandIn.Scalar("select group_concat(id_timecard || '|' || times) from tz_hy_timecardflow where dh = @p0", head.dh));
         }
 
         /// <summary>FrmMemberAdd 新增会员(密码 654321, 长期有效), 按手机号找回</summary>

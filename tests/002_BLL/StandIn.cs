@@ -136,6 +136,12 @@ namespace Tests.Bll
 
         public static void Execute(string sql, params object[] args) => Main(conn => Execute(conn, sql, args));
 
+        public static string Scalar(string sql, params object[] args)
+        {
+            using (var conn = Open(Path.Combine(Data, "yposmain.db")))
+                return Scalar(conn, sql, args);
+        }
+
         public static string BillScalar(string sql, params object[] args)
         {
             using (var conn = Open(Path.Combine(Data, "yposbill.db")))
