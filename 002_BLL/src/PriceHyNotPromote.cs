@@ -206,7 +206,7 @@ namespace BLL
                         {
                             var now = DateTime.Now;//根据会员生日,重置折扣率
                             //农历
-                            if (member.baseinfo.flag_nl == 1)
+                            if (member.baseinfo?.flag_nl == 1)
                             {
                                 var nlString = DateTimeUtil.LunarCalendar(now);
                                 if (member.baseinfo.hysr == nlString)
@@ -219,7 +219,7 @@ namespace BLL
                                         }
                             }
                             //公历
-                            else if (member.baseinfo.hysr == now.ToString("MMdd"))
+                            else if (member.baseinfo?.hysr == now.ToString("MMdd"))
                             {
                                 foreach (var item in list)
                                     if (item.zk > sr_zk)

@@ -27,7 +27,7 @@ namespace Tests.Bll
 
         public void Dispose()
         {
-            Sql("delete from tb_promote where id_bill like 'T-%'; delete from tb_promote_shop where id_bill like 'T-%'; delete from tb_promote_largess where id_bill like 'T-%'");
+            Sql("delete from tb_promote where id_bill like 'T-%'; delete from tb_promote_shop where id_bill like 'T-%'; delete from tb_promote_largess where id_bill like 'T-%'; delete from ts_parm_shop where id like 'T-%'");
         }
 
         private static void Sql(string sql)
@@ -128,6 +128,18 @@ namespace Tests.Bll
             Assert.Equal("T-ZS", gift.ls_dh);
             Assert.Equal(1, gift.id_sl_largess);
             Assert.Equal("GIFT", Assert.Single(gift.LargessDetails).id_sp);
+        }
+
+        [Fact]
+        public void Birthday_discount_passes_over_a_member_without_base_info()
+        {
+            SetParam("hy_cx_select", "1");
+            Sql("delete from ts_parm_shop where parmcode = 'hy_sr_zk'; insert into ts_parm_shop(id, parmcode, parmvalue) values('T-SRZK', 'hy_sr_zk', '0.8')");
+            var lines = new List<Line> { NewLine(1, "SP1", 10, 1) };
+            var br = new PriceFactory().Create().Execute(new Member { je = new Je { je_qm = 100 } }, ref lines);
+
+            Assert.True(br.Success);
+            Assert.Equal(10, lines[0].je_ys);
         }
 
         [Fact]
