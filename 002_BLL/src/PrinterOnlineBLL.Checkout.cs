@@ -1537,8 +1537,9 @@ namespace BLL
                     }
                     catch (Exception ex)
                     {
-                        // A failed copy records the message and moves on to the next copy.
-                        // result.Success is not changed.
+                        // A failed copy records the message, fails the result and moves on to
+                        // the next copy.
+                        result.Success = false;
                         result.Message.Add($"打印异常{ex.Message}");
                         Log.Error("打印异常" + ex);
                         continue;

@@ -1360,8 +1360,9 @@ namespace BLL
                     }
                     catch (Exception ex)
                     {
-                        // A failure ends only this copy. The remaining copies still run and
-                        // br.Success stays true, with the message added.
+                        // A failure ends only this copy. The remaining copies still run, and
+                        // br fails with the message added.
+                        br.Success = false;
                         br.Message.Add($"打印异常{ex.Message}");
                         Log.Error("打印异常" + ex);
                     }
