@@ -828,8 +828,8 @@ namespace BLL
 
                 foreach (var config in print_Configs)
                 {
-                    // Each printer gets its own filtered copy. Unlike the ticket path, one
-                    // printer's filter never affects the next, and type-2 printers receive the
+                    // Each printer gets its own filtered copy. As in the ticket path, one
+                    // printer's filter never affects the next; here type-2 printers receive the
                     // category-filtered lines unchanged.
                     List<Line> _linesPrint = _linesP;
 
