@@ -789,9 +789,14 @@ namespace UI
                 }
                 catch (Exception ex)
                 {
-                    // Exceptions are logged and swallowed. br keeps its last value, which may
-                    // still be the initial success.
+                    // Exceptions are logged. Before a card charge has returned its result, an
+                    // exception fails the payment; after it, br keeps the charge's success.
                     Log.Info("FrmPaymentScan.hy_pay" + ex.Message + ex.StackTrace);
+                    if (br.Data == null && _sks.Where(t => t.id_pay == _id_pay_czk).Sum(t => t.je) != 0)
+                    {
+                        br.Success = false;
+                        br.Message.Add("储值卡扣款失败");
+                    }
                 }
                 return br;
             });

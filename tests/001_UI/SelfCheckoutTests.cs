@@ -39,5 +39,17 @@ namespace Tests.Pos
             }
             Assert.Equal(2, sent.Single().sl);
         }
+
+        /// <summary>PosHandle.hy_pay: 储值卡收款行有金额却没有储值卡信息, 没扣款就不算付款成功</summary>
+        [Fact]
+        public void Stored_value_pay_without_card_details_is_not_reported_paid()
+        {
+            var head = new Td_Pos_1 { id = Guid.NewGuid().ToString(), dh = "T-HY-1" };
+            var sks = new List<Td_Pos_Sk> { new Td_Pos_Sk { id_pay = "T-CZK", je = 5 } };
+
+            var br = new PosHandle().hy_pay(null, new List<Member_More>(), head, new List<Td_Pos_2>(), new List<Line>(), sks, "T-CZK").Result;
+
+            Assert.False(br.Success);
+        }
     }
 }
