@@ -484,7 +484,7 @@ namespace BLL
                 requestStream.Close();
 
                 HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-                Encoding getCode = Encoding.GetEncoding(response.CharacterSet);
+                Encoding getCode = Encoding.GetEncoding(string.IsNullOrEmpty(response.CharacterSet) ? charset : response.CharacterSet);
                 using (HttpWebResponse myResponse = response)
                 {
                     // The response body is read as UTF-8 whatever charset the server declares.
