@@ -30,12 +30,12 @@ namespace Model
         /// 兑换商品名称
         /// </summary>
         [Property("兑换商品", 100, DataGridViewContentAlignment.MiddleRight, false)]
-        public decimal sp_mc { get; set; }
+        public string sp_mc { get; set; }
         /// <summary>
         /// 兑换商品条码
         /// </summary>
         [Property("兑换商品条码", 100, DataGridViewContentAlignment.MiddleRight, false)]
-        public decimal sp_barcode { get; set; }
+        public string sp_barcode { get; set; }
         /// <summary>
         /// 兑换物总数量
         /// </summary>
