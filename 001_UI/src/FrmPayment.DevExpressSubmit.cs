@@ -150,7 +150,7 @@ namespace UI
                                 {
                                     Log.Info("生成抖音券收款记录失败" + ex.Message);
                                     br.Success = false;
-                                    br.Message = "生成抖音券收款记录失败" + ex.Message;
+                                    br.Message.Add("生成抖音券收款记录失败" + ex.Message);
                                 }
 
                                 return br;
