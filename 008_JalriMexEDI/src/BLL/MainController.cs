@@ -296,8 +296,11 @@ namespace JalriMex.EDI.BLL
                     dt2 = dt;
 
                     Log.Info("开始发送一次基本数据请求包");
-                    WebServiceBLL.Receive();
-                    WebServiceBLL.Request();
+                    lock (_lock)
+                    {
+                        WebServiceBLL.Receive();
+                        WebServiceBLL.Request();
+                    }
                     Thread.Sleep(3000);
 
                     // Polls up to 30 times, 30 seconds apart, so a single request waits at most
@@ -324,7 +327,10 @@ namespace JalriMex.EDI.BLL
                             }
                         }
                         Log.Info(string.Format("第{0}次接收基本数据", j));
-                        WebServiceBLL.Receive();
+                        lock (_lock)
+                        {
+                            WebServiceBLL.Receive();
+                        }
                         Thread.Sleep(30 * 1000);
                     }
                 }
