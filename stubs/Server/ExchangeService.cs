@@ -5,8 +5,9 @@
 //   the shop's ticket); /mqttservice/registerdevice, /systemservice/updatelszdmqttstate  (MQTT registration).
 // Download packages are zipped SQLite files holding, for each table the request's tablelist names, the store's rows
 // of that table newer than the client's nlast, scoped to the shop's tenant (id_masteruser) and shop (id_shop).
-// Query answers wait in exchange_message until the client removes them; uploaded bills (td_* tables) are kept in
-// the store under their own table names.
+// Query answers wait in exchange_message until the client removes them (a message of mode 'fail' with rq_begin and
+// rq_end asks the client to send its bills of that period again); uploaded bills (td_* tables) are kept in the store
+// under their own table names.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -33,9 +34,13 @@ namespace StandInServer
         [Startup]
         static void Tables(Store db, string baseUrl)
         {
-            db.Execute(@"CREATE TABLE IF NOT EXISTS exchange_message (id TEXT PRIMARY KEY, id_shop TEXT, mode TEXT, body BLOB, rq_create TEXT);
+            db.Execute(@"CREATE TABLE IF NOT EXISTS exchange_message (id TEXT PRIMARY KEY, id_shop TEXT, mode TEXT, body BLOB, rq_create TEXT, rq_begin TEXT, rq_end TEXT);
                 CREATE TABLE IF NOT EXISTS exchange_package (id TEXT PRIMARY KEY, id_shop TEXT, body BLOB, rq_create TEXT);
                 CREATE TABLE IF NOT EXISTS exchange_device (devicesn TEXT PRIMARY KEY, id_masteruser TEXT, id_shop TEXT, rq_register TEXT, rq_mqtt TEXT);");
+            // 旧存储的 exchange_message 补上重传时间段的列
+            foreach (var column in new[] { "rq_begin", "rq_end" })
+                if (db.Scalar<long>("SELECT count(*) FROM pragma_table_info('exchange_message') WHERE name = @column", new { column }) == 0)
+                    db.Execute("ALTER TABLE exchange_message ADD COLUMN " + column + " TEXT");
         }
 
         #region SOAP MQDataService
@@ -74,11 +79,11 @@ namespace StandInServer
                     }
                 case "Get":
                     {
-                        var message = db.Rows("SELECT id, mode, body FROM exchange_message WHERE id_shop = @id_shop ORDER BY rq_create, rowid LIMIT 1",
+                        var message = db.Rows("SELECT id, mode, body, rq_begin, rq_end FROM exchange_message WHERE id_shop = @id_shop ORDER BY rq_create, rowid LIMIT 1",
                             new { id_shop = Field("Branch") }).FirstOrDefault();
                         if (message == null)
                             return SoapReply(method, null);
-                        var body = (byte[])message["body"];
+                        var body = message["body"] as byte[] ?? new byte[0];
                         return SoapReply(method, new Dictionary<string, object>
                         {
                             ["Id"] = message["id"],
@@ -87,6 +92,8 @@ namespace StandInServer
                             ["Extension"] = "zip",
                             ["DataProcess"] = "sqlite",
                             ["MessageId"] = message["id"],
+                            ["Begin"] = message["rq_begin"],
+                            ["End"] = message["rq_end"],
                             ["Body"] = body,
                             ["Length"] = body.Length,
                         });

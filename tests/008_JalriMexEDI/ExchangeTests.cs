@@ -7,6 +7,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Runtime.InteropServices;
 using System.Threading;
+using System.Threading.Tasks;
 using JalriMex.EDI.BLL;
 using Xunit;
 
@@ -150,6 +151,32 @@ namespace Tests.Edi
                 Assert.Equal(1, Count(server, "select count(*) from td_ls_2 where id_bill = 'bill-june'"));
                 Assert.Equal(1, Count(server, "select count(*) from td_ls_sk where id_bill = 'bill-june'"));
             }
+        }
+
+        /// <summary>服务器排队的接收失败包(带起止时间): 接收重传该时间段的单据, 把包移出队列并结束</summary>
+        [Fact]
+        public void FailPackageResendsItsPeriodAndLeavesTheQueue()
+        {
+            using (var pos = Open(Bill))
+                SaveBill(pos, "bill-june", 8m, 8m, "c", "2024-06-15 10:00:00");
+            using (var server = Open(store))
+                Execute(server, "insert into exchange_message (id, id_shop, mode, rq_create, rq_begin, rq_end) values ('fail-june', @p0, 'fail', '2024-07-01 00:00:00', '2024-06-01 00:00:00', '2024-06-30 23:59:59')", idShop);
+
+            // 包留在队列里时接收一再取到它而不结束: 限时等待, 之后移走它让接收停下
+            var run = Task.Run(() => Pos().Command("jbzl"));
+            bool ended = run.Wait(TimeSpan.FromSeconds(60));
+            long left;
+            using (var server = Open(store))
+            {
+                left = Count(server, "select count(*) from exchange_message where id = 'fail-june'");
+                Execute(server, "delete from exchange_message where id = 'fail-june'");
+            }
+            run.Wait();
+
+            Assert.True(ended);
+            Assert.Equal(0, left);
+            using (var server = Open(store))
+                Assert.Equal("bill-june", Scalar(server, "select group_concat(id) from td_ls_1"));
         }
 
         /// <summary>

@@ -297,42 +297,39 @@ namespace JalriMex.EDI.BLL
                     Log.Info("     数据包接收失败，正在重传历史数据");
                     string str2 = data.Begin;
                     string str3 = data.End;
-                    // Only a complete range triggers a resend. A fail package missing either date
-                    // is just removed from the queue.
+                    // Only a complete range triggers a resend. The fail package is then removed from
+                    // the queue either way, so the next Get fetches the package after it.
                     if (!(string.IsNullOrEmpty(str2) || string.IsNullOrEmpty(str3)))
                     {
                         Resend(str2, str3); //重传
                     }
+                    Log.Info("     开始移除数据包MessageId：" + data.MessageId);
+                    _BinaryData.MessageId = data.MessageId;
+                    JalriMex.EDI.MQDataService.BaseResult result2 = new JalriMex.EDI.MQDataService.BaseResult();
+                    try
+                    {
+                        result2 = _MQDataService.Remove(_BinaryData);
+                    }
+                    catch
+                    {
+                        Log.Info("     移除数据包失败MessageId：" + data.MessageId);
+                    }
+                    if (result2.State == ServiceState.Done)
+                    {
+                        Log.Info("     移除数据包成功");
+                    }
                     else
                     {
-                        Log.Info("     开始移除数据包MessageId：" + data.MessageId);
-                        _BinaryData.MessageId = data.MessageId;
-                        JalriMex.EDI.MQDataService.BaseResult result2 = new JalriMex.EDI.MQDataService.BaseResult();
-                        try
+                        for (int j = 0; j < 3; j++)
                         {
-                            result2 = _MQDataService.Remove(_BinaryData);
-                        }
-                        catch
-                        {
-                            Log.Info("     移除数据包失败MessageId：" + data.MessageId);
-                        }
-                        if (result2.State == ServiceState.Done)
-                        {
-                            Log.Info("     移除数据包成功");
-                        }
-                        else
-                        {
-                            for (int j = 0; j < 3; j++)
+                            Thread.Sleep(0x3e8);
+                            try
                             {
-                                Thread.Sleep(0x3e8);
-                                try
-                                {
-                                    result2 = _MQDataService.Remove(_BinaryData);
-                                }
-                                catch
-                                {
-                                    Log.Info("     第" + j + "" + 2 + "次移除数据包失败MessageId：" + data.MessageId);
-                                }
+                                result2 = _MQDataService.Remove(_BinaryData);
+                            }
+                            catch
+                            {
+                                Log.Info("     第" + j + "" + 2 + "次移除数据包失败MessageId：" + data.MessageId);
                             }
                         }
                     }
