@@ -601,7 +601,9 @@ namespace JalriMex.AI
                 br.Success = false;
                 br.Message.Add(msg);
                 Log.Info(br.Message.FirstOrDefault());
+                return;
             }
+            _IdentifyFinish = false;
             if (identify != Enums.IdentifyType.Stable)
             {
                 _AiItems?.items.Clear();
@@ -902,6 +904,7 @@ namespace JalriMex.AI
                     br.Success = false;
                     br.Message.Add(msg);
                     Log.Info(br.Message.FirstOrDefault());
+                    return br;
                 }
             }
             if (identify != Enums.IdentifyType.Stable)
