@@ -11,7 +11,7 @@ namespace JalriMex.AI
         /// <returns></returns>
         public static decimal Digit(this decimal value, int lenght)
         {
-            if (lenght == 0) return Convert.ToDecimal(value.ToString("0.##"));
+            if (lenght == 0) return Convert.ToDecimal(value.ToString("0"));
 
             lenght = lenght < 0 ? 0 : lenght;
             lenght = lenght > 28 ? 28 : lenght;

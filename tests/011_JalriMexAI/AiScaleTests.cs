@@ -183,6 +183,12 @@ namespace Tests.AI
         }
 
         [Fact]
+        public void WeightDigits_NoDecimals_RoundsToAWholeNumber()
+        {
+            Assert.Equal(2M, 1.625M.Digit(0));
+        }
+
+        [Fact]
         public void Licence_RecognitionIsRefusedWithoutIt_AndRegistrationAlwaysRefuses()
         {
             Scale.Reset(licensed: false);
