@@ -184,11 +184,11 @@ namespace Utility
             }
 
             // The timer ticks once a second and counts _interval down by one per tick, so interval
-            // is a number of seconds, not milliseconds; the default of 5000 closes the form after
-            // about 5000 seconds.
+            // in milliseconds is turned into whole seconds; the default of 5000 closes the form
+            // after about 5 seconds.
             if (autoclose)
             {
-                _interval = interval;
+                _interval = interval / 1000;
                 timers = new Timer { Interval = 1000, Enabled = true };
                 timers.Tick += Timers_Tick;
                 timers.Start();
