@@ -56,8 +56,8 @@ namespace Utility
         /// <returns></returns>
         public static DataTable ConvertToDataTable(string json)
         {
-            // Any parse or conversion failure is swallowed. The caller gets the rows added so far,
-            // possibly none.
+            // Any parse or conversion failure is passed on to the caller, so a partial table is
+            // never returned as if it were whole.
             DataTable dataTable = new DataTable();  //实例化
             try
             {
@@ -92,7 +92,7 @@ namespace Utility
                     }
                 }
             }
-            catch { }
+            catch { throw; }
             return dataTable;
         }
 
