@@ -3,22 +3,23 @@ namespace Utility.Scale
     using log4net;
     using System;
     using System.Runtime.InteropServices;
+    using System.Text;
     using System.Windows.Forms;
 
     /// <summary>
-    /// Driver for the scale reached through pos_ad_dll.dll; strings are passed by ref to the native
-    /// calls.
+    /// Driver for the scale reached through pos_ad_dll.dll; the native calls read into and write
+    /// from a caller-sized text buffer.
     /// </summary>
     public class JJC_TLD_PC : IScale
     {        
         [DllImport("pos_ad_dll.dll")]
-        public static extern int read_baseinfo_stdcall(ref string buf);
+        public static extern int read_baseinfo_stdcall(StringBuilder buf);
         [DllImport("pos_ad_dll.dll")]
-        public static extern int read_standard_stdcall(ref string buf);
+        public static extern int read_standard_stdcall(StringBuilder buf);
         [DllImport("pos_ad_dll.dll")]
         public static extern int send_zero_stdcall();
         [DllImport("pos_ad_dll.dll")]
-        public static extern int send_tare_stdcall(ref string buf);
+        public static extern int send_tare_stdcall(StringBuilder buf);
 
         //Log4Net
         private static ILog Log = LogManager.GetLogger("SCALELOG");
@@ -34,13 +35,13 @@ namespace Utility.Scale
 
         public int Open(string icom, long ibaud, ref string msg)
         {
-            string buf = "";
+            StringBuilder buf = new StringBuilder(256);
             ib_link_jjc = true;
             try
             {
                 // This call stands in for an open: the link counts as up unless it throws, and its
                 // return value is ignored.
-                read_baseinfo_stdcall(ref buf);
+                read_baseinfo_stdcall(buf);
                 msg = "称重秤<托利多>打开端口成功";
                 Log.Info(msg);
             }
@@ -62,8 +63,9 @@ namespace Utility.Scale
 
             if (!ib_link_jjc) return 1;
 
-            string buffer = "";
-            read_standard_stdcall(ref buffer);
+            StringBuilder reading = new StringBuilder(256);
+            read_standard_stdcall(reading);
+            string buffer = reading.ToString();
             if (is_weight_last != buffer)
             {
                 msg = "称重秤<托利多PC>读取数据：" + buffer;
@@ -105,7 +107,7 @@ namespace Utility.Scale
             string buf = ad_zl.ToString();
 
             if (this.ib_link_jjc) {
-                send_tare_stdcall(ref buf);
+                send_tare_stdcall(new StringBuilder(buf));
                 Log.Info("去皮成功:" + buf);
             }
             return 0;
