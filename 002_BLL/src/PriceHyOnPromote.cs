@@ -192,8 +192,8 @@ namespace BLL
                         {
                             //根据会员生日重置折扣率
                             var now = System.DateTime.Now;
-                            // baseinfo is dereferenced without a null check on this path.
-                            if (member.baseinfo.flag_nl == 1)
+                            // A member without baseinfo passes over the birthday discount.
+                            if (member.baseinfo?.flag_nl == 1)
                             {
                                 var nlString = DateTimeUtil.LunarCalendar(now);
                                 if (member.baseinfo.hysr == nlString)
@@ -205,7 +205,7 @@ namespace BLL
                                             item.is_dj_hy = 2;
                                         }
                             }
-                            else if (member.baseinfo.hysr == now.ToString("MMdd"))
+                            else if (member.baseinfo?.hysr == now.ToString("MMdd"))
                             {
                                 foreach (var item in list)
                                     if (item.zk > sr_zk)

@@ -205,7 +205,7 @@ namespace BLL
                                     // flag_nl 1 compares the birthday against today's lunar date;
                                     // any other value compares it against the MMdd form of today's
                                     // date.
-                                    if (member.baseinfo.flag_nl == 1)
+                                    if (member.baseinfo?.flag_nl == 1)
                                     {
                                         string szr = DateTimeUtil.LunarCalendar(time);
                                         if (member.baseinfo.hysr == szr)//农历
@@ -228,7 +228,7 @@ namespace BLL
                                             }
                                         }
                                     }
-                                    else if (member.baseinfo.hysr == time.ToString("MMdd"))//阳历
+                                    else if (member.baseinfo?.hysr == time.ToString("MMdd"))//阳历
                                     {
                                         foreach (var item in list)
                                         {

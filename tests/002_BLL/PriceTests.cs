@@ -130,10 +130,13 @@ namespace Tests.Bll
             Assert.Equal("GIFT", Assert.Single(gift.LargessDetails).id_sp);
         }
 
-        [Fact]
-        public void Birthday_discount_passes_over_a_member_without_base_info()
+        [Theory]
+        [InlineData("1")]
+        [InlineData("2")]
+        [InlineData("3")]
+        public void Birthday_discount_passes_over_a_member_without_base_info(string mode)
         {
-            SetParam("hy_cx_select", "1");
+            SetParam("hy_cx_select", mode);
             Sql("delete from ts_parm_shop where parmcode = 'hy_sr_zk'; insert into ts_parm_shop(id, parmcode, parmvalue) values('T-SRZK', 'hy_sr_zk', '0.8')");
             var lines = new List<Line> { NewLine(1, "SP1", 10, 1) };
             var br = new PriceFactory().Create().Execute(new Member { je = new Je { je_qm = 100 } }, ref lines);
