@@ -411,7 +411,7 @@ namespace JalriMex.ERP.UI
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             //触发删除快捷键的明细里随便删数据 如果启用删除按键
-            if (keyData == Keys.Delete && M2_2.DeleteKey_Enable)
+            if (keyData == Keys.Delete && M2_2.DeleteKey_Enable && !(FromHandle(msg.HWnd) is TextBoxBase))
             {
                 using (var confirm = new Messages("确认删除当前行吗？"))
                 {

@@ -516,5 +516,26 @@ namespace Tests.Erp
                 Assert.NotNull(Line());
             }
         }
+
+        [Fact]
+        public void Delete_key_in_the_category_search_box_asks_to_delete_no_row()
+        {
+            Bll<ITb_SpFLBLL>();
+            int asked = 0;
+            using (var frm = AutoFac.Resolve<FrmSpfl_New>())
+            using (var timer = new Forms.Timer { Interval = 100 })
+            {
+                // 弹出的确认框一律取消, 并记下弹出过
+                timer.Tick += (o, e) => Forms.Application.OpenForms.OfType<Forms.Messages>().Where(m => m.Visible).ToList().ForEach(m => { asked++; m.DialogResult = Forms.DialogResult.Cancel; });
+                timer.Start();
+                frm.Opacity = 0;
+                frm.Show();
+                frm.txtboxCondition.txtText.Focus();
+                Assert.True(frm.txtboxCondition.txtText.Focused);
+                typeof(Forms.Form).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(frm, new object[] { new Forms.Message { HWnd = frm.txtboxCondition.txtText.Handle }, Forms.Keys.Delete });
+                Forms.Application.DoEvents();
+                Assert.Equal(0, asked);
+            }
+        }
     }
 }
