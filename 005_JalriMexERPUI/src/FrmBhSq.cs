@@ -1254,7 +1254,7 @@ namespace JalriMex.ERP.UI
                         }
                         if (!string.IsNullOrEmpty(id_zdr))
                         {
-                            querys = querys.Where(t => t.id_jbr == id_zdr).ToList();
+                            querys = querys.Where(t => t.id_create == id_zdr).ToList();
                         }
 
                         M1_4.Fill<Td_BhSqHead>(querys);

@@ -1517,8 +1517,8 @@ namespace JalriMex.ERP.UI
             BaseResult result = await Task.Run(() =>
             {
                 // The date range covers whole days, from 00:00:00 on the start date to 23:59:59 on
-                // the end date. Number, supplier, store and handler filters are applied afterwards
-                // on the client.
+                // the end date. Number, supplier, store, handler and creator filters are applied
+                // afterwards on the client.
                 ht.Add("rq_b", txtKeyword2.ToString(headKDRQ1.Format) + " 00:00:00");
                 ht.Add("rq_e", txtKeyword3.ToString(headKDRQ2.Format) + " 23:59:59");
                 ht.Add("keyword", "");
@@ -1554,7 +1554,7 @@ namespace JalriMex.ERP.UI
 
                     if (!string.IsNullOrEmpty(more4))
                     {
-                        headInfos = headInfos.Where(t => t.id_jbr == more4).ToList();
+                        headInfos = headInfos.Where(t => t.id_create == more4).ToList();
                     }
 
                     M1_4.Fill(headInfos);

@@ -982,8 +982,8 @@ namespace JalriMex.ERP.UI
             {
                 if (res.Data is List<Td_CgOrderHead> models)
                 {
-                    // The supplier, shop and handler filters run on the client after the date
-                    // query. An empty Tag skips that filter.
+                    // The supplier, shop, handler and creator filters run on the client after the
+                    // date query. An empty Tag skips that filter.
                     string txtKeyword1 = headGYS.Tag?.ToString() ?? "";
                     string txtKeyword2 = headDHMD.Tag?.ToString() ?? "";
                     string txtKeyword3 = headJBR.Tag?.ToString() ?? "";
@@ -1002,7 +1002,7 @@ namespace JalriMex.ERP.UI
                     }
                     if (!string.IsNullOrEmpty(txtKeyword4))
                     {
-                        models = models.Where(t => t.id_jbr == txtKeyword4).ToList();
+                        models = models.Where(t => t.id_create == txtKeyword4).ToList();
                     }
                     M1_4.Fill<Td_CgOrderHead>(models, false);
                     

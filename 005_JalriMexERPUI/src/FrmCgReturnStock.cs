@@ -1189,7 +1189,7 @@ namespace JalriMex.ERP.UI
                     // list.
                     string shopvalue = headDHMD.Value ?? "";
                     string JBRvalue = headJBR.Tag?.ToString() ?? "";
-                    string ZDRvalue = headZDR.Value ?? "";
+                    string ZDRvalue = headZDR.Tag?.ToString() ?? "";
                     if (!string.IsNullOrEmpty(shopvalue))
                     {
                         data = data.Where(t => t.id_shop == shopvalue).ToList();
@@ -1200,7 +1200,7 @@ namespace JalriMex.ERP.UI
                     }
                     if (!string.IsNullOrEmpty(ZDRvalue))
                     {
-                        data = data.Where(t => t.id_jbr == ZDRvalue).ToList();
+                        data = data.Where(t => t.id_create == ZDRvalue).ToList();
                     }
                     M1_4.Fill<Td_CgReturnHead>(data);
                     if (is_selectRow)

@@ -1327,11 +1327,11 @@ namespace JalriMex.ERP.UI
                                      where t.id_jbr == edt_jbr_id
                                      select t).ToList<Td_CgHead>();
                     }
-                    // The creator (zdr) filter compares against id_jbr.
+                    // The creator (zdr) filter compares against id_create.
                     if (!string.IsNullOrEmpty(edt_zdr_id))
                     {
                         _headList = (from t in _headList
-                                     where t.id_jbr == edt_zdr_id
+                                     where t.id_create == edt_zdr_id
                                      select t).ToList<Td_CgHead>();
                     }
                     this.M1_4.Fill<Td_CgHead>(_headList,false,null,null,null,null,true);

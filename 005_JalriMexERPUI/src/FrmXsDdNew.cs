@@ -1007,8 +1007,8 @@ namespace JalriMex.ERP.UI
                     }
                     if (!string.IsNullOrEmpty(ZdrTag))
                     {
-                        // The creator filter also compares against id_jbr.
-                        _gyss = _gyss.Where(t => t.id_jbr == ZdrTag).ToList();
+                        // The creator filter compares against id_create.
+                        _gyss = _gyss.Where(t => t.id_create == ZdrTag).ToList();
                     }
                     M1_4.Fill(_gyss, false);
                     if (is_selectRow)

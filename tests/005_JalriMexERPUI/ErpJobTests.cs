@@ -406,6 +406,27 @@ namespace Tests.Erp
         }
 
         [Fact]
+        public void Purchase_receipt_list_filtered_by_creator_shows_the_receipts_they_made()
+        {
+            var cg = Bll<ITd_CgBLL>();
+            var receipt = Sheet<Td_CgBody>("", Goods("6901234567892"), 1m, Supplier());
+            // 经办人是另一个用户, 制单人是登录用户
+            receipt["id_jbr"] = ((IEnumerable<Tb_User>)Bll<ITb_UserBLL>().GetList(null).Data).First(u => u.id != Global.LoginInfo.id_user).id;
+            receipt["remark"] = "制单" + Tag;
+            Ok(cg.Add(receipt));
+            string dh = ((List<Td_CgHead>)cg.GetHead(Range()).Data).First(t => t.bz == "制单" + Tag).dh;
+            using (var frm = AutoFac.Resolve<FrmCgInStock>())
+            using (Answer())
+            {
+                frm.Opacity = 0;
+                frm.headDH.Value = dh;
+                frm.headZDR.Tag = Global.LoginInfo.id_user;
+                frm.Show();
+                Until(() => (frm.M1_4.dgv.CurrentRow?.DataBoundItem as Td_CgHead)?.dh == dh);
+            }
+        }
+
+        [Fact]
         public void Purchase_order_form_shows_an_earlier_order_again_after_saving_it()
         {
             var order = Bll<ITd_CgOrderBll>();
