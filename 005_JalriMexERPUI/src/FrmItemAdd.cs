@@ -416,9 +416,8 @@ namespace JalriMex.ERP.UI
                     if (
                         body.Where(t => t.barcode == value.barcode).FirstOrDefault() == null)
                     {
-                        // dbz_newBarcode is shared state. DgvMultPkg_CellValueChanged writes it
-                        // back into any bm or barcode cell that changes, so it must be set before
-                        // the cell values are assigned.
+                        // dbz_newBarcode is shared state. DgvMultPkg_CellValueChanged sets it to
+                        // the value of any bm or barcode cell that changes.
                         dbz_newBarcode = value.barcode;
                     }
                     else
@@ -556,9 +555,9 @@ namespace JalriMex.ERP.UI
             }
             if (columnName == "bm" || columnName == "barcode")
             {
-                // Any edit to bm or barcode is overwritten with the last generated barcode.
-                // Hand-typed values in these columns therefore do not stick.
-                dgv[columnName, e.RowIndex].Value = dbz_newBarcode;
+                // An edit to bm or barcode is kept and becomes the last barcode, as a generated one
+                // does, so hand-typed values in these columns stick.
+                dbz_newBarcode = Convert.ToString(dgv[columnName, e.RowIndex].Value);
             }
         }
 

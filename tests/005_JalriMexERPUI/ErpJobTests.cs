@@ -356,6 +356,33 @@ namespace Tests.Erp
         }
 
         [Fact]
+        public void Item_edit_keeps_a_barcode_typed_into_a_package_row()
+        {
+            var sp = Bll<ITb_ShopspBLL>();
+            string code = "25" + Tag;
+            Ok(sp.AddShopsp(new Tb_Shopsp_Add_Temp_1 { barcode = code, bm = "B" + Tag, mc = "包装商品" + Tag, zjm = "BZSP", id_spfl = ((List<Tb_Spfl>)sp.Get_Spfl().Data).First().id, dw = "袋", dj_ls = 8.8m, dj_jh = 5.5m, flag_czfs = 0, flag_state = 1, flag_type = 1 },
+                new List<Tb_Shopsp_DBZ>(), null, null, new List<Tb_Sp_BarcodeList>()));
+            Bll<IDataSyncBLL>().Get(null, null, "tb_shopsp");
+            using (var frm = AutoFac.Resolve<FrmItemAdd>())
+            using (Answer())
+            {
+                T Box<T>(string name) where T : Forms.Control => (T)frm.Controls.Find(name, true)[0];
+                frm.itemId = Goods(code).id;
+                frm.operType = "修改";
+                frm.Opacity = 0;
+                frm.Show();
+                Until(() => Box<TextBoxEx>("txtBM").Value == "B" + Tag);
+                var page = Box<Forms.TabPage>("tabPage2");
+                ((Forms.TabControl)page.Parent).SelectedTab = page;
+                Box<Forms.Button>("btnAddPackage").PerformClick();
+                var dgv = Box<DataGridViewEx>("DgvMultPkg").dgv;
+                Until(() => dgv.Rows.Count == 1);
+                dgv["barcode", 0].Value = "24" + Tag;
+                Assert.Equal("24" + Tag, dgv["barcode", 0].Value);
+            }
+        }
+
+        [Fact]
         public void Print_templates_are_listed_and_downloaded()
         {
             var pub = Bll<IpubSyncServBLL>();
