@@ -36,33 +36,39 @@ namespace JalriMex.ERP.BLL
             listener.Start();
 
             Log.Info("HTTP服务器已启动" + url + ".....\n");
-            // Requests are handled one at a time; an exception here ends the loop and the listener
-            // is not stopped.
+            // Requests are handled one at a time; a request that fails, for example when the client
+            // has gone before the answer is written, is dropped and the loop waits for the next.
             System.Threading.Tasks.Task.Run(() =>
             {
             while (true)
             {
-                // 获取要侦听的请求
-                HttpListenerContext ctx = listener.GetContext();
-                // 获取请求对象Request和回应对象Response   
-                HttpListenerRequest request = ctx.Request; //Uri                   
-                HttpListenerResponse response = ctx.Response;//Url响应                    
-                string type = request.QueryString["type"];
-                byte[] buffer = null;
-                // Only type=1 has a handler; any other value or a missing type gets "Request
-                // Error".
-                if (type == "1")
-                    buffer = GetItems();
+                try
+                {
+                    // 获取要侦听的请求
+                    HttpListenerContext ctx = listener.GetContext();
+                    // 获取请求对象Request和回应对象Response   
+                    HttpListenerRequest request = ctx.Request; //Uri                   
+                    HttpListenerResponse response = ctx.Response;//Url响应                    
+                    string type = request.QueryString["type"];
+                    byte[] buffer = null;
+                    // Only type=1 has a handler; any other value or a missing type gets "Request
+                    // Error".
+                    if (type == "1")
+                        buffer = GetItems();
 
-                // GetItems also returns null when the query or serialization fails, so that case
-                // gets the same error text.
-                if (buffer == null)
-                    buffer = Encoding.Default.GetBytes("Request Error");
-                // 把字符串信息输出到响应流  
-                response.ContentLength64 = buffer.Length;
-                Stream output = response.OutputStream;
-                output.Write(buffer, 0, buffer.Length);
-                output.Close();
+                    // GetItems also returns null when the query or serialization fails, so that case
+                    // gets the same error text.
+                    if (buffer == null)
+                        buffer = Encoding.Default.GetBytes("Request Error");
+                    // 把字符串信息输出到响应流  
+                    response.ContentLength64 = buffer.Length;
+                    Stream output = response.OutputStream;
+                    output.Write(buffer, 0, buffer.Length);
+                    output.Close();
+                }
+                catch (Exception)
+                {
+                }
             }
             });
         }

@@ -392,15 +392,51 @@ namespace Tests.Erp
             Assert.Contains("采购收货单", File.ReadAllText(file));
         }
 
+        static bool feed;
+
+        /// <summary>商品接口(端口 5980)只启动一次</summary>
+        static void Feed()
+        {
+            lock (gate)
+            {
+                if (!feed)
+                {
+                    Bll<IHttpBLL>().HttpListener("127.0.0.1");
+                    feed = true;
+                }
+            }
+        }
+
         [Fact]
         public void Item_feed_on_port_5980_serves_the_local_items()
         {
-            Bll<IHttpBLL>().HttpListener("127.0.0.1");
+            Feed();
             using (var web = new WebClient())
             {
                 Assert.Contains("6901234567892", web.DownloadString("http://127.0.0.1:5980/?type=1"));
                 Assert.Equal("Request Error", web.DownloadString("http://127.0.0.1:5980/?type=2"));
             }
+        }
+
+        [Fact]
+        public void Item_feed_answers_after_clients_that_left_before_their_answer()
+        {
+            Feed();
+            // 发出请求后不等回应就断开(RST)
+            for (int i = 0; i < 20; i++)
+            {
+                using (var client = new System.Net.Sockets.TcpClient("127.0.0.1", 5980))
+                {
+                    client.Client.Send(System.Text.Encoding.ASCII.GetBytes("GET /?type=1 HTTP/1.1\r\nHost: 127.0.0.1\r\n\r\n"));
+                    Thread.Sleep(i);
+                    client.LingerState = new System.Net.Sockets.LingerOption(true, 0);
+                }
+            }
+            var request = (HttpWebRequest)WebRequest.Create("http://127.0.0.1:5980/?type=1");
+            request.Timeout = 10000;
+            using (var response = request.GetResponse())
+            using (var reader = new StreamReader(response.GetResponseStream()))
+                Assert.Contains("6901234567892", reader.ReadToEnd());
         }
 
         [Fact]
