@@ -327,24 +327,31 @@ namespace Tests.Erp
             }
         }
 
+        /// <summary>建一个商品(零售价 8.8, 进价 5.5)并打开它的修改窗口, 等加载填好编码</summary>
+        static FrmItemAdd EditNewItem(string code, string bm, string mc, string zjm)
+        {
+            var sp = Bll<ITb_ShopspBLL>();
+            Ok(sp.AddShopsp(new Tb_Shopsp_Add_Temp_1 { barcode = code, bm = bm, mc = mc, zjm = zjm, id_spfl = ((List<Tb_Spfl>)sp.Get_Spfl().Data).First().id, dw = "袋", dj_ls = 8.8m, dj_jh = 5.5m, flag_czfs = 0, flag_state = 1, flag_type = 1 },
+                new List<Tb_Shopsp_DBZ>(), null, null, new List<Tb_Sp_BarcodeList>()));
+            Bll<IDataSyncBLL>().Get(null, null, "tb_shopsp");
+            var frm = AutoFac.Resolve<FrmItemAdd>();
+            frm.itemId = Goods(code).id;
+            frm.operType = "修改";
+            frm.Opacity = 0;
+            frm.Show();
+            // 修改的加载最后填编码(bm), 在期初库存查询之后
+            Until(() => ((TextBoxEx)frm.Controls.Find("txtBM", true)[0]).Value == bm);
+            return frm;
+        }
+
         [Fact]
         public void Item_edit_opens_with_the_stored_prices_and_saves_a_typed_one()
         {
-            var sp = Bll<ITb_ShopspBLL>();
             string code = "26" + Tag;
-            Ok(sp.AddShopsp(new Tb_Shopsp_Add_Temp_1 { barcode = code, bm = "P" + Tag, mc = "改价商品" + Tag, zjm = "GJSP", id_spfl = ((List<Tb_Spfl>)sp.Get_Spfl().Data).First().id, dw = "袋", dj_ls = 8.8m, dj_jh = 5.5m, flag_czfs = 0, flag_state = 1, flag_type = 1 },
-                new List<Tb_Shopsp_DBZ>(), null, null, new List<Tb_Sp_BarcodeList>()));
-            Bll<IDataSyncBLL>().Get(null, null, "tb_shopsp");
-            using (var frm = AutoFac.Resolve<FrmItemAdd>())
             using (Answer())
+            using (var frm = EditNewItem(code, "P" + Tag, "改价商品" + Tag, "GJSP"))
             {
                 T Box<T>(string name) where T : Forms.Control => (T)frm.Controls.Find(name, true)[0];
-                frm.itemId = Goods(code).id;
-                frm.operType = "修改";
-                frm.Opacity = 0;
-                frm.Show();
-                // 修改的加载最后填编码(bm), 在期初库存查询之后
-                Until(() => Box<TextBoxEx>("txtBM").Value == "P" + Tag);
                 Assert.Equal("GJSP", Box<TextBoxEx>("txt_zjm").Value);
                 Assert.Equal((8.8m, 5.5m), (Box<NumericEx>("txt_dj_ls").Value, Box<NumericEx>("txt_dj_jh").Value));
                 Box<NumericEx>("txt_dj_hy").txtText.Text = "7.7";
@@ -358,20 +365,10 @@ namespace Tests.Erp
         [Fact]
         public void Item_edit_keeps_a_barcode_typed_into_a_package_row()
         {
-            var sp = Bll<ITb_ShopspBLL>();
-            string code = "25" + Tag;
-            Ok(sp.AddShopsp(new Tb_Shopsp_Add_Temp_1 { barcode = code, bm = "B" + Tag, mc = "包装商品" + Tag, zjm = "BZSP", id_spfl = ((List<Tb_Spfl>)sp.Get_Spfl().Data).First().id, dw = "袋", dj_ls = 8.8m, dj_jh = 5.5m, flag_czfs = 0, flag_state = 1, flag_type = 1 },
-                new List<Tb_Shopsp_DBZ>(), null, null, new List<Tb_Sp_BarcodeList>()));
-            Bll<IDataSyncBLL>().Get(null, null, "tb_shopsp");
-            using (var frm = AutoFac.Resolve<FrmItemAdd>())
             using (Answer())
+            using (var frm = EditNewItem("25" + Tag, "B" + Tag, "包装商品" + Tag, "BZSP"))
             {
                 T Box<T>(string name) where T : Forms.Control => (T)frm.Controls.Find(name, true)[0];
-                frm.itemId = Goods(code).id;
-                frm.operType = "修改";
-                frm.Opacity = 0;
-                frm.Show();
-                Until(() => Box<TextBoxEx>("txtBM").Value == "B" + Tag);
                 var page = Box<Forms.TabPage>("tabPage2");
                 ((Forms.TabControl)page.Parent).SelectedTab = page;
                 Box<Forms.Button>("btnAddPackage").PerformClick();
