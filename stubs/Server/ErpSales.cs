@@ -150,16 +150,13 @@ namespace StandInServer
                         ORDER BY h.rq_create DESC",
                         new { m = shop.id_masteruser, s = shop.id, b = Erp.Date(Part(2), "1900-01-01 00:00:00"), e = Erp.Date(Part(3), "2999-12-31 23:59:59"), kw = Part(4), sh = Part(5) });
                 case "p_query_jh_th_head":
-                    // "id_masteruser|id_shop|开始|结束|关键字|审核(空为全部)||0|0|": 采购收货单; 制单人 id_create 空时为建单的 id_user
-                    var receipts = Erp.Rows(conn, @"SELECT h.*, g.mc AS mc_gys, s.mc AS mc_shop, c.name AS zdr, a.name AS shr
+                    // "id_masteruser|id_shop|开始|结束|关键字|审核(空为全部)||0|0|": 采购收货单
+                    return Erp.Rows(conn, @"SELECT h.*, g.mc AS mc_gys, s.mc AS mc_shop, c.name AS zdr, a.name AS shr
                         FROM td_jh_1 h LEFT JOIN tb_gys g ON g.id = h.id_gys LEFT JOIN tb_shop s ON s.id = h.id_shop LEFT JOIN tb_user c ON c.id = h.id_user LEFT JOIN tb_user a ON a.id = h.id_user_sh
                         WHERE h.id_masteruser = @m AND h.id_shop = @s AND h.bm_djlx = 'JH020' AND ifnull(h.flag_delete, 0) = 0 AND h.rq >= @b AND h.rq <= @e
                           AND (@sh NOT IN ('0', '1') OR ifnull(h.flag_sh, 0) = CAST(@sh AS INTEGER)) AND (@kw = '' OR h.dh LIKE '%' || @kw || '%' OR h.bz LIKE '%' || @kw || '%' OR g.mc LIKE '%' || @kw || '%')
                         ORDER BY h.rq_create DESC",
                         new { m = shop.id_masteruser, s = shop.id, b = Erp.Date(Part(2), "1900-01-01 00:00:00"), e = Erp.Date(Part(3), "2999-12-31 23:59:59"), kw = Part(4), sh = Part(5) });
-                    foreach (var r in receipts)
-                        if ((string)r["id_create"] == "") r["id_create"] = r["id_user"];
-                    return receipts;
                 case "p_query_bill_detail":
                     // "XS010,单据id": 销售订单明细; 其余单据类型交给其余过程
                     var q = (parameter ?? "").Split(',');

@@ -38,9 +38,9 @@ namespace StandInServer
                 CREATE TABLE IF NOT EXISTS exchange_package (id TEXT PRIMARY KEY, id_shop TEXT, body BLOB, rq_create TEXT);
                 CREATE TABLE IF NOT EXISTS exchange_device (devicesn TEXT PRIMARY KEY, id_masteruser TEXT, id_shop TEXT, rq_register TEXT, rq_mqtt TEXT);");
             // 旧存储的 exchange_message 补上重传时间段的列
-            foreach (var column in new[] { "rq_begin", "rq_end" })
-                if (db.Scalar<long>("SELECT count(*) FROM pragma_table_info('exchange_message') WHERE name = @column", new { column }) == 0)
-                    db.Execute("ALTER TABLE exchange_message ADD COLUMN " + column + " TEXT");
+            var have = db.Run(conn => Erp.Columns(conn, "exchange_message"));
+            foreach (var column in new[] { "rq_begin", "rq_end" }.Where(c => !have.Contains(c)))
+                db.Execute("ALTER TABLE exchange_message ADD COLUMN " + column + " TEXT");
         }
 
         #region SOAP MQDataService

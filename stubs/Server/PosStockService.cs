@@ -74,7 +74,7 @@ namespace StandInServer
                     ["id"] = id, ["id_masteruser"] = shop.id_masteruser, ["id_shop"] = shop.id, ["dh"] = dh, ["rq"] = Pos.Date(req["rq"], Pos.Now), ["bm_djlx"] = bm_djlx,
                     ["id_gys"] = req["id_gys"], ["id_ck"] = req["id_ck"], ["je_mxtotal"] = total, ["je_sf"] = Pos.Dec(req["je_sf"]), ["bz"] = req["remark"],
                     ["bm_djlx_origin"] = req["bm_djlx_origin"], ["dh_origin"] = req["dh_origin"], ["id_bill_origin"] = req["id_bill_origin"],
-                    ["id_user"] = req["id_user"], ["id_jbr"] = req["id_jbr"], ["rq_create"] = Pos.Now,
+                    ["id_user"] = req["id_user"], ["id_create"] = req["id_user"], ["id_jbr"] = req["id_jbr"], ["rq_create"] = Pos.Now,
                 });
                 if (req["id_bill_origin"] != "")
                     conn.Execute("UPDATE td_jh_1 SET flag_finish = 1 WHERE id = @id AND id_shop = @s AND bm_djlx = 'JH010'", new { id = req["id_bill_origin"], s = shop.id });

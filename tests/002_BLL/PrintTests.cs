@@ -1,10 +1,7 @@
 using BLL;
 using Model;
-using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Data.SQLite;
-using System.IO;
 using Xunit;
 
 namespace Tests.Bll
@@ -22,19 +19,6 @@ namespace Tests.Bll
             BaseBLL.ts_locals = null;
         }
 
-        private static void Sql(string sql)
-        {
-            using (var conn = new SQLiteConnection("Data Source=" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "yposmain.db")))
-            {
-                conn.Open();
-                using (var cmd = conn.CreateCommand())
-                {
-                    cmd.CommandText = sql;
-                    cmd.ExecuteNonQuery();
-                }
-            }
-        }
-
         /// <summary>A text whose font size the template left empty cannot be laid out: the receipt is not printed,
         /// and the checkout receipt and the order receipt both say so.</summary>
         [Theory]
@@ -43,7 +27,7 @@ namespace Tests.Bll
         public void Online_receipt_that_cannot_be_laid_out_is_reported_as_failed(bool order)
         {
             new Ts_LocalBLL().Add(new Ts_Local { bm = "print", value = "1" });
-            Sql(@"delete from ts_print_template where id = '100' or type = 509; delete from tb_print_template where id = 'P-ONL';
+            StandIn.Execute(@"delete from ts_print_template where id = '100' or type = 509; delete from tb_print_template where id = 'P-ONL';
  insert into tb_print_template(id, name, type, attribute, flag_delete) values('P-ONL', '结账单', 1, '[{""moduleId"":1,""rows"":[{""components"":[{""type"":""text"",""isShow"":true,""placeholder"":""dh"",""valueStyle"":{""fontSize"":""""}}]}]}]', 0)");
             new Ts_Print_TemplateBLL().Insert(new Ts_Print_Template { Id = "100", Name = "结账单模板", Type = 509, Size = 58, Style = "2", Port = "COM1", Count = 1, flag_online = 1, id_online = "P-ONL" });
             var ht = new Hashtable { { "_head", new Td_Pos_1 { dh = "P-1" } }, { "_lines", new List<Line>() }, { "_sks", new List<Td_Pos_Sk>() }, { "_payResult", null } };
