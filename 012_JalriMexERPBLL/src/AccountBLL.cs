@@ -210,9 +210,8 @@ namespace JalriMex.ERP.BLL
                 result.Level = Model.Enums.ErrorLevel.Info;
                 return result;
             }
-            // Success stays true even when the server rejects the request, so callers must read
-            // the message to tell the two outcomes apart.
-            result.Success = true;
+            // A rejected request or a reply without data reports failure with the server's message.
+            result.Success = false;
             result.Message.Clear();
             result.Message.Add(resp.Message.FirstOrDefault());
 

@@ -37,6 +37,14 @@ namespace Tests.Erp
             Assert.False(string.IsNullOrEmpty(Global.LoginInfo.id_lszd));
         }
 
+        /// <summary>A shop registration the server refuses (wrong password) is reported as failed.</summary>
+        [Fact]
+        public void Shop_registration_with_a_wrong_password_fails()
+        {
+            var result = AutoFac.Resolve<IAccountBLL>().ShopRegister(new Hashtable { { "username", "admin" }, { "password", "wrong" } });
+            Assert.False(result.Success, string.Join(";", result.Message));
+        }
+
         [Fact]
         public void Auto_login_argument_from_the_POS_signs_in_without_the_dialog()
         {
