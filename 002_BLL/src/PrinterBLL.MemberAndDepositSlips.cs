@@ -426,7 +426,7 @@ namespace BLL
                     print.PrintText(string.Format("{0}：{1}", Utility.LangUtil.GetLanguageText_print("件数",""), list_mx.Sum(a => a.sl)), 12, StringAlignment.Near, 1, 0, false, true, "", FontStyle.Regular);
                     print.PrintText(string.Format("{0}：{1}", Utility.LangUtil.GetLanguageText_print("应收",""), tpo1.je_ys), 12, StringAlignment.Far, 1, 0, false, true, "", FontStyle.Regular);
                     print.NewRow();
-                    print.PrintText( string.Format("{0}：{1}", Utility.LangUtil.GetLanguageText_print("现金",""), tpo1.je_yhzd), 12, StringAlignment.Near, 1, 0, false, true, "", FontStyle.Regular);
+                    print.PrintText( string.Format("{0}：{1}", Utility.LangUtil.GetLanguageText_print("现金",""), tpo1.je_ss), 12, StringAlignment.Near, 1, 0, false, true, "", FontStyle.Regular);
                     print.NewRow();
                     print.PrintText( string.Format("{0}：{1}", Utility.LangUtil.GetLanguageText_print("找零",""), tpo1.je_zh), 12, StringAlignment.Near, 1, 0, false, true, "", FontStyle.Regular);
                     print.NewRow();

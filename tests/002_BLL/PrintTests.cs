@@ -1,7 +1,9 @@
 using BLL;
 using Model;
+using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.IO;
 using Xunit;
 
 namespace Tests.Bll
@@ -35,6 +37,21 @@ namespace Tests.Bll
             var result = order ? new PrinterBLL().Print_Order(ht) : new PrinterBLL().Print_Jzd(ht);
 
             Assert.False(result.Success, string.Join(",", result.Message));
+        }
+
+        /// <summary>The member top-up gift slip (FrmMemberJeCzZs) prints the amount received on its cash line.</summary>
+        [Fact]
+        public void Top_up_gift_slip_prints_the_amount_received_as_cash()
+        {
+            StandIn.Execute("delete from ts_print_template where id = '100'; insert into tb_user(id, name) values('U-ZS', '收银员张三')");
+            new Ts_Print_TemplateBLL().Insert(new Ts_Print_Template { Id = "100", Name = "结账单模板", Type = 1, Size = 58, Style = "2", Port = "COM1", Count = 1 });
+            string printed = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Printer", "COM1.txt");
+            File.Delete(printed);
+
+            var result = new PrinterBLL { id_user = "U-ZS" }.Print_HyczZs(new Hashtable { { "_head", new Td_Pos_1 { dh = "ZS-1", je_ss = 10 } }, { "_lines", new List<Line>() }, { "_sks", new List<Td_Pos_Sk>() } });
+
+            Assert.True(result.Success, string.Join(",", result.Message));
+            Assert.Contains("现金：10", File.ReadAllText(printed));
         }
     }
 }
