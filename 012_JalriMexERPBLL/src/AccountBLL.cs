@@ -198,7 +198,7 @@ namespace JalriMex.ERP.BLL
             shopInfo.Add("sign", SignUtil.SignRequest(shopInfo, "YOUR_SHOP_SIGN_KEY"));
 
             Log.Info("开始验证门店操作");
-            var resp = DoPost(SSOURL + ApiUrl.ShopRegister, shopInfo);
+            var resp = DoPost(SSOURL + ApiUrl.ShopRegister, shopInfo, false);
             if (resp.Success && !string.IsNullOrEmpty(resp.Data?.ToString() ?? ""))
             {
                 var postResult = JsonConvert.DeserializeObject<Model.ShopRegister>(resp.Data.ToString());

@@ -45,6 +45,18 @@ namespace Tests.Erp
             Assert.False(result.Success, string.Join(";", result.Message));
         }
 
+        /// <summary>After sign-in the shop registration, signed with the shop key, reaches the server and succeeds.</summary>
+        [Fact]
+        public void Shop_registration_after_login_succeeds()
+        {
+            AutoFac.Resolve<IDbUpdateBLL>().Update();
+            var account = AutoFac.Resolve<IAccountBLL>();
+            Assert.True(account.Login(new Hashtable { { "username", "admin" }, { "password", EncryptUtil.Md5("admin123") } }).Success);
+
+            var result = account.ShopRegister(new Hashtable { { "username", "admin" }, { "password", "admin123" } });
+            Assert.True(result.Success, string.Join(";", result.Message));
+        }
+
         [Fact]
         public void Auto_login_argument_from_the_POS_signs_in_without_the_dialog()
         {
