@@ -10,6 +10,7 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Web;
+using System.Xml;
 using JalriMex.CcTool.BLL;
 using JalriMex.CcTool.DAL;
 using JalriMex.CcTool.IBLL;
@@ -141,6 +142,20 @@ namespace Tests.CcTool
                 // Only the RD scale leaves out stopped goods; the CY scale after it still gets them.
                 Assert.Equal(new[] { "苹果", "旧梨" }, scale.Goods.Select(t => (string)t["mc"]));
             }
+        }
+
+        [Fact]
+        public void ExportForTldNewScale_KeepsGoodsWithShortBarcodes()
+        {
+            var bll = ReflectUtil.Create<IScaleModelBaseBLL>("TLDNew", "ScaleModel");
+            var items = new List<Tb_Shopsp> { CcToolFixture.Goods("123", "香葱", 6.5m), CcToolFixture.Goods("20021", "苹果", 5.5m) };
+
+            var result = bll.Send(new Hashtable { { "export", "1" }, { "ips", Scale("TLDNew") }, { "items", items } });
+
+            Assert.True(result.Success);
+            var doc = new XmlDocument();
+            doc.Load((string)result.Data);
+            Assert.Equal(new[] { "123", "20021" }, doc.SelectNodes("/Data/Item/PLU").Cast<XmlNode>().Select(n => n.InnerText));
         }
 
         [Fact]

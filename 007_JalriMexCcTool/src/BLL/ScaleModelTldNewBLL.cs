@@ -76,11 +76,11 @@ namespace JalriMex.CcTool.BLL
                         shopsp.plu = shopsp.barcode;
                     }
                     string bm = shopsp.barcode;
-                    // Only barcodes of 5 or 6 characters that parse to a positive int are kept.
-                    // Shorter codes are padded into the local bm only and are never added to hps3,
-                    // and 7-character or longer codes are skipped. For example, "01234" parses to
-                    // 1234 and is kept, "00000" parses to 0 and is dropped, and "12a45" fails to
-                    // parse and is dropped.
+                    // Only barcodes of up to 6 characters that parse to a positive int are kept.
+                    // Codes shorter than 5 are zero-padded to 5 first, and 7-character or longer
+                    // codes are skipped. For example, "123" becomes "00123" and is kept, "01234"
+                    // parses to 1234 and is kept, "00000" parses to 0 and is dropped, and "12a45"
+                    // fails to parse and is dropped.
                     if (!string.IsNullOrEmpty(bm) && bm.Length <= 7)
                     {
                         if (bm.Length <= 6)
@@ -89,16 +89,13 @@ namespace JalriMex.CcTool.BLL
                             {
                                 bm = bm.PadLeft(5, '0');
                             }
-                            else
+                            // TryParse leaves codetemp at 0 on failure, so non-numeric codes
+                            // fail the > 0 test.
+                            int.TryParse(bm, out int codetemp);
+                            if (codetemp > 0)
                             {
-                                // TryParse leaves codetemp at 0 on failure, so non-numeric codes
-                                // fail the > 0 test.
-                                int.TryParse(bm, out int codetemp);
-                                if (codetemp > 0)
-                                {
-                                    shopsp.barcode = bm;
-                                    hps3.Add(shopsp);
-                                }
+                                shopsp.barcode = bm;
+                                hps3.Add(shopsp);
                             }
                         }
                     }
