@@ -926,7 +926,7 @@ namespace JalriMex.AI
             }
             try
             {
-                _fileName = GetPicture().Result;
+                _fileName = Task.Run(() => GetPicture()).Result;
             }
             catch (Exception ex)
             {

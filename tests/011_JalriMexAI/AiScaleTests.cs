@@ -164,6 +164,28 @@ namespace Tests.AI
         }
 
         [Fact]
+        public void Recognise_SynchronouslyFromTheUiThread_ReturnsTheItem()
+        {
+            Scale.Reset(licensed: true);
+            Scale.Learn("红苹果", Color.FromArgb(200, 30, 30));
+            Scale.Picture(Color.FromArgb(215, 45, 40), Scale.Camera);
+            BaseResult br = null;
+            // a UI thread of its own, as the POS's: a hang there leaves the run going
+            var ui = new Thread(() =>
+            {
+                using (var frm = Scale.Main())
+                {
+                    br = frm.Identify_Click(Enums.IdentifyType.Again, 0);
+                }
+            }) { IsBackground = true };
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+
+            Assert.True(ui.Join(20000), "the UI thread hangs");
+            Assert.Equal("红苹果", ((AIResult)br.Data).items.First().name);
+        }
+
+        [Fact]
         public void LearnSale_TheSoldItemIsRecognisedNext_ButNotANotLearnedOne()
         {
             Scale.Reset(licensed: true);
