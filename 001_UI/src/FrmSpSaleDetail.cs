@@ -479,6 +479,7 @@ namespace UI
                  {"datee", datee},
                  {"spfl", ""},
                  {"mc", ""},
+                 {"bm_djlx", flag_type == "1" ? "LS010" : flag_type == "2" ? "LS020" : ""},
                  { "offset",_pageindex * _pagesize},
                  {"pagesize", _pagesize}
             };
@@ -487,9 +488,8 @@ namespace UI
             {
                
                 var l2 = new ReportBLL().GetCpxsmx(ht2, ref iRowCount2).OrderBy(t => t.xh).ToList();
-                // The sale or return filter is applied to the rows of the fetched page, using the
-                // mc_type text. _pagetotal comes from the query's own count, not from the filtered
-                // list.
+                // The query already keeps only the chosen sale or return lines (bm_djlx), so its
+                // count and pages follow the filter; the mc_type test below keeps the same rows.
                 if (!string.IsNullOrEmpty(flag_type) && flag_type == "1")
                     l2 = l2.Where(t => t.mc_type == "销售").ToList();
                 else if (!string.IsNullOrEmpty(flag_type) && flag_type == "2")
@@ -640,15 +640,16 @@ namespace UI
                 {"datee", datee},
                 {"spfl", ""},
                 {"mc", ""},
+                {"bm_djlx", flag_type == "1" ? "LS010" : flag_type == "2" ? "LS020" : ""},
                 {"offset",  0},
                 {"pagesize", 0}
             };
             int iRowCount3 = 0;
             var l2 = new ReportBLL().GetCpxsmx(ht2, ref iRowCount3).OrderBy(t => t.xh).ToList();
-            // This filter compares the numeric flag_type, while the on-screen filter compares
-            // mc_type text.
+            // The query keeps only the chosen sale or return lines (bm_djlx); this filter keeps
+            // the same rows by their mc_type text, as the on-screen one does.
             if (!string.IsNullOrEmpty(flag_type))
-                l2 = l2.Where(t => t.flag_type == Convert.ToInt32(flag_type)).ToList();
+                l2 = l2.Where(t => t.mc_type == (flag_type == "1" ? "销售" : "退货")).ToList();
             _pagetotal = iRowCount3;
             // Rounding is fixed here: 0 decimals for quantity and 2 for amounts. There is no je_ys
             // total in this row.

@@ -142,6 +142,7 @@ namespace BLL
                 pageSize = ht["pagesize"].ToString();
             string spfl = ht["spfl"].ToString();
             string mc = ht["mc"].ToString();
+            string bm_djlx = ht["bm_djlx"] + "";
             List<Td_Ls_2_Query> lsList = new List<Td_Ls_2_Query>();
             Transaction((conn, tran) =>
             {
@@ -221,6 +222,10 @@ namespace BLL
             var lsList_sp = (from ls in lsList
                              join ff in spList on ls.id_sp equals ff.id_sp
                              select ls).ToList();
+            // A bill type (LS010 sale, LS020 return) keeps only its lines before they are counted
+            // and paged.
+            if (!string.IsNullOrEmpty(bm_djlx))
+                lsList_sp = lsList_sp.Where(ls => ls.bm_djlx == bm_djlx).ToList();
             iRowCount = lsList_sp.Count;
             if (pageSize != "0")
             {
