@@ -18,6 +18,8 @@ namespace UI
         LangPacketBLL _langbll = new LangPacketBLL();
         private IniUtil ini = new Utility.IniUtil(Utility.PublicUtil.SettingIni);
         List<Model.Ts_Langpack> _ts_Langpacks = new List<Model.Ts_Langpack>();
+        // Ids of the packs whose automatic download from init is still running.
+        HashSet<string> _fetching = new HashSet<string>();
         public FrmSettingLang()
         {
             InitializeComponent();
@@ -50,11 +52,12 @@ namespace UI
                 // After the list loads, every enabled pack except id "1" that has no local
                 // spreadsheet yet is fetched automatically. The update handler is reused by
                 // passing a throwaway Control whose Tag carries the pack. Each call runs its own
-                // async job, and on success that job calls init again.
+                // async job, and on success that job calls init again; a pack whose download is
+                // still running is not fetched a second time.
                 foreach (var a in _ts_Langpacks.Where(a => a.flag_state == 1))
                 {
                     var xlsxPath = langPackDir + "\\" + a.id + ".xlsx";
-                    if (a.id != "1" && !File.Exists(xlsxPath))
+                    if (a.id != "1" && !File.Exists(xlsxPath) && _fetching.Add(a.id))
                     {
                         Control c = new Control();
                         c.Tag = a;
@@ -408,6 +411,7 @@ namespace UI
                 return br;
             }, br =>
             {
+                _fetching.Remove(((sender as Control).Tag as Ts_Langpack).id);
                 if (br.Success)
                 {
                     using (Messages box = new Messages("更新成功"))
