@@ -458,7 +458,8 @@ namespace UI
             }
             else
             {
-                TextureBrush tBrush = new TextureBrush(null);
+                // Out of test mode nothing is drawn over the lines.
+                Brush tBrush = Brushes.Transparent;
                 e.Graphics.FillRectangle(tBrush, panel_Lines.ClientRectangle);
             }
         }
