@@ -240,16 +240,18 @@ namespace JalriMex.ERP.UI
 
         /// <summary>
         /// Delete, F7, F3 and F4 are checked here before the toolbar keys, so they act on the
-        /// grid's current row even while another control has focus. Keys not handled fall through
-        /// to the toolbar key handler and then to the base form.
+        /// grid's current row even while another control has focus; Delete typed into a text box
+        /// stays with that box. Keys not handled fall through to the toolbar key handler and then
+        /// to the base form.
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             if (keyData == Keys.Delete) //删除
             {
-                // Delete is only taken over while DeleteKey_Enable is set. When it is set, the key
-                // is consumed even with no current row, so it never reaches a text cell.
-                if(this.M2_2.DeleteKey_Enable)
+                // Delete is only taken over while DeleteKey_Enable is set and no text box (a query
+                // box or a cell being typed in) has it. When taken over, the key is consumed even
+                // with no current row.
+                if(this.M2_2.DeleteKey_Enable && !(FromHandle(msg.HWnd) is TextBoxBase))
                 {
                     if (M2_2.dgv.CurrentRow != null)
                     {

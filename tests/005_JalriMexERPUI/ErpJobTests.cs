@@ -618,5 +618,29 @@ namespace Tests.Erp
                 Assert.Equal(0, asked);
             }
         }
+
+        [Fact]
+        public void Delete_key_in_the_supplier_search_box_asks_to_delete_no_supplier()
+        {
+            Bll<ITb_GysBLL>();
+            int asked = 0;
+            using (var frm = AutoFac.Resolve<FrmGysList>())
+            using (var timer = new Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (o, e) => Forms.Application.OpenForms.OfType<Forms.Messages>().Where(m => m.Visible).ToList().ForEach(m => { asked++; m.DialogResult = Forms.DialogResult.Cancel; });
+                timer.Start();
+                frm.Opacity = 0;
+                frm.Show();
+                frm.FrmBaseList_QueryHandle();
+                Until(() => frm.M2_2.dgv.Rows.Count > 0);
+                // 点选第一个供应商
+                frm.M2_2.dgv.CurrentCell = frm.M2_2.dgv.Rows[0].Cells.Cast<Forms.DataGridViewCell>().First(c => c.Visible);
+                var name = (TextBoxEx)typeof(FrmGysList).GetField("headName", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(frm);
+                name.txtText.Focus();
+                typeof(Forms.Form).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(frm, new object[] { new Forms.Message { HWnd = name.txtText.Handle }, Forms.Keys.Delete });
+                Forms.Application.DoEvents();
+                Assert.Equal(0, asked);
+            }
+        }
     }
 }
