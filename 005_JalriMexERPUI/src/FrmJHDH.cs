@@ -86,13 +86,13 @@ namespace JalriMex.ERP.UI
                 // ("yyyy-MM-dd").
                 ht.Add("start_time", txtKeyword2.ToString(headKDRQ1.Format) + " 00:00:00");
                 ht.Add("start_time_end", txtKeyword3.ToString(headKDRQ2.Format) + " 23:59:59");
-                ht.Add("keyword", "");
+                ht.Add("keyword", txtKeyword1);
                 ht.Add("id_shop", txtKeyword5);
                 ht.Add("id_gys", txtGYS.Tag == null ? "" : txtGYS.Tag.ToString());
                 ht.Add("sort", " rq_create desc");
-                // Only one page of up to 100 orders, newest first, is requested. The keyword,
-                // supplier-name and shop filters below run on that page only, so older matches
-                // never appear.
+                // Only one page of up to 100 orders, newest first, is requested. The keyword goes
+                // to the server, so an older order that matches it is found; the keyword,
+                // supplier-name and shop filters below run again on that page.
                 ht.Add("page", 0);
                 ht.Add("pagesize", 100);
 

@@ -197,7 +197,7 @@ namespace StandInServer
 
         #region 查询
 
-        /// <summary>单头列表(含名称), 按日期(rq_type 2: 单据日期, 否则建单时间)、审核状态、供应商、关键字(单号/备注)</summary>
+        /// <summary>单头列表(含名称), 按日期(rq_type 2: 单据日期, 否则建单时间)、审核状态、供应商、关键字(单号/备注/经办人)</summary>
         static List<Dictionary<string, object>> Heads(IDbConnection conn, ShopRow shop, Kind kind, Request req, bool openOrders = false, string id = null)
         {
             string flag_sh = req["s_flag_sh"] != "" ? req["s_flag_sh"] : req["flag_sh"];
@@ -208,7 +208,7 @@ namespace StandInServer
                 LEFT JOIN tb_user c ON c.id = ifnull(h.id_create, h.id_user) LEFT JOIN tb_user a ON a.id = h.id_user_sh
                 WHERE h.id_masteruser = @m AND h.bm_djlx = @t AND ifnull(h.flag_delete, 0) = 0 AND (h.id = @id OR @id IS NULL) AND (h.id_shop = @s OR @s = '')
                   AND {date} >= @b AND {date} <= @e AND (@gys = '' OR h.id_gys = @gys) AND (@sh NOT IN ('0', '1') OR ifnull(h.flag_sh, 0) = CAST(@sh AS INTEGER))
-                  AND (@kw = '' OR h.dh LIKE '%' || @kw || '%' OR h.bz LIKE '%' || @kw || '%')
+                  AND (@kw = '' OR h.dh LIKE '%' || @kw || '%' OR h.bz LIKE '%' || @kw || '%' OR u.name LIKE '%' || @kw || '%')
                   AND (@open = 0 OR (ifnull(h.flag_sh, 0) = 1 AND ifnull(h.flag_cancel, 0) = 0 AND ifnull(h.flag_finish, 0) = 0))
                 ORDER BY h.rq_create DESC",
                 new
@@ -306,13 +306,14 @@ namespace StandInServer
         [Route("/MircoJhService/StopJhPurchaseReceipt")]
         static Reply StopJhPurchaseReceipt(Request req, Store db) => State(req, db, "stop", Receipt, Return);
 
-        /// <summary>可收货的采购订单(已审核、未作废、未完成), PageNavigateModel [Td_Jh_dd_1_QueryModel]</summary>
+        /// <summary>可收货的采购订单(已审核、未作废、未完成), 按 page/pagesize 分页, PageNavigateModel [Td_Jh_dd_1_QueryModel]</summary>
         [Route("/MircoJhService/CgOrderSearch")]
         static Reply CgOrderSearch(Request req, Store db)
         {
             var fail = Erp.CheckWsc(req, db, out ShopRow shop);
             if (fail != null) return fail;
-            return Erp.Ok(db.Run(conn => Page(Heads(conn, shop, Order, req, true))), "查询成功");
+            int size = Math.Max(1, (int)Erp.Dec(req["pagesize"] == "" ? "100" : req["pagesize"])), page = (int)Erp.Dec(req["page"]);
+            return Erp.Ok(db.Run(conn => Page(Heads(conn, shop, Order, req, true).Skip(page * size).Take(size).ToList())), "查询成功");
         }
 
         /// <summary>单据(订单、收货单)的单头与明细: Td_jh_dd_model {head, body}</summary>

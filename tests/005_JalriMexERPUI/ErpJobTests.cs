@@ -642,5 +642,32 @@ namespace Tests.Erp
                 Assert.Equal(0, asked);
             }
         }
+
+        [Theory]
+        [InlineData(typeof(FrmJHDH))]
+        public void Order_picker_finds_by_keyword_an_order_older_than_the_newest_hundred(Type picker)
+        {
+            var order = Bll<ITd_CgOrderBll>();
+            var sp = Goods("6901234567894");
+            string gys = Supplier(), old = null, keyword = "旧单" + picker.Name + Tag;
+            for (int i = 0; i <= 100; i++)
+            {
+                string dh = order.CreateDH().Data.ToString();
+                var sheet = Sheet<Td_CgOrderBody>(dh, sp, 1m, gys);
+                if (i == 0) sheet["remark"] = keyword;
+                Ok(order.Add(sheet));
+                Ok(order.Verify(new Hashtable { { "id", ((List<Td_CgOrderHead>)order.GetHead(Range(dh)).Data).Single().id } }));
+                // 其余 100 张订单都比这一张新
+                if (i == 0) { old = dh; Thread.Sleep(1100); }
+            }
+            using (var frm = (Forms.Form)typeof(AutoFac).GetMethod("Resolve").MakeGenericMethod(picker).Invoke(null, null))
+            {
+                object Field(string name) => picker.GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(frm);
+                ((TextBoxEx)Field("txtKeyword")).Value = keyword;
+                frm.Opacity = 0;
+                frm.Show();
+                Until(() => ((DataGridViewEx)Field("bodyPanel1")).dgv.Rows.Cast<Forms.DataGridViewRow>().Any(r => (r.DataBoundItem as Td_CgHead)?.dh == old));
+            }
+        }
     }
 }
