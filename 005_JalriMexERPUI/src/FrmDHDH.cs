@@ -117,13 +117,13 @@ namespace JalriMex.ERP.UI
                 // 00:00:00 and 2024-03-10 23:59:59.
                 ht.Add("start_time", _start_time.ToString(headKDRQ1.Format) + " 00:00:00");
                 ht.Add("start_time_end", _start_time_end.ToString(headKDRQ2.Format) + " 23:59:59");
-                ht.Add("keyword", "");
+                ht.Add("keyword", _keyword);
                 ht.Add("id_shop", _id_shop);
                 ht.Add("id_gys", txtGYS.Tag == null ? "" : txtGYS.Tag.ToString());
 
                 ht.Add("sort", " rq_create desc");
                 // Only one page is requested, so at most 100 orders are listed, newest rq_create
-                // first. Older orders in the range never appear.
+                // first. The keyword goes to the server, so an older order that matches it is found.
                 ht.Add("page", 0);
                 ht.Add("pagesize", 100);
 
@@ -146,8 +146,8 @@ namespace JalriMex.ERP.UI
                     return;
                 }
 
-                // The keyword, supplier and store filters run on the client over the rows already
-                // returned; the server request always sends an empty keyword. An empty keyword
+                // The keyword, supplier and store filters run again on the client over the rows
+                // returned; the server request sends the keyword as well. An empty keyword
                 // matches every row that has at least one of dh, bz or jbr_name set, and rows
                 // where all three are null are dropped.
                 var a = query.Where(t => (t.dh != null && t.dh.Contains(_keyword)) || (t.bz != null && t.bz.Contains(_keyword)) || (t.jbr_name != null && t.jbr_name.Contains(_keyword))).ToList();

@@ -645,6 +645,7 @@ namespace Tests.Erp
 
         [Theory]
         [InlineData(typeof(FrmJHDH))]
+        [InlineData(typeof(FrmDHDH))]
         public void Order_picker_finds_by_keyword_an_order_older_than_the_newest_hundred(Type picker)
         {
             var order = Bll<ITd_CgOrderBll>();
