@@ -36,8 +36,8 @@ namespace UI
         /// </summary>
         private string _hy_isphoneuseverify = "0";
         /// <summary>
-        /// Re-entry guard for the search. It is set when a lookup starts, and each failure path
-        /// clears it so the cashier can search again.
+        /// Re-entry guard for the search. It is set when a lookup starts, and each path that ends
+        /// the lookup clears it so the cashier can search again.
         /// </summary>
         private bool b_exec;
 
@@ -311,6 +311,7 @@ namespace UI
                                         }
                                     }
                                     _member = frmMemberSelect.member;
+                                    b_exec = false;
                                     Setinfo(frmMemberSelect.member, _hy_isphoneuseverify);
                                     return;
                                 }
@@ -348,6 +349,7 @@ namespace UI
                     else
                     {
                         _member = data;
+                        b_exec = false;
                         Setinfo(data, _hy_isphoneuseverify);
                         return;
                     }

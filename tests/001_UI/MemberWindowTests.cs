@@ -1,0 +1,94 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using BLL;
+using Model;
+using Tests.Bll;
+using UI;
+using Utility;
+using Xunit;
+using static Model.Enums;
+
+namespace Tests.Pos
+{
+    /// <summary>
+    /// 会员窗口在替身服务器上: 会员查询(FrmMember)找到一个会员后再查另一个.
+    /// </summary>
+    [Collection("BLL database")]
+    public class MemberWindowTests : IClassFixture<StandIn>
+    {
+        const BindingFlags Flags = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        readonly StandIn server;
+
+        public MemberWindowTests(StandIn server)
+        {
+            this.server = server;
+            StandIn.Execute("update ts_parm_terrace set parmvalue = @p0 where parmcode = 'appserviceadress'", server.Url);
+            // 门店的初始化日期, 首次启动的数据初始化记下的(否则窗口按"后台已数据总清"重启)
+            StandIn.Execute("delete from ts_local where bm = 'init_date'");
+            StandIn.Execute("insert into ts_local (bm, value) select 'init_date', init_date from tb_shop");
+            StandIn.Reset();
+        }
+
+        static T Get<T>(Form frm, string field) => (T)frm.GetType().GetField(field, Flags).GetValue(frm);
+
+        static void Call(Form frm, string method, params object[] args) => frm.GetType().GetMethod(method, Flags).Invoke(frm, args);
+
+        /// <summary>窗口在消息循环里显示(Load 弹出的提示框也被关掉而使测试失败), 到 Shown 且其异步加载(遮罩 MaskPanel)结束</summary>
+        static void Open(Form frm)
+        {
+            bool shown = false;
+            frm.Shown += (s, e) => shown = true;
+            Pump(() => (frm.Visible || frm.IsDisposed || Show(frm)) && shown && frm.Controls.Find("MaskPanel", false).Length == 0);
+        }
+
+        static bool Show(Form frm)
+        {
+            frm.Show();
+            return true;
+        }
+
+        /// <summary>消息循环跑到 done (至多 seconds 秒); 弹出的提示框(Messages)关掉, 测试以它失败, 除非文字含 expected</summary>
+        static void Pump(Func<bool> done, string expected = null, int seconds = 30)
+        {
+            var until = DateTime.Now.AddSeconds(seconds);
+            string message = null;
+            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) => Application.OpenForms.OfType<Utility.Messages>().ToList().ForEach(m => { message = string.Join(" ", m.Controls.Cast<Control>().Select(c => c.Text)); m.Close(); });
+                timer.Start();
+                while (!done())
+                {
+                    Assert.True((message == null || expected != null && message.Contains(expected)) && DateTime.Now < until, message ?? "timed out");
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+            }
+        }
+
+        /// <summary>会员查询: 输入 13800000001 查到会员后, 收银员再输入 13800000002 查询, 窗口换成第二个会员</summary>
+        [Fact]
+        public void Member_search_after_a_found_member_finds_the_next_one()
+        {
+            // 数据交换下载的权限表, 登录时取收银员的权限(FrmLogin); 打开会员窗口要会员卡权限
+            foreach (var table in new[] { "tb_pos_function", "tb_user_role", "tb_role_pos_function" })
+                server.Download(table);
+            Assert.True(new GrantBLL().GetPosUserFunction().Success);
+            using (var frm = new FrmMember())
+            {
+                Open(frm);
+                foreach (var phone in new[] { "13800000001", "13800000002" })
+                {
+                    Get<TextBox>(frm, "txtValue").Text = phone;
+                    Call(frm, "btnMember_Click", null, null);
+                    Pump(() => Get<Member>(frm, "_member")?.baseinfo?.phone == phone, null, 15);
+                }
+            }
+            typeof(GrantBLL).GetField("function_Query", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        }
+    }
+}
