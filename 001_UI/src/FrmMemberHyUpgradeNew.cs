@@ -43,7 +43,9 @@ namespace UI {
             };
             bodyNext.Click += (o, e) => {
                 // Page count by ceiling division. For example, 7 levels at 5 rows per page give (7
-                // + 5 - 1) / 5 = 2 pages, so Next stops on the second page.
+                // + 5 - 1) / 5 = 2 pages, so Next stops on the second page. Before the levels are
+                // shown there are no rows per page yet, so Next does nothing.
+                if (_bodysize < 1) { return; }
                 int zys = (bodyList.Count + _bodysize - 1) / _bodysize;
                 if (_bodyindex == zys - 1) { return; }
                 _bodyindex++;

@@ -15,7 +15,7 @@ using static Model.Enums;
 namespace Tests.Pos
 {
     /// <summary>
-    /// 会员窗口在替身服务器上: 会员查询(FrmMember)找到一个会员后再查另一个.
+    /// 会员窗口在替身服务器上: 会员查询(FrmMember)找到一个会员后再查另一个, 付费升级(FrmMemberHyUpgradeNew)等级未到时点下一页.
     /// </summary>
     [Collection("BLL database")]
     public class MemberWindowTests : IClassFixture<StandIn>
@@ -89,6 +89,19 @@ namespace Tests.Pos
                 }
             }
             typeof(GrantBLL).GetField("function_Query", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        }
+
+        /// <summary>会员付费升级: 等级还没查回来时点下一页, 窗口不因除以零而出错</summary>
+        [Fact]
+        public void Upgrade_next_page_before_the_levels_arrive_does_not_throw()
+        {
+            var member = (Member)new MemberBLL().GetMemberByPhone("13800000001", "").Data;
+            using (var frm = new FrmMemberHyUpgradeNew(member))
+            {
+                var next = Get<Label>(frm, "bodyNext");
+                typeof(Control).GetMethod("OnClick", Flags).Invoke(next, new object[] { EventArgs.Empty });
+                Assert.Equal(0, Get<int>(frm, "_bodyindex"));
+            }
         }
     }
 }
