@@ -1170,6 +1170,7 @@ namespace UI
                     }
                     else
                     {
+                        this._is_exec_hy_bind = false;
                         using (Messages msg = new Messages(br.Message.FirstOrDefault() ?? "获取积分抵现规则失败", true))
                         {
                             msg.ShowDialog(this);

@@ -15,7 +15,8 @@ using static Model.Enums;
 namespace Tests.Pos
 {
     /// <summary>
-    /// 会员窗口在替身服务器上: 会员查询(FrmMember)找到一个会员后再查另一个, 付费升级(FrmMemberHyUpgradeNew)等级未到时点下一页.
+    /// 会员窗口在替身服务器上: 会员查询(FrmMember)找到一个会员后再查另一个, 付费升级(FrmMemberHyUpgradeNew)等级未到时点下一页,
+    /// 简易结账(FrmPaymentSimple)积分抵现查询失败后改用现金确认.
     /// </summary>
     [Collection("BLL database")]
     public class MemberWindowTests : IClassFixture<StandIn>
@@ -101,6 +102,36 @@ namespace Tests.Pos
                 var next = Get<Label>(frm, "bodyNext");
                 typeof(Control).GetMethod("OnClick", Flags).Invoke(next, new object[] { EventArgs.Empty });
                 Assert.Equal(0, Get<int>(frm, "_bodyindex"));
+            }
+        }
+
+        /// <summary>简易结账: 会员 13800000001 有本机未上传的积分(GetLsByHy_jf 加到 jf_qm, jf_true 为 false), 选积分抵现查询被拒; 收银员改用现金确认, 单据收款完成(收款完成框 FrmSkSummary)</summary>
+        [Fact]
+        public void Simple_payment_confirms_cash_after_a_failed_points_query()
+        {
+            var member = (Member)new MemberBLL().GetMemberByPhone("13800000001", "").Data;
+            var sp = ((List<Tb_Shopsp>)new SearchGoodsBLL().Search("6901234567892").Data).First();
+            var line = sp.Mapper<Line, Tb_Shopsp>();
+            line.id = Guid.NewGuid().ToString();
+            line.id_shopsp = sp.id;
+            line.sl = line.zk = line.xh = 1;
+            line.dj = line.dj_ls = line.je = line.je_ys = line.je_zk = sp.dj_ls;
+            using (var frm = new FrmPaymentSimple(new List<Line> { line }, member, LogonModel.user, ""))
+            {
+                Open(frm);
+                // 本机 50 分未上传, 如 GetMemberById 所加
+                frm._member.jf.jf_qm += 50;
+                frm._member.jf.jf_true = false;
+                Call(frm, "BindPayType", (int)PayType.jfdxpay);
+                Pump(() => frm.Controls.Find("MaskPanel", false).Length == 0, "积分未上传");
+                Call(frm, "BindPayType", (int)PayType.cash);
+                using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+                {
+                    timer.Tick += (s, e) => Application.OpenForms.OfType<FrmSkSummary>().ToList().ForEach(f => f.Close());
+                    timer.Start();
+                    Call(frm, "btnConfirm_Click", null, null);
+                    Pump(() => frm.DialogResult == DialogResult.OK, null, 15);
+                }
             }
         }
     }
