@@ -413,8 +413,8 @@ namespace UI
                     {
                         //结账小票打印
                         Log.Info("结账时小票打印 begin");
-                        br = new BLL.PrinterBLL().Print_Jzd(h);
-                        Log.Info("结账时小票打印 end " + br.Message.FirstOrDefault());
+                        var br_print = new BLL.PrinterBLL().Print_Jzd(h);
+                        Log.Info("结账时小票打印 end " + br_print.Message.FirstOrDefault());
                     }
 
                     if (t1 != null)//需要电子小票时
@@ -425,7 +425,7 @@ namespace UI
 
                         // The second Print_Jzd call uses output_image "1" and the WeChat result to
                         // build the electronic receipt before WechatV3AuthInfo.
-                        br = print.Print_Jzd(h);
+                        print.Print_Jzd(h);
                         new BLL.WxPayBLL().WechatV3AuthInfo(t1);
                         Log.Info("上传电子小票end");
                     }

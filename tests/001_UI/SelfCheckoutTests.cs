@@ -1,20 +1,35 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
 using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using BLL;
 using Model;
+using Tests.Bll;
 using UI;
+using Utility;
 using Xunit;
+using static Model.Enums;
 
 namespace Tests.Pos
 {
     /// <summary>
-    /// 自助收银(FrmSelf, 副屏): 顾客在购物车里加减或删除商品, 改过的小票经 HardwareHandle 转给收银主界面(TransfEventFpPlusZpLine).
+    /// 自助收银(FrmSelf, 副屏): 顾客在购物车里加减或删除商品, 改过的小票经 HardwareHandle 转给收银主界面(TransfEventFpPlusZpLine);
+    /// 自助机扫码付款(PosHandle)在替身服务器上.
     /// </summary>
-    public class SelfCheckoutTests
+    [Collection("BLL database")]
+    public class SelfCheckoutTests : IClassFixture<StandIn>
     {
+        readonly StandIn server;
+
+        public SelfCheckoutTests(StandIn server)
+        {
+            this.server = server;
+        }
+
         [Fact]
         public void LineChangedOnTheSelfScreenReachesTheCashierScreen()
         {
@@ -50,6 +65,29 @@ namespace Tests.Pos
             var br = new PosHandle().hy_pay(null, new List<Member_More>(), head, new List<Td_Pos_2>(), new List<Line>(), sks, "T-CZK").Result;
 
             Assert.False(br.Success);
+        }
+
+        /// <summary>PosHandle.GoPay_new: 自助机微信付款码, 网关报已付, 单据转入零售表; 收款后不打印小票(print 为 0)时这笔已付的单仍报成功</summary>
+        [Fact]
+        public void Paid_self_checkout_sale_is_reported_paid_when_no_receipt_is_printed()
+        {
+            StandIn.Execute("delete from ts_local where bm = 'print'");
+            StandIn.Execute("insert into ts_local (bm, value) values ('print', '0')");
+            var sp = ((List<Tb_Shopsp>)new SearchGoodsBLL().Search("6901234567892").Data).First();
+            var line = sp.Mapper<Line, Tb_Shopsp>();
+            line.id = Guid.NewGuid().ToString();
+            line.id_shopsp = sp.id;
+            line.sl = line.zk = line.xh = 1;
+            line.dj = line.dj_ls = line.je = line.je_ys = line.je_zk = sp.dj_ls;
+            string dh_pay = new Td_Pos_1BLL().BuildBillNumber;
+
+            var pay = Task.Run(() => new PosHandle().GoPay_new(null, new List<Line> { line }, PayType.wxpay, "134567890123456789", dh_pay));
+            using (var client = new WebClient())
+                while (!pay.IsCompleted && !client.DownloadString(server.Url + "/UnifiedPay/Test/SetPaid?out_trade_no=" + dh_pay).Contains("\"Done\""))
+                    Thread.Sleep(200);
+
+            Assert.True(pay.Result.Success, string.Join(",", pay.Result.Message));
+            Assert.Equal("1", StandIn.BillScalar("select count(*) from td_ls_1 where dh = @p0", BillController.dh));
         }
     }
 }
