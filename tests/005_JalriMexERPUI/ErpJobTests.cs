@@ -598,49 +598,45 @@ namespace Tests.Erp
             }
         }
 
-        [Fact]
-        public void Delete_key_in_the_category_search_box_asks_to_delete_no_row()
+        /// <summary>列表窗口显示后(ready 之后)在 box 里按 Delete 键, 经窗体的快捷键处理; 返回弹出确认框(一律取消)的次数</summary>
+        static int DeleteKeyAsks(Forms.Form frm, Func<Forms.TextBoxBase> ready)
         {
-            Bll<ITb_SpFLBLL>();
             int asked = 0;
-            using (var frm = AutoFac.Resolve<FrmSpfl_New>())
             using (var timer = new Forms.Timer { Interval = 100 })
             {
-                // 弹出的确认框一律取消, 并记下弹出过
                 timer.Tick += (o, e) => Forms.Application.OpenForms.OfType<Forms.Messages>().Where(m => m.Visible).ToList().ForEach(m => { asked++; m.DialogResult = Forms.DialogResult.Cancel; });
                 timer.Start();
                 frm.Opacity = 0;
                 frm.Show();
-                frm.txtboxCondition.txtText.Focus();
-                Assert.True(frm.txtboxCondition.txtText.Focused);
-                typeof(Forms.Form).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(frm, new object[] { new Forms.Message { HWnd = frm.txtboxCondition.txtText.Handle }, Forms.Keys.Delete });
+                var box = ready();
+                box.Focus();
+                typeof(Forms.Form).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(frm, new object[] { new Forms.Message { HWnd = box.Handle }, Forms.Keys.Delete });
                 Forms.Application.DoEvents();
-                Assert.Equal(0, asked);
             }
+            return asked;
+        }
+
+        [Fact]
+        public void Delete_key_in_the_category_search_box_asks_to_delete_no_row()
+        {
+            Bll<ITb_SpFLBLL>();
+            using (var frm = AutoFac.Resolve<FrmSpfl_New>())
+                Assert.Equal(0, DeleteKeyAsks(frm, () => frm.txtboxCondition.txtText));
         }
 
         [Fact]
         public void Delete_key_in_the_supplier_search_box_asks_to_delete_no_supplier()
         {
             Bll<ITb_GysBLL>();
-            int asked = 0;
             using (var frm = AutoFac.Resolve<FrmGysList>())
-            using (var timer = new Forms.Timer { Interval = 100 })
-            {
-                timer.Tick += (o, e) => Forms.Application.OpenForms.OfType<Forms.Messages>().Where(m => m.Visible).ToList().ForEach(m => { asked++; m.DialogResult = Forms.DialogResult.Cancel; });
-                timer.Start();
-                frm.Opacity = 0;
-                frm.Show();
-                frm.FrmBaseList_QueryHandle();
-                Until(() => frm.M2_2.dgv.Rows.Count > 0);
-                // 点选第一个供应商
-                frm.M2_2.dgv.CurrentCell = frm.M2_2.dgv.Rows[0].Cells.Cast<Forms.DataGridViewCell>().First(c => c.Visible);
-                var name = (TextBoxEx)typeof(FrmGysList).GetField("headName", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(frm);
-                name.txtText.Focus();
-                typeof(Forms.Form).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(frm, new object[] { new Forms.Message { HWnd = name.txtText.Handle }, Forms.Keys.Delete });
-                Forms.Application.DoEvents();
-                Assert.Equal(0, asked);
-            }
+                Assert.Equal(0, DeleteKeyAsks(frm, () =>
+                {
+                    frm.FrmBaseList_QueryHandle();
+                    Until(() => frm.M2_2.dgv.Rows.Count > 0);
+                    // 点选第一个供应商
+                    frm.M2_2.dgv.CurrentCell = frm.M2_2.dgv.Rows[0].Cells.Cast<Forms.DataGridViewCell>().First(c => c.Visible);
+                    return ((TextBoxEx)typeof(FrmGysList).GetField("headName", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(frm)).txtText;
+                }));
         }
 
         [Theory]
