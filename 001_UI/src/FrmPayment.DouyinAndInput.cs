@@ -118,13 +118,12 @@ namespace UI
                 if (_head.je_ys < douyin_market_price)
                 {
                     // The sum of the collected coupons' face values exceeds the amount receivable,
-                    // so the cashier must confirm. Any answer other than OK clears the collected
-                    // coupons and restarts the loop in undo mode.
+                    // so the cashier must confirm. Any answer other than OK restarts the loop in
+                    // undo mode, which takes back the collected coupons and then clears them.
                     using (var msg = new Messages($"当前应收{ParamController._money_symbol}{_head.je_ys.Digit(_je_digit)},券面金额{ParamController._money_symbol}{douyin_market_price} 确定要进行核销吗?", false, false, "是", "否"))
                     {
                         if (msg.ShowDialog(this) != System.Windows.Forms.DialogResult.OK)
                         {
-                            _douyincoupon = new List<douyinCoupon_result>();
                             coupon = null;
                             continue;
                         }

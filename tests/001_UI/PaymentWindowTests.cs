@@ -187,6 +187,28 @@ namespace Tests.Pos
             }
         }
 
+        /// <summary>一张 13 元抖音券核销后再扫一张 25 元的券(券面合计超过应收 32.10), 收银员在确认框点否: 已收的抖音券收款与券额标签撤回</summary>
+        [Fact]
+        public void Declined_second_douyin_voucher_takes_back_the_first()
+        {
+            using (var frm = new FrmPayment(Cart(), null, null, ""))
+            {
+                Open(frm);
+                var call = typeof(FrmPayment).GetMethod("CallDouyinCoupon", Flags);
+                string code = NewDouyinVoucher();
+                call.Invoke(frm, new object[] { new douyinCoupon { couponCode = code, object_id = code, market_price = 13 } });
+                Pump(() => Get<Label>(frm, "lbl_je_yhq").Visible);
+                using (var no = new System.Windows.Forms.Timer { Interval = 200 })
+                {
+                    no.Tick += (s, e) => Application.OpenForms.OfType<Utility.Messages>().ToList().ForEach(m => m.Close());
+                    no.Start();
+                    call.Invoke(frm, new object[] { new douyinCoupon { couponCode = "DY-SECOND", object_id = "DY-SECOND", market_price = 25 } });
+                }
+                Pump(() => Get<List<douyinCoupon_result>>(frm, "_douyincoupon").Count == 0 && !frm._sks.Any(s => s.mode_remark == "抖音优惠券"), null, 10);
+                Assert.False(Get<Label>(frm, "lbl_je_yhq").Visible);
+            }
+        }
+
         /// <summary>抖音团购券核销套餐(FrmDouyinCouponSpSelect, 没有收银单时): 零食双拼(2选2, 原味薯片一份 2 袋)打开即选好, 核销后存一张 13 元的团购券单</summary>
         [Fact]
         public void Douyin_package_voucher_with_its_goods_chosen_is_redeemed_as_a_bill()
