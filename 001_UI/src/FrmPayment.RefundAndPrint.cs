@@ -530,9 +530,8 @@ namespace UI
                         Log.Info("结账时厨房打印 " + br.Message.FirstOrDefault());
                     }
                     // With a WeChat result, an image receipt is also produced before the
-                    // authorisation info is sent. output_image is added here. In mode 1 or 2 it is
-                    // added again below on the same Hashtable, where Add throws. The catch below
-                    // logs that exception.
+                    // authorisation info is sent. output_image is set here and again below in mode
+                    // 1 or 2, on the same Hashtable.
                     if (_wxpayResult != null)
                     {
                         ht.Add("_wxpayResult", _wxpayResult);
@@ -542,7 +541,7 @@ namespace UI
                     }
                     if (select_type == "1" || select_type == "2")
                     {
-                        ht.Add("output_image", "1");
+                        ht["output_image"] = "1";
                         br = new PrinterBLL().Print_Jzd(ht);
                         new EmailBLL().SendTicket(tomail, _head.dh);
                     }
