@@ -207,7 +207,14 @@ namespace UI
 
                                 if (more == null)
                                 {
-                                    this._member_mores.Add(more);
+                                    this._member_mores.Add(new Member_More()
+                                    {
+                                        id_hy = this.txt_hyid.Text,
+                                        membercard = this._member?.baseinfo?.membercard,
+                                        pwd = this._pay_pwd_czk,
+                                        je = je_ys,
+                                        czkye = Convert.ToDecimal((this._member.je.je_qm + this._member.je.je_qm_zs) - this.shishou)
+                                    });
                                 }
                                 else
                                 {
