@@ -110,12 +110,7 @@ namespace Tests.Pos
         public void Simple_payment_confirms_cash_after_a_failed_points_query()
         {
             var member = (Member)new MemberBLL().GetMemberByPhone("13800000001", "").Data;
-            var sp = ((List<Tb_Shopsp>)new SearchGoodsBLL().Search("6901234567892").Data).First();
-            var line = sp.Mapper<Line, Tb_Shopsp>();
-            line.id = Guid.NewGuid().ToString();
-            line.id_shopsp = sp.id;
-            line.sl = line.zk = line.xh = 1;
-            line.dj = line.dj_ls = line.je = line.je_ys = line.je_zk = sp.dj_ls;
+            var line = StandIn.CartLine("6901234567892", 1m);
             using (var frm = new FrmPaymentSimple(new List<Line> { line }, member, LogonModel.user, ""))
             {
                 Open(frm);

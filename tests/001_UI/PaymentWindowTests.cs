@@ -38,21 +38,7 @@ namespace Tests.Pos
         /// <summary>收银界面的行: 原味薯片 1 袋, 苏打饼干 2 盒(种子商品)</summary>
         static List<Line> Cart()
         {
-            var lines = new List<Line>();
-            foreach (var (barcode, sl) in new[] { ("6901234567892", 1m), ("6901234567893", 2m) })
-            {
-                var sp = ((List<Tb_Shopsp>)new SearchGoodsBLL().Search(barcode).Data).First();
-                var line = sp.Mapper<Line, Tb_Shopsp>();
-                line.id = Guid.NewGuid().ToString();
-                line.id_shopsp = sp.id;
-                line.sl = sl;
-                line.zk = 1;
-                line.dj = line.dj_ls = sp.dj_ls;
-                line.je = line.je_ys = line.je_zk = sl * sp.dj_ls;
-                line.xh = lines.Count + 1;
-                lines.Add(line);
-            }
-            return lines;
+            return new List<Line> { StandIn.CartLine("6901234567892", 1m, 1), StandIn.CartLine("6901234567893", 2m, 2) };
         }
 
         static T Get<T>(FrmPayment frm, string field) => (T)typeof(FrmPayment).GetField(field, Flags).GetValue(frm);

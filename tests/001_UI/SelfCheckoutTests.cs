@@ -73,12 +73,7 @@ namespace Tests.Pos
         {
             StandIn.Execute("delete from ts_local where bm = 'print'");
             StandIn.Execute("insert into ts_local (bm, value) values ('print', '0')");
-            var sp = ((List<Tb_Shopsp>)new SearchGoodsBLL().Search("6901234567892").Data).First();
-            var line = sp.Mapper<Line, Tb_Shopsp>();
-            line.id = Guid.NewGuid().ToString();
-            line.id_shopsp = sp.id;
-            line.sl = line.zk = line.xh = 1;
-            line.dj = line.dj_ls = line.je = line.je_ys = line.je_zk = sp.dj_ls;
+            var line = StandIn.CartLine("6901234567892", 1m);
             string dh_pay = new Td_Pos_1BLL().BuildBillNumber;
 
             var pay = Task.Run(() => new PosHandle().GoPay_new(null, new List<Line> { line }, PayType.wxpay, "134567890123456789", dh_pay));

@@ -102,6 +102,21 @@ namespace Tests.Bll
         }
 
         /// <summary>BLL 的登录上下文缓存(本地参数、门店、终端)清空, 下次读库</summary>
+        /// <summary>收银界面上的一行: 条码为 barcode 的商品 sl 件, 按零售价, 不打折</summary>
+        public static Line CartLine(string barcode, decimal sl, int xh = 1)
+        {
+            var sp = ((List<Tb_Shopsp>)new SearchGoodsBLL().Search(barcode).Data).First();
+            var line = sp.Mapper<Line, Tb_Shopsp>();
+            line.id = Guid.NewGuid().ToString();
+            line.id_shopsp = sp.id;
+            line.sl = sl;
+            line.zk = 1;
+            line.dj = line.dj_ls = sp.dj_ls;
+            line.je = line.je_ys = line.je_zk = sl * sp.dj_ls;
+            line.xh = xh;
+            return line;
+        }
+
         public static void Reset()
         {
             BaseBLL.ts_locals = null;
