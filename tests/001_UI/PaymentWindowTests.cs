@@ -28,11 +28,7 @@ namespace Tests.Pos
         public PaymentWindowTests(StandIn server)
         {
             this.server = server;
-            StandIn.Execute("update ts_parm_terrace set parmvalue = @p0 where parmcode = 'appserviceadress'", server.Url);
-            // 门店的初始化日期, 首次启动的数据初始化记下的(否则窗口按"后台已数据总清"重启)
-            StandIn.Execute("delete from ts_local where bm = 'init_date'");
-            StandIn.Execute("insert into ts_local (bm, value) select 'init_date', init_date from tb_shop");
-            StandIn.Reset();
+            server.OpenWindows();
         }
 
         /// <summary>收银界面的行: 原味薯片 1 袋, 苏打饼干 2 盒(种子商品)</summary>

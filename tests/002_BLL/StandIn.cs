@@ -102,6 +102,18 @@ namespace Tests.Bll
         }
 
         /// <summary>BLL 的登录上下文缓存(本地参数、门店、终端)清空, 下次读库</summary>
+        /// <summary>
+        /// 收银端窗口打开前: 平台参数里的业务地址指向本服务器, 门店的初始化日期(首次启动的数据初始化记下的)记在 ts_local,
+        /// 否则窗口按"后台已数据总清"重启; 然后 Reset
+        /// </summary>
+        public void OpenWindows()
+        {
+            Execute("update ts_parm_terrace set parmvalue = @p0 where parmcode = 'appserviceadress'", Url);
+            Execute("delete from ts_local where bm = 'init_date'");
+            Execute("insert into ts_local (bm, value) select 'init_date', init_date from tb_shop");
+            Reset();
+        }
+
         /// <summary>收银界面上的一行: 条码为 barcode 的商品 sl 件, 按零售价, 不打折</summary>
         public static Line CartLine(string barcode, decimal sl, int xh = 1)
         {
