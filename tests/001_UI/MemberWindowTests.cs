@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using BLL;
 using Model;
@@ -40,31 +39,13 @@ namespace Tests.Pos
         {
             bool shown = false;
             frm.Shown += (s, e) => shown = true;
-            Pump(() => (frm.Visible || frm.IsDisposed || Show(frm)) && shown && frm.Controls.Find("MaskPanel", false).Length == 0);
+            PaymentWindowTests.Pump(() => (frm.Visible || frm.IsDisposed || Show(frm)) && shown && frm.Controls.Find("MaskPanel", false).Length == 0);
         }
 
         static bool Show(Form frm)
         {
             frm.Show();
             return true;
-        }
-
-        /// <summary>消息循环跑到 done (至多 seconds 秒); 弹出的提示框(Messages)关掉, 测试以它失败, 除非文字含 expected</summary>
-        static void Pump(Func<bool> done, string expected = null, int seconds = 30)
-        {
-            var until = DateTime.Now.AddSeconds(seconds);
-            string message = null;
-            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
-            {
-                timer.Tick += (s, e) => Application.OpenForms.OfType<Utility.Messages>().ToList().ForEach(m => { message = string.Join(" ", m.Controls.Cast<Control>().Select(c => c.Text)); m.Close(); });
-                timer.Start();
-                while (!done())
-                {
-                    Assert.True((message == null || expected != null && message.Contains(expected)) && DateTime.Now < until, message ?? "timed out");
-                    Application.DoEvents();
-                    Thread.Sleep(20);
-                }
-            }
         }
 
         /// <summary>会员查询: 输入 13800000001 查到会员后, 收银员再输入 13800000002 查询, 窗口换成第二个会员</summary>
@@ -82,7 +63,7 @@ namespace Tests.Pos
                 {
                     Get<TextBox>(frm, "txtValue").Text = phone;
                     Call(frm, "btnMember_Click", null, null);
-                    Pump(() => Get<Member>(frm, "_member")?.baseinfo?.phone == phone, null, 15);
+                    PaymentWindowTests.Pump(() => Get<Member>(frm, "_member")?.baseinfo?.phone == phone, null, 15);
                 }
             }
             typeof(GrantBLL).GetField("function_Query", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
@@ -114,14 +95,14 @@ namespace Tests.Pos
                 frm._member.jf.jf_qm += 50;
                 frm._member.jf.jf_true = false;
                 Call(frm, "BindPayType", (int)PayType.jfdxpay);
-                Pump(() => frm.Controls.Find("MaskPanel", false).Length == 0, "积分未上传");
+                PaymentWindowTests.Pump(() => frm.Controls.Find("MaskPanel", false).Length == 0, "积分未上传");
                 Call(frm, "BindPayType", (int)PayType.cash);
                 using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
                 {
                     timer.Tick += (s, e) => Application.OpenForms.OfType<FrmSkSummary>().ToList().ForEach(f => f.Close());
                     timer.Start();
                     Call(frm, "btnConfirm_Click", null, null);
-                    Pump(() => frm.DialogResult == DialogResult.OK, null, 15);
+                    PaymentWindowTests.Pump(() => frm.DialogResult == DialogResult.OK, null, 15);
                 }
             }
         }

@@ -91,7 +91,7 @@ namespace Tests.Pos
         }
 
         /// <summary>消息循环跑到 done (至多 seconds 秒); 弹出的提示框(Messages)记下其文字后关掉, 测试以它失败而不卡在模态框里, 除非文字含 expected</summary>
-        static void Pump(Func<bool> done, string expected = null, int seconds = 30)
+        internal static void Pump(Func<bool> done, string expected = null, int seconds = 30)
         {
             var until = DateTime.Now.AddSeconds(seconds);
             string message = null;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Model;
 using Tests.Bll;
@@ -26,18 +25,6 @@ namespace Tests.Pos
         }
 
         static T Get<T>(Form frm, string field) => (T)frm.GetType().GetField(field, Flags).GetValue(frm);
-
-        /// <summary>消息循环跑到 done (至多 30 秒)</summary>
-        static void Pump(Func<bool> done)
-        {
-            var until = DateTime.Now.AddSeconds(30);
-            while (!done())
-            {
-                Assert.True(DateTime.Now < until, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
 
         /// <summary>
         /// 2020-01-05 先有两张销售单(各一行原味薯片), 后有两张退货单; 每页 2 条时选"退货"查询:
@@ -69,7 +56,7 @@ namespace Tests.Pos
                     Get<ComboBox>(frm, "comboBox1").SelectedValue = "2";
                     var grid = Get<DataGridView>(frm, "dataGridView1");
                     typeof(FrmSpSaleDetail).GetMethod("btnSearch_Click", Flags).Invoke(frm, new object[] { null, null });
-                    Pump(() => grid.DataSource != null);
+                    PaymentWindowTests.Pump(() => grid.DataSource != null);
                     var rows = ((BindingList<CpxsmxModel>)grid.DataSource).Where(r => r.mc_type != null).Select(r => r.dh + " " + r.mc_type);
                     Assert.Equal(new[] { "T-SD4 退货", "T-SD3 退货" }, rows);
                     Assert.Equal(2, (int)typeof(FrmSpSaleDetail).GetField("_pagetotal", Flags).GetValue(null));

@@ -101,7 +101,6 @@ namespace Tests.Bll
             }
         }
 
-        /// <summary>BLL 的登录上下文缓存(本地参数、门店、终端)清空, 下次读库</summary>
         /// <summary>
         /// 收银端窗口打开前: 平台参数里的业务地址指向本服务器, 门店的初始化日期(首次启动的数据初始化记下的)记在 ts_local,
         /// 否则窗口按"后台已数据总清"重启; 然后 Reset
@@ -129,6 +128,7 @@ namespace Tests.Bll
             return line;
         }
 
+        /// <summary>BLL 的登录上下文缓存(本地参数、门店、终端)清空, 下次读库</summary>
         public static void Reset()
         {
             BaseBLL.ts_locals = null;
