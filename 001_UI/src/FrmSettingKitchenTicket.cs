@@ -888,6 +888,7 @@ namespace UI
                         printtype = this._printtype,
                         id_template = id,
                         templatetype = printtype,
+                        print_count = Convert.ToInt32(this.txt_printCount.Text),
                         size = this.cb_printsize_58.Checked ? 58 : 80,
                         flag_online = flag_online,
                         name = "厨房小票"

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -44,6 +45,29 @@ namespace Tests.Pos
                     var templates = (ComboBox)typeof(FrmSettingKitchenTicket).GetField("cmbTemplate", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
                     Assert.Equal("大厅厨打", (templates.SelectedItem as Ts_Print_Template)?.Name);
                 }
+            }
+        }
+
+        [Fact]
+        public void CopyCountIsStoredWithANewPrinter()
+        {
+            using (new StandIn())
+            {
+                Assert.True(new Tb_Print_TemplateBLL().GetOnlineTemplate(3, null).Success);
+                var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                using (var frm = new FrmSettingKitchenTicket())
+                using (var timer = new Timer { Interval = 200 })
+                {
+                    frm.Show();
+                    var templates = (ComboBox)typeof(FrmSettingKitchenTicket).GetField("cmbTemplate", flags).GetValue(frm);
+                    templates.SelectedItem = templates.Items.Cast<Ts_Print_Template>().First(t => t.Name == "厨打小票");
+                    ((TextBox)typeof(FrmSettingKitchenTicket).GetField("txt_printCount", flags).GetValue(frm)).Text = "3";
+                    // 新增成功 的提示框关掉
+                    timer.Tick += (s, e) => Application.OpenForms.OfType<Utility.Messages>().ToList().ForEach(m => m.Close());
+                    timer.Start();
+                    typeof(FrmSettingKitchenTicket).GetMethod("btnSave_Click", flags).Invoke(frm, new object[] { null, EventArgs.Empty });
+                }
+                Assert.Equal(3, new Ts_Print_ConfigBLL().GetList().Single(t => t.name == "厨房小票").print_count);
             }
         }
     }
