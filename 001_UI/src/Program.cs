@@ -59,12 +59,13 @@ namespace UI
                 AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(CurrentDomain_UnhandledException);
 
                 // When the mutex check is bypassed or passes, any other process with the same name
-                // is killed here, so only this copy keeps running.
+                // in this user's session is killed here, so only this copy keeps running there;
+                // copies in other users' sessions are left alone.
                 System.Diagnostics.Process currentProcess = System.Diagnostics.Process.GetCurrentProcess();
                 foreach (var process in System.Diagnostics.Process.GetProcessesByName(currentProcess.ProcessName))
                 {
                     //Ignore the current process
-                    if (process.Id != currentProcess.Id)
+                    if (process.Id != currentProcess.Id && process.SessionId == currentProcess.SessionId)
                     {
                         process.Kill();
                     }
