@@ -220,7 +220,7 @@ namespace UI
             List<Td_Pos_Sk> _sks = new List<Td_Pos_Sk>();
             decimal yishou = 0M;
             decimal _je_pay = 0M;
-            var t1 = new WxPayResult();//微信支付成功返回值
+            WxPayResult t1 = null;//微信支付成功返回值
             var RequestResult = new PayResultQuery();//微信支付成功返回值
 
             Hashtable par = new Hashtable();
@@ -396,8 +396,8 @@ namespace UI
                     var print = new BLL.PrinterBLL();
 
                     var pos_notprint_xp = "0";//当前付款小票是否发送
-                    // t1 is assigned at the start and never set to null, so whether paper is
-                    // skipped depends only on pos_notprint_xp being "1".
+                    // t1 is set only when an electronic receipt is due (wechatbillprint "1" and a
+                    // gateway result); paper is skipped only then, with pos_notprint_xp "1".
                     if (t1 != null)
                     {
                         //是否需要电子小票

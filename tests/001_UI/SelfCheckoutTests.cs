@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Reflection;
@@ -83,6 +84,28 @@ namespace Tests.Pos
 
             Assert.True(pay.Result.Success, string.Join(",", pay.Result.Message));
             Assert.Equal("1", StandIn.BillScalar("select count(*) from td_ls_1 where dh = @p0", BillController.dh));
+        }
+
+        /// <summary>PosHandle.GoPay_new: 电子小票未开(wechatbillprint 不为 1)时, 本机"发电子小票不打纸质小票"(pos_notprint_xp 1)不起作用, 已付的单照常打纸质结账单</summary>
+        [Fact]
+        public void Paid_self_checkout_sale_prints_the_paper_receipt_when_no_electronic_receipt_is_due()
+        {
+            StandIn.Execute("delete from ts_local where bm in ('print', 'pos_notprint_xp'); insert into ts_local (bm, value) values ('print', '1'), ('pos_notprint_xp', '1')");
+            StandIn.Execute("delete from ts_print_template where id = '100'");
+            StandIn.Reset();
+            var attributes = new List<TemplateAttribute> { new TemplateAttribute { Field = "head_dh", Data = "head", Text = "单号", Visible = true, FontSize = 9, textalign = "0" } };
+            new Ts_Print_TemplateBLL().Insert(new Ts_Print_Template { Id = "100", Name = "结账单模板", Type = 1, Size = 58, Style = "2", Port = "COM1", Count = 1, Blank = 1, Attribute = JsonConvert.SerializeObject(attributes) });
+            string printed = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Printer", "COM1.txt");
+            File.Delete(printed);
+            string dh_pay = new Td_Pos_1BLL().BuildBillNumber;
+
+            var pay = Task.Run(() => new PosHandle().GoPay_new(null, new List<Line> { StandIn.CartLine("6901234567892", 1m) }, PayType.wxpay, "134567890123456789", dh_pay));
+            using (var client = new WebClient())
+                while (!pay.IsCompleted && !client.DownloadString(server.Url + "/UnifiedPay/Test/SetPaid?out_trade_no=" + dh_pay).Contains("\"Done\""))
+                    Thread.Sleep(200);
+
+            Assert.True(pay.Result.Success, string.Join(",", pay.Result.Message));
+            Assert.True(File.Exists(printed));
         }
     }
 }
