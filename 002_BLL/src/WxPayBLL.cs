@@ -249,13 +249,14 @@ namespace BLL
             string data = HttpUtil.Post_KeepAlive(PublicUtil.UnifiedPayUrl, req);
             PayLog.Info("     微信支付码识别会员返回报文：" + data);
             // A null deserialization becomes an empty result whose state is not SUCCESS. The
-            // method then returns with Success still true and the gateway result in Data.
+            // method then returns with Success false and the gateway result in Data.
             Model.PayResultQuery model = Utility.JsonConvert.DeserializeObject<Model.PayResultQuery>(data) ?? new Model.PayResultQuery();
 
             br.Data = model;
 
             if (model.state != "SUCCESS")
             {
+                br.Success = false;
                 return br;
             }
             Log.Info("根据支付码识别会员,Openid: " + model.sub_openid);

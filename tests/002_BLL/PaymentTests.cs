@@ -158,6 +158,15 @@ namespace Tests.Bll
             Assert.False(string.IsNullOrEmpty(((PayResultQuery)paid.Data).transaction_id));
         }
 
+        /// <summary>FrmPaymentScan 支付码识别会员(WxPayBLL.Zfm_Sb_Hy): 网关认不出付款码的用户时, 识别报失败</summary>
+        [Fact]
+        public void Payment_code_the_gateway_cannot_resolve_finds_no_member()
+        {
+            var br = new WxPayBLL().Zfm_Sb_Hy(new Hashtable { { "auth_code", "134567890123456789" } });
+
+            Assert.False(br.Success);
+        }
+
         /// <summary>组合支付: 先刷银行卡 10 元, 余下的 9.5 元付现金; 一张零售单, 两条收款</summary>
         [Fact]
         public void Split_card_and_cash_saves_one_bill_with_two_payment_lines()
