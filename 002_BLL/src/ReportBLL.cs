@@ -620,8 +620,9 @@ namespace BLL
             List<Tb_Promote_Query> _list = new List<Tb_Promote_Query>();
             Transaction((conn, tran) =>
             {
-                _list = new Tb_PromoteBLL().Search();
-            }, parameter: FlagDbType.Main);
+                var cx_sql = @"SELECT p.*,s.mc as mc_sp,s.gg,s.zjm,s.bm FROM tb_promote p LEFT JOIN tb_shopsp s on p.id_object=s.id_sp where p.flag_delete =0 and p.day_b <= @rqEnd and p.day_e >= @rqBegin and (p.zh_group='A' or p.zh_group='B' or p.zh_group='C')";
+                _list = conn.QueryList<Tb_Promote_Query>(cx_sql, new { rqBegin, rqEnd }, transaction: tran).ToList();
+            }, dbType);
 
             var stateDic = new Dictionary<string, string>
             {

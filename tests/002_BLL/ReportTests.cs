@@ -88,6 +88,19 @@ namespace Tests.Bll
             Assert.Null(jb.GetModel());
         }
 
+        /// <summary>促销查询(FrmCx 经 ReportBLL.GetCXCX): 按所选日期查, 列出那几天进行的促销, 今天已结束的也在内</summary>
+        [Fact]
+        public void Promotion_report_lists_the_promotions_of_the_chosen_dates()
+        {
+            string dateb = DateTime.Today.AddDays(-10).ToString("yyyy-MM-dd HH:mm:ss"), datee = DateTime.Today.AddDays(-8).ToString("yyyy-MM-dd HH:mm:ss");
+            StandIn.Execute("delete from tb_promote where id = 'T-CX'; insert into tb_promote (id, id_bill, dh, style, rule_name, day_b, day_e, flag_delete, zh_group, rq_create) values ('T-CX', 'T-CX', 'CX-T1', 'dp', '上周特价', @p0, @p1, 0, 'A', @p0)",
+                dateb, DateTime.Today.AddDays(-8).ToString("yyyy-MM-dd 23:59:59"));
+
+            var report = new ReportBLL().GetCXCX(new Hashtable { { "dateb", dateb }, { "datee", datee } });
+
+            Assert.Contains(report, a => a.dh == "CX-T1");
+        }
+
         /// <summary>FrmLock: 锁屏只用当前收银员的密码解开, 错误的密码被拒</summary>
         [Fact]
         public void Lock_is_lifted_only_with_the_users_password()
