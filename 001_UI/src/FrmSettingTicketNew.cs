@@ -1566,7 +1566,7 @@ namespace UI
                 else if (template.flag_online == 1)
                 {
                     // Online printing needs only the online template id, and the sample data built
-                    // above is not passed.
+                    // above is not passed; the delivery slip gets its own sample below.
                     ht = new Hashtable();
                     ht.Add("_onlineId", template.Id);
 
@@ -1595,6 +1595,7 @@ namespace UI
                         ht2.Add("_czk_test", _member);
                         ht2.Add("real_pay_je", 53);
 
+                        br = printOnlineBLL.Print_OnlineJzd(ht2, template, true);
                         Log.Info("在线外卖单打印 " + br.Message.FirstOrDefault());
                     }
                 }
