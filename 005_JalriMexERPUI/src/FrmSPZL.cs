@@ -293,6 +293,7 @@ namespace JalriMex.ERP.UI
                     {
                         xh = j.ToString(),
                         id = item.id,
+                        id_kcsp = item.id_kcsp,
                         barcode = item.barcode,
                         bm = item.bm,
                         mc = item.mc,
@@ -717,10 +718,11 @@ namespace JalriMex.ERP.UI
             {
                 // Rows are matched through their display number xh, which is assigned 1..20 in
                 // LoadData, so this only lines up while GetSelectIds returns those same numbers.
-                // Only the in-memory list changes; the grid and the data source are left as they
-                // are, and FirstOrDefault can yield null, in which case Remove does nothing.
+                // The product is deleted through the BLL; only when that succeeds is it removed
+                // through the grid's binding list, which wraps Data_SPList, so grid and list agree.
                 var model = Data_SPList.FirstOrDefault(t => t.xh == item.ToString());
-                Data_SPList.Remove(model);
+                if (model != null && Tb_ShopspBLL.DeleteShopsp(new Tb_Shopsp { id = model.id, id_kcsp = model.id_kcsp, flag_delete = 1 }).Success)
+                    (Dgv_SPList.dgv.DataSource as SortableBindingList<Tb_ShopSPList>)?.Remove(model);
             }
         }
         #endregion

@@ -77,6 +77,34 @@ namespace Tests.Erp
         }
 
         [Fact]
+        public void Goods_list_deletes_the_checked_goods()
+        {
+            var sp = Bll<ITb_ShopspBLL>();
+            string code = "23" + Tag;
+            Ok(sp.AddShopsp(new Tb_Shopsp_Add_Temp_1 { barcode = code, bm = "D" + Tag, mc = "删除商品" + Tag, zjm = "SCSP", id_spfl = ((List<Tb_Spfl>)sp.Get_Spfl().Data).First().id, dw = "袋", dj_ls = 8.8m, dj_jh = 5.5m, flag_czfs = 0, flag_state = 1, flag_type = 1 },
+                new List<Tb_Shopsp_DBZ>(), null, null, new List<Tb_Sp_BarcodeList>()));
+            Bll<IDataSyncBLL>().Get(null, null, "tb_shopsp");
+            using (var frm = AutoFac.Resolve<FrmSPZL>())
+            using (Answer())
+            {
+                var dgv = ((DataGridViewEx)frm.Controls.Find("Dgv_SPList", true)[0]).dgv;
+                Forms.DataGridViewRow Row() => dgv.Rows.Cast<Forms.DataGridViewRow>().FirstOrDefault(r => (r.DataBoundItem as Tb_ShopSPList)?.barcode == code);
+                frm.Opacity = 0;
+                frm.Show();
+                Until(() => Row() != null);
+                dgv.EndEdit();
+                // 勾选这一行
+                ((Tb_ShopSPList)Row().DataBoundItem).check = true;
+                int rows = dgv.Rows.Count;
+                // 菜单的删除(F6), 确认框点确定
+                ((Forms.Button)frm.Controls.Find("btnDelete", true)[0]).PerformClick();
+                Assert.Equal(rows - 1, dgv.Rows.Count);
+                Assert.Null(Row());
+                Assert.Empty((List<Tb_ShopSPList>)sp.GetItemList(new Hashtable { { "barcode", code } }).Data);
+            }
+        }
+
+        [Fact]
         public void Bulk_add_saves_the_rows_with_a_barcode()
         {
             var rows = new SortableBindingList<Tb_ShopSPAddMult>
