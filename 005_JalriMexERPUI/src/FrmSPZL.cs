@@ -81,9 +81,10 @@ namespace JalriMex.ERP.UI
             {
                 using (Messages msg = new Messages("确认删除选中商品吗？"))
                 {
-                    // Only the grid row is removed; Data_SPList and the stored product are left as
-                    // they are.
-                    if (msg.ShowDialog(this) == DialogResult.OK)
+                    // The product is deleted through the BLL; only when that succeeds is the grid
+                    // row removed.
+                    if (msg.ShowDialog(this) == DialogResult.OK && Dgv_SPList.dgv.Rows[delRowIndex].DataBoundItem is Tb_ShopSPList model
+                        && Tb_ShopspBLL.DeleteShopsp(new Tb_Shopsp { id = model.id, id_kcsp = model.id_kcsp, flag_delete = 1 }).Success)
                     {
                         Dgv_SPList.dgv.Rows.RemoveAt(delRowIndex);
                     }

@@ -76,31 +76,55 @@ namespace Tests.Erp
             Assert.Empty((List<Tb_ShopSPList>)sp.GetItemList(new Hashtable { { "barcode", code } }).Data);
         }
 
+        /// <summary>建一个商品并打开商品资料列表(FrmSPZL), 等它列出这个商品</summary>
+        static FrmSPZL GoodsList(string code, out Forms.DataGridView dgv)
+        {
+            var sp = Bll<ITb_ShopspBLL>();
+            Ok(sp.AddShopsp(new Tb_Shopsp_Add_Temp_1 { barcode = code, bm = "D" + code, mc = "删除商品" + code, zjm = "SCSP", id_spfl = ((List<Tb_Spfl>)sp.Get_Spfl().Data).First().id, dw = "袋", dj_ls = 8.8m, dj_jh = 5.5m, flag_czfs = 0, flag_state = 1, flag_type = 1 },
+                new List<Tb_Shopsp_DBZ>(), null, null, new List<Tb_Sp_BarcodeList>()));
+            Bll<IDataSyncBLL>().Get(null, null, "tb_shopsp");
+            var frm = AutoFac.Resolve<FrmSPZL>();
+            var grid = dgv = ((DataGridViewEx)frm.Controls.Find("Dgv_SPList", true)[0]).dgv;
+            frm.Opacity = 0;
+            frm.Show();
+            Until(() => GoodsRow(grid, code) != null);
+            return frm;
+        }
+
+        static Forms.DataGridViewRow GoodsRow(Forms.DataGridView dgv, string code) => dgv.Rows.Cast<Forms.DataGridViewRow>().FirstOrDefault(r => (r.DataBoundItem as Tb_ShopSPList)?.barcode == code);
+
         [Fact]
         public void Goods_list_deletes_the_checked_goods()
         {
-            var sp = Bll<ITb_ShopspBLL>();
             string code = "23" + Tag;
-            Ok(sp.AddShopsp(new Tb_Shopsp_Add_Temp_1 { barcode = code, bm = "D" + Tag, mc = "删除商品" + Tag, zjm = "SCSP", id_spfl = ((List<Tb_Spfl>)sp.Get_Spfl().Data).First().id, dw = "袋", dj_ls = 8.8m, dj_jh = 5.5m, flag_czfs = 0, flag_state = 1, flag_type = 1 },
-                new List<Tb_Shopsp_DBZ>(), null, null, new List<Tb_Sp_BarcodeList>()));
-            Bll<IDataSyncBLL>().Get(null, null, "tb_shopsp");
-            using (var frm = AutoFac.Resolve<FrmSPZL>())
+            using (var frm = GoodsList(code, out var dgv))
             using (Answer())
             {
-                var dgv = ((DataGridViewEx)frm.Controls.Find("Dgv_SPList", true)[0]).dgv;
-                Forms.DataGridViewRow Row() => dgv.Rows.Cast<Forms.DataGridViewRow>().FirstOrDefault(r => (r.DataBoundItem as Tb_ShopSPList)?.barcode == code);
-                frm.Opacity = 0;
-                frm.Show();
-                Until(() => Row() != null);
                 dgv.EndEdit();
                 // 勾选这一行
-                ((Tb_ShopSPList)Row().DataBoundItem).check = true;
+                ((Tb_ShopSPList)GoodsRow(dgv, code).DataBoundItem).check = true;
                 int rows = dgv.Rows.Count;
                 // 菜单的删除(F6), 确认框点确定
                 ((Forms.Button)frm.Controls.Find("btnDelete", true)[0]).PerformClick();
                 Assert.Equal(rows - 1, dgv.Rows.Count);
-                Assert.Null(Row());
-                Assert.Empty((List<Tb_ShopSPList>)sp.GetItemList(new Hashtable { { "barcode", code } }).Data);
+                Assert.Null(GoodsRow(dgv, code));
+                Assert.Empty((List<Tb_ShopSPList>)Bll<ITb_ShopspBLL>().GetItemList(new Hashtable { { "barcode", code } }).Data);
+            }
+        }
+
+        [Fact]
+        public void Goods_list_row_delete_button_deletes_the_goods()
+        {
+            string code = "22" + Tag;
+            using (var frm = GoodsList(code, out var dgv))
+            using (Answer())
+            {
+                int rows = dgv.Rows.Count;
+                // 点这一行的删除图标, 确认框点确定
+                var del = dgv.Columns.OfType<Forms.DataGridViewImageColumn>().Single(c => Equals(c.CellTemplate.Tag, "删除"));
+                typeof(Forms.DataGridView).GetMethod("OnCellContentClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(dgv, new object[] { new Forms.DataGridViewCellEventArgs(del.Index, GoodsRow(dgv, code).Index) });
+                Assert.Equal(rows - 1, dgv.Rows.Count);
+                Assert.Empty((List<Tb_ShopSPList>)Bll<ITb_ShopspBLL>().GetItemList(new Hashtable { { "barcode", code } }).Data);
             }
         }
 
