@@ -21,13 +21,13 @@ namespace Utility {
         private static extern bool InternetGetConnectedState(ref int dwFlag, int dwReserved);
 
         [DllImport("advapi32.dll", EntryPoint = "RegCloseKey", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
-        private static extern int RegCloseKey(int hKey);
+        private static extern int RegCloseKey(IntPtr hKey);
 
         [DllImport("advapi32.dll", EntryPoint = "RegOpenKeyA", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
-        private static extern int RegOpenKey(uint hKey, string lpSubKey, ref int phkResult);
+        private static extern int RegOpenKey(IntPtr hKey, string lpSubKey, ref IntPtr phkResult);
 
         [DllImport("advapi32.dll", EntryPoint = "RegEnumValueA", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
-        private static extern int RegEnumValue(int hKey, int dwIndex, [MarshalAs(UnmanagedType.VBByRefStr)] ref string lpValueName, ref int lpcbValueName, int lpReserved, int lpType, [MarshalAs(UnmanagedType.VBByRefStr)] ref string lpData, ref int lpcbData);
+        private static extern int RegEnumValue(IntPtr hKey, int dwIndex, [MarshalAs(UnmanagedType.VBByRefStr)] ref string lpValueName, ref int lpcbValueName, IntPtr lpReserved, IntPtr lpType, [MarshalAs(UnmanagedType.VBByRefStr)] ref string lpData, ref int lpcbData);
 
         /// <summary>
         /// 重启软件
@@ -74,11 +74,12 @@ namespace Utility {
 
             string[] result = null;
             List<string> RegArray = new List<string>();
-            const uint HKEY_LOCAL_MACHINE = 0x80000002;
+            // 预定义键是符号扩展到指针宽度的句柄
+            IntPtr HKEY_LOCAL_MACHINE = new IntPtr(unchecked((int)0x80000002));
             const int ERROR_SUCCESS = 0;
             const int ERROR_NO_MORE_ITEMS = 259;
 
-            int tmpKey = -1;
+            IntPtr tmpKey = new IntPtr(-1);
 
             // Opens the serial-port device map under HKEY_LOCAL_MACHINE; the key stays open until
             // the finally block closes it, and only when this call returned ERROR_SUCCESS.
@@ -99,7 +100,7 @@ namespace Utility {
                     string tmpValue = "".PadRight(regKeySize, ' ');
 
                     //Loop until RegEnumValue returns an error
-                    while (RegEnumValue(tmpKey, i, ref tmpName, ref valueSize, 0, 0, ref tmpValue, ref dataSize) != ERROR_NO_MORE_ITEMS) {
+                    while (RegEnumValue(tmpKey, i, ref tmpName, ref valueSize, IntPtr.Zero, IntPtr.Zero, ref tmpValue, ref dataSize) != ERROR_NO_MORE_ITEMS) {
 
                         // dataSize counts the characters written; a trailing NUL is dropped so
                         // that, for example, "COM3\0" with dataSize 5 becomes "COM3".
