@@ -286,8 +286,8 @@ namespace JalriMex.ERP.UI
                 Dgv_SPList.dgv.Rows.Clear();
                 //序号显示
                 int j = 1;
-                //取出最近20条数据
-                list = list.OrderByDescending(t => t.rq_create).Take(20).ToList();
+                //取出最近20条未删除的数据
+                list = list.Where(t => t.flag_delete == 0).OrderByDescending(t => t.rq_create).Take(20).ToList();
                 foreach (var item in list)
                 {
                     Tb_ShopSPList model = new Tb_ShopSPList()

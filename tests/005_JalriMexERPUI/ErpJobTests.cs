@@ -129,6 +129,23 @@ namespace Tests.Erp
         }
 
         [Fact]
+        public void Goods_list_leaves_out_deleted_goods()
+        {
+            string code = "21" + Tag;
+            GoodsList(code, out _).Dispose();
+            var item = Goods(code);
+            Ok(Bll<ITb_ShopspBLL>().DeleteShopsp(new Tb_Shopsp { id = item.id, id_kcsp = item.id_kcsp, flag_delete = 1 }));
+            using (var frm = AutoFac.Resolve<FrmSPZL>())
+            {
+                var dgv = ((DataGridViewEx)frm.Controls.Find("Dgv_SPList", true)[0]).dgv;
+                frm.Opacity = 0;
+                frm.Show();
+                Until(() => dgv.Rows.Count > 0);
+                Assert.Null(GoodsRow(dgv, code));
+            }
+        }
+
+        [Fact]
         public void Bulk_add_saves_the_rows_with_a_barcode()
         {
             var rows = new SortableBindingList<Tb_ShopSPAddMult>
