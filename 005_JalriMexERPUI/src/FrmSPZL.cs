@@ -442,10 +442,9 @@ namespace JalriMex.ERP.UI
             {
                 ht.Add("id_pp", id_pp);
             }
-            // The root "全部" node has Name "0", so selecting it still adds id_spfl = "0" to the
-            // query.
+            // The root "全部" node has Name "0"; selecting it adds no category filter.
             TreeNode tn = Tree_SPFL.SelectedNode;
-            if (tn != null)
+            if (tn != null && tn.Name != "0")
             {
                 string keyId = tn.Name.ToString().Trim();
                 ht.Add("id_spfl", keyId);
@@ -469,7 +468,9 @@ namespace JalriMex.ERP.UI
 
             Hashtable ht = new Hashtable();
             string keyId = tn.Name.ToString().Trim(); ;
-            ht.Add("id_spfl", keyId);
+            // 根节点"全部"不按分类过滤
+            if (keyId != "0")
+                ht.Add("id_spfl", keyId);
             LoadData(ht);
         }
         private void Tree_SPFL_MouseDown(object sender, MouseEventArgs e)

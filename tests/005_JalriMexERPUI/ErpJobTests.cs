@@ -146,6 +146,23 @@ namespace Tests.Erp
         }
 
         [Fact]
+        public void Goods_list_lists_every_category_under_the_root_node()
+        {
+            string code = "20" + Tag;
+            using (var frm = GoodsList(code, out var dgv))
+            {
+                var tree = (Forms.TreeView)frm.Controls.Find("Tree_SPFL", true)[0];
+                Until(() => tree.Nodes.Count > 0);
+                var shown = dgv.DataSource;
+                // 点分类树的根节点"全部"
+                tree.SelectedNode = tree.Nodes[0];
+                typeof(Forms.Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tree, new object[] { EventArgs.Empty });
+                Until(() => dgv.DataSource != null && dgv.DataSource != shown);
+                Assert.NotNull(GoodsRow(dgv, code));
+            }
+        }
+
+        [Fact]
         public void Bulk_add_saves_the_rows_with_a_barcode()
         {
             var rows = new SortableBindingList<Tb_ShopSPAddMult>
