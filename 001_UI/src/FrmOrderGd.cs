@@ -784,7 +784,7 @@ namespace UI
 					{
 						MemberBLL memberBLL = new MemberBLL();
 						Baseinfo baseinfo = memberBLL.GetItem(_head.id_hy);
-						br = memberBLL.GetMemberByPhone("", baseinfo.id);
+						br = memberBLL.GetMemberByPhone("", baseinfo?.id);
 					}
 					return br;
 				}, delegate (BaseResult br)
