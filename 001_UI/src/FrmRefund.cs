@@ -1468,7 +1468,7 @@ namespace UI
 
                     var param_ = new Hashtable()
                     {
-                        { "___",Model.SCBuild.Text(string.Format("a.id_shopsp in ({0})",sb),null) }
+                        { "___",Model.SCBuild.Text(string.Format("a.id in ({0})",sb),null) }
                     };
                     Tb_ShopspBLL bll = new Tb_ShopspBLL();
                     var res = bll.Search(param_);

@@ -127,6 +127,48 @@ namespace Tests.Bll
             Assert.Equal("1", StandIn.BillScalar("select count(*) from td_ls_1 where id = @p0", head.id));
         }
 
+        /// <summary>
+        /// 退货窗口(FrmRefund)切到按单退货, 输入流水号 dh 回车, 然后 act; 弹出的提示框记下文字后关掉(测试以它失败),
+        /// 打开的退款窗口(FrmPayment)交给 payment 后关掉. 收银员的退货权限来自数据交换下载的权限表与登录时取的权限(FrmLogin)
+        /// </summary>
+        void TypedBill(string dh, Action<FrmRefund> act, Action<FrmPayment> payment = null)
+        {
+            server.OpenWindows();
+            foreach (var table in new[] { "tb_pos_function", "tb_user_role", "tb_role_pos_function" })
+                server.Download(table);
+            Assert.True(new GrantBLL().GetPosUserFunction().Success);
+            const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            string message = null;
+            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+            using (var frm = new FrmRefund())
+            {
+                timer.Tick += (s, e) =>
+                {
+                    System.Windows.Forms.Application.OpenForms.OfType<Messages>().ToList().ForEach(m => { message = string.Join(" ", m.Controls.Cast<System.Windows.Forms.Control>().Select(c => c.Text)); m.Close(); });
+                    System.Windows.Forms.Application.OpenForms.OfType<FrmPayment>().ToList().ForEach(p => { payment?.Invoke(p); p.Close(); });
+                };
+                timer.Start();
+                frm.Show();
+                typeof(FrmRefund).GetField("Is_Order_Refund", flags).SetValue(frm, true);
+                var search = (System.Windows.Forms.TextBox)typeof(FrmRefund).GetField("txtSearch", flags).GetValue(frm);
+                search.Text = dh;
+                typeof(FrmRefund).GetMethod("txtSearch_KeyPress", flags).Invoke(frm, new object[] { search, new System.Windows.Forms.KeyPressEventArgs('\r') });
+                act(frm);
+            }
+            typeof(GrantBLL).GetField("function_Query", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            Assert.Null(message);
+        }
+
+        /// <summary>FrmRefund 输入流水号回车载入原单: 原单的两行(可乐、薯片)列为退货行</summary>
+        [Fact]
+        public void Bill_typed_by_number_lists_its_lines_for_refund()
+        {
+            var (sale, _, _) = Bill(null, "LS010", "", 15, true, ("R-1", 2, 3.5m), ("R-2", 1, 8));
+
+            TypedBill(sale.dh, frm => Assert.Equal(new[] { "可乐", "薯片" },
+                ((List<Line>)typeof(FrmRefund).GetField("_lines", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm)).Select(a => a.mc)));
+        }
+
         /// <summary>FrmRefundCause 整单退(OrderBack): 负数的退货单, 全部数量已退; 同一单再退一次得到 "该订单已退款"</summary>
         [Fact]
         public void Whole_refund_negates_the_sale_and_a_second_refund_is_refused()
