@@ -1452,6 +1452,7 @@ namespace UI
 
 
                     this.bodyList = new BLL.Td_Ls_2cBLL().GetList(this.ls.id);
+                    this.bodyList_bak = this.bodyList;
                     this.sksList = new BLL.Td_Ls_SkcBLL().GetListBeforeNotUpload(this.ls.id);
 
                     // Keeps the first row for each id_shopsp, so the product query lists each

@@ -169,6 +169,22 @@ namespace Tests.Bll
                 ((List<Line>)typeof(FrmRefund).GetField("_lines", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm)).Select(a => a.mc)));
         }
 
+        /// <summary>FrmRefund 输入流水号载入原单(两袋薯片 16 元, 现金 12 + 优惠券 4)后确认退款: 退款窗口得到按原单比例退回的优惠券 4 元</summary>
+        [Fact]
+        public void Bill_typed_by_number_refunds_its_coupon_share()
+        {
+            var (sale, _, _) = Bill(null, "LS010", "", 16, true, ("R-2", 2, 8));
+            var coupon = new Tb_PayBLL().GetAllList().First(a => a.flag_type == (int)PayType.coupon);
+            StandIn.BillExecute("insert into td_ls_sk (id_shop, id, id_bill, xh, id_pay, je, flag_sk, rq_create) select id_shop, id || '-Q', id_bill, xh + 1, @p1, 4, flag_sk, rq_create from td_ls_sk where id_bill = @p0", sale.id, coupon.id);
+            StandIn.BillExecute("update td_ls_sk set je = 12 where id_bill = @p0 and id_pay <> @p1", sale.id, coupon.id);
+            List<Td_Pos_Sk> offered = null;
+
+            TypedBill(sale.dh, frm => typeof(FrmRefund).GetMethod("btnBackOrder_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, null }),
+                p => offered = p._sk_refund);
+
+            Assert.Equal(4m, offered.Single(a => a.id_pay == coupon.id).je);
+        }
+
         /// <summary>FrmRefundCause 整单退(OrderBack): 负数的退货单, 全部数量已退; 同一单再退一次得到 "该订单已退款"</summary>
         [Fact]
         public void Whole_refund_negates_the_sale_and_a_second_refund_is_refused()
