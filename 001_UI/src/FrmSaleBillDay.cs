@@ -489,9 +489,16 @@ namespace UI
             };
             listPageSource.Add(pageSummary);
 
-            // The same page-summary object is also appended to the full list. Print and export
-            // therefore receive every row followed by this one summary row.
-            result.Add(pageSummary);
+            // The full list gets its own summary row over all its rows. Print and export
+            // therefore receive every row followed by the total of the whole result.
+            result.Add(new XsrbbModel()
+            {
+                je_ys = (result.Sum(t => t.je_ys)).Digit(_je_digit),
+                je_ss = (result.Sum(t => t.je_ss)).Digit(_je_digit),
+                je_yh = (result.Sum(t => t.je_yh)).Digit(_je_digit),
+                sl_rs = result.Sum(t => t.sl_rs),
+                dj_rs = null
+            });
 
             _list5 = result;
 
@@ -582,8 +589,8 @@ namespace UI
 
 
             var title = "销售日报表";
-            // This exports the full result list plus the page-summary row, not just the rows shown
-            // in the grid.
+            // This exports the full result list plus its summary row, not just the rows shown in
+            // the grid.
             ExportExcelNPOI(_list5, title);
         }
 

@@ -12,7 +12,7 @@ using Xunit;
 namespace Tests.Pos
 {
     /// <summary>
-    /// 收银端的查询窗口在替身服务器上: 商品零售明细(FrmSpSaleDetail)按销售/退货类型查询.
+    /// 收银端的查询窗口在替身服务器上: 商品零售明细(FrmSpSaleDetail)按销售/退货类型查询; 销售日报表(FrmSaleBillDay)打印与导出的合计.
     /// </summary>
     [Collection("BLL database")]
     public class QueryScreenTests : IClassFixture<StandIn>
@@ -67,6 +67,41 @@ namespace Tests.Pos
                 pagesize.SetValue(null, before);
                 StandIn.BillExecute("delete from td_ls_1 where id like 'T-SD%'");
                 StandIn.BillExecute("delete from td_ls_2 where id_bill like 'T-SD%'");
+            }
+        }
+
+        /// <summary>
+        /// 2020-01-05..07 三天各一张单(10, 20, 30 元); 销售日报表每页 2 条查询后, 打印与导出拿到的全部三天之后的合计行
+        /// 是 60 元 3 单, 而不是本页两天的合计
+        /// </summary>
+        [Fact]
+        public void SaleBillDay_PrintAndExportTotalCoversEveryPage()
+        {
+            string id_shop = StandIn.Scalar("select id from tb_shop limit 1");
+            foreach (var (id, day, je) in new[] { ("T-BD1", "05", 10), ("T-BD2", "06", 20), ("T-BD3", "07", 30) })
+                StandIn.BillExecute("insert into td_ls_1 (id_shop, id, dh, rq, bm_djlx, flag_type, je_mxtotal, je_ys, je_ss, je_yh_total, je_zh, rq_create) values (@p0, @p1, @p1, @p2, 'LS010', 1, @p3, @p3, @p3, 0, 0, @p2)",
+                    id_shop, id, "2020-01-" + day + " 10:00:00", je);
+            var pagesize = typeof(FrmSaleBillDay).GetField("_pagesize", Flags);
+            object before = pagesize.GetValue(null);
+            try
+            {
+                using (var frm = new FrmSaleBillDay())
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    pagesize.SetValue(null, 2);
+                    Get<Control>(frm, "date_b").Text = "2020-01-05 00:00:00";
+                    Get<Control>(frm, "date_e").Text = "2020-01-07 23:59:59";
+                    typeof(FrmSaleBillDay).GetMethod("btnSearch_Click", Flags).Invoke(frm, new object[] { null, null });
+                    var list = Get<List<XsrbbModel>>(frm, "_list5");
+                    Assert.Equal(4, list.Count);
+                    Assert.Equal("60|3", list.Last().je_ys.ToString("0") + "|" + list.Last().sl_rs);
+                }
+            }
+            finally
+            {
+                pagesize.SetValue(null, before);
+                StandIn.BillExecute("delete from td_ls_1 where id like 'T-BD%'");
             }
         }
     }
