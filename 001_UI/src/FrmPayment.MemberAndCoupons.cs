@@ -708,7 +708,7 @@ namespace UI
                         }
                     }
                     // Live checking asks the provider whether the code is still UNUSED. A failure
-                    // only sets a negative Data code and does not stop the steps below.
+                    // returns a negative Data code before the coupon is used.
                     if (new ParamController().GetParamShop("queryDYQCheckoutStatus") == "1")
                     {
                         if (coupon != null)
@@ -719,6 +719,7 @@ namespace UI
                             {
                                 Log.Info("验券" + coupon.card_no + "优惠可用状态：" + checkResult.Message.FirstOrDefault());
                                 br.Data = -3;
+                                return br;
                             }
                             else
                             {
@@ -727,6 +728,7 @@ namespace UI
                                 {
                                     Log.Info("验券" + coupon.card_no + "编码：" + a.RealStatus);
                                     br.Data = -4;
+                                    return br;
                                 }
                                 else
                                 {

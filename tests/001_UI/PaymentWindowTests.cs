@@ -17,7 +17,7 @@ namespace Tests.Pos
 {
     /// <summary>
     /// 结账窗口(FrmPayment)在替身服务器上: 打开时列出单据的商品与合计/应收, 现金结账打开钱箱(stubs/Printer 的 COM1.drawer),
-    /// 抖音团购券付一部分(被拒的券之后也行), 会员券与现金付款, 多张券模式下的第一张券, 简易结账窗口选的券, 会员的现金单整单退款; 兑奖、取货、毛利报表、整单打折、整单取消的权限级别; 功能菜单的标签打印页.
+    /// 抖音团购券付一部分(被拒的券之后也行), 会员券与现金付款, 多张券模式下的第一张券, 实时验券不可用的券不被选用, 简易结账窗口选的券, 会员的现金单整单退款; 兑奖、取货、毛利报表、整单打折、整单取消的权限级别; 功能菜单的标签打印页.
     /// </summary>
     [Collection("BLL database")]
     public class PaymentWindowTests : IClassFixture<StandIn>
@@ -259,6 +259,31 @@ namespace Tests.Pos
             {
                 StandIn.Execute("delete from ts_local where bm = 'is_use_multipleyhq'");
                 StandIn.Reset();
+            }
+        }
+
+        /// <summary>门店参数 queryDYQCheckoutStatus = 1 (实时验券): 列出后到了期的 9 折券, 验券状态不是 UNUSED, 不被选用</summary>
+        [Fact]
+        public void Coupon_the_live_check_finds_expired_is_not_taken()
+        {
+            StandIn.Execute("insert into ts_parm_shop (id, parmcode, parmvalue) values ('T-DYQCHECK', 'queryDYQCheckoutStatus', '1')");
+            try
+            {
+                string couponId = NewCoupon();
+                var member = (Member)new MemberBLL().GetMemberByPhone("13800000001", "").Data;
+                using (var frm = new FrmPayment(Cart(), member, null, ""))
+                {
+                    Open(frm);
+                    Pump(() => Get<List<CouponModel>>(frm, "_coupons")?.Any(a => a.couponId == couponId) == true);
+                    server.ServerExecute("update tb_coupon_user set rq_e = '2024-01-01 00:00:00' where id = @p0", couponId);
+                    typeof(FrmPayment).GetMethod("CallCoupon", Flags).Invoke(frm, new object[] { Get<List<CouponModel>>(frm, "_coupons").Single(a => a.couponId == couponId), false });
+                    Pump(() => frm.Controls.Find("MaskPanel", false).Length == 0);
+                    Assert.Empty(Get<List<CouponModel>>(frm, "_coupons_select"));
+                }
+            }
+            finally
+            {
+                StandIn.Execute("delete from ts_parm_shop where id = 'T-DYQCHECK'");
             }
         }
 
