@@ -649,7 +649,7 @@ namespace UI
                     // CouponJE is the total of payment lines paid through the coupon payment type.
                     // It is 0 when that type cannot be found.
                     decimal couponJE = couponPay == null ? 0 : _sks.Where(k => k.id_pay == couponPay.id)?.Sum(k => k.je) ?? 0;
-                    if (_sks == null || _sks.Where(w => w.id_pay == couponPay.id).Count() == 0)
+                    if (_sks == null || couponPay == null || _sks.Where(w => w.id_pay == couponPay.id).Count() == 0)
                     {
                         couponBLL.UnCouponUsed(this._head.dh, _member?.baseinfo?.id);
                     }

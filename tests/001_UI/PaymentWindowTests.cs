@@ -17,7 +17,7 @@ namespace Tests.Pos
 {
     /// <summary>
     /// 结账窗口(FrmPayment)在替身服务器上: 打开时列出单据的商品与合计/应收, 现金结账打开钱箱(stubs/Printer 的 COM1.drawer),
-    /// 抖音团购券付一部分(被拒的券之后也行), 会员券与现金付款, 多张券模式下的第一张券, 实时验券不可用的券不被选用, 简易结账窗口选的券, 会员的现金单整单退款; 兑奖、取货、毛利报表、整单打折、整单取消的权限级别; 功能菜单的标签打印页.
+    /// 抖音团购券付一部分(被拒的券之后也行), 会员券与现金付款, 多张券模式下的第一张券, 实时验券不可用的券不被选用, 改选券时放回先用的券, 简易结账窗口选的券, 会员的现金单整单退款; 兑奖、取货、毛利报表、整单打折、整单取消的权限级别; 功能菜单的标签打印页.
     /// </summary>
     [Collection("BLL database")]
     public class PaymentWindowTests : IClassFixture<StandIn>
@@ -284,6 +284,34 @@ namespace Tests.Pos
             finally
             {
                 StandIn.Execute("delete from ts_parm_shop where id = 'T-DYQCHECK'");
+            }
+        }
+
+        /// <summary>门店的优惠券支付方式没有代码 yhq: 会员用了一张 9 折券(记作一笔优惠券收款)后改选另一天发的同样的券, 先用的券在服务器上放回未用</summary>
+        [Fact]
+        public void Coupon_held_first_is_released_for_another_when_the_coupon_pay_type_has_no_code()
+        {
+            StandIn.Execute("update tb_pay set dm = null where flag_type = 6");
+            try
+            {
+                string first = NewCoupon(), second = NewCoupon();
+                server.ServerExecute("update tb_coupon_user set rq_b = '2021-01-01 00:00:00' where id = @p0", second);
+                var member = (Member)new MemberBLL().GetMemberByPhone("13800000001", "").Data;
+                using (var frm = new FrmPayment(Cart(), member, null, ""))
+                {
+                    Open(frm);
+                    Pump(() => Get<List<CouponModel>>(frm, "_coupons")?.Any(a => a.couponId == second) == true);
+                    var call = typeof(FrmPayment).GetMethod("CallCoupon", Flags);
+                    call.Invoke(frm, new object[] { Get<List<CouponModel>>(frm, "_coupons").Single(a => a.couponId == first), false });
+                    Pump(() => Get<Td_Pos_1>(frm, "_head").je_dxq > 0);
+                    call.Invoke(frm, new object[] { Get<List<CouponModel>>(frm, "_coupons").Single(a => a.couponId == second), false });
+                    Pump(() => frm.Controls.Find("MaskPanel", false).Length == 0);
+                    Assert.Equal("unused", server.ServerScalar("select state from tb_coupon_user where id = @p0", first));
+                }
+            }
+            finally
+            {
+                StandIn.Execute("update tb_pay set dm = 'yhq' where flag_type = 6");
             }
         }
 
