@@ -382,7 +382,8 @@ namespace UI
 
         /// <summary>
         /// Entering the box drops the current redemption row and recomputes yishou, so the amount
-        /// being edited is never counted twice while typed.
+        /// being edited is never counted twice while typed; the redemption amount shows 0 until
+        /// Leave adds the row again.
         /// </summary>
         private void txt_jfdx_je_Enter(object sender, EventArgs e)
         {
@@ -392,6 +393,7 @@ namespace UI
             var ss = _sks.FirstOrDefault(aa => aa.id_pay == jedx_pay.id);
             if (ss != null)
                 _sks.Remove(ss);
+            this.lbl_jedx_je.Text = DecimalExtension.Digit(0m, _je_digit) + "";
             BaseResult br = new BaseResult() { Success = true };
             yishou = _sks.Sum(t => t.je);
             PaymentResult(br);

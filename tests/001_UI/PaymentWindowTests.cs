@@ -17,7 +17,7 @@ namespace Tests.Pos
 {
     /// <summary>
     /// 结账窗口(FrmPayment)在替身服务器上: 打开时列出单据的商品与合计/应收, 现金结账打开钱箱(stubs/Printer 的 COM1.drawer),
-    /// 抖音团购券付一部分(被拒的券之后也行), 会员券与现金付款, 多张券模式下的第一张券, 实时验券不可用的券不被选用, 改选券时放回先用的券, 简易结账窗口选的券, 会员的现金单整单退款; 兑奖、取货、毛利报表、整单打折、整单取消的权限级别; 功能菜单的标签打印页.
+    /// 抖音团购券付一部分(被拒的券之后也行), 会员券与现金付款, 多张券模式下的第一张券, 实时验券不可用的券不被选用, 改选券时放回先用的券, 积分抵现金额改错后的抵现金额, 简易结账窗口选的券, 会员的现金单整单退款; 兑奖、取货、毛利报表、整单打折、整单取消的权限级别; 功能菜单的标签打印页.
     /// </summary>
     [Collection("BLL database")]
     public class PaymentWindowTests : IClassFixture<StandIn>
@@ -312,6 +312,40 @@ namespace Tests.Pos
             finally
             {
                 StandIn.Execute("update tb_pay set dm = 'yhq' where flag_type = 6");
+            }
+        }
+
+        /// <summary>会员 13800000002 (300 积分, 100 分抵 1 元) 积分抵现 3 元后, 收银员进抵现金额框改成 1.5 (不是 1 元的倍数)离开: 提示之后抵现金额标签与收款里的抵现相符</summary>
+        [Fact]
+        public void Points_amount_shown_matches_the_payments_after_a_refused_edit()
+        {
+            var member = (Member)new MemberBLL().GetMemberByPhone("13800000002", "").Data;
+            var jfdxPay = new Tb_PayBLL().Get().Single(p => p.flag_type == 7);
+            using (var frm = new FrmPayment(Cart(), member, null, ""))
+            {
+                Open(frm);
+                Pump(() => Get<Tb_JfdxQuery>(frm, "_JfdxQuery") != null);
+                using (var pwd = new System.Windows.Forms.Timer { Interval = 200 })
+                {
+                    pwd.Tick += (s, e) => Application.OpenForms.OfType<FrmMemberTradePwd>().ToList().ForEach(f =>
+                    {
+                        ((TextBox)typeof(FrmKeypad).GetField("txtValue", Flags).GetValue(f)).Text = "123456";
+                        typeof(FrmMemberTradePwd).GetMethod("btnConfirm_Click", Flags).Invoke(f, new object[] { null, null });
+                    });
+                    pwd.Start();
+                    typeof(FrmPayment).GetMethod("jfdxBack_Click", Flags).Invoke(frm, new object[] { null, null });
+                }
+                Assert.Equal(3m, frm._sks.Single(a => a.id_pay == jfdxPay.id).je);
+                var box = Get<TextBox>(frm, "txt_jfdx_je");
+                typeof(FrmPayment).GetMethod("txt_jfdx_je_Enter", Flags).Invoke(frm, new object[] { box, EventArgs.Empty });
+                box.Text = "1.5";
+                using (var ok = new System.Windows.Forms.Timer { Interval = 200 })
+                {
+                    ok.Tick += (s, e) => Application.OpenForms.OfType<Utility.Messages>().ToList().ForEach(m => m.Close());
+                    ok.Start();
+                    typeof(FrmPayment).GetMethod("txt_jfdx_je_Leave", Flags).Invoke(frm, new object[] { box, EventArgs.Empty });
+                }
+                Assert.Equal(frm._sks.Where(a => a.id_pay == jfdxPay.id).Sum(a => a.je), decimal.Parse(Get<Label>(frm, "lbl_jedx_je").Text));
             }
         }
 
