@@ -620,9 +620,8 @@ namespace BLL
             List<Tb_Promote_Query> _list = new List<Tb_Promote_Query>();
             Transaction((conn, tran) =>
             {
-                var cx_sql = @"SELECT p.*,s.mc as mc_sp,s.gg,s.zjm,s.bm FROM tb_promote p LEFT JOIN tb_shopsp s on p.id_object=s.id_sp where p.flag_delete =0 and p.day_b <= @rqEnd and p.day_e >= @rqBegin and (p.zh_group='A' or p.zh_group='B' or p.zh_group='C')";
-                _list = conn.QueryList<Tb_Promote_Query>(cx_sql, new { rqBegin, rqEnd }, transaction: tran).ToList();
-            }, dbType);
+                _list = new Tb_PromoteBLL().Search(rqBegin, rqEnd);
+            }, parameter: FlagDbType.Main);
 
             var stateDic = new Dictionary<string, string>
             {

@@ -68,11 +68,11 @@ namespace BLL
         }
 
         /// <summary>
-        /// 查询促销信息
+        /// 查询所选日期内的促销信息
         /// </summary>
-        public List<Tb_Promote_Query> Search()
+        public List<Tb_Promote_Query> Search(string rqBegin, string rqEnd)
         {
-            return DAL.Search();
+            return DAL.Search(rqBegin, rqEnd);
         }
 
         public int GetZsSpAny()

@@ -468,7 +468,7 @@ namespace JalriMex.ERP.UI
 
             Hashtable ht = new Hashtable();
             string keyId = tn.Name.ToString().Trim(); ;
-            // 根节点"全部"不按分类过滤
+            // The root "全部" node adds no category filter.
             if (keyId != "0")
                 ht.Add("id_spfl", keyId);
             LoadData(ht);

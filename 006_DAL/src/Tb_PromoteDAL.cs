@@ -37,11 +37,11 @@ namespace DAL
             return QueryList<Model.Tb_Promote>(sql, new { id_shop, id_sp }).ToList();
         }
 
-        public List<Model.Tb_Promote_Query> Search()
+        public List<Model.Tb_Promote_Query> Search(string rqBegin, string rqEnd)
         {
-            var sql = string.Format(@"  SELECT p.*,s.mc as mc_sp,s.gg,s.zjm,s.bm  FROM tb_promote p LEFT JOIN tb_shopsp s on p.id_object=s.id_sp where  p.flag_delete =0 and  p.day_b <= @now_date  and p.day_e>= @now_date and (p.zh_group='A' or p.zh_group='B' or p.zh_group='C') ");
+            var sql = string.Format(@"  SELECT p.*,s.mc as mc_sp,s.gg,s.zjm,s.bm  FROM tb_promote p LEFT JOIN tb_shopsp s on p.id_object=s.id_sp where  p.flag_delete =0 and  p.day_b <= @rqEnd  and p.day_e>= @rqBegin and (p.zh_group='A' or p.zh_group='B' or p.zh_group='C') ");
             
-            return QueryList<Model.Tb_Promote_Query>(sql, new { now_date = DateTime.Now }).ToList();
+            return QueryList<Model.Tb_Promote_Query>(sql, new { rqBegin, rqEnd }).ToList();
         }
 
         /// <summary>

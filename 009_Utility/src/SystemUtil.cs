@@ -74,7 +74,7 @@ namespace Utility {
 
             string[] result = null;
             List<string> RegArray = new List<string>();
-            // 预定义键是符号扩展到指针宽度的句柄
+            // The predefined key is a handle sign-extended to pointer width.
             IntPtr HKEY_LOCAL_MACHINE = new IntPtr(unchecked((int)0x80000002));
             const int ERROR_SUCCESS = 0;
             const int ERROR_NO_MORE_ITEMS = 259;
